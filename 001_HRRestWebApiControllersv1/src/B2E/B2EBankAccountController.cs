@@ -1,0 +1,46 @@
+using System.Web.Http;
+using System.Web.Http.Description;
+using HR.Rest.Core.Attributes;
+using HR.Rest.Core.Base;
+using HR.Rest.Core.Security;
+using Dorlevel.HR.Business.Interfaces.Api.B2E;
+using Dorlevel.HR.DTO.Api.B2E;
+
+namespace HR.Rest.WebApi.Controllers.v1.B2E
+{
+    [SsoLicenseAuthorize(SsoModule.hr_b2e)]
+    [RoutePrefix("api/v1/b2ebankaccount")]
+    public class B2EBankAccountController : BaseApiController
+    {
+        private readonly IB2EBankAccountBusiness _business;
+        
+        public B2EBankAccountController(IB2EBankAccountBusiness business)
+        {
+            _business = business;
+        }
+        
+        [Route("root")]
+        [ResponseType(typeof(B2EBankAccountsRootDTO))]
+        [HttpGet]
+        public IHttpActionResult GetRoot()
+        {
+            var employeeId = AuthInfo.LoginInfo.EmployeeId;
+            var result = _business.GetRootById(employeeId);
+            
+            
+            return Ok(result);
+        }
+
+        [Route("root")]
+        [HttpPost]
+        public IHttpActionResult SaveOrUpdate(B2EBankAccountsRootDTO root)
+        {
+            var employeeId = AuthInfo.LoginInfo.EmployeeId;
+            if (root.EmployeeCode != 0 && !employeeId.Equals(root.EmployeeCode))
+                return BadRequest();
+            
+            _business.SaveOrUpdateTemp(root);
+            return Ok(root);
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System.Web.Http;
+using System.Web.Http.Description;
+using Dorlevel.Framework.Utils.Extensions;
+using HR.Rest.Core.Attributes;
+using HR.Rest.Core.Base;
+using HR.Rest.Core.Security;
+using Dorlevel.HR.Business.Interfaces.Api.B2E;
+using Dorlevel.HR.DTO.Api.B2E;
+
+namespace HR.Rest.WebApi.Controllers.v1.B2E
+{
+    [RoutePrefix("api/v1/b2eidentity")]
+    [SsoLicenseAuthorize(SsoModule.B2E)]
+    public class B2EIdentityController : BaseApiController
+    {
+        private readonly IB2EIdentityBusiness _business;
+        public B2EIdentityController(IB2EIdentityBusiness business)
+        {
+            _business = business;
+        }
+
+        [Route("root")]
+        [ResponseType(typeof(B2EIdentityRootDTO))]
+        [HttpGet]
+        public IHttpActionResult GetRoot()
+        {
+            var employeeId = AuthInfo.LoginInfo.EmployeeId;
+            var response = _business.GetRootById(employeeId);
+            return Ok(response);
+        }
+
+        [Route("")]
+        public IHttpActionResult Post([FromBody]B2EIdentityDTO identity)
+        {
+            var employeeId = AuthInfo.LoginInfo.EmployeeId;
+            if (identity.EmployeeCode != 0 && !employeeId.Equals(identity.EmployeeCode))
+            {
+                return BadRequest();
+            }
+            _business.SaveOrUpdate(identity);
+            return Ok();
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using FluentValidation;
+using Dorlevel.HR.DTO.Administrative;
+using Dorlevel.HR.DTO.School;
+
+namespace HR.Rest.Validator.School
+{
+    /// <summary>
+    /// Yeni Validator eklendi
+    /// </summary>
+    public class CertificateDTOValidator : AbstractValidator<CertificateDTO>
+    {
+        /// <summary>
+        /// Name is capped at 100 characters; null and empty pass.
+        /// </summary>
+        public CertificateDTOValidator()
+        {
+            RuleFor(x => x.Name).Length(0, 100);
+        }
+    }
+}

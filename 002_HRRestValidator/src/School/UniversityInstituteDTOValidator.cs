@@ -1,0 +1,20 @@
+using FluentValidation;
+using Dorlevel.HR.DTO.Administrative;
+using Dorlevel.HR.DTO.School;
+
+namespace HR.Rest.Validator.School
+{
+    /// <summary>
+    /// Yeni Validator eklendi
+    /// </summary>
+    public class UniversityInstituteDTOValidator : AbstractValidator<UniversityInstituteDTO>
+    {
+        /// <summary>
+        /// Name is capped at 100 characters; null and empty values pass.
+        /// </summary>
+        public UniversityInstituteDTOValidator()
+        {
+            RuleFor(x => x.Name).Length(0, 100);
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using KVKK.Objects.Enums;
+
+namespace KVKK.Business.Integration
+{
+    /// <summary>
+    /// Holds the single active integration chosen at startup; business classes reach data through
+    /// Instance.
+    /// </summary>
+    public static class PayrollIntegration
+    {
+        public static Interfaces.PayrollIntegration.IPayrollIntegration Instance { get; private set; }
+
+        /// <summary>
+        /// Must run before any business call, otherwise Instance is null. An unlisted product type
+        /// leaves Instance unchanged, and calling it again replaces the integration for all
+        /// callers.
+        /// </summary>
+        public static void Init(ProductTypeEnum productType)
+        {
+            switch (productType)
+            {
+                case ProductTypeEnum.DorlevelFull:
+                    Instance = new DorlevelPayrollIntegration();
+                    break;
+                case ProductTypeEnum.BP:
+                    Instance = new BPPayrollIntegration();
+                    break;
+                case ProductTypeEnum.DorlevelWithoutPayroll:
+                    Instance = new DorlevelHRWithoutPayrollIntegration();
+                    break;
+                case ProductTypeEnum.TigerWithoutPayroll:
+                    Instance = new TigerHRWithoutPayrollIntegration();
+                    break;
+                case ProductTypeEnum.DorlevelOnlyPayroll:
+                    Instance = new DorlevelHrWithPayrollIntegration();
+                    break;
+                case ProductTypeEnum.TigerOnlyPayroll:
+                    Instance = new TigerHrWithPayrollIntegration();
+                    break;
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using FluentValidation;
+using Dorlevel.HR.DTO.School;
+
+namespace HR.Validator.Common
+{
+    public class LanguageDTOValidator : AbstractValidator<LanguageDTO>
+    {
+        public LanguageDTOValidator()
+        {
+            // Name is optional, capped at 100 characters.
+            RuleFor(x => x.Name).Length(0, 100);
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using FluentValidation;
+using Dorlevel.HR.DTO.School;
+
+namespace HR.Validator.School
+{
+    /// <summary>
+    /// The name is optional and capped at 100.
+    /// </summary>
+    public class HighSchoolTypeDTOValidator : AbstractValidator<HighSchoolTypeDTO>
+    {
+        public HighSchoolTypeDTOValidator()
+        {
+            RuleFor(x => x.Name).Length(0, 100);
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using FluentValidation;
+using Dorlevel.HR.DTO.School;
+
+namespace HR.Validator.School
+{
+    /// <summary>
+    /// The name is optional, and its length is capped at 100.
+    /// </summary>
+    public class UniversityInstituteDTOValidator : AbstractValidator<UniversityInstituteDTO>
+    {
+        public UniversityInstituteDTOValidator()
+        {
+            RuleFor(x => x.Name).Length(0, 100);
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Runtime.Serialization;
+using Dorlevel.Framework.Entity;
+
+namespace Dorlevel.Services.Document.Contracts.Entities
+{
+    /// <summary>
+    /// Read model that joins a permission row with its workspace or document access row. It carries
+    /// both the Id and the DocumentWorkspaceAccessId.
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    public class ViewDocumentWorkspaceAccess : NEntity
+    {
+        /// <summary>
+        /// Gets or sets an Id
+        /// </summary>
+        [DataMember]
+        public int? Id { get; set; }
+
+        /// <summary>
+        /// Gets or sets an GroupId
+        /// </summary>
+        [DataMember]
+        public int? GroupId { get; set; }
+
+        /// <summary>
+        /// Gets or sets an UserId
+        /// </summary>
+        [DataMember]
+        public int? UserId { get; set; }
+
+        /// <summary>
+        /// Gets or sets an PermissionView
+        /// </summary>
+        [DataMember]
+        public bool? PermissionView { get; set; }
+
+        /// <summary>
+        /// Gets or sets an PermissionCreate
+        /// </summary>
+        [DataMember]
+        public bool? PermissionCreate { get; set; }
+
+        /// <summary>
+        /// Gets or sets an PermissionUpdate
+        /// </summary>
+        [DataMember]
+        public bool? PermissionUpdate { get; set; }
+
+        /// <summary>
+        /// Gets or sets an PermissionDelete
+        /// </summary>
+        [DataMember]
+        public bool? PermissionDelete { get; set; }
+
+        /// <summary>
+        /// Gets or sets an DocumentWorkspaceAccessId
+        /// </summary>
+        [DataMember]
+        public int? DocumentWorkspaceAccessId { get; set; }
+
+        /// <summary>
+        /// Gets or sets an WorkspaceId
+        /// </summary>
+        [DataMember]
+        public int? WorkspaceId { get; set; }
+
+        /// <summary>
+        /// Gets or sets an DocumentId
+        /// </summary>
+        [DataMember]
+        public int? DocumentId { get; set; }
+
+
+        /// <summary>
+        /// EID comes from this view's own Id, not from DocumentWorkspaceAccessId.
+        /// </summary>
+        [DataMember]
+        public override string EID
+        {
+            get { return Id.ToString(); }
+        }
+    }
+}

@@ -1,0 +1,60 @@
+namespace UIBoilerplate.Semantic.HtmlTags
+{
+    using System.ComponentModel.DataAnnotations;
+    using UIBoilerplate.HtmlTags;
+    using UIBoilerplate.HtmlTags.Conventions;
+    using UIBoilerplate.HtmlTags.Conventions.Elements;
+    using UIBoilerplate.HtmlTags.Reflection;
+
+    using UIBoilerplate.Attributes;
+
+    /// <summary>
+    /// Maps a DataType annotation to an input mask, a textarea or a password input.
+    /// </summary>
+    public class AddDataTypeModifier : IElementModifier
+    {
+        public bool Matches(ElementRequest token)
+        {
+            return token.Accessor.HasAttribute<DataTypeAttribute>();
+        }
+
+        public void Modify(ElementRequest request)
+        {
+            var tag = request.CurrentTag;
+
+            // Stops only when the tag is not an input and also has no existing mask.
+            if(!tag.IsInputElement() && !tag.HasAttr("data-inputmask"))
+                return;
+
+            var attribute = request.Accessor.GetAttribute<DataTypeAttribute>();
+
+            switch (attribute.DataType)
+            {
+                case DataType.PhoneNumber:
+                    tag.Attr("data-inputmask", "'alias': 'phone'");
+                    break;
+                case DataType.Currency:
+                    tag.Attr("data-inputmask", "'alias': 'currency'");
+                    break;
+                case DataType.MultilineText:
+                    // Only the tag name changes; attributes already set on the input are kept.
+                    tag.TagName("textarea");
+                    break;
+                case DataType.EmailAddress:
+                    tag.Attr("data-inputmask", "'alias': 'email'");
+                    break;
+                case DataType.Password:
+                    tag.Attr("type", "password");
+                    break;
+                case DataType.Url:
+                    tag.Attr("data-inputmask", "'alias': 'url'");
+                    break;
+                // Text, Html and any DataType value without a case leave the tag unchanged.
+                case DataType.Text:
+                case DataType.Html:
+                default:
+                    return;
+            }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+#pragma warning disable 1591
+
+namespace AspNetCore
+{
+    #line hidden
+    using Microsoft.AspNetCore.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
+    using Microsoft.Extensions.Configuration;
+    using Microsoft.AspNetCore.Http;
+    using ObreVio.B2E.UI;
+    using ObreVio;
+    using System.Security.Claims;
+    using Microsoft.AspNetCore.Html;
+    using ObreVio.Models;
+    using Microsoft.AspNetCore.Razor.TagHelpers;
+    using Microsoft.AspNetCore.Mvc.Razor;
+    using Microsoft.Extensions.Options;
+    using ObreVio.Models.DynamicClass;
+    using ObreVio.Models.ViewModels;
+    using Kendo.Mvc.UI;
+    using Newtonsoft.Json;
+    using ObreVio.Resources.ViewLocalization;
+    using ObreVio.Resources;
+    using ObreVio.Service.Client;
+    using ObreVio.Models.ApiModels;
+    using ObreVio.Models.DataAccess;
+    using ObreVio.B2E.UI.ViewComponents;
+    using Kendo.Mvc.UI.Fluent;
+    using Kendo.Mvc.Infrastructure;
+    using System.Net.Mime;
+
+    #line default
+    #line hidden
+    /// <summary>
+    /// This class is empty. It exists only to carry the checksum of the imports file, whose
+    /// namespaces are imported into every view.
+    /// </summary>
+    [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"f0443cbd4eaaa4d0e30da3a57e3eac320940ae5ccb93c88ab0a68e2e800e3dfb", @"/Views/_ViewImports.cshtml")]
+    public class Views__ViewImports
+    {
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace NDF.Service.Contracts.Services.Request
+{
+    /// <summary>
+    /// Identifies the project by name only.
+    /// </summary>
+    [DataContract(Namespace = ContractNamespace.WS_NAMESPACE, Name = "enableProjectReq")]
+    public sealed class EnableProjectRequest : BaseRequest
+    {
+        [DataMember(Name = "projectName")]
+        public string ProjectName { get; set; }
+    }
+}

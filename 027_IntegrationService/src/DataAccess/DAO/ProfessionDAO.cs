@@ -1,0 +1,34 @@
+using IntegrationService.DataAccess.DbContext;
+using IntegrationService.DataAccess.Entity.HR;
+using System.Data.Entity;
+
+namespace IntegrationService.DataAccess.DAO
+{
+    public class ProfessionDAO
+    {
+        public ProfessionEntity Get(object id)
+        {
+            ProfessionEntity entity;
+            using (var _context = new ProfessionDbContext())
+            {
+                // The id is stringified to match the string key. A null id throws before the
+                // lookup.
+                entity = _context.ProfessionDbSet.Find(id.ToString());
+            }
+            // The entity comes back detached after the context is disposed, and it is null when no
+            // row matches.
+            return entity;
+        }
+
+        public void Update(ProfessionEntity entity)
+        {
+            using (var _context = new ProfessionDbContext())
+            {
+                // Marks every column as modified, so the whole row is overwritten. A missing key
+                // makes SaveChanges throw.
+                _context.Entry(entity).State = EntityState.Modified;
+                _context.SaveChanges();
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using ObreVio.Objects.Enums;
+
+namespace ObreVio.Objects.Domain.Organization
+{
+    /// <summary>
+    /// Unit, which belongs to a department.
+    /// </summary>
+    [Serializable]
+    public class OrgUnitDTO : IHRDTO
+    {
+        public string Code { get; set; }
+        public string Name { get; set; }
+
+        public string Optional1 { get; set; }
+        public string Optional2 { get; set; }
+
+        public string DepartmentCode { get; set; }
+        public OrgDepartmentDTO Department { get; set; }
+        public int Status { get; set; }
+
+        public YesNoEnum? IsActive { get; set; }
+
+        public YesNoEnum? AsGeneral { get; set; }
+        public int EntityId { get; set; }
+        public bool NoAutoEntityId { get; set; }
+    }
+}

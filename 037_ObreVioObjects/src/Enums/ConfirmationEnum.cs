@@ -1,0 +1,19 @@
+using ObreVio.Objects.Attributes;
+
+namespace ObreVio.Objects.Enums
+{
+    /// <summary>
+    /// The enum value and NDBValue carry the same letter, so both must change together.
+    /// </summary>
+    public enum ConfirmationEnum
+    {
+        [NDBValue("K")]
+        Accepted = 'K',
+
+        [NDBValue("I")]
+        Rejected = 'I',
+
+        [NDBValue("B")]
+        Waiting = 'B'
+    }
+}

@@ -1,0 +1,16 @@
+namespace ObreVio.Objects.Enums
+{
+    /// <summary>
+    /// The numbering starts at 1.
+    /// </summary>
+    public enum DocumentApprovalStatusEnum
+    {
+
+        Waiting = 1,
+
+        Approved = 2,
+
+        Rejected = 3
+
+    }
+}

@@ -1,0 +1,12 @@
+namespace ObreVio.Objects.Enums
+{
+    /// <summary>
+    /// Character codes.
+    /// </summary>
+    public enum EmployeeCollarTypeEnum
+    {
+        BlueCollar = 'I',
+
+        WhiteCollar = 'M'
+    }
+}

@@ -1,0 +1,14 @@
+using ObreVio.Objects.Attributes;
+
+namespace ObreVio.Objects.Enums
+{
+    /// <summary>
+    /// Character codes. Male is 'E' and Female is 'K'.
+    /// </summary>
+    public enum GenderEnum
+    {
+        Male = 'E',
+
+        Female = 'K'
+    }
+}

@@ -1,0 +1,16 @@
+using ObreVio.Objects.Attributes;
+
+namespace ObreVio.Objects.Enums.Performance
+{
+    /// <summary>
+    /// Values 4 and 7+ are unused; the shared values 1, 2 and 5 match TargetSetterTypeEnum.
+    /// </summary>
+    public enum EvaluatorTypeEnum
+    {
+        UpperSupervisor = 1,
+        Supervisor = 2,
+        College = 3,
+        Himself = 5,
+        OrganizationalInfos = 6
+    }
+}

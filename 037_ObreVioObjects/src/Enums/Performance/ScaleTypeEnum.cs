@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using ObreVio.Objects.Attributes;
+
+namespace ObreVio.Objects.Enums.Performance
+{
+    /// <summary>
+    /// Values start at 1, so 0 matches no member.
+    /// </summary>
+    public enum ScaleTypeEnum
+    {
+        Score = 1, List = 2
+    }
+}

@@ -1,0 +1,12 @@
+using ObreVio.Objects.Attributes;
+
+namespace ObreVio.Objects.Enums.Performance
+{
+    /// <summary>
+    /// Values start at 1, so 0 matches no member.
+    /// </summary>
+    public enum TargetDetailsDisplayOptionEnum
+    {
+        ToSupervisorAndEmployee = 1, ToAll = 2
+    }
+}

@@ -1,0 +1,18 @@
+using ObreVio.Objects.Attributes;
+
+namespace ObreVio.Objects.Enums.Performance
+{
+    /// <summary>
+    /// The value 6 is skipped, so new members must not reuse it without checking stored data.
+    /// </summary>
+    public enum TargetGroupObjectTypeEnum
+    {
+        Education = 1,
+        Certificate = 2,
+        Exam = 3,
+        Competence = 4,
+        Language = 5,
+        FreeText = 7,
+        SqlText = 8
+    }
+}
