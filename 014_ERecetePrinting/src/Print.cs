@@ -38,7 +38,7 @@ namespace ERecete.Printing
             pdfDoc.Open();
 
             //Header için font yapılandırması yapılıyor
-            iTextSharp.text.Font headerFont = new iTextSharp.text.Font(bf, 14, iTextSharp.text.Font.BOLD, BaseColor.BLACK);
+            iTextSharp.text.Font headerFont = new iTextSharp.text.Font(bf, 14, iTextSharp.text.Font.BOLD, BaseColor.Black);
             Paragraph header = new Paragraph();
             header.Alignment = Element.ALIGN_CENTER;
             //Header
@@ -47,17 +47,17 @@ namespace ERecete.Printing
 
             //Tarih için font yapılandırması yapılıyor
             Paragraph pdfDate = new Paragraph();
-            iTextSharp.text.Font subTitleFont = new iTextSharp.text.Font(bf, 8, iTextSharp.text.Font.ITALIC, BaseColor.BLACK);
+            iTextSharp.text.Font subTitleFont = new iTextSharp.text.Font(bf, 8, iTextSharp.text.Font.ITALIC, BaseColor.Black);
             pdfDate.Alignment = Element.ALIGN_RIGHT;
             pdfDate.Add(new Chunk("\nTarih : " + DateTime.Now.ToShortDateString(), subTitleFont));
             pdfDoc.Add(pdfDate);
 
 
             //Çizgi oluşturuluyor
-            Paragraph line = new Paragraph(new Chunk(new LineSeparator(0F, 100F, BaseColor.BLACK, Element.ALIGN_LEFT, 1F)));
+            Paragraph line = new Paragraph(new Chunk(new LineSeparator(0F, 100F, BaseColor.Black, Element.ALIGN_LEFT, 1F)));
             pdfDoc.Add(line);
 
-            iTextSharp.text.Font defaultFont = new iTextSharp.text.Font(bf, 9, iTextSharp.text.Font.BOLD, BaseColor.BLACK);
+            iTextSharp.text.Font defaultFont = new iTextSharp.text.Font(bf, 9, iTextSharp.text.Font.BOLD, BaseColor.Black);
 
             //Header Tablosu oluşturalıyor
             PdfPTable headerTable = new PdfPTable(2);
@@ -68,7 +68,7 @@ namespace ERecete.Printing
 
             //1. KUTU OLUŞTURULUYOR HASTA BİLGİLERİ
             PdfPCell header1Cell1 = new PdfPCell();
-            header1Cell1.BackgroundColor = BaseColor.WHITE;
+            header1Cell1.BackgroundColor = BaseColor.White;
             //TC NO
             header1Cell1.AddElement(new Chunk("TC Kimlik No : " + employeeDT.Rows[0][0].ToString(), defaultFont));
             //ADI SOYADI
@@ -80,13 +80,13 @@ namespace ERecete.Printing
             //TAKİP NO
             header1Cell1.AddElement(new Chunk("Takip No : " + prescirptionDT.Rows[0][4].ToString(), defaultFont));
             //RENK
-            header1Cell1.BorderColor = BaseColor.WHITE;
+            header1Cell1.BorderColor = BaseColor.White;
 
             headerTable.AddCell(header1Cell1);
 
             //2. KUTU OLUŞTURULUYOR REÇETE BİLGİLERİ
             PdfPCell header1Cell2 = new PdfPCell();
-            header1Cell2.BackgroundColor = BaseColor.WHITE;
+            header1Cell2.BackgroundColor = BaseColor.White;
             //REÇETE ETTİKETNO
             header1Cell2.AddElement(new Chunk("E-Reçete No : " + prescirptionDT.Rows[0][0].ToString(), defaultFont));
             //REÇETE TARİHİ
@@ -185,7 +185,7 @@ namespace ERecete.Printing
             }
             header1Cell2.AddElement(new Chunk("Reçete Alt Türü : " + recordSType, defaultFont));
             //RENK
-            header1Cell2.BorderColor = BaseColor.WHITE;
+            header1Cell2.BorderColor = BaseColor.White;
 
             headerTable.AddCell(header1Cell2);
 
@@ -353,12 +353,12 @@ namespace ERecete.Printing
         private static void AddTableColums(PdfPTable table, DataTable dataTable)
         {
             BaseFont bf = BaseFont.CreateFont("C:\\WINDOWS\\Fonts\\cour.ttf", "Identity-H", BaseFont.NOT_EMBEDDED);
-            iTextSharp.text.Font defaultFont = new iTextSharp.text.Font(bf, 9, iTextSharp.text.Font.BOLD, BaseColor.BLACK);
+            iTextSharp.text.Font defaultFont = new iTextSharp.text.Font(bf, 9, iTextSharp.text.Font.BOLD, BaseColor.Black);
 
             for (int i = 0; i < dataTable.Columns.Count; i++)
             {
                 PdfPCell pdfPCell = new PdfPCell();
-                pdfPCell.BackgroundColor = BaseColor.WHITE;
+                pdfPCell.BackgroundColor = BaseColor.White;
                 pdfPCell.AddElement(new Chunk(dataTable.Columns[i].ColumnName.ToUpper(), defaultFont));
                 table.AddCell(pdfPCell);
             }
@@ -371,14 +371,14 @@ namespace ERecete.Printing
         private static void AddTableRows(PdfPTable table, DataTable dataTable)
         {
             BaseFont bf = BaseFont.CreateFont("C:\\WINDOWS\\Fonts\\cour.ttf", "Identity-H", BaseFont.NOT_EMBEDDED);
-            iTextSharp.text.Font defaultFont = new iTextSharp.text.Font(bf, 9, iTextSharp.text.Font.BOLD, BaseColor.BLACK);
+            iTextSharp.text.Font defaultFont = new iTextSharp.text.Font(bf, 9, iTextSharp.text.Font.BOLD, BaseColor.Black);
 
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
                 for (int k = 0; k < dataTable.Columns.Count; k++)
                 {
                     PdfPCell pdfPCell = new PdfPCell();
-                    pdfPCell.BackgroundColor = BaseColor.WHITE;
+                    pdfPCell.BackgroundColor = BaseColor.White;
                     pdfPCell.AddElement(new Chunk(dataTable.Rows[i][k].ToString(), defaultFont));
                     table.AddCell(pdfPCell);
                 }

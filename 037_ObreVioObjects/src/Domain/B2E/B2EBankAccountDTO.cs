@@ -1,8 +1,4 @@
 using ObreVio.Objects.Attributes;
-using ObreVio.Objects.Common;
-using ObreVio.Objects.Domain.Employees;
-using ObreVio.Objects.PerRequest.DisplayDTOs;
-using ObreVio.Objects.PerRequest.ModificationTableDTOs;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ObreVio.Objects.Domain.Common;

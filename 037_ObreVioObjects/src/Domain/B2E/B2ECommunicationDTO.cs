@@ -1,8 +1,5 @@
 using ObreVio.Objects.Attributes;
-using ObreVio.Objects.Common;
 using ObreVio.Objects.Domain.Geographical;
-using ObreVio.Objects.PerRequest.DisplayDTOs;
-using ObreVio.Objects.PerRequest.ModificationTableDTOs;
 using System;
 using System.ComponentModel.DataAnnotations;
 namespace ObreVio.Objects.Domain.B2E

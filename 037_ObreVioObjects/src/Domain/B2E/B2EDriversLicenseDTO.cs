@@ -1,10 +1,6 @@
 using ObreVio.Objects.Attributes;
-using ObreVio.Objects.Common;
 using ObreVio.Objects.Domain.Common;
-using ObreVio.Objects.Domain.Employees;
 using ObreVio.Objects.Domain.Geographical;
-using ObreVio.Objects.PerRequest.DisplayDTOs;
-using ObreVio.Objects.PerRequest.ModificationTableDTOs;
 using System;
 
 namespace ObreVio.Objects.Domain.B2E

@@ -4,6 +4,8 @@ using ObreVio.Objects.Domain.Geographical;
 using ObreVio.Objects.Enums;
 using ObreVio.Objects.Enums.Performance;
 
+using YesNoEnum = ObreVio.Objects.Enums.YesNoEnum;
+
 namespace ObreVio.Objects.Domain.B2E
 {
     public class B2EStudyDoctorateDTO : IHRDTO

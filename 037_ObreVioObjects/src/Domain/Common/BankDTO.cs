@@ -1,6 +1,5 @@
 using System;
 using ObreVio.Objects.Attributes;
-using ObreVio.Objects.Common;
 
 namespace ObreVio.Objects.Domain.Common
 {

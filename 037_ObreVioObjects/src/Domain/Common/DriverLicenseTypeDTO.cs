@@ -1,5 +1,4 @@
 using ObreVio.Objects.Attributes;
-using ObreVio.Objects.Common;
 using System;
 
 namespace ObreVio.Objects.Domain.Common

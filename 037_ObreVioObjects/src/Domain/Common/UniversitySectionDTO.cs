@@ -1,4 +1,3 @@
-using ObreVio.Objects.Common;
 using ObreVio.Objects.Domain.Base;
 using System;
 

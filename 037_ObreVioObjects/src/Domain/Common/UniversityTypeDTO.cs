@@ -1,5 +1,4 @@
 using ObreVio.Objects.Attributes;
-using ObreVio.Objects.Common;
 using ObreVio.Objects.Domain.Base;
 using System;
 
