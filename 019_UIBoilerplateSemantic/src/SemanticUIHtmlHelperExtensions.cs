@@ -75,7 +75,7 @@ namespace UIBoilerplate.Semantic
 
         /// <summary>
         /// Chooses editable, customizable or read-only rendering for the current model. When no
-        /// render-mode service is registered, or the mode is not Customizable or ReadOnly, it falls
+        /// render-mode service is registered, or the mode is not Customization or Display, it falls
         /// back to the editable input block.
         /// </summary>
         public static HtmlTag Field<T>(this HtmlHelper<T> helper, Expression<Func<T, object>> expression, Expression<Func<T, object>> parentExpression = null, Action<HtmlTag> inputModifier = null, Action<HtmlTag> labelModifier = null) where T : class
@@ -86,11 +86,11 @@ namespace UIBoilerplate.Semantic
             var mode = renderMode.GetRenderMode(helper.ViewData.Model);
             switch (mode)
             {
-                case RenderMode.Customizable:
+                case RenderMode.Customization:
                     return helper.CustomizableField(expression, parentExpression, inputModifier, labelModifier);
                 // The read-only branch has no parent-field parameter, so any parentExpression
                 // passed in is ignored here.
-                case RenderMode.ReadOnly:
+                case RenderMode.Display:
                     return helper.DisplayField(expression, inputModifier, labelModifier);
                 default:
                     return helper.InputField(expression, parentExpression, inputModifier, labelModifier);

@@ -37,7 +37,7 @@ namespace UIBoilerplate.Semantic.HtmlTags
                 // A CalendarType without a case leaves type null.
                 switch (defaults.CalendarType)
                 {
-                    case CalendarType.Datetime:
+                    case CalendarType.DateTime:
                         type = "datetime";
                         break;
                     case CalendarType.Time:

@@ -35,7 +35,7 @@ namespace UIBoilerplate.Semantic.HtmlTags
             if (attribute.Mask != InputMask.None)
             {
                 // An existing data-inputmask is kept. The return also skips the whole switch, so
-                // HiddenText does not set type=password on such a tag.
+                // Password does not set type=password on such a tag.
                 if (htmlTag.HasAttr("data-inputmask"))
                 {
                     return;
@@ -47,20 +47,20 @@ namespace UIBoilerplate.Semantic.HtmlTags
                     case InputMask.Phone:
                         htmlTag.Attr("data-inputmask", "'alias': 'phone'");
                         break;
-                    case InputMask.Number:
+                    case InputMask.Integer:
                         htmlTag.Attr("data-inputmask", "'alias': 'integer'");
                         break;
                     case InputMask.Decimal:
                         htmlTag.Attr("data-inputmask", "'alias': 'decimal','groupSeparator': ',', 'autoGroup': true");
                         break;
-                    // HiddenText changes the input type and adds no mask.
-                    case InputMask.HiddenText:
+                    // Password changes the input type and adds no mask.
+                    case InputMask.Password:
                         htmlTag.Attr("type", "password");
                         break;
                     case InputMask.Url:
                         htmlTag.Attr("data-inputmask", "'alias': 'url'");
                         break;
-                    case InputMask.EmailAddress:
+                    case InputMask.Email:
                         htmlTag.Attr("data-inputmask", "'alias': 'email'");
                         break;
                     case InputMask.Currency:
