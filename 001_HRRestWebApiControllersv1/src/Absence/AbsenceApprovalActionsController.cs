@@ -7,6 +7,7 @@ using HR.Rest.Core.Models.Common;
 using HR.Rest.Core.Security;
 using Dorlevel.HR.Business.Adapters.Absence;
 using Dorlevel.HR.DTO.Approval;
+using ObreVio.Objects.Domain.Approval;
 using System;
 using System.Net;
 using System.Web.Http;

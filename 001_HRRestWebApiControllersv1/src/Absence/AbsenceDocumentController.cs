@@ -8,6 +8,8 @@ using HR.Rest.Core.Security;
 using Dorlevel.HR.Business.Interfaces.Api.Leave;
 using Dorlevel.HR.DTO.Api.Leave;
 using Dorlevel.HR.Entity.Enums.Absence;
+using ObreVio.Objects.Domain.Absentee;
+using ObreVio.Objects.Enums;
 using System.Net;
 using System.Web.Http;
 using System.Web.Http.Description;

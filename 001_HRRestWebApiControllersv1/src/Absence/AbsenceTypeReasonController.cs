@@ -12,6 +12,7 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.Interfaces.Absence;
 using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Absentee;
 using Ploeh.Hyprlinkr;
 
 namespace HR.Rest.WebApi.Controllers.v1.Absence

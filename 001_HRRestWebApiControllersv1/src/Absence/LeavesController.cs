@@ -9,6 +9,8 @@ using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.DTO.Api.Leave;
 using Dorlevel.HR.DTO.B2E;
 using Dorlevel.HR.DTO.General;
+using ObreVio.Objects.Domain.Absentee;
+using ObreVio.Objects.UI;
 using Dorlevel.Framework.Utils.Extensions;
 using System;
 using System.Collections.Generic;

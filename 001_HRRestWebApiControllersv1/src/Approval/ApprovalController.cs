@@ -16,6 +16,9 @@ using HR.Rest.Core.Helpers;
 using HR.Rest.Core.Models.Common;
 using HR.Rest.Core.Security;
 using Dorlevel.HR.DTO.Api.B2E;
+using ObreVio.Objects.Domain.Approval;
+using ObreVio.Objects.Enums;
+using ObreVio.Objects.UI;
 using Ploeh.Hyprlinkr;
 
 namespace HR.Rest.WebApi.Controllers.v1.Approval

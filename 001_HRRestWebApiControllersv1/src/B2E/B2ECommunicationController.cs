@@ -6,6 +6,7 @@ using HR.Rest.Core.Base;
 using HR.Rest.Core.Security;
 using Dorlevel.HR.Business.Interfaces.Api.B2E;
 using Dorlevel.HR.DTO.Api.B2E;
+using ObreVio.Objects.Domain.B2E;
 
 namespace HR.Rest.WebApi.Controllers.v1.B2E
 {

@@ -22,6 +22,9 @@ using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Enums.Common;
 using Dorlevel.HR.DataAccess.Employee;
 using Dorlevel.HR.Entity.Enums.Employee;
+using ObreVio.Objects.Domain.B2E;
+using ObreVio.Objects.Enums;
+using ObreVio.Objects.Domain.Main;
 
 namespace HR.Rest.WebApi.Controllers.v1.B2E
 {
@@ -106,7 +109,7 @@ namespace HR.Rest.WebApi.Controllers.v1.B2E
         }
 
         [Route("photo")]
-        [ResponseType(typeof(List<Dorlevel.HR.DTO.Api.Main.PhotoDTO>))]
+        [ResponseType(typeof(List<PhotoDTO>))]
         [HttpGet]
         public IHttpActionResult GetPhoto()
         {

@@ -9,6 +9,7 @@ using HR.Rest.Core.Security;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.Interfaces.Api.B2E;
 using Dorlevel.HR.DTO.B2E.Notification;
+using ObreVio.Objects.Domain.B2E.Notification;
 
 namespace HR.Rest.WebApi.Controllers.v1.B2E
 {

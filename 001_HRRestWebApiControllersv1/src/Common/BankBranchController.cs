@@ -12,6 +12,8 @@ using Dorlevel.HR.Business.Interfaces.Common;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Common;
+using ObreVio.Objects.UI;
 using System;
 using System.Collections.Generic;
 using System.Net;

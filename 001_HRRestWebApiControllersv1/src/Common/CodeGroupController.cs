@@ -8,6 +8,7 @@ using HR.Rest.WebApi.Extensions;
 using Dorlevel.HR.Business.Interfaces.Employee;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Common;
 using Ploeh.Hyprlinkr;
 using System.Net;
 using System.Web.Http;

@@ -11,6 +11,7 @@ using Dorlevel.HR.Business.Interfaces.Common;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Resource;
+using ObreVio.Objects.Domain.Organization;
 using Ploeh.Hyprlinkr;
 using System.Linq.Expressions;
 using System.Net;

@@ -8,6 +8,7 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.Interfaces.Common;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Common;
 using Ploeh.Hyprlinkr;
 using System.Net;
 using System.Web.Http;

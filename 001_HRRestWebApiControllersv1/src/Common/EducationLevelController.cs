@@ -9,6 +9,7 @@ using HR.Rest.Core.Security;
 using Dorlevel.HR.Business.Interfaces.Common;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.DTO.General;
+using ObreVio.Objects.Domain.Common;
 using System.Collections.Generic;
 using System.Net;
 using System.Web.Http;

@@ -12,6 +12,7 @@ using Dorlevel.HR.Business.Interfaces;
 using Dorlevel.HR.Business.Interfaces.Common;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Common;
 using Ploeh.Hyprlinkr;
 using System.Net;
 using System.Web.Http;

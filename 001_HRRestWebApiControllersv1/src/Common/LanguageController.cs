@@ -13,6 +13,7 @@ using Dorlevel.HR.Business.Interfaces.Common;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.DTO.School;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Common;
 using Ploeh.Hyprlinkr;
 using System.Collections.Generic;
 using System.Net;

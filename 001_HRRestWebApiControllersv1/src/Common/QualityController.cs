@@ -12,6 +12,7 @@ using HR.Rest.Core.Exceptions;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Organization;
 using Ploeh.Hyprlinkr;
 using System.Collections.Generic;
 using HR.Rest.Core.Security;

@@ -8,6 +8,8 @@ using Dorlevel.HR.DTO.Api.Document;
 using Dorlevel.HR.DTO.CompanyDocument;
 using System.Collections.Generic;
 using Dorlevel.HR.DTO.Announcement;
+using ObreVio.Objects.Domain.Base;
+using ObreVio.Objects.Domain.Common;
 
 namespace HR.Rest.WebApi.Controllers.v1.CompanyDocument
 {

@@ -13,6 +13,8 @@ using Dorlevel.HR.Business.Interfaces.Api.Debit;
 using Dorlevel.HR.Business.Adapters.SuggestionComplaint;
 using Dorlevel.HR.Business.Interfaces.Recruit;
 using Dorlevel.HR.Business.Interfaces.Api.B2E;
+using ObreVio.Objects.Domain.Configuration;
+using ObreVio.Objects.UI.ViewData;
 
 namespace HR.Rest.WebApi.Controllers.v1.Configuration
 {

@@ -9,6 +9,7 @@ using HR.Rest.Core.Security;
 using Dorlevel.HR.Business.Interfaces.Debit;
 using Dorlevel.HR.DTO.Debit;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Debit;
 using Dorlevel.Framework.Utils.Extensions;
 using Ploeh.Hyprlinkr;
 

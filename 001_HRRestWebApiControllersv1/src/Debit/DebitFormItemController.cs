@@ -5,7 +5,9 @@ using HR.Rest.Core.Base;
 using HR.Rest.Core.Security;
 using Dorlevel.HR.Business.Interfaces.Api.Debit;
 using Dorlevel.HR.DTO.Debit;
+using ObreVio.Objects.Domain.Debit;
 using Dorlevel.Framework.Utils.Extensions;
+using Dorlevel.HR.Business.Interfaces.Debit;
 
 namespace HR.Rest.WebApi.Controllers.v1.Debit
 {

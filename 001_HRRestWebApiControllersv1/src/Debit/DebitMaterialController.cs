@@ -9,6 +9,7 @@ using Dorlevel.HR.Lib;
 using Dorlevel.HR.Business.Interfaces;
 using Dorlevel.HR.Business.Interfaces.Api.Debit;
 using Dorlevel.HR.DTO.Debit;
+using ObreVio.Objects.Domain.Debit;
 
 using HR.Rest.Core.Attributes;
 using HR.Rest.Core.Base;
@@ -117,7 +118,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Debit
 
         [HttpGet]
         [Route("mine")]
-        [ResponseType(typeof(HR.Rest.Core.Models.Common.PagedResult<Dorlevel.HR.DTO.Api.Debit.DebitFormAllDTO>))]
+        [ResponseType(typeof(HR.Rest.Core.Models.Common.PagedResult<DebitFormAllDTO>))]
         public IHttpActionResult GetMine()
         {
             var dtoQry = FilterDtoQueryBuilder.Build(Request);
@@ -135,7 +136,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Debit
 
         [HttpGet]
         [Route("my_team")]
-        [ResponseType(typeof(HR.Rest.Core.Models.Common.PagedResult<Dorlevel.HR.DTO.Api.Debit.DebitSubEmployeeFormAllDTO>))]
+        [ResponseType(typeof(HR.Rest.Core.Models.Common.PagedResult<DebitSubEmployeeFormAllDTO>))]
         public IHttpActionResult GetMyTeam()
         {
             var dtoQry = FilterDtoQueryBuilder.Build(Request);

@@ -15,6 +15,7 @@ using HR.Rest.Core.Attributes;
 using HR.Rest.Core.Base;
 using HR.Rest.Core.Helpers;
 using HR.Rest.Core.Security;
+using Dorlevel.HR.Business.Interfaces.Api.Debit;
 
 namespace HR.Rest.WebApi.Controllers.v1.Debit
 {

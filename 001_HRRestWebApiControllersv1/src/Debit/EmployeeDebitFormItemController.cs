@@ -12,6 +12,7 @@ using Dorlevel.HR.Business.Interfaces.Employee;
 using Dorlevel.HR.DTO.Debit;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Debit;
 using Dorlevel.Framework.Utils.Extensions;
 using Ploeh.Hyprlinkr;
 

@@ -16,6 +16,8 @@ using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Enums.Performance;
 using Dorlevel.HR.Lib.Helpers.OrganizationMan;
 using Dorlevel.HR.Resource;
+using ObreVio.Objects.Domain.Education;
+using ObreVio.Objects.Enums.Performance;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -8,6 +8,8 @@ using Dorlevel.HR.Business.Interfaces.Api.Education;
 using Dorlevel.HR.DTO.Api.Education;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Enums.Performance;
+using ObreVio.Objects.Domain.Education;
+using ObreVio.Objects.Enums.Performance;
 
 namespace HR.Rest.WebApi.Controllers.v1.Education
 {

@@ -8,6 +8,7 @@ using Dorlevel.HR.Business.Interfaces.Employee;
 using Dorlevel.HR.DTO.Api.Document;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.DTO.General;
+using ObreVio.Objects.Domain.Base;
 using System.Web.Http;
 using System.Web.Http.Controllers;
 using System.Web.Http.Description;

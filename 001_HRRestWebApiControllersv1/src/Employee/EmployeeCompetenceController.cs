@@ -12,6 +12,7 @@ using Dorlevel.HR.Business.Interfaces.Employee;
 using Dorlevel.HR.DTO.Employee;
 using Ploeh.Hyprlinkr;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Employee;
 
 namespace HR.Rest.WebApi.Controllers.v1.Employee
 {

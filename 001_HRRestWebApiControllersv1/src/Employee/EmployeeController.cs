@@ -18,7 +18,12 @@ using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.B2E;
+using ObreVio.Objects.Domain.Employee;
+using ObreVio.Objects.Domain.Organization;
+using ObreVio.Objects.UI;
 using Ploeh.Hyprlinkr;
+using CompetenceDTO = ObreVio.Objects.Domain.Organization.CompetenceDTO;
 
 namespace HR.Rest.WebApi.Controllers.v1.Employee
 {

@@ -12,6 +12,8 @@ using HR.Rest.Core.Models.Common;
 using HR.Rest.Core.Security;
 using Dorlevel.HR.Business.Interfaces.Api.Employee;
 using Dorlevel.HR.DTO.Api.Employee;
+using ObreVio.Objects.Domain.Employee;
+using ObreVio.Objects.Enums;
 using Dorlevel.Framework.Core.DataAccess.Criteria;
 using Dorlevel.Framework.Entity;
 

@@ -8,6 +8,7 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.Interfaces.Employee;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Employee;
 using HR.Rest.Core.Helpers;
 
 

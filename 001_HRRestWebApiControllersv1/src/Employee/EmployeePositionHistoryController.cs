@@ -11,6 +11,7 @@ using System.Web.Http;
 using System.Web.Http.Description;
 using HR.Rest.Core.Security;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Employee;
 using Dorlevel.Framework.Utils.Extensions;
 
 namespace HR.Rest.WebApi.Controllers.v1.Employee

@@ -15,6 +15,7 @@ using System.Web.Http.Description;
 using Dorlevel.HR.Entity.EmpDebit;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Utils.Extensions;
+using ObreVio.Objects.Domain.B2E.Notification;
 
 
 namespace HR.Rest.WebApi.Controllers.v1.Finance
@@ -104,7 +105,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Finance
                         using (var notB = new Dorlevel.HR.Business.B2E.B2ENotificationBusiness())
                         {
                             //bildirim ekleniyor
-                            var notDto = new Dorlevel.HR.DTO.B2E.Notification.B2ENotificationDTO
+                            var notDto = new B2ENotificationDTO
                             {
                                 ActorId = notB.GetIkwebActorId(),
                                 NotifierEmployeeId = AuthInfo.LoginInfo.EmployeeId, //Bildirim yollayan

@@ -5,6 +5,7 @@ using HR.Rest.Core.Helpers;
 using HR.Rest.Core.Security;
 using Dorlevel.HR.Business.Adapters.Finance;
 using Dorlevel.HR.DTO.Payroll;
+using ObreVio.Objects.Domain.Finance;
 using Swashbuckle.Swagger.Annotations;
 using System;
 using System.Web.Http;

@@ -2,6 +2,8 @@ using Dorlevel.HR.Business.Interfaces.Geographical;
 using Dorlevel.HR.DTO.Common.GeographicalDefinitions;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Geographical;
+using ObreVio.Objects.UI;
 using HR.Rest.Core.Attributes;
 using HR.Rest.Core.Base;
 using HR.Rest.Core.Helpers;

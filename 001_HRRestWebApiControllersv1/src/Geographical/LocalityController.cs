@@ -10,6 +10,7 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.Interfaces.Geographical;
 using Dorlevel.HR.DTO.Common.GeographicalDefinitions;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Geographical;
 using Ploeh.Hyprlinkr;
 
 namespace HR.Rest.WebApi.Controllers.v1.Geographical

@@ -8,6 +8,7 @@ using HR.Rest.Core.Helpers;
 using HR.Rest.Core.Security;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Geographical;
 using Ploeh.Hyprlinkr;
 
 namespace HR.Rest.WebApi.Controllers.v1.Geographical

@@ -7,6 +7,7 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.Interfaces.Api.Main;
 using Dorlevel.HR.DTO.Announcement;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Main;
 using System.Collections.Generic;
 using System.Web.Http;
 using System.Web.Http.Description;

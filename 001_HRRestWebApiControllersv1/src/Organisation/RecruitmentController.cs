@@ -8,6 +8,8 @@ using Dorlevel.HR.Business.Interfaces.Api.Organisation;
 using Dorlevel.HR.DTO.Api.Organisation;
 using Dorlevel.HR.DTO.Recruit;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Common;
+using ObreVio.Objects.Domain.Recruitment;
 using System;
 using System.Collections.Generic;
 using System.Net;

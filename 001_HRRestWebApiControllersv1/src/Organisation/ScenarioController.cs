@@ -12,6 +12,8 @@ using HR.Rest.Core.Models.Common;
 using HR.Rest.Core.Helpers;
 using System.Web.Http.Description;
 using Dorlevel.HR.DTO.Employee;
+using ObreVio.Objects.Domain.Organization;
+using ObreVio.Objects.UI;
 
 namespace HR.Rest.WebApi.Controllers.v1.Organisation
 {

@@ -11,6 +11,7 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.Interfaces.Organization;
 using Dorlevel.HR.DTO.Organization;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Organization;
 using Ploeh.Hyprlinkr;
 
 namespace HR.Rest.WebApi.Controllers.v1.Organizational

@@ -8,6 +8,7 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.Interfaces.Organization;
 using Dorlevel.HR.DTO.Organization;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Organization;
 using Ploeh.Hyprlinkr;
 using System.Net;
 using System.Net.Http.Headers;

@@ -9,6 +9,7 @@ using HR.Rest.Core.Security;
 using Dorlevel.HR.Business.B2E;
 using Dorlevel.HR.DTO.B2E;
 using Dorlevel.HR.DTO.Common;
+using ObreVio.Objects.Domain.Organization;
 
 namespace HR.Rest.WebApi.Controllers.v1.Organizational
 {

@@ -12,6 +12,7 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.Interfaces.Organization;
 using Dorlevel.HR.DTO.Organization;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Organization;
 using Ploeh.Hyprlinkr;
 
 #endregion

@@ -14,6 +14,9 @@ using Dorlevel.HR.DTO.Api.Performance;
 using Dorlevel.HR.DTO.Performance;
 using Dorlevel.HR.DTO.Enums.Api;
 using Dorlevel.HR.Entity.Enums.Performance;
+using ObreVio.Objects.Domain.Performance;
+using ObreVio.Objects.Enums.Performance;
+using ObreVio.Objects.UI.ViewData;
 using HR.Rest.Core.Helpers;
 
 namespace HR.Rest.WebApi.Controllers.v1.Performance

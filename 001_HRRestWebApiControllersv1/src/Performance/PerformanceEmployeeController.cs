@@ -5,6 +5,7 @@ using HR.Rest.Core.Models.Common;
 using HR.Rest.Core.Security;
 using Dorlevel.HR.Business.Interfaces.Api.Performance;
 using Dorlevel.HR.DTO.Performance;
+using ObreVio.Objects.Domain.Performance;
 using System.Net;
 using System.Web.Http;
 using System.Web.Http.Description;

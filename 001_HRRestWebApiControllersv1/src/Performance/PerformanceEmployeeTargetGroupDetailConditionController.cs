@@ -5,6 +5,8 @@ using Dorlevel.HR.Business.Interfaces.Performance;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.DTO.Performance;
 using Dorlevel.HR.Entity.Enums.Performance;
+using ObreVio.Objects.Domain.Performance;
+using ObreVio.Objects.Enums.Performance;
 using System.Collections.Generic;
 using System.Web.Http;
 using System.Web.Http.Description;

@@ -31,6 +31,8 @@ using Newtonsoft.Json.Linq;
 using Dorlevel.HR.Entity.Dtos.Api.Performance;
 using Dorlevel.HR.Entity.Enums.Common;
 using Dorlevel.HR.Entity.Models.Api.Performance;
+using ObreVio.Objects.Domain.Performance;
+using ObreVio.Objects.Enums.Performance;
 
 namespace HR.Rest.WebApi.Controllers.v1.Performance {
     /// <summary>

@@ -29,6 +29,7 @@ using HR.Rest.Core.Helpers;
 using Dorlevel.HR.Lib.RestClient.V1;
 using Newtonsoft.Json.Linq;
 using Dorlevel.HR.Entity.Dtos.Api.Performance;
+using ObreVio.Objects.Domain.Performance;
 
 namespace HR.Rest.WebApi.Controllers.v1.Performance {
     /// <summary>

@@ -4,6 +4,7 @@ using HR.Rest.Core.Security;
 using Dorlevel.HR.Business.Interfaces.Api.Performance;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.DTO.Performance;
+using ObreVio.Objects.Domain.Performance;
 using System.Collections.Generic;
 using System.Web.Http;
 using System.Web.Http.Description;

@@ -28,6 +28,7 @@ using Dorlevel.Framework.Utils.ViewModels;
 using HR.Rest.Core.Helpers;
 using Dorlevel.HR.Lib.RestClient.V1;
 using Dorlevel.HR.DTO.Performance;
+using ObreVio.Objects.Domain.Performance;
 
 namespace HR.Rest.WebApi.Controllers.v1.Performance {
     /// <summary>

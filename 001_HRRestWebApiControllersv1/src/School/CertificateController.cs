@@ -15,6 +15,7 @@ using Dorlevel.HR.DTO.School;
 using System.Collections.Generic;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Education;
 using Ploeh.Hyprlinkr;
 
 namespace HR.Rest.WebApi.Controllers.v1.School

@@ -8,6 +8,7 @@ using HR.Rest.Core.Helpers;
 using HR.Rest.Core.Models.Common;
 using Ploeh.Hyprlinkr;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Common;
 using Dorlevel.Framework.Utils.Extensions;
 using HR.Rest.Core.Attributes;
 using HR.Rest.Core.Security;

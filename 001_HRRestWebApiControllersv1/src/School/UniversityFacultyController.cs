@@ -10,6 +10,7 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.Interfaces.School;
 using Dorlevel.HR.DTO.School;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Common;
 using Ploeh.Hyprlinkr;
 
 namespace HR.Rest.WebApi.Controllers.v1.School

@@ -12,6 +12,7 @@ using Dorlevel.HR.Business.Interfaces.School;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.DTO.School;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Common;
 using Ploeh.Hyprlinkr;
 
 namespace HR.Rest.WebApi.Controllers.v1.School

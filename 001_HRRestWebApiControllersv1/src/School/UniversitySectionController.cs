@@ -8,6 +8,7 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.Interfaces.School;
 using Dorlevel.HR.DTO.School;
 using Dorlevel.HR.Lib;
+using ObreVio.Objects.Domain.Common;
 using Ploeh.Hyprlinkr;
 using System.Net;
 using System.Web.Http;

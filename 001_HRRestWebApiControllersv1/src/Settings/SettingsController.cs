@@ -3,6 +3,7 @@ using System.Web.Http.Description;
 using HR.Rest.Core.Base;
 using Dorlevel.HR.Business.Interfaces.Api.Settings;
 using Dorlevel.HR.DTO.Api.Settings;
+using ObreVio.Objects.Domain;
 using System.Collections.Generic;
 using HR.Rest.Core.Attributes;
 using HR.Rest.Core.Security;

@@ -8,6 +8,7 @@ using HR.Rest.Core.Security;
 using Dorlevel.HR.Business.Adapters.SuggestionComplaint;
 using Dorlevel.HR.DTO.SuggestionComplaint;
 using Dorlevel.HR.Resource;
+using ObreVio.Objects.Domain.SuggestionComplaint;
 using System.Collections.Generic;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;

@@ -8,6 +8,7 @@ using Dorlevel.HR.Business.Interfaces.Recruit;
 using Dorlevel.HR.DTO.Api.SurveyTest;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Exception.Custom;
+using ObreVio.Objects.Domain.SurveyTest;
 using Dorlevel.Framework.DTO.Response;
 using Dorlevel.Framework.Diagnostics.Tracing;
 

@@ -17,6 +17,7 @@ using Dorlevel.HR.Lib;
 using Dorlevel.Framework.Diagnostics.Tracing;
 using Dorlevel.HR.Business.Interfaces.SystemSetting;
 using Dorlevel.HR.Lib.Constants;
+using ObreVio.Objects.UI;
 using HR.Rest.Core.Models.Common;
 
 namespace HR.Rest.WebApi.Controllers.v1.User

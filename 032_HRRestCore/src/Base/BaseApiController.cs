@@ -1,0 +1,34 @@
+using System;
+using System.Web.Http;
+using HR.Rest.Core.Security.OAuth;
+
+namespace HR.Rest.Core.Base
+{
+    /// <summary>
+    /// Base of the REST controllers: the signed-in session of the request's bearer token.
+    /// </summary>
+    public abstract class BaseApiController : ApiController
+    {
+        /// <summary>
+        /// The OAuthCache entry of the request's bearer token; a request without a live session
+        /// throws UnauthorizedAccessException.
+        /// </summary>
+        public AuthInfo AuthInfo
+        {
+            get
+            {
+                var token = Request?.Headers.Authorization?.Parameter;
+                var authInfo = string.IsNullOrEmpty(token) ? null : OAuthCache.Instance.GetAuthInfo(token);
+                if (authInfo == null)
+                    throw new UnauthorizedAccessException("No signed-in session for this request.");
+
+                return authInfo;
+            }
+        }
+
+        protected IHttpActionResult InvalidResponse()
+        {
+            return BadRequest();
+        }
+    }
+}

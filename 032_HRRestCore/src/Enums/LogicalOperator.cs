@@ -1,0 +1,10 @@
+namespace HR.Rest.Core.Enums
+{
+    public enum LogicalOperator
+    {
+        None,
+        And,
+        Or,
+        Not
+    }
+}

@@ -1,0 +1,13 @@
+namespace HR.Rest.Core.Enums
+{
+    public enum RelationalOperator
+    {
+        None,
+        Equal,
+        GreaterThan,
+        GreaterThanOrEqual,
+        LessThan,
+        LessThanOrEqual,
+        NotEqual
+    }
+}

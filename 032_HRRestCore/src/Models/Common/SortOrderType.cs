@@ -1,0 +1,8 @@
+namespace HR.Rest.Core.Models.Common
+{
+    public enum SortOrderType
+    {
+        Asc,
+        Desc
+    }
+}
