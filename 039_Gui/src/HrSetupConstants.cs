@@ -9,5 +9,22 @@ namespace Gui
         public static string RootFolderName => "Logo";
         public static string KVKKDefaultFolderName => "KVKK";
         public static string KVKKDefaultSetingsFileName => "SetupSettings.config";
+
+        /// <summary>
+        /// The payroll (BordroPlus) work areas the payroll step lists: the number and name columns
+        /// of the defined areas.
+        /// </summary>
+        public static string BPFirmAreaSqlText => "SELECT AREANR, NAME FROM L_PERSONEL WHERE DEFINED = 1";
+        public static string BPFirmName => "NAME";
+        public static string BPFirmAreaNr => "AREANR";
+
+        /// <summary>The payroll program, under the folder the user picks.</summary>
+        public static string BPExeRelativePath => "BordroPlus.exe";
+
+        /// <summary>A work area's number as the payroll tables name it (LH_001_PERSON): three digits.</summary>
+        public static string GetBPTableFirmAreaName(string workArea)
+        {
+            return int.Parse(workArea).ToString("D3");
+        }
     }
 }
