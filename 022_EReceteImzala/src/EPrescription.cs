@@ -407,8 +407,12 @@ namespace EReceteImzala
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
             //Servisimize hangi uçtan erişip veri alacagiz...
-            var endPointAddress = new EndpointAddress("https://medeczane.sgk.gov.tr/medula/eczane/saglikTesisiReceteIslemleriWS");
-            SaglikTesisiReceteIslemleriClient client = new SaglikTesisiReceteIslemleriClient(binding, endPointAddress);
+            var endPointAddress = new EndpointAddress(Configs.ServiceAddress);
+            // A plain http address (the service stand-in on this machine) can't carry the transport security of
+            // the binding above: the client then takes its binding from the config endpoint of this contract.
+            SaglikTesisiReceteIslemleriClient client = endPointAddress.Uri.Scheme == Uri.UriSchemeHttps
+                ? new SaglikTesisiReceteIslemleriClient(binding, endPointAddress)
+                : new SaglikTesisiReceteIslemleriClient("ERecete.SaglikTesisiReceteIslemleri", Configs.ServiceAddress);
 
             client.ClientCredentials.UserName.UserName = Credentials.Instance.UserName;
             client.ClientCredentials.UserName.Password = Credentials.Instance.Password;

@@ -22,7 +22,7 @@ namespace EReceteImzala.DAO
 
         public BaseDAO(DBTypeEnum dbType, string connectionString)
         {
-            if (dbType == DBTypeEnum.Sqlserver)
+            if (dbType == DBTypeEnum.SqlServer)
             {
                 this._sqlFactory = DbProviderFactories.GetFactory("System.Data.SqlClient");
                 this._connectionString = connectionString;
