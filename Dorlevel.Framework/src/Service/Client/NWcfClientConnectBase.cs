@@ -1,0 +1,156 @@
+using System;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using Dorlevel.Framework.Diagnostics.Tracing;
+using Dorlevel.Framework.Utils.Extensions;
+
+namespace Dorlevel.Framework.Service.Client
+{
+    /// <summary>
+    /// Base of the WCF service clients: one instance per client type (Instance()), one channel
+    /// opened on first use to the address from settings (key GetClientConnAddrKey, or
+    /// GetEndPointAddress), net.tcp or basicHttp by the address's scheme.
+    /// Call runs an operation on the channel; any failure (no address, connection, fault,
+    /// timeout, or an exception of the success callback) goes to the error callback, and a channel
+    /// that failed is dropped so the next call connects again.
+    /// </summary>
+    public abstract class NWcfClientConnectBase<TChannel, TClient> where TClient : new()
+    {
+        private static readonly object InstanceSync = new object();
+        private static TClient _instance;
+        private static bool _created;
+
+        private readonly object _sync = new object();
+        private TChannel _channel;
+
+        public static TClient Instance()
+        {
+            if (!_created)
+            {
+                lock (InstanceSync)
+                {
+                    if (!_created)
+                    {
+                        _instance = new TClient();
+                        _created = true;
+                    }
+                }
+            }
+            return _instance;
+        }
+
+        protected abstract string GetClientConnAddrKey();
+        protected abstract string Msg_EndPointNotFoundException();
+        protected abstract string Msg_ServiceClosing();
+        protected abstract string Msg_ServiceClosed();
+        protected abstract string Msg_ServiceFaulted();
+
+        /// <summary>The per-call timeout handed to CreateChannel; null keeps the binding's.</summary>
+        protected virtual TimeSpan? OperationTimeout
+        {
+            get { return null; }
+        }
+
+        protected virtual string GetEndPointAddress()
+        {
+            return NWcfServiceUtils.GetEndpointAddress(GetClientConnAddrKey());
+        }
+
+        /// <summary>Mono hosts and calls net.tcp without transport security only.</summary>
+        protected virtual SecurityMode WcfSecurityMode()
+        {
+            return SecurityMode.None;
+        }
+
+        protected virtual TChannel CreateChannel(string addr, TimeSpan? operationTimeout)
+        {
+            var uri = new Uri(addr);
+            Binding binding = uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps
+                ? (Binding)NWcfServiceUtils.InitBasicHttpBinding()
+                : NWcfServiceUtils.InitNetTCPBinding();
+            var factory = new ChannelFactory<TChannel>(binding, new EndpointAddress(uri));
+            var channel = factory.CreateChannel();
+            if (operationTimeout.HasValue) ((IContextChannel)channel).OperationTimeout = operationTimeout.Value;
+            return channel;
+        }
+
+        protected void Call(Action<TChannel> action, Action<Exception> error)
+        {
+            try
+            {
+                action(Channel());
+            }
+            catch (Exception ex)
+            {
+                if (IsConnectionFailure(ex)) Drop(true);
+                if (error == null) throw;
+                error(ex);
+            }
+        }
+
+        /// <summary>Closes the channel; the next call opens a new one.</summary>
+        public void Disconnect()
+        {
+            NTrace.Instance().Info(Msg_ServiceClosing());
+            Drop(false);
+            NTrace.Instance().Info(Msg_ServiceClosed());
+        }
+
+        private TChannel Channel()
+        {
+            lock (_sync)
+            {
+                var current = _channel as ICommunicationObject;
+                if (current != null && (current.State == CommunicationState.Faulted || current.State == CommunicationState.Closed))
+                {
+                    current.Abort();
+                    _channel = default(TChannel);
+                }
+                if (_channel == null)
+                {
+                    var addr = GetEndPointAddress();
+                    if (addr.NotAssigned()) throw new EndpointNotFoundException(Msg_EndPointNotFoundException());
+                    var channel = CreateChannel(addr, OperationTimeout);
+                    var co = channel as ICommunicationObject;
+                    if (co != null)
+                    {
+                        co.Faulted += (s, e) => NTrace.Instance().Error(Msg_ServiceFaulted());
+                        co.Open();
+                    }
+                    _channel = channel;
+                }
+                return _channel;
+            }
+        }
+
+        private void Drop(bool faulted)
+        {
+            lock (_sync)
+            {
+                var co = _channel as ICommunicationObject;
+                _channel = default(TChannel);
+                if (co == null) return;
+                if (faulted) NTrace.Instance().Error(Msg_ServiceFaulted());
+                try
+                {
+                    if (!faulted && co.State == CommunicationState.Opened) co.Close();
+                    else co.Abort();
+                }
+                catch (Exception)
+                {
+                    co.Abort();
+                }
+            }
+        }
+
+        private static bool IsConnectionFailure(Exception ex)
+        {
+            for (var e = ex; e != null; e = e.InnerException)
+            {
+                if (e is FaultException) return false;
+                if (e is CommunicationException || e is TimeoutException || e is ObjectDisposedException) return true;
+            }
+            return false;
+        }
+    }
+}
