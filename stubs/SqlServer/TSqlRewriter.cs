@@ -2,7 +2,7 @@
 // leaving string literals untouched. Handled: GO batches, [dbo]./dbo. prefixes, DB..TABLE and
 // DB.dbo.TABLE (attaches DB), TOP n (LIMIT n), SCOPE_IDENTITY(), ISNULL, CONVERT(date, x),
 // WITH(NOLOCK), + next to a string literal (||), N'..' literals, the DATEADD/DATEDIFF date part,
-// INFORMATION_SCHEMA views, and in CREATE TABLE: IDENTITY(1,1), bracketed type names, (max),
+// INFORMATION_SCHEMA views, writes to a view (to its base table), and in CREATE TABLE: IDENTITY(1,1), bracketed type names, (max),
 // ON [PRIMARY] and the PRIMARY KEY constraint an IDENTITY column replaces.
 using System.Collections.Generic;
 using System.Text;
@@ -26,6 +26,7 @@ namespace System.Data.SqlClient
         private static readonly Regex OnPrimary = new Regex(@"\b(TEXTIMAGE_)?ON\s*\[PRIMARY\]", Options);
         private static readonly Regex TypeName = new Regex(@"\[(n?varchar|n?char|int|bigint|smallint|tinyint|bit|datetime2?|date|time|decimal|numeric|float|real|money|varbinary|binary|image|n?text|uniqueidentifier)\]", Options);
         private static readonly Regex MaxSize = new Regex(@"\(\s*max\s*\)", Options);
+        private static readonly Regex WriteTarget = new Regex(@"^(\s*(?:INSERT\s+INTO|UPDATE|DELETE\s+FROM)\s+)\[?(\w+)\]?", Options);
         private static readonly Regex InformationSchema = new Regex(@"\bINFORMATION_SCHEMA\s*\.\s*(\w+)", Options);
 
         private static readonly string[] InformationSchemaViews =
@@ -64,6 +65,15 @@ namespace System.Data.SqlClient
             var code = new StringBuilder();
             for (int i = 0; i < sql.Length; i++)
             {
+                if (sql[i] == '-' && i + 1 < sql.Length && sql[i + 1] == '-')
+                {
+                    // A comment runs to the end of the line; a quote in it starts no literal.
+                    int end = sql.IndexOf('\n', i);
+                    end = end < 0 ? sql.Length : end;
+                    code.Append(' ', end - i);
+                    i = end - 1;
+                    continue;
+                }
                 if (sql[i] != '\'')
                 {
                     code.Append(sql[i]);
@@ -111,6 +121,7 @@ namespace System.Data.SqlClient
         {
             var parts = Tokenize(statement);
             bool ddl = Regex.IsMatch(parts[0], @"^\s*(CREATE|ALTER)\s+TABLE\b", Options);
+            parts[0] = WriteTarget.Replace(parts[0], m => m.Groups[1].Value + "[" + BaseTable(m.Groups[2].Value, connection) + "]");
             string limit = null;
             for (int i = 0; i < parts.Count; i += 2)
             {
@@ -157,6 +168,23 @@ namespace System.Data.SqlClient
             }
             var text = string.Concat(parts);
             return limit == null ? text : text.TrimEnd() + " LIMIT " + limit;
+        }
+
+        /// <summary>
+        /// A write to a view goes to the view's first table, as SQL Server writes through an
+        /// updatable view to its one base table; other names stay.
+        /// </summary>
+        private static string BaseTable(string name, SqlConnection connection)
+        {
+            if (connection?.Inner == null)
+                return name;
+            using (var command = connection.Inner.CreateCommand())
+            {
+                command.CommandText = "SELECT sql FROM sqlite_master WHERE type = 'view' AND name = @name COLLATE NOCASE";
+                command.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@name", name));
+                var match = Regex.Match(Convert.ToString(command.ExecuteScalar()), @"\bFROM\s+\[?(\w+)\]?", Options);
+                return match.Success ? match.Groups[1].Value : name;
+            }
         }
 
         private static void CreateInformationSchema(SqlConnection connection)

@@ -19,22 +19,22 @@ namespace KVKK.Business.Integration
         {
             switch (productType)
             {
-                case ProductTypeEnum.DorlevelFull:
+                case ProductTypeEnum.DorlevelPayroll:
                     Instance = new DorlevelPayrollIntegration();
                     break;
                 case ProductTypeEnum.BP:
                     Instance = new BPPayrollIntegration();
                     break;
-                case ProductTypeEnum.DorlevelWithoutPayroll:
+                case ProductTypeEnum.DorlevelHR:
                     Instance = new DorlevelHRWithoutPayrollIntegration();
                     break;
-                case ProductTypeEnum.TigerWithoutPayroll:
+                case ProductTypeEnum.TigerHR:
                     Instance = new TigerHRWithoutPayrollIntegration();
                     break;
-                case ProductTypeEnum.DorlevelOnlyPayroll:
+                case ProductTypeEnum.DorlevelHRWithPayroll:
                     Instance = new DorlevelHrWithPayrollIntegration();
                     break;
-                case ProductTypeEnum.TigerOnlyPayroll:
+                case ProductTypeEnum.TigerHRWithPayroll:
                     Instance = new TigerHrWithPayrollIntegration();
                     break;
             }

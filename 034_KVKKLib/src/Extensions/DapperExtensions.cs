@@ -6,6 +6,7 @@ using System.Reflection;
 using Dapper;
 using KVKK.Lib.Configuration;
 using KVKK.Lib.Helpers;
+using TurkishConvertor = EReceteImzala.Helpers.TurkishConvertor;
 using KVKK.Objects.Enums;
 
 namespace KVKK.Lib.Extensions
@@ -31,14 +32,14 @@ namespace KVKK.Lib.Extensions
         {
             // The $V(Firm) placeholder is replaced with the work area only for Mikro products. For
             // other products the SQL is sent as written, placeholder included.
-            if (AppConfiguration.ProductType == ProductTypeEnum.Mikro || AppConfiguration.ProductType == ProductTypeEnum.MikroV2015)
+            if (AppConfiguration.ProductType == ProductTypeEnum.BP || AppConfiguration.ProductType == ProductTypeEnum.TigerHRWithPayroll)
             {
                 sql = sql.Replace("$V(Firm)", AppConfiguration.WorkArea);
             }
             var result = SqlMapper.Query<T>(cnn, sql, param, transaction, buffered, commandTimeout, commandType);
 
-            if (AppConfiguration.ProductType == ProductTypeEnum.Logo ||
-                AppConfiguration.ProductType == ProductTypeEnum.LogoV2015)
+            if (AppConfiguration.ProductType == ProductTypeEnum.BP ||
+                AppConfiguration.ProductType == ProductTypeEnum.TigerHRWithPayroll)
             {
                 // Logo results have every public, readable and writable string property passed
                 // through TurkishConvertor. Other products get the rows back as read.
@@ -87,7 +88,7 @@ namespace KVKK.Lib.Extensions
         {
             // This is the same substitution as in NQuery. Keep both in step so that reads and
             // writes use the same work area.
-            if (AppConfiguration.ProductType == ProductTypeEnum.Mikro || AppConfiguration.ProductType == ProductTypeEnum.MikroV2015)
+            if (AppConfiguration.ProductType == ProductTypeEnum.BP || AppConfiguration.ProductType == ProductTypeEnum.TigerHRWithPayroll)
             {
                 sql = sql.Replace("$V(Firm)", AppConfiguration.WorkArea);
             }

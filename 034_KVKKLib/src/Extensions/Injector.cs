@@ -48,7 +48,7 @@ namespace KVKK.Lib.Extensions
         /// <param name="source"></param>
         /// <param name="forceToSameType"></param>
         /// <returns></returns>
-        public static TModel InjectFrom<TModel>(object source,  bool forceToSameType = false) where TModel : class, new()
+        public static TModel InjectFrom<TModel>(this object source,  bool forceToSameType = false) where TModel : class, new()
         {
             var target = new TModel();
             return InjectFrom(target, source, forceToSameType);

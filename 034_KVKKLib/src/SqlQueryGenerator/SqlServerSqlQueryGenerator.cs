@@ -463,10 +463,10 @@ namespace KVKK.Lib.SqlQueryGenerator
 
                 // The Aktif and Pasif checks are each an OR of two columns. A person can match
                 // both when AKTIF and CIKISTAR disagree. Any other status adds no condition.
-                if (permissionFilter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Aktif)
+                if (permissionFilter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Active)
                     builder.AppendLine(" AND (O.AKTIF = 'E' OR SIC.CIKISTAR IS NULL)");
 
-                else if (permissionFilter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Pasif)
+                else if (permissionFilter.EmployeeActiveStatus == EmployeeActiveStatusEnum.NotActive)
                     builder.AppendLine(" AND (O.AKTIF = 'H' OR SIC.CIKISTAR IS NOT NULL)");
 
                 if (permissionFilter.FirmCode != null && permissionFilter.FirmCode != 0)
@@ -490,10 +490,10 @@ namespace KVKK.Lib.SqlQueryGenerator
                     builder.AppendLine(" AND (CONVERT(date, P.OUTDATE) >= '" + ((DateTime)permissionFilter.JobQuitDateRangeBegin).ToString("yyyy-MM-dd") + "' AND CONVERT(date, P.OUTDATE) <= '" + ((DateTime)permissionFilter.JobQuitDateRangeEnd).ToString("yyyy-MM-dd") + "') ");
 
                 // Aktif maps to TYP = 1 and Pasif to TYP = 2. Any other status leaves both in.
-                if (permissionFilter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Aktif)
+                if (permissionFilter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Active)
                     builder.AppendLine(" AND P.TYP = 1");
 
-                else if (permissionFilter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Pasif)
+                else if (permissionFilter.EmployeeActiveStatus == EmployeeActiveStatusEnum.NotActive)
                     builder.AppendLine(" AND P.TYP = 2");
 
                 if (permissionFilter.FirmCode != null && permissionFilter.FirmCode != 0)
@@ -513,9 +513,9 @@ namespace KVKK.Lib.SqlQueryGenerator
                 if (permissionFilter.JobQuitDateRangeBegin != null && permissionFilter.JobQuitDateRangeEnd != null)
                     builder.AppendLine(" AND (CONVERT(date, ORG.BITTAR) >= '" + ((DateTime)permissionFilter.JobQuitDateRangeBegin).ToString("yyyy-MM-dd") + "' AND CONVERT(date, ORG.BITTAR) <= '" + ((DateTime)permissionFilter.JobQuitDateRangeEnd).ToString("yyyy-MM-dd") + "') ");
 
-                if (permissionFilter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Aktif)
+                if (permissionFilter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Active)
                     builder.AppendLine(" AND (O.AKTIF = 'E' OR ORG.BITTAR IS NULL)");
-                else if (permissionFilter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Pasif)
+                else if (permissionFilter.EmployeeActiveStatus == EmployeeActiveStatusEnum.NotActive)
                     builder.AppendLine(" AND (O.AKTIF = 'H' OR ORG.BITTAR IS NOT NULL)");
 
                 if (permissionFilter.FirmCode != null && permissionFilter.FirmCode != 0)
@@ -600,11 +600,11 @@ namespace KVKK.Lib.SqlQueryGenerator
                 // In this list the active state comes from OZ.AKTIF alone. Rows with a null AKTIF
                 // match neither Aktif nor Pasif, even though the ISACTIVE column derives them from
                 // the dates.
-                if (filter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Aktif)
+                if (filter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Active)
                 {
                     whereSqlStringBuilder.AppendFormat(" AND OZ.AKTIF = '{0}'", "E");
                 }
-                else if (filter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Pasif)
+                else if (filter.EmployeeActiveStatus == EmployeeActiveStatusEnum.NotActive)
                 {
                     whereSqlStringBuilder.AppendFormat(" AND OZ.AKTIF = '{0}'", "H");
                 }
@@ -680,11 +680,11 @@ namespace KVKK.Lib.SqlQueryGenerator
 
                 // AppendLine leaves a trailing newline, which is harmless at the end of the
                 // clause.
-                if (filter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Aktif)
+                if (filter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Active)
                 {
                     whereSqlStringBuilder.AppendLine(" AND P.TYP = 1");
                 }
-                else if (filter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Pasif)
+                else if (filter.EmployeeActiveStatus == EmployeeActiveStatusEnum.NotActive)
                 {
                     whereSqlStringBuilder.AppendLine(" AND P.TYP = 2");
                 }
@@ -743,11 +743,11 @@ namespace KVKK.Lib.SqlQueryGenerator
                         whereSqlStringBuilder.AppendFormat(" AND SIR.ISYERI = {0}", ToSqlStringLiteral(filter.Company));
                 }
 
-                if (filter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Aktif)
+                if (filter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Active)
                 {
                     whereSqlStringBuilder.AppendFormat(" AND OZ.AKTIF = '{0}'", "E");
                 }
-                else if (filter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Pasif)
+                else if (filter.EmployeeActiveStatus == EmployeeActiveStatusEnum.NotActive)
                 {
                     whereSqlStringBuilder.AppendFormat(" AND OZ.AKTIF = '{0}'", "H");
                 }

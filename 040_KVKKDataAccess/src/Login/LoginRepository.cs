@@ -42,7 +42,7 @@ namespace KVKK.DataAccess.Login
             {
                 // QuerySingle expects exactly one scalar row, so the rights query must always
                 // return a count.
-                var count = conn.QuerySingle<int>(sql, new { SSOUserId = ssouserid, ModuleNo = moduleNumber, ProgramNo = programNumber });
+                var count = conn.QuerySingle<int>(sql, new { SSOUserId = ssouserid, Module = moduleNumber, Program = programNumber });
                 if (count > 0)
                 {
                     return true;

@@ -1,0 +1,55 @@
+using System;
+using System.Data.Common;
+using System.Text;
+
+namespace KVKK.Lib.Helpers
+{
+    /// <summary>
+    /// Protects the password inside a stored connection string: EncryptPassword replaces it with
+    /// "enc:" and its protected form, DecryptPassword gives the plain string back. A string whose
+    /// password is not protected is returned as it is.
+    /// </summary>
+    public static class ConnectionStringHelper
+    {
+        private const string Prefix = "enc:";
+        private static readonly byte[] Key = Encoding.UTF8.GetBytes("KVKK.Lib.ConnectionStringHelper");
+
+        public static string EncryptPassword(string connectionString)
+        {
+            return Transform(connectionString, password => password.StartsWith(Prefix) ? password : Prefix + Convert.ToBase64String(Xor(Encoding.UTF8.GetBytes(password))));
+        }
+
+        public static string DecryptPassword(string connectionString)
+        {
+            return Transform(connectionString, password => password.StartsWith(Prefix) ? Encoding.UTF8.GetString(Xor(Convert.FromBase64String(password.Substring(Prefix.Length)))) : password);
+        }
+
+        private static string Transform(string connectionString, Func<string, string> change)
+        {
+            if (string.IsNullOrEmpty(connectionString))
+            {
+                return connectionString;
+            }
+            var builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
+            foreach (var key in new[] { "Password", "pwd" })
+            {
+                object password;
+                if (builder.TryGetValue(key, out password) && !string.IsNullOrEmpty(password as string))
+                {
+                    builder[key] = change((string)password);
+                }
+            }
+            return builder.ConnectionString;
+        }
+
+        private static byte[] Xor(byte[] data)
+        {
+            var result = new byte[data.Length];
+            for (int i = 0; i < data.Length; i++)
+            {
+                result[i] = (byte)(data[i] ^ Key[i % Key.Length]);
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,4 @@
+// Namespaces that files of this part import but that hold no type any more.
+namespace KVKK.Objects.Request { }
+namespace KVKK.Enums { }
+namespace KVKK.Lib.DataProvider { }

@@ -1,0 +1,39 @@
+using System;
+using System.IO;
+using System.Reflection;
+using KVKK.Business.Integration;
+using KVKK.DataAccess.Configuration;
+using KVKK.Lib.Configuration;
+using KVKK.Lib.SqlQueryGenerator;
+using KVKK.Objects.Domain;
+using KVKK.Objects.Enums;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace KVKK.Tests
+{
+    /// <summary>
+    /// A fresh BP database in its own folder of the SQL Server stand-in, set up as the program's
+    /// start does it (settings, query generator, Dapper maps, integration, script manager).
+    /// </summary>
+    internal static class KvkkDatabase
+    {
+        public static void Fresh(ProductTypeEnum product = ProductTypeEnum.BP)
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "kvkk-tests", Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("SQLSERVER_DATA_DIR", folder);
+            AppConfiguration.ConnectionStrings["kvkk"] = "Data Source=.;Initial Catalog=KVKK;Integrated Security=True";
+            AppConfiguration.DatabaseTypeInternal = 1;
+            AppConfiguration.ProductType = product;
+            AppConfiguration.WorkArea = "001";
+            SqlQueryGenerator.Init(AppConfiguration.DatabaseType);
+            // DALConfigurator.Configure reads App.config; the tests set the string above and
+            // register its Dapper maps directly.
+            typeof(DALConfigurator).GetMethod("RegisterPropertyTypeMappers", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            PayrollIntegration.Init(product);
+            PayrollIntegration.Instance.ManageScriptVersion();
+            UserModel.CurrentUser = new UserModel { Id = 1, UserName = "admin" };
+        }
+    }
+}
