@@ -28,6 +28,7 @@ namespace System.Data.SqlClient
         private static readonly Regex MaxSize = new Regex(@"\(\s*max\s*\)", Options);
         private static readonly Regex WriteTarget = new Regex(@"^(\s*(?:INSERT\s+INTO|UPDATE|DELETE\s+FROM)\s+)\[?(\w+)\]?", Options);
         private static readonly Regex InformationSchema = new Regex(@"\bINFORMATION_SCHEMA\s*\.\s*(\w+)", Options);
+        private static readonly Regex DateTimeLiteral = new Regex(@"^('\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2})(\.\d+)'$", Options);
 
         private static readonly string[] InformationSchemaViews =
         {
@@ -166,6 +167,11 @@ namespace System.Data.SqlClient
                 }
                 parts[i] = code;
             }
+            // SQL Server compares a date-time literal with a datetime column as a date-time: the literal is written
+            // as the stand-in stores date-times (no trailing zeros in the fraction), so '2020-01-02 00:00:00.000'
+            // equals a stored '2020-01-02 00:00:00' here too.
+            for (int i = 1; i < parts.Count; i += 2)
+                parts[i] = DateTimeLiteral.Replace(parts[i], m => m.Groups[1].Value + m.Groups[2].Value.TrimEnd('0').TrimEnd('.') + "'");
             var text = string.Concat(parts);
             return limit == null ? text : text.TrimEnd() + " LIMIT " + limit;
         }
