@@ -16,6 +16,7 @@ using Dorlevel.HR.Entity.EmpDebit;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Utils.Extensions;
 using ObreVio.Objects.Domain.B2E.Notification;
+using ObreVio.Objects.Enums;
 
 
 namespace HR.Rest.WebApi.Controllers.v1.Finance
@@ -83,12 +84,12 @@ namespace HR.Rest.WebApi.Controllers.v1.Finance
 
                 var newId = edaB.AddRequest(advanceRequest);  //Talep ekliyoruz
 
-                using (var approvalB = new Dorlevel.HR.Business.Approval.ApprovalBusiness(Dorlevel.HR.DTO.Enums.Approval.ApprovalProcessTypeEnum.NewWorkAdvance))
+                using (var approvalB = new Dorlevel.HR.Business.Approval.ApprovalBusiness(ApprovalProcessTypeEnum.NewWorkAdvance))
                 {
                     //onay süreci tanimli mi?
                     if (approvalB.HasApprovalDef(DateTime.Today))
                     {
-                        using (var appB = new Dorlevel.HR.Business.Approval.ApprovalBusiness(Dorlevel.HR.DTO.Enums.Approval.ApprovalProcessTypeEnum.NewWorkAdvance, newId))
+                        using (var appB = new Dorlevel.HR.Business.Approval.ApprovalBusiness(ApprovalProcessTypeEnum.NewWorkAdvance, newId))
                         {
                             if (appB.StartApprovalProcess(AuthInfo.LoginInfo.EmployeeId))
                                 appB.ProcessNextStep();

@@ -4,6 +4,8 @@ using Dorlevel.HR.Business.Approval;
 using Dorlevel.HR.DTO.Approval;
 using Dorlevel.HR.DTO.Enums.Approval;
 using Dorlevel.HR.DTO.General;
+using ObreVio.Objects.Domain.Approval;
+using ObreVio.Objects.Enums;
 using System;
 using System.Collections.Generic;
 

@@ -6,6 +6,7 @@ using Dorlevel.HR.DTO.General;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ObreVio.Objects.UI;
 
 namespace Dorlevel.HR.Business.Adapters.Absence
 {
@@ -79,13 +80,13 @@ namespace Dorlevel.HR.Business.Adapters.Absence
             _business.AddEarnedLeavesNext(list);
         }
 
-        public Dorlevel.HR.DTO.General.IPagedResult<EarnedLeaveDTO> GetEarnedLeaveList(FilterDTO filter)
+        public IPagedResult<EarnedLeaveDTO> GetEarnedLeaveList(FilterDTO filter)
         {
             // Paging and ordering come straight from the filter; the result is copied into
             // PagedResultDto so callers don't depend on the business paging type.
             var pageOfResult = _business.GetEarnedLeaveList(filter.Criteria, filter.PageNo, filter.PageSize, filter.OrderList);
 
-            var result = new Dorlevel.HR.DTO.General.PagedResultDto<EarnedLeaveDTO>
+            var result = new PagedResultDto<EarnedLeaveDTO>
             {
                 PageNo = pageOfResult.PageNumber,
                 PageSize = pageOfResult.PageSize,

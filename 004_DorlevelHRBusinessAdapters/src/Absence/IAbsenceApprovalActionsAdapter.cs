@@ -1,4 +1,5 @@
 using Dorlevel.HR.DTO.Approval;
+using ObreVio.Objects.Domain.Approval;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,6 @@
 using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.DTO.General;
+using ObreVio.Objects.UI;
 using System;
 using System.Collections.Generic;
 

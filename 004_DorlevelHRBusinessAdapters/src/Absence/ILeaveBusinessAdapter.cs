@@ -5,6 +5,9 @@ using Dorlevel.HR.DTO.Api.B2E.ViewData;
 using Dorlevel.HR.DTO.Api.Leave;
 using Dorlevel.HR.DTO.B2E;
 using Dorlevel.HR.DTO.General;
+using ObreVio.Objects.Domain.Absentee;
+using ObreVio.Objects.UI;
+using ObreVio.Objects.UI.ViewData;
 
 namespace Dorlevel.HR.Business.Adapters.Absence
 {

@@ -2,6 +2,9 @@ using Dorlevel.HR.DTO.Approval;
 using Dorlevel.HR.DTO.Api.B2E;
 using Dorlevel.HR.DTO.Enums.Approval;
 using Dorlevel.HR.DTO.General;
+using ObreVio.Objects.Domain.Approval;
+using ObreVio.Objects.Enums;
+using ObreVio.Objects.UI;
 
 namespace Dorlevel.HR.Business.Adapters.Approval
 {

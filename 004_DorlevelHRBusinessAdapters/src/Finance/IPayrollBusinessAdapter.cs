@@ -1,4 +1,5 @@
 using Dorlevel.HR.DTO.Payroll;
+using ObreVio.Objects.Domain.Finance;
 
 namespace Dorlevel.HR.Business.Adapters.Finance
 {

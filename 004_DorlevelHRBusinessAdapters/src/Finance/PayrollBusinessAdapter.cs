@@ -1,6 +1,7 @@
 using Dorlevel.HR.Business.Interfaces.Payroll;
 using Dorlevel.HR.Business.Payroll;
 using Dorlevel.HR.DTO.Payroll;
+using ObreVio.Objects.Domain.Finance;
 
 namespace Dorlevel.HR.Business.Adapters.Finance
 {

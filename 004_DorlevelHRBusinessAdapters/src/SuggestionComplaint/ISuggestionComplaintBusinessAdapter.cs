@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using Dorlevel.HR.DTO.Api.B2E.ViewData;
 using Dorlevel.HR.DTO.SuggestionComplaint;
+using ObreVio.Objects.Domain.SuggestionComplaint;
+using ObreVio.Objects.UI.ViewData;
 
 namespace Dorlevel.HR.Business.Adapters.SuggestionComplaint
 {

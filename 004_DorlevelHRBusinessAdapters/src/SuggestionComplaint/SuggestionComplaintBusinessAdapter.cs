@@ -1,6 +1,8 @@
 using Dorlevel.HR.Business.Interfaces.SuggestionComplaint;
 using Dorlevel.HR.DTO.Api.B2E.ViewData;
 using Dorlevel.HR.DTO.SuggestionComplaint;
+using ObreVio.Objects.Domain.SuggestionComplaint;
+using ObreVio.Objects.UI.ViewData;
 using System.Collections.Generic;
 using BSC = Dorlevel.HR.Business.SuggestionComplaint;
 

@@ -1,5 +1,6 @@
 using FluentValidation;
 using Dorlevel.HR.DTO.Absentee;
+using ObreVio.Objects.Domain.Absentee;
 
 namespace HR.Validator.Absence
 {

@@ -1,5 +1,6 @@
 using FluentValidation;
 using Dorlevel.HR.DTO.Approval;
+using ObreVio.Objects.Domain.Approval;
 
 
 namespace HR.Validator.Approval

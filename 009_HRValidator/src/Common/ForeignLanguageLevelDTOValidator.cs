@@ -1,5 +1,6 @@
 using FluentValidation;
 using Dorlevel.HR.DTO.Common;
+using ObreVio.Objects.Domain.Common;
 
 namespace HR.Validator.Common
 {

@@ -1,6 +1,7 @@
 using FluentValidation;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.Entity.Employee;
+using ObreVio.Objects.Enums;
 using System;
 
 namespace HR.Validator.Employee

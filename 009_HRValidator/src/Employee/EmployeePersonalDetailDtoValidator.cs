@@ -1,6 +1,7 @@
 using FluentValidation;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.DTO.Employee;
+using ObreVio.Objects.Enums;
 
 namespace HR.Validator.Employee
 {

@@ -1,5 +1,6 @@
 using FluentValidation;
 using Dorlevel.HR.DTO.Common.GeographicalDefinitions;
+using ObreVio.Objects.Domain.Geographical;
 
 namespace HR.Validator.Geographical
 {

@@ -1,8 +1,9 @@
 using FluentValidation;
+using ObreVio.Objects.Domain.Organization;
 
 namespace HR.Validator.Organizational
 {
-    public class OrgDepartmentDTOValidator : AbstractValidator<Dorlevel.HR.DTO.Organization.OrgDepartmentDTO>
+    public class OrgDepartmentDTOValidator : AbstractValidator<OrgDepartmentDTO>
     {
         public OrgDepartmentDTOValidator()
         {

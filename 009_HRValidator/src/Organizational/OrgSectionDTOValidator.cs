@@ -1,8 +1,9 @@
 using FluentValidation;
+using ObreVio.Objects.Domain.Organization;
 
 namespace HR.Validator.Organizational
 {
-    public class OrgSectionDTOValidator : AbstractValidator<Dorlevel.HR.DTO.Organization.OrgSectionDTO>
+    public class OrgSectionDTOValidator : AbstractValidator<OrgSectionDTO>
     {
         public OrgSectionDTOValidator()
         {

@@ -1,8 +1,9 @@
 using FluentValidation;
+using ObreVio.Objects.Domain.Organization;
 
 namespace HR.Validator.Organizational
 {
-    public class OrgUnitDTOValidator : AbstractValidator<Dorlevel.HR.DTO.Organization.OrgUnitDTO>
+    public class OrgUnitDTOValidator : AbstractValidator<OrgUnitDTO>
     {
         public OrgUnitDTOValidator()
         {

@@ -1,8 +1,9 @@
 using FluentValidation;
+using ObreVio.Objects.Domain.Organization;
 
 namespace HR.Validator.Organizational
 {
-    public class PositionDTOValidator : AbstractValidator<Dorlevel.HR.DTO.Organization.PositionDTO>
+    public class PositionDTOValidator : AbstractValidator<PositionDTO>
     {
         public PositionDTOValidator()
         {

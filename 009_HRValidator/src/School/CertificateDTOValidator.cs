@@ -1,6 +1,7 @@
 using FluentValidation;
 using Dorlevel.HR.DTO.School;
 using Dorlevel.HR.DTO.Common.GeographicalDefinitions;
+using ObreVio.Objects.Domain.Education;
 
 namespace HR.Validator.School
 {

@@ -1,5 +1,6 @@
 using FluentValidation;
 using Dorlevel.HR.DTO.School;
+using ObreVio.Objects.Domain.Common;
 
 namespace HR.Validator.School
 {

@@ -6,6 +6,8 @@ namespace ObreVio.Objects.Enums
     /// </summary>
     public enum ApprovalRoleEnum
     {
+        // No role: an approval step without a substitute role.
+        None = 0,
         UpperSupervisor = 1,
         Supervisor = 2,
         HRAdmin = 4,

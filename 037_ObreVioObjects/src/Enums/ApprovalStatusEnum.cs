@@ -19,6 +19,13 @@ namespace ObreVio.Objects.Enums
 
         Expired = 7,
 
-        Canceled = 8
+        Canceled = 8,
+        // The names the HR API and its adapters use for the same states.
+        Pending = InProgress,
+        Unapproved = InProgress,
+        Beklemede = InProgress,
+        Onaylandi = Approved,
+        Reddedildi = Rejected,
+        Iptal = Canceled
     }
 }

@@ -9,6 +9,9 @@ namespace ObreVio.Objects.Enums
     {
         Male = 'E',
 
-        Female = 'K'
+        Female = 'K',
+        // The letters the HR validators use for the same values.
+        E = Male,
+        K = Female
     }
 }

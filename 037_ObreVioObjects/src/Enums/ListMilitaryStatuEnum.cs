@@ -28,6 +28,12 @@ namespace ObreVio.Objects.Enums
         /// <summary>
         /// Yapiyor
         /// </summary>
-        Doing = 'D'
+        Doing = 'D',
+        // The names the HR validators use for the same values.
+        M = DoneExemption,
+        E = Exempt,
+        T = PostPoned,
+        Done = DoneExemption,
+        Postponed = PostPoned
     }
 }

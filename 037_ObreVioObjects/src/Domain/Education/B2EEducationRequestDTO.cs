@@ -12,6 +12,8 @@ namespace ObreVio.Objects.Domain.Education
     [Serializable]
     public class B2EEducationRequestDTO : IHRDTO
     {
+        public int EntityId { get; set; }
+        public bool NoAutoEntityId { get; set; }
         public int TypeId { get; set; }
 
         public string Code { get; set; }

@@ -8,6 +8,7 @@ namespace ObreVio.Objects.Domain.Geographical
     /// </summary>
     public class CityDTO : Base.IdCodeNameDTO, IHRDTO
     {
+        public string PhonePrefix { get; set; }
         #region " PROPERTIES "
         [LDisplay("CityCode")]
         public override string Code { get; set; }

@@ -9,6 +9,7 @@ namespace ObreVio.Objects.Domain.Geographical
     [Serializable]
     public class CountryDTO : Base.CodeNameDTO, IHRDTO
     {
+        public string PhonePrefixCode { get; set; }
         #region " PROPERTIES "
         [LDisplay("CountryCode")]
         public override Nullable<int> Code { get; set; }

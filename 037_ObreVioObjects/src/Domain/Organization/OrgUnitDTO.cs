@@ -1,3 +1,4 @@
+using ObreVio.Objects.Domain.Common;
 using System;
 using ObreVio.Objects.Enums;
 
@@ -9,6 +10,7 @@ namespace ObreVio.Objects.Domain.Organization
     [Serializable]
     public class OrgUnitDTO : IHRDTO
     {
+        public System.Collections.Generic.IList<MultiLanguageDTO> Languages { get; set; }
         public string Code { get; set; }
         public string Name { get; set; }
 

@@ -1,3 +1,4 @@
+using ObreVio.Objects.Domain.Common;
 using System;
 using System.Collections.Generic;
 
@@ -6,6 +7,11 @@ namespace ObreVio.Objects.Domain.Organization
     [Serializable]
     public class PositionDTO : IHRDTO
     {
+        public string GradeCode { get; set; }
+        public string UnitCode { get; set; }
+        public string Optional1 { get; set; }
+        public string Optional2 { get; set; }
+        public IList<MultiLanguageDTO> Languages { get; set; }
         /// <summary>
         /// Typed as object, so any key shape fits, and callers must cast it.
         /// </summary>

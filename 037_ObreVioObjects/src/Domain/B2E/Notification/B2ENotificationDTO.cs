@@ -10,6 +10,7 @@ namespace ObreVio.Objects.Domain.B2E.Notification
     /// </summary>
     public class B2ENotificationDTO : IHRDTO
     {
+        public int ActorId { get; set; }
         public int Id { get; set; }
         public int ProcessObjectId { get; set; }
         public int NotifierEmployeeId { get; set; }

@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.Business.Adapters
+{
+    public interface IBusinessAdapter
+    {
+
+    }
+}

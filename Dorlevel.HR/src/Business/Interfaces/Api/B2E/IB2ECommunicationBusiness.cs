@@ -1,0 +1,10 @@
+using ObreVio.Objects.Domain.B2E;
+
+namespace Dorlevel.HR.Business.Interfaces.Api.B2E
+{
+    public interface IB2ECommunicationBusiness
+    {
+        object GetRootById(object employeeId);
+        void SaveOrUpdate(B2ECommunicationDTO communication);
+    }
+}

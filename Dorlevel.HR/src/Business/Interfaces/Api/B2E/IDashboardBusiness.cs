@@ -1,0 +1,13 @@
+namespace Dorlevel.HR.Business.Interfaces.Api.B2E
+{
+    public interface IDashboardBusiness
+    {
+        object GetBirthdayList();
+        object GetWeddingAnniversaryList();
+        object GetWhoStartList(int durationType);
+        object GetWhoQuitList(int durationType);
+        object GetAbsentEmployeeList(int durationType);
+        object GetPhotoList();
+        object GetB2ELogo();
+    }
+}

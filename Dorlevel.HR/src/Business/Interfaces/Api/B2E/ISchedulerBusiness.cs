@@ -1,0 +1,10 @@
+using ObreVio.Objects.UI.ViewData;
+
+namespace Dorlevel.HR.Business.Interfaces.Api.B2E
+{
+    public interface ISchedulerBusiness
+    {
+        object GetEventsByEmployeeId(object employeeId);
+        B2ESchedulerViewData GetB2EViewData(int employeeId);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.Business.Interfaces.Api.Configuration
+{
+    public interface IConfigurationBusiness
+    {
+        object GetWebApiProductConf();
+    }
+}

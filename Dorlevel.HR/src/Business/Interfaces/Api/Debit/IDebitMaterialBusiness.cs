@@ -1,0 +1,14 @@
+using Dorlevel.HR.Business.Interfaces;
+using Dorlevel.HR.DTO.General;
+using ObreVio.Objects.Domain.Debit;
+using ObreVio.Objects.UI.ViewData;
+
+namespace Dorlevel.HR.Business.Interfaces.Api.Debit
+{
+    public interface IDebitMaterialBusiness : IBaseBusiness<DebitMaterialDTO, int>
+    {
+        object GetDebitList(object employeeId, FilterDTO filter);
+        object GetTeamDebitList(object managerEmployeeId, FilterDTO filter);
+        B2EDebitViewData GetB2EViewData(int employeeId);
+    }
+}

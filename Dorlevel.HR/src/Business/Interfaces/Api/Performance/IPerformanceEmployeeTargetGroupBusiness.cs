@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.Business.Interfaces.Api.Performance
+{
+    public interface IPerformanceEmployeeTargetGroupBusiness
+    {
+        object IsEmployeeTargetSetterOfAnyPerformanceEmployeeAsSupervisor(object employeeId);
+    }
+}

@@ -1,0 +1,11 @@
+using Dorlevel.HR.Business.Interfaces;
+using ObreVio.Objects.Domain.Common;
+
+namespace Dorlevel.HR.Business.Interfaces.Common
+{
+    public interface ILanguageBusiness : IBaseBusiness<LanguageDTO, int>
+    {
+        object GetLanguageConditionList();
+        object GetLanguageSubconditionList();
+    }
+}

@@ -1,0 +1,10 @@
+using Dorlevel.HR.Business.Interfaces;
+using Dorlevel.HR.DTO.General;
+
+namespace Dorlevel.HR.Business.Interfaces.Common
+{
+    public interface IRecruitmentReasonBusiness : IBaseBusiness<object, object>  /*CHECK*/
+    {
+        object GetPageOf(FilterDTO filter);
+    }
+}

@@ -1,0 +1,10 @@
+using Dorlevel.HR.Business.Interfaces;
+using Dorlevel.HR.DTO.Common;
+
+namespace Dorlevel.HR.Business.Interfaces.Common
+{
+    public interface IShiftBusiness : IBaseBusiness<ShiftDTO, int>
+    {
+
+    }
+}

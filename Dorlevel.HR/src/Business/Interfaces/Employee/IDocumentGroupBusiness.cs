@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.Business.Interfaces.Employee
+{
+    public interface IDocumentGroupBusiness
+    {
+        object GetDocumentGroup();
+    }
+}

@@ -1,0 +1,10 @@
+using Dorlevel.HR.Business.Interfaces;
+using Dorlevel.HR.DTO.Employee;
+
+namespace Dorlevel.HR.Business.Interfaces.Employee
+{
+    public interface IEmployeeCode1Business : IBaseBusiness<EmployeeCode1DTO, string>
+    {
+
+    }
+}

@@ -1,0 +1,12 @@
+using Dorlevel.HR.Business.Interfaces;
+using Dorlevel.HR.DTO.General;
+using ObreVio.Objects.Domain.Employee;
+
+namespace Dorlevel.HR.Business.Interfaces.Employee
+{
+    public interface IEmployeeCompetenceBusiness : IBaseBusiness<EmployeeCompetenceDTO, int>
+    {
+        object GetByIdFromEmployee(int employeeId, int id, ExpandableFilterDTO p2);
+        bool IsExistsByEmployee(int employeeId, int id);
+    }
+}

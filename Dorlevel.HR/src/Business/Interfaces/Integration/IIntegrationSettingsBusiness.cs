@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.Business.Interfaces.Integration
+{
+    public interface IIntegrationSettingsBusiness
+    {
+        object GetSelectList();
+    }
+}

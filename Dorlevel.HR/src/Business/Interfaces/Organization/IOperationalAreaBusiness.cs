@@ -1,0 +1,10 @@
+using Dorlevel.HR.Business.Interfaces;
+using Dorlevel.HR.DTO.Organization;
+
+namespace Dorlevel.HR.Business.Interfaces.Organization
+{
+    public interface IOperationalAreaBusiness : IBaseBusiness<OperationalAreaDTO, int>
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+using Dorlevel.HR.Business.Interfaces;
+using ObreVio.Objects.Domain.Organization;
+
+namespace Dorlevel.HR.Business.Interfaces.Organization
+{
+    public interface IPositionBusiness : IBaseBusiness<PositionDTO, string>
+    {
+
+    }
+}

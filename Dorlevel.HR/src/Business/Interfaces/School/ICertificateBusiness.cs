@@ -1,0 +1,10 @@
+using Dorlevel.HR.Business.Interfaces;
+using ObreVio.Objects.Domain.Education;
+
+namespace Dorlevel.HR.Business.Interfaces.School
+{
+    public interface ICertificateBusiness : IBaseBusiness<CertificateDTO, int>
+    {
+        object GetCertificateConditionList();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.Business.Payroll
+{
+    public class PeriodBusiness
+    {
+
+    }
+}

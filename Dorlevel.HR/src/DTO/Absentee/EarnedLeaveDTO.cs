@@ -1,0 +1,9 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Absentee
+{
+    public class EarnedLeaveDTO : IHRDTO
+    {
+        public string EarnedLeaveId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.DTO.Api.B2E.Scheduler
+{
+    public class BaseSchedulerEventModel
+    {
+
+    }
+}

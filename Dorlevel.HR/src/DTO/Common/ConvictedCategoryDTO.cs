@@ -1,0 +1,10 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Common
+{
+    public class ConvictedCategoryDTO : IHRDTO
+    {
+        public string Code { get; set; }
+        public string Name { get; set; }
+    }
+}

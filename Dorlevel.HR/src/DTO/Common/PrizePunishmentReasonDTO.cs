@@ -1,0 +1,9 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Common
+{
+    public class PrizePunishmentReasonDTO : IHRDTO
+    {
+        public string Id { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Common
+{
+    public class ShiftDTO : IHRDTO
+    {
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public string BeginHour { get; set; }
+        public string EndHour { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Debit
+{
+    public class DebitFeatureValueDTO : IHRDTO
+    {
+        public string FeatureCode { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Debit
+{
+    public class DebitFormDTO : IHRDTO
+    {
+        public string ReceiverEmployeeCode { get; set; }
+        public int Code { get; set; }
+        public string FormTitle { get; set; }
+        public string FormDescription { get; set; }
+        public string Status { get; set; }
+    }
+}

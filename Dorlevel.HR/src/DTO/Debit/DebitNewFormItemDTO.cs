@@ -1,0 +1,10 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Debit
+{
+    public class DebitNewFormItemDTO : IHRDTO
+    {
+        public string DebitFormCode { get; set; }
+        public string Code { get; set; }
+    }
+}

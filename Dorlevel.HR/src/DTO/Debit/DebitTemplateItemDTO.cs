@@ -1,0 +1,10 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Debit
+{
+    public class DebitTemplateItemDTO : IHRDTO
+    {
+        public string DebitTemplateCode { get; set; }
+        public string Code { get; set; }
+    }
+}

@@ -1,0 +1,75 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Employee
+{
+    public class EmployeeApiDTO : IHRDTO
+    {
+        public string EmployeeCode { get; set; }
+        public string Appellation { get; set; }
+        public string Name { get; set; }
+        public string SecondName { get; set; }
+        public string Surname { get; set; }
+        public string FirstSurname { get; set; }
+        public string StructureEntranceDate { get; set; }
+        public string InsuranceNumber { get; set; }
+        public string PensionaryNumber { get; set; }
+        public string JobDescription { get; set; }
+        public string Company { get; set; }
+        public string RegistrationNumber { get; set; }
+        public string DateOfRetirement { get; set; }
+        public string MainRegionCode { get; set; }
+        public string SubRegionCode { get; set; }
+        public string SectionCode { get; set; }
+        public string DepartmentCode { get; set; }
+        public string UnitCode { get; set; }
+        public string PositionCode { get; set; }
+        public string ExemptionReason { get; set; }
+        public string DisabilityDefinition { get; set; }
+        public string DisabilityDegree { get; set; }
+        public string Convicted { get; set; }
+        public string ProfessionCode { get; set; }
+        public string ServiceRoutingCode { get; set; }
+        public string MilitaryState { get; set; }
+        public string MilitaryStateBeginDate { get; set; }
+        public string MilitaryStateDate { get; set; }
+        public string MilitaryDischargeLocationDesc { get; set; }
+        public string Gender { get; set; }
+        public string Language1LearnedPlace { get; set; }
+        public string Language2LearnedPlace { get; set; }
+        public string Language3LearnedPlace { get; set; }
+        public string Language1Code { get; set; }
+        public string Language1ReadingCode { get; set; }
+        public string Language1WritingCode { get; set; }
+        public string Language1SpeakingCode { get; set; }
+        public string Language1GeneralCode { get; set; }
+        public string Language2Code { get; set; }
+        public string Language2ReadingCode { get; set; }
+        public string Language2WritingCode { get; set; }
+        public string Language2SpeakingCode { get; set; }
+        public string Language2GeneralCode { get; set; }
+        public string Language3Code { get; set; }
+        public string Language3ReadingCode { get; set; }
+        public string Language3WritingCode { get; set; }
+        public string Language3SpeakingCode { get; set; }
+        public string Language3GeneralCode { get; set; }
+        public string GroupCode { get; set; }
+        public string Code1Code { get; set; }
+        public string Code2Code { get; set; }
+        public string Code3Code { get; set; }
+        public string Code4Code { get; set; }
+        public string Code5Code { get; set; }
+        public string Code6Code { get; set; }
+        public string Code7Code { get; set; }
+        public string Code8Code { get; set; }
+        public string UserOptionalInt1 { get; set; }
+        public string UserOptionalInt2 { get; set; }
+        public string UserOptionalInt3 { get; set; }
+        public string UserOptionalInt4 { get; set; }
+        public string UserOptionalStr1 { get; set; }
+        public string UserOptionalStr2 { get; set; }
+        public string UserOptionalStr3 { get; set; }
+        public string UserOptionalStr4 { get; set; }
+    
+        public bool HasValue { get; set; }
+    }
+}

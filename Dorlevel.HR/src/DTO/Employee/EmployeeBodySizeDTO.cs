@@ -1,0 +1,9 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Employee
+{
+    public class EmployeeBodySizeDTO : IHRDTO
+    {
+        public string EmployeeId { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Employee
+{
+    public class EmployeeCode8DTO : IHRDTO
+    {
+        public string Code { get; set; }
+    }
+}

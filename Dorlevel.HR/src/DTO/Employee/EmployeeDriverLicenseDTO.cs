@@ -1,0 +1,10 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Employee
+{
+    public class EmployeeDriverLicenseDTO : IHRDTO
+    {
+        public string EmployeeId { get; set; }
+        public string Id { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Employee
+{
+    public class EmployeeExperienceDTO : IHRDTO
+    {
+        public string EmployeeID { get; set; }
+        public int ExperienceID { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Employee
+{
+    public class VisaDTO : IHRDTO
+    {
+        public string EmployeeId { get; set; }
+        public string Id { get; set; }
+        public string VisaEndDate { get; set; }
+        public string VisaStartDate { get; set; }
+        public string VisaNumber { get; set; }
+    }
+}

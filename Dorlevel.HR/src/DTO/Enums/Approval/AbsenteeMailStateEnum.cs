@@ -1,0 +1,8 @@
+namespace Dorlevel.HR.DTO.Enums.Approval
+{
+    public enum AbsenteeMailStateEnum
+    {
+        OnayBildirim,
+        Red,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.DTO.Enums.Approval
+{
+    public enum PublishedTypeEnum
+    {
+        SelfService,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.DTO.LFlow
+{
+    public interface IRestClient
+    {
+
+    }
+}

@@ -1,0 +1,15 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Organization
+{
+    public class GradeDTO : IHRDTO
+    {
+        public string Code { get; set; }
+        public string Description { get; set; }
+        public string Optional1 { get; set; }
+        public string Optional2 { get; set; }
+        public string Languages { get; set; }
+    
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using ObreVio.Objects.Domain;
+
+namespace Dorlevel.HR.DTO.Organization
+{
+    public class SectorDTO : IHRDTO
+    {
+        public string Code { get; set; }
+    
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.Entity.EmpDebit
+{
+    public class EmployeeDebitRequestEntity
+    {
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.Entity.Employee
+{
+    public class EmployeeNameSurnameEntity
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Dorlevel.HR.Lib.Helpers.Absence
+{
+    public static class AbsenceErrorHelper
+    {
+        public static object ConvertExceptionToErrorMessage(System.Exception exception) { throw new System.NotImplementedException(); }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Dorlevel.HR.Lib.Helpers
+{
+    public static class ConnectionStringHelper
+    {
+        public static string DecryptPassword(object encryptedConnectionString) { throw new System.NotImplementedException(); }
+    }
+}

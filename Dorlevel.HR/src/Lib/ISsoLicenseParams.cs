@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.Lib
+{
+    public interface ISsoLicenseParams
+    {
+
+    }
+}

@@ -1,0 +1,13 @@
+namespace Dorlevel.HR.Lib
+{
+    public static class ProductConf
+    {
+        public static string WorkArea { get; set; }
+        public static bool IsLogo { get; set; }
+        public static bool IsPayrollOn { get; set; }
+        public static bool IsDorlevel { get; set; }
+        public static bool UseLatin1Conversion { get; set; }
+    
+        public static string PayrollIntegrationMode { get; set; }
+    }
+}
