@@ -6,7 +6,8 @@ namespace Dorlevel.Framework.Diagnostics.Tracing
 {
     /// <summary>
     /// Process-wide tracer. Messages at or above the configured level go to the console and/or a
-    /// log file. FileLogPath names the file, or a folder (no extension) that gets "trace.log".
+    /// log file. FileLogPath names the file, or a folder (an existing one, or a name without
+    /// extension) that gets "trace.log".
     /// A full file (FileMaxSize KB) is rolled to name.1 … name.(FileMaxCount-1).
     /// </summary>
     public class NTrace
@@ -37,7 +38,7 @@ namespace Dorlevel.Framework.Diagnostics.Tracing
                 if (string.IsNullOrEmpty(path)) path = AppDomain.CurrentDomain.BaseDirectory;
                 path = path.Replace('\\', Path.DirectorySeparatorChar);
                 if (!Path.IsPathRooted(path)) path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
-                return Path.HasExtension(path) ? path : Path.Combine(path, "trace.log");
+                return Directory.Exists(path) || !Path.HasExtension(path) ? Path.Combine(path, "trace.log") : path;
             }
         }
 

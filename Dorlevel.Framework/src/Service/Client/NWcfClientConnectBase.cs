@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Net.Sockets;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using Dorlevel.Framework.Diagnostics.Tracing;
@@ -82,9 +84,14 @@ namespace Dorlevel.Framework.Service.Client
             }
             catch (Exception ex)
             {
-                if (IsConnectionFailure(ex)) Drop(true);
-                if (error == null) throw;
-                error(ex);
+                var failure = Wrap(ex);
+                if (IsConnectionFailure(failure)) Drop(true);
+                if (error == null)
+                {
+                    if (failure == ex) throw;
+                    throw failure;
+                }
+                error(failure);
             }
         }
 
@@ -141,6 +148,25 @@ namespace Dorlevel.Framework.Service.Client
                     co.Abort();
                 }
             }
+        }
+
+        /// <summary>
+        /// Mono's transport lets a refused or broken connection out as a SocketException or
+        /// IOException; callers look for a CommunicationException, so those are wrapped in one
+        /// (EndpointNotFoundException when nothing listens).
+        /// </summary>
+        private static Exception Wrap(Exception ex)
+        {
+            if (ex is CommunicationException) return ex;
+            var socket = ex as SocketException;
+            if (socket != null)
+            {
+                return socket.SocketErrorCode == SocketError.ConnectionRefused || socket.SocketErrorCode == SocketError.HostNotFound
+                    ? new EndpointNotFoundException(socket.Message, socket)
+                    : new CommunicationException(socket.Message, socket);
+            }
+            if (ex is IOException) return new CommunicationException(ex.Message, ex);
+            return ex;
         }
 
         private static bool IsConnectionFailure(Exception ex)
