@@ -11,11 +11,11 @@ namespace Gui
         public static string KVKKDefaultSetingsFileName => "SetupSettings.config";
 
         /// <summary>
-        /// The payroll (BordroPlus) work areas the payroll step lists: the number and name columns
-        /// of the defined areas.
+        /// The payroll (BordroPlus) work areas the payroll step lists: the number of each defined
+        /// area and its text "number - name", in which the saved work area number is looked for.
         /// </summary>
-        public static string BPFirmAreaSqlText => "SELECT AREANR, NAME FROM L_PERSONEL WHERE DEFINED = 1";
-        public static string BPFirmName => "NAME";
+        public static string BPFirmAreaSqlText => "SELECT AREANR, CAST(AREANR AS VARCHAR(3)) + ' - ' + NAME AS AREANAME FROM L_PERSONEL WHERE DEFINED = 1";
+        public static string BPFirmName => "AREANAME";
         public static string BPFirmAreaNr => "AREANR";
 
         /// <summary>The payroll program, under the folder the user picks.</summary>
