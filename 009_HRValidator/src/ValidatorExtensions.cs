@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using FluentValidation;
 
 namespace HR.Validator
@@ -19,6 +20,12 @@ namespace HR.Validator
         public static IRuleBuilderOptions<T, TProperty> TcIdentity<T, TProperty>(this IRuleBuilder<T, TProperty> ruleBuilder)
         {
             return ruleBuilder.SetValidator(new TcIdentityValidator<TProperty>());
+        }
+
+        /// <summary>Validates each element of a collection with the given validator (FluentValidation 8's name for ForEach).</summary>
+        public static IRuleBuilderOptions<T, IEnumerable<TElement>> SetCollectionValidator<T, TElement>(this IRuleBuilder<T, IEnumerable<TElement>> ruleBuilder, IValidator<TElement> validator)
+        {
+            return ruleBuilder.ForEach(e => e.SetValidator(validator));
         }
     }
 }

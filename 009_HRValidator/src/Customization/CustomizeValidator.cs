@@ -11,12 +11,12 @@ namespace HR.Validator.Customization
     /// </summary>
     public class CustomizeValidator : PropertyValidator
     {
-        public CustomizeValidator() : base(() => FluentValidation.Resources.Messages.notnull_error) { }
+        public CustomizeValidator() : base("'{PropertyName}' must not be empty.") { }
 
         private string GetMetaDataKey(PropertyValidatorContext context)
         {
             // Key example: a property Name on type A.B.C gives "A.B.C.Name".
-            return context.Instance.GetType().FullName + "." + context.PropertyName;
+            return context.InstanceToValidate.GetType().FullName + "." + context.PropertyName;
         }
 
         protected override bool IsValid(PropertyValidatorContext context)

@@ -1,3 +1,5 @@
+using System;
+using ObreVio.Objects.Enums;
 using ObreVio.Objects.Domain;
 
 namespace Dorlevel.HR.DTO.Employee
@@ -10,13 +12,13 @@ namespace Dorlevel.HR.DTO.Employee
         public string SecondName { get; set; }
         public string Surname { get; set; }
         public string FirstSurname { get; set; }
-        public string StructureEntranceDate { get; set; }
+        public DateTime? StructureEntranceDate { get; set; }
         public string InsuranceNumber { get; set; }
         public string PensionaryNumber { get; set; }
         public string JobDescription { get; set; }
         public string Company { get; set; }
         public string RegistrationNumber { get; set; }
-        public string DateOfRetirement { get; set; }
+        public DateTime? DateOfRetirement { get; set; }
         public string MainRegionCode { get; set; }
         public string SubRegionCode { get; set; }
         public string SectionCode { get; set; }
@@ -25,33 +27,33 @@ namespace Dorlevel.HR.DTO.Employee
         public string PositionCode { get; set; }
         public string ExemptionReason { get; set; }
         public string DisabilityDefinition { get; set; }
-        public string DisabilityDegree { get; set; }
+        public byte? DisabilityDegree { get; set; }
         public string Convicted { get; set; }
         public string ProfessionCode { get; set; }
         public string ServiceRoutingCode { get; set; }
-        public string MilitaryState { get; set; }
-        public string MilitaryStateBeginDate { get; set; }
-        public string MilitaryStateDate { get; set; }
+        public ListMilitaryStatuEnum? MilitaryState { get; set; }
+        public DateTime? MilitaryStateBeginDate { get; set; }
+        public DateTime? MilitaryStateDate { get; set; }
         public string MilitaryDischargeLocationDesc { get; set; }
-        public string Gender { get; set; }
+        public GenderEnum? Gender { get; set; }
         public string Language1LearnedPlace { get; set; }
         public string Language2LearnedPlace { get; set; }
         public string Language3LearnedPlace { get; set; }
-        public string Language1Code { get; set; }
-        public string Language1ReadingCode { get; set; }
-        public string Language1WritingCode { get; set; }
-        public string Language1SpeakingCode { get; set; }
-        public string Language1GeneralCode { get; set; }
-        public string Language2Code { get; set; }
-        public string Language2ReadingCode { get; set; }
-        public string Language2WritingCode { get; set; }
-        public string Language2SpeakingCode { get; set; }
-        public string Language2GeneralCode { get; set; }
-        public string Language3Code { get; set; }
-        public string Language3ReadingCode { get; set; }
-        public string Language3WritingCode { get; set; }
-        public string Language3SpeakingCode { get; set; }
-        public string Language3GeneralCode { get; set; }
+        public int? Language1Code { get; set; }
+        public int? Language1ReadingCode { get; set; }
+        public int? Language1WritingCode { get; set; }
+        public int? Language1SpeakingCode { get; set; }
+        public int? Language1GeneralCode { get; set; }
+        public int? Language2Code { get; set; }
+        public int? Language2ReadingCode { get; set; }
+        public int? Language2WritingCode { get; set; }
+        public int? Language2SpeakingCode { get; set; }
+        public int? Language2GeneralCode { get; set; }
+        public int? Language3Code { get; set; }
+        public int? Language3ReadingCode { get; set; }
+        public int? Language3WritingCode { get; set; }
+        public int? Language3SpeakingCode { get; set; }
+        public int? Language3GeneralCode { get; set; }
         public string GroupCode { get; set; }
         public string Code1Code { get; set; }
         public string Code2Code { get; set; }

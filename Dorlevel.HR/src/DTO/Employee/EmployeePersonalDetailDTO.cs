@@ -1,3 +1,5 @@
+using System;
+using ObreVio.Objects.Enums;
 using ObreVio.Objects.Domain;
 
 namespace Dorlevel.HR.DTO.Employee
@@ -7,15 +9,15 @@ namespace Dorlevel.HR.DTO.Employee
         public string EmployeeId { get; set; }
         public string ExemptionReason { get; set; }
         public string DisabilityDefinition { get; set; }
-        public string DisabilityDegree { get; set; }
+        public byte? DisabilityDegree { get; set; }
         public string Convicted { get; set; }
         public string ProfessionCode { get; set; }
         public string ServiceRoutingCode { get; set; }
-        public string MilitaryState { get; set; }
-        public string MilitaryStateBeginDate { get; set; }
-        public string MilitaryStateDate { get; set; }
+        public ListMilitaryStatuEnum? MilitaryState { get; set; }
+        public DateTime? MilitaryStateBeginDate { get; set; }
+        public DateTime? MilitaryStateDate { get; set; }
         public string MilitaryDischargeLocationDesc { get; set; }
-        public string Gender { get; set; }
+        public GenderEnum? Gender { get; set; }
     
         public bool HasValue { get; set; }
     }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using ObreVio.Objects.Domain.Common;
 using ObreVio.Objects.Domain;
 
 namespace Dorlevel.HR.DTO.Organization
@@ -9,6 +11,6 @@ namespace Dorlevel.HR.DTO.Organization
         public string CityCode { get; set; }
         public string Optional1 { get; set; }
         public string Optional2 { get; set; }
-        public string Languages { get; set; }
+        public IList<MultiLanguageDTO> Languages { get; set; }
     }
 }
