@@ -23,6 +23,14 @@ namespace Dorlevel.Framework.Entity
         string UpdatedBy { get; set; }
     }
 
+    /// <summary>Entities whose insert time and user the persister stamps (unless NoAutoStamp), but not updates.</summary>
+    public interface IOnlyHaveInsertStamp
+    {
+        bool NoAutoStamp { get; }
+        DateTime? InsertDate { get; set; }
+        string InsertedBy { get; set; }
+    }
+
     /// <summary>Entities that belong to one company (EntityId), set by the persister unless NoAutoEntityId.</summary>
     public interface IHaveEntityId
     {
