@@ -1,6 +1,6 @@
 // Stand-in for System.Data.SqlClient.SqlClientFactory, for code that asks
-// DbProviderFactories.GetFactory("System.Data.SqlClient"): the program's config registers this type
-// under that invariant name (system.data/DbProviderFactories), so the factory hands out the stand-in.
+// DbProviderFactories.GetFactory("System.Data.SqlClient"): the DbProviderFactories stand-in beside it
+// hands out this factory (Mono ignores a config registration under that invariant name).
 using System.Data.Common;
 
 namespace System.Data.SqlClient
