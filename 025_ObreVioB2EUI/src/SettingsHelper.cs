@@ -1,3 +1,4 @@
+using ObreVio.Lib.Extensions;
 using System;
 using System.Linq;
 using System.Collections.Generic;
@@ -6,7 +7,6 @@ using Microsoft.Extensions.Caching.Memory;
 
 using ObreVio.Objects.UI;
 using ObreVio.Objects.Domain;
-using ObreVio.Lib.Extensions;
 using ObreVio.Objects.Enums;
 
 

@@ -23,6 +23,8 @@ namespace ObreVio.B2E.UI.CustomLocalizationServices
         {
             return _localizer[key];
         }
+
+        public LocalizedString this[string key] => Get(key);
     }
 
     /// <summary>

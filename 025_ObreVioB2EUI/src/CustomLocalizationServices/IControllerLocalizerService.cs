@@ -8,5 +8,6 @@ namespace ObreVio.B2E.UI.CustomLocalizationServices
     public interface IControllerLocalizerService
     {
         LocalizedString Get(string key);
+        LocalizedString this[string key] { get; }
     }
 }

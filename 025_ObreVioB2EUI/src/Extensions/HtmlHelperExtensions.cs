@@ -1,3 +1,4 @@
+using ObreVio.Lib.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,7 +10,6 @@ using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.AspNetCore.Mvc.ViewFeatures;
 using Microsoft.AspNetCore.Mvc.ViewFeatures.Internal;
 using ObreVio.B2E.UI.Fluent;
-using ObreVio.Lib.Extensions;
 using ObreVio.B2E.UI.Configuration;
 using System.Runtime.CompilerServices;
 using ObreVio.B2E.UI.MetaData;

@@ -1,6 +1,6 @@
-using System;
 using Kendo.Mvc;
 using Kendo.Mvc.UI;
+using System;
 
 namespace ObreVio.B2E.UI.Extensions
 {
@@ -45,7 +45,7 @@ namespace ObreVio.B2E.UI.Extensions
             }
         }
 
-        public static string ReplaceFilterMember(string filter, string oldValue, string newValue)
+        public static string ReplaceFilterMember(this string filter, string oldValue, string newValue)
         {
             if (string.IsNullOrEmpty(filter))
             {

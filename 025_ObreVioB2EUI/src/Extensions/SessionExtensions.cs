@@ -1,8 +1,8 @@
+using ObreVio.Objects.Configuration;
+using ObreVio.Lib.Extensions;
 using Microsoft.AspNetCore.Http;
 using ObreVio.B2E.UI.Helpers;
 using ObreVio.B2E.UI.Models;
-using ObreVio.Lib.Extensions;
-using ObreVio.Objects.Configuration;
 using ObreVio.Objects.UI.ViewData;
 using Newtonsoft.Json;
 using ObreVio.B2E.UI.Configuration;

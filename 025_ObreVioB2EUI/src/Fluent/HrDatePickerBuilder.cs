@@ -1,6 +1,6 @@
-using System.Runtime.CompilerServices;
-using Kendo.Mvc.UI;
 using Kendo.Mvc.UI.Fluent;
+using Kendo.Mvc.UI;
+using System.Runtime.CompilerServices;
 using ObreVio.B2E.UI.Extensions;
 using ObreVio.B2E.UI.MetaData;
 [assembly: InternalsVisibleTo("ObreVio.B2E.UI.Evotional")]

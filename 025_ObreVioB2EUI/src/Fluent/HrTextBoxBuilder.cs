@@ -1,5 +1,5 @@
-using Kendo.Mvc.UI;
 using Kendo.Mvc.UI.Fluent;
+using Kendo.Mvc.UI;
 using ObreVio.B2E.UI.Extensions;
 using ObreVio.B2E.UI.MetaData;
 

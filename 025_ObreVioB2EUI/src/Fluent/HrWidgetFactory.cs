@@ -1,3 +1,6 @@
+using ObreVio.Lib.Helpers.General;
+using Kendo.Mvc.UI.Fluent;
+using Kendo.Mvc.UI;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,9 +10,6 @@ using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Html;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.AspNetCore.Mvc.ViewFeatures;
-using Kendo.Mvc.UI;
-using Kendo.Mvc.UI.Fluent;
-using ObreVio.Lib.Helpers.General;
 using ObreVio.Objects.Domain.General;
 using ObreVio.Resources;
 using System.Runtime.CompilerServices;

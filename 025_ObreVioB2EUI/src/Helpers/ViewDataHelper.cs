@@ -1,6 +1,6 @@
+using ObreVio.Lib.Extensions;
 using System.Collections.Generic;
 using System.Linq;
-using ObreVio.Lib.Extensions;
 using ObreVio.Objects.UI.ViewData;
 
 namespace ObreVio.B2E.UI.Helpers

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using ObreVio.Objects.Attributes;
-using ObreVio.Helpers.Metadata;
 using System.ComponentModel.DataAnnotations;
 using System.Reflection;
 using LDisplayAttribute = ObreVio.Objects.LDisplayAttribute;

@@ -1,5 +1,5 @@
-using System;
 using ObreVio.Service.Client;
+using System;
 
 namespace ObreVio.B2E.UI.Models
 {

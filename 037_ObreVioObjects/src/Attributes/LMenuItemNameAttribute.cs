@@ -18,5 +18,20 @@ namespace ObreVio.Objects.Attributes
         {
             MenuItemName = menuItemName;
         }
+
+        /// <summary>The key with the menu item's title text.</summary>
+        public LMenuItemNameAttribute(string menuItemName, string menuItemTitle) : this(menuItemName)
+        {
+            MenuItemTitle = menuItemTitle;
+        }
+
+        /// <summary>The key with a flag that the item stands in the main menu itself.</summary>
+        public LMenuItemNameAttribute(string menuItemName, bool isMainMenuItem) : this(menuItemName)
+        {
+            IsMainMenuItem = isMainMenuItem;
+        }
+
+        public string MenuItemTitle { get; }
+        public bool IsMainMenuItem { get; }
     }
 }

@@ -19,7 +19,11 @@ namespace ObreVio.Objects.Enums
         /// <summary>
         /// B
         /// </summary>
-        Waiting = 'B'
+        Waiting = 'B',
+
+        // The name the web UI uses.
+
+        Approved = Used
 
     }
 }

@@ -25,6 +25,21 @@ namespace ObreVio.Objects.Enums
 
         TRI_PER1 = 10,
 
-        TRI_PER2 = 11
+        TRI_PER2 = 11,
+        // The names the HR API and its adapters use for the same processes.
+        Absence = ABS_REQ,
+        Permit = PER_REQ,
+        NewWorkAdvance = ADV_REQ,
+        // The names the web UI uses for the same processes.
+        AbsenceRequest = ABS_REQ,
+        EarnedLeaveUsage = ABS_USG,
+        Vacancy = PER_REQ,
+        PerformanceEffectiveness = PERF_APP,
+        EducationRequest = EDU_REQ,
+        Debit = DEB_REQ,
+        DocumentRequest = DOC_REQ,
+        EducationApplication = EPRT_REQ,
+        InitiateTrialPeriod = TRI_PER1,
+        ExtendTrialPeriod = TRI_PER2
     }
 }

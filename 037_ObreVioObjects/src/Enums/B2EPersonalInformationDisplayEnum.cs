@@ -10,6 +10,10 @@ namespace ObreVio.Objects.Enums
 
         NotEditable = 1,
 
-        NotEditableAfterSave = 2
+        NotEditableAfterSave = 2,
+        // States the web UI's display tag helper names.
+        ReadOnly = NotEditable,
+        PendingApproval = 3,
+        ApprovalRequired = 4
     }
 }

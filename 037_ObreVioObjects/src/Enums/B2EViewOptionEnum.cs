@@ -9,6 +9,9 @@ namespace ObreVio.Objects.Enums
 
         False = 1,
 
-        AfterLogin = 2
+        AfterLogin = 2,
+        // The names the web UI uses.
+        Show = True,
+        DoNotShow = False
     }
 }

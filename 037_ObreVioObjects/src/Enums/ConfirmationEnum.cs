@@ -14,6 +14,13 @@ namespace ObreVio.Objects.Enums
         Rejected = 'I',
 
         [NDBValue("B")]
-        Waiting = 'B'
+        Waiting = 'B',
+        // The names the HR API uses for the same answers.
+        BekliyorSupervisor = Waiting,
+        Onaylandi = Accepted,
+        Reddedildi = Rejected,
+        // Names the web UI uses; a closed request is stored as T.
+        Approved = Accepted,
+        [NDBValue("T")] RequestClosed = 'T'
     }
 }

@@ -5,12 +5,17 @@ namespace ObreVio.Objects.Enums
     /// </summary>
     public enum DocStorageTypeEnum
     {
+        // No storage chosen.
+        None = -1,
         Windows = 0,
 
         Network = 1,
 
         GoogleDocs = 2,
 
-        Database = 3
+        Database = 3,
+        // Names the web UI uses.
+        DataBase = Database,
+        File = Windows
     }
 }

@@ -10,7 +10,11 @@ namespace ObreVio.Objects.Enums
 
         Approved = 2,
 
-        Rejected = 3
+        Rejected = 3,
+
+        // The name the web UI uses.
+
+        Pending = Waiting
 
     }
 }

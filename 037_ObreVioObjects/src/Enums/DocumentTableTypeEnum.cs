@@ -63,6 +63,9 @@ namespace ObreVio.Objects.Enums
         /// <summary>
         /// Devamsızlık - mesai talebinde yüklenen doküman
         /// </summary>
-        Absence = 33
+        Absence = 33,
+        // Names the web UI uses.
+        AbsenceDocument = Absence,
+        Document = Employee
     }
 }

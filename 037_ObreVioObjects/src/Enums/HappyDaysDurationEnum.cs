@@ -11,6 +11,8 @@ namespace ObreVio.Objects.Enums
 
         Week = 1,
 
-        Month = 2
+        Month = 2,
+        // The name the web UI uses.
+        CurrentMonth = Month
     }
 }

@@ -21,6 +21,11 @@ namespace ObreVio.Objects.Enums
 
         Earned = 8,
 
-        CancelledApproved = 9
+        CancelledApproved = 9,
+        // States the web UI's bulk operations name: cancellation and usage waiting for approval.
+        CancelledApprovalProcess = 10,
+        UsageApprovalProcess = 11,
+        // The spelling the web UI's filter uses.
+        Cancelled = Canceled
     }
 }

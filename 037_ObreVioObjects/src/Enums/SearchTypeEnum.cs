@@ -7,6 +7,8 @@ namespace ObreVio.Objects.Enums
     {
         Person = 1,
 
-        HRAction = 2
+        HRAction = 2,
+        // The UI names the person hit Employee.
+        Employee = Person
     }
 }

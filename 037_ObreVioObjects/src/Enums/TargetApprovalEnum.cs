@@ -9,6 +9,8 @@ namespace ObreVio.Objects.Enums
     {
         ApprovalStartFromHimself = 1,
         ApprovalStartFormSupervisor = 2,
-        ApprovedDirectly = 3
+        ApprovedDirectly = 3,
+        // The name the web UI uses: approval starts from the target's creator.
+        Creator = ApprovalStartFromHimself
     }
 }

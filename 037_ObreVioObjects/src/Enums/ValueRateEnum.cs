@@ -8,6 +8,8 @@ namespace ObreVio.Objects.Enums
     public enum ValueRateEnum
     {
         Value = 0,
-        Rate = 1
+        Rate = 1,
+        // The name the web UI uses.
+        Percentage = Rate
     }
 }

@@ -1,6 +1,6 @@
-using ObreVio.Objects.UI;
 using Kendo.Mvc.UI;
 using Kendo.Mvc.Extensions;
+using ObreVio.Objects.UI;
 
 namespace ObreVio.B2E.UI.Controllers.Converters
 {

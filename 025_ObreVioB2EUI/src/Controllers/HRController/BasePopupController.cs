@@ -1,7 +1,7 @@
-using ObreVio.B2E.UI.CustomLocalizationServices;
 using ObreVio.Lib;
-using ObreVio.B2E.UI.Models;
 using ObreVio.Services.Client;
+using ObreVio.B2E.UI.CustomLocalizationServices;
+using ObreVio.B2E.UI.Models;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;

@@ -1,20 +1,19 @@
 #region
 
+using ObreVio.Lib;
+using ObreVio.Services.Client;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
 using ObreVio.B2E.UI.CustomLocalizationServices;
-using ObreVio.Lib;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Base;
 using ObreVio.Objects.Domain.Common;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;
 using ObreVio.B2E.UI.Models;
-using ObreVio.B2E.UI.Models.Business;
 
 #endregion
 

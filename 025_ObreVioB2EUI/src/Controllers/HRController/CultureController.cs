@@ -1,8 +1,8 @@
+using ObreVio.Lib.Helpers.General;
+using ObreVio.Lib;
+using ObreVio.Services.Client;
 using ObreVio.B2E.UI.CustomLocalizationServices;
 using ObreVio.B2E.UI.Models;
-using ObreVio.Lib;
-using ObreVio.Lib.Helpers.General;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Localization;
 using Microsoft.AspNetCore.Mvc;

@@ -1,10 +1,11 @@
 #region Usings
 
+using Kendo.Mvc.UI;
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Kendo.Mvc.UI;
 using ObreVio.B2E.UI.Controllers.Converters;
 using ObreVio.B2E.UI.CustomLocalizationServices;
 using ObreVio.B2E.UI.Extensions;
@@ -12,7 +13,6 @@ using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Debit;
 using ObreVio.Objects.UI;
 using ObreVio.Objects.UI.ViewData;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;
 

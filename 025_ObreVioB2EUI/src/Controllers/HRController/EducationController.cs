@@ -1,9 +1,10 @@
+using ObreVio.Objects.Enums;
+using ObreVio.Services.Client;
+using Kendo.Mvc.UI;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
-using ObreVio.Resources.Globalization;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
 using ObreVio.Objects.Domain.Education;
@@ -15,7 +16,6 @@ using ObreVio.B2E.UI.Controllers.Converters;
 using ObreVio.B2E.UI.Models;
 using ObreVio.Objects.UI;
 using Microsoft.Extensions.Logging;
-using Kendo.Mvc.UI;
 using ObreVio.Objects.Domain.Performance;
 using ObreVio.Objects.Enums.Performance;
 using ObreVio.Objects.Attributes;
@@ -56,8 +56,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             var viewDataHelper = HttpContext.Session.GetViewDataHelper();
             // Unread counts are fetched only for the MyEducationRequests and MyEducations tabs.
             // Other tabs keep whatever count the session already holds.
-            viewDataHelper.ViewData.Education.MyEducationRequestsTab.NotificationCount = await this.GetUnreadNotificationCountByTab(ModuleEnum.Education, (int)EducationMenuTab.MyEducationRequests);
-            viewDataHelper.ViewData.Education.MyEducationsTab.NotificationCount = await this.GetUnreadNotificationCountByTab(ModuleEnum.Education, (int)EducationMenuTab.MyEducations);
+            viewDataHelper.ViewData.Education.MyEducationRequestsTab.NotificationCount = await this.GetUnreadNotificationCountByTab(ModuleEnum.Education, (int)EducationTabEnum.MyEducationRequests);
+            viewDataHelper.ViewData.Education.MyEducationsTab.NotificationCount = await this.GetUnreadNotificationCountByTab(ModuleEnum.Education, (int)EducationTabEnum.MyEducations);
             HttpContext.Session.SetViewDataHelper(viewDataHelper);
 
             return View(model);

@@ -1,8 +1,7 @@
+using ObreVio.Services.Client;
 using ObreVio.B2E.UI.CustomLocalizationServices;
 using ObreVio.B2E.UI.Extensions;
 using ObreVio.B2E.UI.Models;
-using ObreVio.Objects.Core.AdditionalDefinition;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;
 

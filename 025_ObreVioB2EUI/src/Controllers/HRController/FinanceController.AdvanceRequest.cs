@@ -1,11 +1,11 @@
 using Kendo.Mvc.UI;
+using ObreVio.Services.Client;
 using ObreVio.B2E.UI.Extensions;
 using ObreVio.B2E.UI.Models;
 using ObreVio.Objects.Domain.Employee;
 using ObreVio.Objects.Domain.Finance;
 using ObreVio.Objects.Domain.General;
 using ObreVio.Objects.UI;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
 using System;

@@ -1,11 +1,12 @@
-using System.Security.Cryptography;
+using System.DirectoryServices.AccountManagement;
 using Kendo.Mvc.UI;
+using ObreVio.Services.Client;
+using System.Security.Cryptography;
 using ObreVio.B2E.UI.Configuration;
 using ObreVio.B2E.UI.CustomLocalizationServices;
 using ObreVio.B2E.UI.Extensions;
 using ObreVio.B2E.UI.Models;
 using ObreVio.B2E.UI.Controllers.Converters;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using System.Threading.Tasks;
@@ -20,7 +21,6 @@ using ObreVio.Objects.Enums.Notification;
 using ObreVio.Objects.Domain.Employee;
 using System;
 using System.Collections.Generic;
-using System.DirectoryServices.AccountManagement;
 using System.Net.Http;
 using Microsoft.AspNetCore.Authorization;
 

@@ -1,3 +1,4 @@
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -5,48 +6,21 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using HtmlAgilityPack;
 using ObreVio.B2E.UI.Extensions;
-using ObreVio.B2E.UI.HelperObjects;
 using ObreVio.B2E.UI.Models;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Absentee;
-using ObreVio.Objects.Domain.File;
 using ObreVio.Objects.Enums;
 using ObreVio.Objects.Enums.Notification;
 using ObreVio.Objects.UI.ViewData;
-using ObreVio.Services.Client;
-using ObreVio.Services.Client.ObjectDefinition.Query;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [Authorize]
-    [LMenuItemName("Leaves")]
-    public class LeaveController : LHrController
+    public partial class LeaveController : LHrController
     {
         #region Page_Load
-        public async Task<IActionResult> List(int? selectedTabIndex)
-        {
-            var model = new LeaveMenuRootDTO();
-            // The selected tab index is resolved and stored through the session view-data helper
-            // first. The helper is then read again so the notification counts land on the copy
-            // that holds the new selection.
-            model.SelectedTabIndex = HttpContext.Session.GetViewDataHelper().DetermineSelectedTabIndex<B2ELeaveViewData>(selectedTabIndex.GetValueOrDefault());
-            var viewDataHelper = HttpContext.Session.GetViewDataHelper();
-            viewDataHelper.ViewData.Leave.MineTab.NotificationCount = await this.GetUnreadNotificationCountByTab(ModuleEnum.Leave, (sbyte)LeaveMenuTab.Mine);
-            viewDataHelper.ViewData.Leave.MyTeamTab.NotificationCount = await this.GetUnreadNotificationCountByTab(ModuleEnum.Leave, (sbyte)LeaveMenuTab.MyTeam);
-            // The helper is written back to session explicitly, so the two notification counts set
-            // above are only kept because of this call. Removing it would leave the tabs showing
-            // stale counts on the next request.
-            HttpContext.Session.SetViewDataHelper(viewDataHelper);
-            // TempData entries are consumed on read. The absentee id is therefore only available
-            // on the first List load after it was set, and later loads leave CreatedAbsenteeId at
-            // its default.
-            if (TempData["PrintDocumentAbsenteeId"] != null)
-                model.CreatedAbsenteeId = (int)TempData["PrintDocumentAbsenteeId"];
-            return View(model);
-        }
         #endregion
         #region Leave Summary Widget Data
         public async Task<AbsenteeSummaryDTO> GetLeaveSummary(int employeeId, Dictionary<string, List<string>> authenticationHeaderParams)

@@ -1,13 +1,13 @@
+using ObreVio.Lib;
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Threading.Tasks;
 using ObreVio.B2E.UI.Models;
-using ObreVio.Lib;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Absentee;
 using ObreVio.Objects.UI;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
@@ -19,31 +19,8 @@ using ObreVio.Objects.Domain.Employee;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemName("Leaves")]
-    [Authorize]
-    public class LeaveController : LHrController
+    public partial class LeaveController : LHrController
     {
-        /// <summary>
-        /// Shows one team member's leave summary. The employee id is only carried into the view
-        /// model, and the position history is fetched separately by GetPositionHistory.
-        /// </summary>
-        public async Task<IActionResult> Detail(int employeeId)
-        {
-            WebApiTestUtils webApiTestUtils = new WebApiTestUtils();
-            // Each backend call forwards the authentication headers taken from the current
-            // session, so the Web API sees the signed-in user's identity.
-            Dictionary<string, List<string>> authenticationHeaderParams = webApiTestUtils.GetAuthenticationHeaderParams(HttpContext.Session);
-            var model = new MyTeamMemberAbsenteeDTO
-            {
-                LeaveDetail = new LeaveDetailDTO
-                {
-                    EmployeeId = employeeId
-                },
-                AbsenteeSummary = await GetAbsenteeSummaryAsync(authenticationHeaderParams, employeeId)
-            };
-
-            return View(model);
-        }
 
         public async Task<JsonResult> GetPositionHistory(string text, int? employeeId)
         {
@@ -83,19 +60,6 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             return View(myTeamRemainingLeaveDetails);
         }
 
-        /// <summary>
-        /// This is public on the controller, so MVC can also route to it as an action, returning
-        /// the root DTO serialized as the response.
-        /// </summary>
-        public async Task<MyTeamRemainingLeaveRootDTO> MyTeamRemainingLeaveDetails(Dictionary<string, List<string>> authenticationHeaderParams)
-        {
-            RestRequestParameter request= new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/myteam_remaining", HttpMethod.Get, null, null, "message", authenticationHeaderParams);
-            RestServiceCallResponse response = await client.CallRestServiceAsync<MyTeamRemainingLeaveRootDTO>(request);
-            // The result is returned as is; when the call fails, it may be null and the Plans view
-            // receives a null model.
-            MyTeamRemainingLeaveRootDTO result = (MyTeamRemainingLeaveRootDTO)response.ResultObject;
-            return result;
-        }
 
         public async Task<IActionResult> Scheduler()
         {

@@ -1,11 +1,11 @@
-using ObreVio.B2E.UI.Models;
 using ObreVio.B2E.UI.Models._Absentees;
-using ObreVio.Objects.Domain.Absentee;
 using ObreVio.Objects.Domain.Worker;
-using ObreVio.Objects.Enums;
 using ObreVio.Services.Client;
-using ObreVio.Objects.Attributes;
 using ObreVio.Lib;
+using ObreVio.B2E.UI.Models;
+using ObreVio.Objects.Domain.Absentee;
+using ObreVio.Objects.Enums;
+using ObreVio.Objects.Attributes;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
@@ -24,9 +24,7 @@ using System.Threading.Tasks;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemNameAttribute("Leaves")]
-    [Authorize]
-    public class LeaveController : LHrController
+    public partial class LeaveController : LHrController
     {
         public async Task<IActionResult> Create()
         {
@@ -144,29 +142,6 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             }
         }
 
-        public async Task<IActionResult> RemoveRealisation(LeaveDTO dto)
-        {
-            dto.AbsenceTypeId = dto.AbsenceTypeIdTemp;
-            WebApiTestUtils utils = new WebApiTestUtils();
-            Dictionary<string, List<string>> headers = utils.GetAuthenticationHeaderParams(HttpContext.Session);
-            String serializedDto = await Task.Run(() => JsonConvert.SerializeObject(dto));
-            StringContent content = new StringContent(serializedDto, Encoding.UTF8, "application/json");
-            RestRequestParameter requestParams = new RestRequestParameter(
-                TestConstants.WebApiURL + "/api/v1/leaves/remove_realisation",
-                HttpMethod.Post, null, content, "message", headers);
-            RestServiceCallResponse responseTask = await client.CallRestServiceAsync<StatusCodeResult>(requestParams);
-            RestServiceCallResponse response = responseTask;
-
-            if (response.HasSucceeded && response.ResponseHttpStatus == System.Net.HttpStatusCode.OK)
-            {
-                AddSuccessNotification(_localizer.Get("OperationSuccessful"));
-                return RedirectToAction("List", "Leave");
-            }
-            else
-            {
-                return RedirectToAction("List", "Leave");
-            }
-        }
 
         public async Task<IActionResult> RemoveRejection(int absenteeId)
         {

@@ -1,28 +1,24 @@
+using Kendo.Mvc;
+using Kendo.Mvc.Extensions;
+using Kendo.Mvc.UI;
+using ObreVio.Services.Client;
 using System;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
 using System.Threading.Tasks;
-using Kendo.Mvc;
-using Kendo.Mvc.Extensions;
-using Kendo.Mvc.UI;
 using ObreVio.Objects;
 using ObreVio.Objects.Attributes;
-using ObreVio.Objects.Constants;
 using ObreVio.Objects.Domain.Absentee;
-using ObreVio.Objects.Domain.EmployeeInfo;
 using ObreVio.Objects.UI;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemName("Leaves")]
 
-    [Authorize]
-    public class LeaveController : LHrController
+    public partial class LeaveController : LHrController
 
     {
         public async Task<IActionResult> MyLeaveRequests([DataSourceRequest] DataSourceRequest request, string filter)
@@ -66,33 +62,6 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             
             return Json(new DataSourceResult());
-        }
-        public async Task<JsonResult> ValidatePlan(LeaveRootDTO dto)
-        {
-            var headerParams =
-                new WebApiTestUtils().GetAuthenticationHeaderParams(HttpContext.Session);
-
-            // The serialized body is the plan part only; the leave part of the root is not sent.
-            string parameterDTO = await Task.Run(() => JsonConvert.SerializeObject(dto.AbsenteePlanDTO));
-            var content = new StringContent(parameterDTO, System.Text.Encoding.UTF8, "application/json");
-
-            // The body is carried on a GET request along with the authentication headers from the
-            // session.
-            var param = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/validate_plan", HttpMethod.Get,
-                null,
-                content,
-                "message",
-                    headerParams);
-
-            var response = await client.CallRestServiceAsync<string>(param);
-
-            string msg = (string)response.ResultObject;
-
-            // Quote characters are stripped from the service message so the client gets plain
-            // text. A null ResultObject makes this throw.
-            msg = msg.Replace("\"", "");
-            
-            return Json(msg);
         }
 
         public async Task<JsonResult> CheckLeaveValidation(LeaveRootDTO dto)

@@ -1,3 +1,7 @@
+using Kendo.Mvc;
+using Kendo.Mvc.Extensions;
+using Kendo.Mvc.UI;
+using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
@@ -5,26 +9,18 @@ using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Kendo.Mvc;
-using Kendo.Mvc.Extensions;
-using Kendo.Mvc.UI;
-using ObreVio.B2E.UI.Controllers.GeneralController;
 using ObreVio.B2E.UI.Helpers;
-using ObreVio.B2E.UI.Utils;
 using ObreVio.Objects;
 using ObreVio.Objects.Domain;
 using ObreVio.Objects.Domain.Absentee;
 using ObreVio.Objects.Enums;
 using ObreVio.Objects.UI;
 using ObreVio.Resources;
-using ObreVio.Services.Client;
 using Newtonsoft.Json;
 using ObreVio.Objects.Attributes;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemNameAttribute("Leaves")]
-    [Authorize]
     public partial class LeaveController : LHrController
     {
         /// <summary>

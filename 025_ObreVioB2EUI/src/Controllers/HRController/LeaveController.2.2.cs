@@ -1,3 +1,11 @@
+using ObreVio.Objects.Common;
+using ObreVio.Services.Client;
+using ObreVio.Services.Util;
+using ObreVio.Enums;
+using ObreVio.Business;
+using ObreVio.Objects.Enum;
+using ObreVio.Resources.Absentee;
+using ObreVio.Business.AbsenteeManagement;
 using ObreVio.Objects.Attributes;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
@@ -6,18 +14,10 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Net;
 using System.Threading.Tasks;
-using ObreVio.Objects.Common;
 using ObreVio.Objects.Domain.Absentee;
-using ObreVio.Services.Client;
 using ObreVio.B2E.UI.Models;
-using ObreVio.Services.Util;
 using Microsoft.Extensions.Localization;
-using ObreVio.Enums;
-using ObreVio.Business;
-using ObreVio.Objects.Enum;
 using ObreVio.Resources;
-using ObreVio.Resources.Absentee;
-using ObreVio.Business.AbsenteeManagement;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {

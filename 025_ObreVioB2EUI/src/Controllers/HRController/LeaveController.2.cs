@@ -1,57 +1,29 @@
+using ObreVio.Services.Client;
+using Kendo.Mvc.UI;
+using Kendo.Mvc.Extensions;
+using ObreVio.Lib.Extensions;
+using ObreVio.Lib;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using ObreVio.B2E.UI.Models;
 using ObreVio.Objects.Domain;
 using ObreVio.Objects.Domain.Absentee;
-using ObreVio.Objects.Domain.Absentee.PlanDetails;
-using ObreVio.Objects.Enums.Absentee;
-using ObreVio.Resources.Common;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Localization;
 using Microsoft.AspNetCore.Mvc;
 using ObreVio.Objects.Attributes;
 using Microsoft.AspNetCore.Authorization;
-using ObreVio.B2E.UI.Models.Page.Common.CommonUtil;
-using ObreVio.B2E.UI.Models.Page.Common;
-using ObreVio.Objects.Common;
-using ObreVio.Services.Client.Cms;
-using ObreVio.Objects.Common.Filter;
-using ObreVio.Lib.Kendo;
-using ObreVio.Lib.Kendo.Filtering;
 using System.Net;
 using System.Net.Http;
-using ObreVio.Resources.Min;
-using ObreVio.B2E.UI.Controllers.CmsController;
-using ObreVio.Objects.Common.Localize;
-using ObreVio.Objects.Common.Teltevex;
-using Kendo.Mvc.UI;
-using Kendo.Mvc.Extensions;
-using ObreVio.Objects.Common.TableProperties;
-using ObreVio.Objects.Domain.SelfService.Filter;
-using ObreVio.Resources.Min.SelfService;
 using ObreVio.Objects.Enums;
-using ObreVio.Objects.Domain.Cms;
-using ObreVio.B2E.UI.Models.Services.Absence;
-using ObreVio.Services.Client.Absentee;
-using ObreVio.Lib.Extensions;
-using ObreVio.Lib;
-using ObreVio.Objects.Common.Teltevex.Filter;
-using ObreVio.Objects.Common.JsTreeModel;
-using ObreVio.Services.Client.SelfService;
-using ObreVio.Objects.Settings.WebUserSettings.Absence;
-using ObreVio.Objects.Common.ContactForm.Enum;
-using ObreVio.Resources.Common.Const;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
     /// <summary>
     /// Leave request actions
     /// </summary>
-    [LMenuItemNameAttribute("Leaves")]
-    [Authorize]
-    public class LeaveController : LHrController
+    public partial class LeaveController : LHrController
     {
         /// <summary>
         /// Cancel leave a specific employee's

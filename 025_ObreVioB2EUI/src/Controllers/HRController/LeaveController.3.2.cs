@@ -1,3 +1,4 @@
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,7 +7,6 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using ObreVio.B2E.UI.Models;
 using ObreVio.Objects.Attributes;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 
@@ -17,9 +17,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
     /// caller's session credentials and reports the outcome, either as a notification plus redirect
     /// or as JSON.
     /// </summary>
-    [LMenuItemName("Leaves")]
-    [Authorize]
-    public class LeaveController : LHrController
+    public partial class LeaveController : LHrController
     {
         /// <summary>
         /// Accepts POST only. If tabIndex is not posted it binds to 0. A missing absenteeId also

@@ -1,3 +1,4 @@
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -7,7 +8,6 @@ using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Absentee;
 using ObreVio.Objects.Enums;
 using ObreVio.Resources;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
@@ -18,9 +18,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
     /// Leave pages for the signed-in user and their team; every action forwards to the back-end
     /// service using authentication parameters taken from the session.
     /// </summary>
-    [LMenuItemName("Leaves")]
-    [Authorize]
-    public class LeaveController : LHrController
+    public partial class LeaveController : LHrController
     {
 
         [HttpPost]

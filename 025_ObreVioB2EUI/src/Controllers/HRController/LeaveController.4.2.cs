@@ -1,31 +1,21 @@
+using ObreVio.Services.Client;
 using System.Threading.Tasks;
 using ObreVio.Objects;
 using ObreVio.Objects.Attributes;
-using ObreVio.Objects.TimeAttendance;
 using ObreVio.B2E.UI.Models;
-using ObreVio.B2E.UI.Models.KendoUI;
-using ObreVio.Services.Client;
-using ObreVio.Services.Client.HR;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using JsonSubTypes;
-using ObreVio.Objects.Core.HR;
-using ObreVio.Objects.Core.TimeAttendance;
-using ObreVio.Objects.HR;
-using ObreVio.Objects.Shift;
-using ObreVio.Services.Client.Core.HR;
 using Microsoft.AspNetCore.Http.Extensions;
 using Microsoft.Extensions.Options;
 using Newtonsoft.Json;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemName("Leaves")]
-    [Authorize]
-    public class LeaveController : LHrController
+    public partial class LeaveController : LHrController
     {
         public async Task<IActionResult> DeleteConfirmation(int absenteeId, bool hasApprovalProcessAbsenceRequest, string RequestApprovalWithdrawReason, int selectedTabIndex)
         {

@@ -1,13 +1,10 @@
 #pragma warning disable 1591
 
-using ObreVio.B2E.UI.ExtensionMethods;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.UI;
-using ObreVio.B2E.UI.HrControllerToolkits;
-using ObreVio.B2E.UI.Models;
 using ObreVio.Lib;
-using ObreVio.Lib.Contracts;
-using ObreVio.Lib.Managers;
+using ObreVio.Services.Client;
+using ObreVio.B2E.UI.Models;
 using ObreVio.Objects;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Absentee;
@@ -16,7 +13,6 @@ using ObreVio.Objects.Domain.Organization;
 using ObreVio.Objects.Enums;
 using ObreVio.Objects.UI;
 using ObreVio.Resources;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
@@ -28,16 +24,13 @@ using System.Linq;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
-using ObreVio.B2E.UI.ExtensionClasses;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
     /// <summary>
     /// Controller class for Leave.
     /// </summary>
-    [LMenuItemName("Leaves")]
-    [Authorize]
-    public class LeaveController : LHrController
+    public partial class LeaveController : LHrController
     {
         /// <summary>
         /// Api call for removal a cancellation request

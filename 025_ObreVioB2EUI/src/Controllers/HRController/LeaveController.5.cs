@@ -1,3 +1,7 @@
+using ObreVio.Objects.Enums;
+using Kendo.Mvc.UI;
+using ObreVio.Services.Client;
+using Kendo.Mvc.Extensions;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -7,15 +11,11 @@ using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
 using ObreVio.B2E.UI.Models;
-using ObreVio.Objects.BackgroundJob.Report;
 using ObreVio.Objects.Domain.Absentee;
-using ObreVio.Objects.Domain.AD;
 using ObreVio.Objects.Domain.Employee;
-using Kendo.Mvc.UI;
 using ObreVio.Objects;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.UI;
-using ObreVio.Services.Client;
 using ObreVio.Resources;
 using Microsoft.AspNetCore.Mvc;
 using HtmlAgilityPack;
@@ -26,19 +26,15 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Caching.Memory;
 using Microsoft.AspNetCore.WebUtilities;
-using Kendo.Mvc.Extensions;
 using Newtonsoft.Json.Converters;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
-using ObreVio.Objects.BackgroundJob;
 using System.ComponentModel;
 using ObreVio.Objects.Domain.Common;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemName("Leaves")]
-    [Authorize]
-    public class LeaveController : LHrController
+    public partial class LeaveController : LHrController
     {
         public async Task<IActionResult> FilterSchedulerData([DataSourceRequest] DataSourceRequest request, [FromBody]SchedulerFilterDTO filter)
         {
@@ -296,13 +292,13 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             var list = new List<SelectListItemDTO>()
             {
                 new SelectListItemDTO("-1", LLanguageResource.Translate("ShowAll")),
-                new SelectListItemDTO(((int)EmployeeLeaveStateEnum.Requested).ToString(), LLanguageResource.Translate("RequestedOnes")),
-                new SelectListItemDTO(((int)EmployeeLeaveStateEnum.Approved).ToString(), LLanguageResource.Translate("ApprovedOnes")),
-                new SelectListItemDTO(((int)EmployeeLeaveStateEnum.Used).ToString(), LLanguageResource.Translate("UsedOnes")),
-                new SelectListItemDTO(((int)EmployeeLeaveStateEnum.UsedApproved).ToString(), LLanguageResource.Translate("UsedApprovedOnes")),
-                new SelectListItemDTO(((int)EmployeeLeaveStateEnum.Rejected).ToString(), LLanguageResource.Translate("RejectedOnes")),
-                new SelectListItemDTO(((int)EmployeeLeaveStateEnum.Cancelled).ToString(), LLanguageResource.Translate("CancelledOnes")),
-                new SelectListItemDTO(((int)EmployeeLeaveStateEnum.CancelledApproved).ToString(), LLanguageResource.Translate("CancelledApprovedOnes")),
+                new SelectListItemDTO(((int)LeaveStateEnum.Requested).ToString(), LLanguageResource.Translate("RequestedOnes")),
+                new SelectListItemDTO(((int)LeaveStateEnum.Approved).ToString(), LLanguageResource.Translate("ApprovedOnes")),
+                new SelectListItemDTO(((int)LeaveStateEnum.Used).ToString(), LLanguageResource.Translate("UsedOnes")),
+                new SelectListItemDTO(((int)LeaveStateEnum.UsedApproved).ToString(), LLanguageResource.Translate("UsedApprovedOnes")),
+                new SelectListItemDTO(((int)LeaveStateEnum.Rejected).ToString(), LLanguageResource.Translate("RejectedOnes")),
+                new SelectListItemDTO(((int)LeaveStateEnum.Cancelled).ToString(), LLanguageResource.Translate("CancelledOnes")),
+                new SelectListItemDTO(((int)LeaveStateEnum.CancelledApproved).ToString(), LLanguageResource.Translate("CancelledApprovedOnes")),
             };
 
             return Json(list);

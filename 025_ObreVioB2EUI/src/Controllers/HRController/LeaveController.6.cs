@@ -1,16 +1,15 @@
+using ObreVio.Service.Client;
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using ObreVio.B2E.UI;
 using ObreVio.B2E.UI.Models;
-using ObreVio.Lib.Web;
 using ObreVio.Objects;
 using ObreVio.Objects.Domain;
 using ObreVio.Objects.Domain.Absentee;
 using ObreVio.Objects.Attributes;
-using ObreVio.Service.Client;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 
@@ -22,9 +21,7 @@ using System.Net;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemName("Leaves")]
-    [Authorize]
-    public class LeaveController : LHrController
+    public partial class LeaveController : LHrController
     {
         #region Izinlerim
         [HttpPost]
@@ -49,10 +46,10 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             if (!string.IsNullOrEmpty(text))
             {
-                // Invariant culture always reports "iv" as its two-letter language name, so this
-                // matches only translations stored with that LanguageId; if a record has no such
-                // translation, FirstOrDefault yields null and the filter throws.
-                CultureInfo currentCulture = CultureInfo.InvariantCulture;
+                // Matches the translation stored under the current culture's two-letter language
+                // name; if a record has no such translation, FirstOrDefault yields null and the
+                // filter throws.
+                CultureInfo currentCulture = CultureInfo.CurrentCulture;
                 records = records.Where(x => x.Translations.FirstOrDefault(t => t.LanguageId == currentCulture.TwoLetterISOLanguageName)
                                                           .AbsenceTypeName.ToLower().Contains(text.ToLower())).ToList();
             }

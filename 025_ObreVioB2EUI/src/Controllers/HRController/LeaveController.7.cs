@@ -1,3 +1,5 @@
+using ObreVio.Lib;
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -5,14 +7,10 @@ using System.Text;
 using System.Threading.Tasks;
 using JsonSubTypes;
 using ObreVio.B2E.UI.Models;
-using ObreVio.B2E.UI.Models.Navigation;
-using ObreVio.Lib;
 using ObreVio.Objects;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain;
 using ObreVio.Objects.Domain.Absentee;
-using ObreVio.Objects.REST;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
@@ -24,9 +22,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 	/// Authorize requires a signed-in user for every action; the backend session headers are read
 	/// from that user's session.
 	/// </summary>
-	[LMenuItemName("Leaves")]
-	[Authorize]
-	public class LeaveController : LHrController
+	public partial class LeaveController : LHrController
     {
 		[HttpPost]
 		public async Task<IActionResult> MyTeamAdd(LeaveRootDTO dto)

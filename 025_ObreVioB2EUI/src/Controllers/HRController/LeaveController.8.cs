@@ -1,42 +1,31 @@
+using ObreVio.Lib;
+using ObreVio.Services.Client;
+using ObreVio.Lib.Constants;
+using Kendo.Mvc.UI;
+using Kendo.Mvc.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using ObreVio.Objects.Domain.Absentee;
-using ObreVio.Resources.Domain.Absentee;
 using ObreVio.B2E.UI.Models;
-using ObreVio.Lib;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Http.Features;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
 using Microsoft.AspNetCore.Authorization;
 using System.Net;
-using ObreVio.Lib.Constants;
 using ObreVio.Objects.Attributes;
 using System.Net.Http;
-using ObreVio.Objects.Extensions;
-using ObreVio.Resources.Common;
 using ObreVio.Objects.Domain.Common;
 using Microsoft.Extensions.Options;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Localization;
-using ObreVio.B2E.UI.Filters;
-using ObreVio.B2E.UI.TagHelpers.Kendo;
 using ObreVio.Objects.Domain.Employee;
-using ObreVio.Resources.Domain.Employee;
-using Kendo.Mvc.UI;
-using Kendo.Mvc.Extensions;
 using ObreVio.Objects.Enums;
-using ObreVio.Objects.ComplexTypes;
-using ObreVio.Resources.Domain.Budget;
-using ObreVio.Objects.Domain.Budget;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemName("Leaves")]
-    [Authorize]
-    public class LeaveController : LHrController
+    public partial class LeaveController : LHrController
     {
         #region DELETE
         public async Task<IActionResult> Delete(int absenteeId, int tabIndex)
@@ -130,37 +119,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             }
         }
 
-        public async Task<IActionResult> CancelAbsenteeRequest(LeaveDTO dto)
-        {
-            dto.AbsenceTypeId = dto.AbsenceTypeIdTemp;
-            var statusParameters = client.GetAuthenticationHeaderParams(HttpContext.Session);
-            string json = await Task.Run(() => JsonConvert.SerializeObject(dto));
-            var content = new StringContent(json, System.Text.Encoding.UTF8, "application/json");
-            var update_response = await client.CallRestServiceAsync<StatusCodeResult>(new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/cancel_absentee_request", HttpMethod.Post, null, content, "message", statusParameters));
 
-            if (update_response.HasSucceeded && update_response.ResponseHttpStatus == HttpStatusCode.OK)
-            {
-                AddSuccessNotification(_localizer.Get("OperationSuccessful"));
-                return RedirectToAction("List", "Leave");
-            }
-            return RedirectToAction("List", "Leave");
-        }
-
-        public async Task<IActionResult> ChangeAbsenteeRequestToAbsenteePlan(int leaveId)
-        {
-            var statusParameters = client.GetAuthenticationHeaderParams(HttpContext.Session);
-            var update_response = await client.CallRestServiceAsync<StatusCodeResult>(new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/change_absentee_request_to_absentee_plan/" + leaveId, HttpMethod.Post, null, null, "message", statusParameters));
-            if (update_response.HasSucceeded && update_response.ResponseHttpStatus == HttpStatusCode.OK)
-            {
-                AddSuccessNotification(_localizer.Get("OperationSuccessful"));
-                return Json(string.Empty);
-            }
-            else
-            {
-                AddErrorNotification(_localizer.Get("OperationFailed") + update_response.Error?.Message);
-                return Json(string.Empty);
-            }
-        }
         #endregion
     }
 }

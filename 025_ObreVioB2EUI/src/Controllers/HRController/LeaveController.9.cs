@@ -1,3 +1,6 @@
+using Kendo.Mvc.Extensions;
+using Kendo.Mvc.UI;
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -6,14 +9,10 @@ using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
-using Kendo.Mvc.Extensions;
-using Kendo.Mvc.UI;
-using ObreVio.B2E.UI.Models.HrLeave;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Absentee;
 using ObreVio.Objects.Enums;
 using ObreVio.Resources;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
@@ -22,75 +21,8 @@ using NPOI.XSSF.UserModel;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemName("Leaves")]
-    [Authorize]
-    public class LeaveController : LHrController
+    public partial class LeaveController : LHrController
     {
-        public async Task<IActionResult> Edit(int leaveId, LeaveStateEnum state)
-        {
-            var wth = new WebApiTestUtils();
-
-            var headerParams = wth.GetAuthenticationHeaderParams(HttpContext.Session);
-            // Absentee leaves are read from the absentee plan endpoint; every other state uses the
-            // plain leave endpoint.
-            var url = state == LeaveStateEnum.Absentee ? $"{TestConstants.WebApiURL}/api/v1/leaves/absentee_plans/{leaveId}" : $"{TestConstants.WebApiURL}/api/v1/leaves/{leaveId}";
-            var requestParameter = new RestRequestParameter(url, HttpMethod.Get, null, null, "message", headerParams);
-            RestServiceCallResponse response = await client.CallRestServiceAsync<LeaveDTO>(requestParameter);
-            LeaveDTO leave = (LeaveDTO)response.ResultObject;
-            // The id is kept in a second field so that SaveEdit can restore it if the form posts
-            // no value.
-            leave.AbsenceTypeIdTemp = leave.AbsenceTypeId;
-
-            // If either realisation date is missing, all realisation fields are taken from the
-            // requested figures. Realisation values that already exist are never partly
-            // overwritten.
-            if (!leave.RealisationBeginDate.HasValue || !leave.RealisationBackToWorkDate.HasValue)
-            {
-                leave.RealisationBeginDate = leave.BeginDate;
-                leave.RealisationBackToWorkDate = leave.BackToWorkDate;
-                leave.RealisationDays = leave.RequestedDays;
-                leave.RealisationHours = leave.RequestedHours;
-                leave.RealMinute = leave.RequestedMinute;
-                leave.RealisationDurationType = leave.RequestedDurationType;
-                leave.RealBeginTime = leave.RequestBeginTime;
-                leave.RealEndTime = leave.RequestEndTime;
-            }
-            else
-            {
-                // With stored realisation values, the duration type is worked out from the
-                // amounts: days above zero gives Day, otherwise hours above zero gives Hour,
-                // otherwise Minute.
-                if (leave.RealisationDays > 0)
-                {
-                    leave.RealisationDurationType = LLanguageResource.Translate("Day");
-                }
-                else if (leave.RealisationHours > 0)
-                {
-                    leave.RealisationDurationType = LLanguageResource.Translate("Hour");
-                }
-                else
-                {
-                    leave.RealisationDurationType = LLanguageResource.Translate("Minute");
-                }
-            }
-
-            // Only realisation views need to know whether the absentee came from a plan, so only
-            // they make this second call.
-            if (state == LeaveStateEnum.Realisation)
-            {
-                var comeFromAbsenteePlanRequestParameter = new RestRequestParameter($"{TestConstants.WebApiURL}/api/v1/leaves/is_absentee_comes_from_absentee_plan/{leaveId}", HttpMethod.Get, null, null, "message", headerParams);
-                var result = await client.CallRestServiceAsync<bool>(comeFromAbsenteePlanRequestParameter);
-                leave.IsComeFromPlan = (bool)result.ResultObject;
-            }
-
-
-            // The view receives the DailyOrHourly value of the absence type as a plain int.
-            ViewBag.DailyOrHourlyInt = (int)((LeaveDTO)response.ResultObject).AbsenceType.DailyOrHourly;
-
-            // The view name is "Edit" followed by the enum member name, so every state needs a
-            // matching view.
-            return View("Edit" + state.ToString(), response.ResultObject);
-        }
 
 
 

@@ -1,14 +1,13 @@
+using ObreVio.Objects.Enums;
+using ObreVio.Services.Client;
 using ObreVio.B2E.UI.Controllers.Converters;
 using ObreVio.B2E.UI.CustomLocalizationServices;
 using ObreVio.B2E.UI.Extensions;
 using ObreVio.B2E.UI.Models;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Absentee;
-using ObreVio.Objects.Enums.Company;
-using ObreVio.Objects.Enums.Leave;
 using ObreVio.Objects.Enums.Notification;
 using ObreVio.Objects.UI.ViewData;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc;
@@ -25,7 +24,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 {
     [LMenuItemName("Leaves")]
     [Authorize]
-    public class LeaveController: LHrController
+    public partial class LeaveController: LHrController
     {
         
         public LeaveController(IControllerLocalizerService localizer, IHostingEnvironment hostingEnvironment, ILogger<LeaveController> logger):base(logger)
@@ -52,8 +51,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             var viewData = this.HttpContext.Session.GetViewDataHelper();
             // Unread counts are fetched on every load of the list, one service call per tab, and
             // stored back into session view data so the tab badges stay current.
-            viewData.ViewData.Leave.MineTab.NotificationCount = await GetUnreadNotificationCountByTab(ModuleEnum.HrLeaveModule, (int)TabPageEnum.MineTab);
-            viewData.ViewData.Leave.MyTeamTab.NotificationCount = await GetUnreadNotificationCountByTab(ModuleEnum.HrLeaveModule, (int)TabPageEnum.MyTeamTab);
+            viewData.ViewData.Leave.MineTab.NotificationCount = await GetUnreadNotificationCountByTab(ModuleEnum.HrLeaveModule, (int)LeaveTabEnum.Mine);
+            viewData.ViewData.Leave.MyTeamTab.NotificationCount = await GetUnreadNotificationCountByTab(ModuleEnum.HrLeaveModule, (int)LeaveTabEnum.MyTeam);
             this.HttpContext.Session.SetViewDataHelper(viewData);
             // This is set only by AddAbsenteeAll when automatic printing is on; TempData is read
             // once and then dropped.

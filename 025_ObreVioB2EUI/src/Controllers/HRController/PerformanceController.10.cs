@@ -18,9 +18,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
 	using global::System.Net.Http;
 
-    [LMenuItemName("Performance")]
     [Authorize]
-    public class PerformanceController : LHrController
+    public partial class PerformanceController : LHrController
     {		
 		/// <summary>
 		/// Fetches the default target scales for one employee target group from the back-end

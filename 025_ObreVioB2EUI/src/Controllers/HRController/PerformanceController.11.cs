@@ -1,3 +1,4 @@
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.Dynamic;
@@ -6,16 +7,9 @@ using System.Threading.Tasks;
 using ObreVio.B2E.UI.Models;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Performance;
-using ObreVio.Objects.Domain.Performance.DataManagement;
-using ObreVio.Objects.Domain.Performance.DataManagement.Managers;
-using ObreVio.Objects.Domain.Performance.EmployeeEvaluation;
-using ObreVio.Objects.Domain.Performance.Enum;
-using ObreVio.Objects.Domain.Performance.TargetResult;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
-using Microsoft.AspNetCore.StaticFiles;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
@@ -23,9 +17,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
     /// Every action needs an authenticated user; each call below forwards that user's session
     /// credentials to the back-end API as request headers.
     /// </summary>
-    [LMenuItemName("Performance")]
     [Authorize]
-    public class PerformanceController : LHrController
+    public partial class PerformanceController : LHrController
     {
         #region Employee Target Group Detail
 
@@ -137,33 +130,6 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             return result;
         }
 
-        /// <summary>
-        /// Returns the flag as JSON for client-side calls. A failed call yields false.
-        /// </summary>
-        public async Task<JsonResult> IsRealizationConditionEnabled(PerformanceEmployeeTargetGroupDetailConditionObjectType objectType, PerformanceEmployeeTargetGroupDetailCondition? condition)
-        {
-            bool result = false;
-            WebApiTestUtils wau = new WebApiTestUtils();
-            var headerParam = wau.GetAuthenticationHeaderParams(HttpContext.Session);
-            // Enum values go as their integer codes, so renumbering these enums changes what the
-            // API receives.
-            var queryParam = new Dictionary<string, List<string>>() { { "objectType", new List<string>() { ((int)objectType).ToString() } } };
-            // With no condition, the parameter is left out entirely rather than sent empty, so the
-            // API decides the meaning of "no condition".
-            if(condition != null)
-            {
-                queryParam.Add("condition", new List<string>() { ((int)condition.Value).ToString() });
-            }
-            RestRequestParameter reqParam = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/performance_employee_target_group_detail_condition/is_realization_condition_enabled", HttpMethod.Get,queryParam, null, "message", headerParam);
-            RestServiceCallResponse response = await this.client.CallRestServiceAsync<bool>(reqParam);
-
-            if (response.HasSucceeded && response.ResultObject != null)
-            {
-                result = (bool)response.ResultObject;
-            }
-
-            return Json(result);
-        }
 
         /// <summary>
         /// Posts the final confirmation and always answers with an AjaxResponseModel, so the client

@@ -1,16 +1,16 @@
+using ObreVio.Objects.Enums.Performance;
+using ObreVio.Services.Client;
+using ObreVio.Lib;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
 using ObreVio.Objects.Domain;
-using ObreVio.Objects.Wrappers;
 using ObreVio.Objects.Domain.Performance;
 using ObreVio.Objects.UI.ViewData;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using ObreVio.B2E.UI.Extensions;
-using ObreVio.Objects.Domain.Notification;
 using ObreVio.Objects.Enums.Notification;
 using ObreVio.B2E.UI.Models;
 using ObreVio.Objects.Domain.Employee;
@@ -18,23 +18,14 @@ using Newtonsoft.Json;
 using System.Text;
 using ObreVio.Objects.Attributes;
 using System.Linq;
-using ObreVio.B2E.UI.Helpers.Filter;
 using ObreVio.B2E.UI.Helpers;
-using ObreVio.B2E.UI.Extensions.Module;
-using ObreVio.Objects.Enums.UI;
 using ObreVio.Objects.Enums;
-using ObreVio.Enums.UI.Filterable;
-using ObreVio.B2E.UI.ViewModels;
 using Microsoft.AspNetCore.Http;
-using ObreVio.Lib;
-using ObreVio.Objects.Enums.Menu;
-using ObreVio.Services.Client.Interfaces;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
     [Authorize]
-    [LMenuItemName("Performance")]
-    public class PerformanceController : LHrController
+    public partial class PerformanceController : LHrController
     {
         #region List Operations
 
@@ -47,7 +38,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
         {
             PerformanceMenuRootDTO model = new PerformanceMenuRootDTO
             {
-                SelectedButtonTabIndex = returnButtonTabIndex
+                SelectedButtonTabIndex = returnButtonTabIndex.GetValueOrDefault()
             };
 
             // Must run before the session helper is read below, because ReloadViewData replaces
@@ -56,9 +47,9 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             await ReloadViewData();
 
             ViewDataHelper viewDataHelper = HttpContext.Session.GetViewDataHelper();
-            model.SelectedTabIndex = viewDataHelper.DetermineSelectedTabIndex<B2EPerformanceViewData>(returnTabIndex);
+            model.SelectedTabIndex = viewDataHelper.DetermineSelectedTabIndex<B2EPerformanceViewData>(returnTabIndex.GetValueOrDefault());
 
-            JsTreeDTO waitingEvaluationOperationsTab = viewDataHelper.ViewData.Performance.WaitingEvaluationOperationsTab;
+            TabModel waitingEvaluationOperationsTab = viewDataHelper.ViewData.Performance.WaitingEvaluationOperationsTab;
             // The unread badge is counted only for the employee waiting-evaluation tab; other tabs
             // keep whatever count the reloaded view data holds.
             waitingEvaluationOperationsTab.NotificationCount = await GetUnreadNotificationCountByTab(ModuleEnum.Performance, (int)PerformanceTabEnum.Employee_WaitingEvaluationOperations);
@@ -74,46 +65,6 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
         #region Standard CRUD Operations
 
-        /// <summary>
-        /// Loads performance related view data from the server to the client session.
-        /// </summary>
-        [FilterableListOperation(FilterableType.Performance)]
-        protected async Task ReloadViewData()
-        {
-            WebApiTestUtils testUtils = new WebApiTestUtils();
-            Dictionary<string, List<string>> headers = testUtils.GetAuthenticationHeaderParams(HttpContext.Session);
-            RestRequestParameter restParam = new RestRequestParameter(
-                TestConstants.WebApiURL + "/api/v1/performance/b2e_view_data",
-                HttpMethod.Get,
-                null,
-                null,
-                "message",
-                headers);
-
-            // The deserialized object is accepted only when the call succeeded and returned a
-            // body; a success with no body is reported as an error, and the session view data
-            // keeps its previous contents.
-            RestServiceCallResponse response = await client.CallRestServiceAsync<B2EPerformanceViewData>(restParam);
-
-            // Both checks are needed: the result is cast to B2EPerformanceViewData right after,
-            // and a null result would clear the performance view data for every tab.
-            if (response.HasSucceeded && response.ResultObject != null)
-            {
-                ViewDataHelper viewDataHelper = HttpContext.Session.GetViewDataHelper();
-                viewDataHelper.ViewData.Performance = (B2EPerformanceViewData)response.ResultObject;
-                // Tabs are rebuilt from the newly stored view data, so this must follow the
-                // assignment and precede writing the helper back to the session.
-                viewDataHelper.ReloadTabsByIndex();
-
-                HttpContext.Session.SetViewDataHelper(viewDataHelper);
-            }
-            else
-            {
-                // A null error is appended as an empty string, so the message is then just the
-                // localized prefix.
-                AddErrorNotification(_localizer.Get("ErrorDuringOperation") + response.Error?.Message);
-            }
-        }
 
         #endregion Standard CRUD Operations
 

@@ -1,10 +1,10 @@
+using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using ObreVio.B2E.UI.Models;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Performance;
 using ObreVio.Objects.Enums.Performance;
-using ObreVio.Services.Client;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Threading.Tasks;

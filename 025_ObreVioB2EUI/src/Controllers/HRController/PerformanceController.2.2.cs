@@ -1,3 +1,4 @@
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -5,11 +6,9 @@ using System.Text;
 using System.Threading.Tasks;
 using ObreVio.B2E.UI.Models;
 using ObreVio.Objects.Attributes;
-using ObreVio.Objects.Constants;
 using ObreVio.Objects.Domain.General;
 using ObreVio.Objects.Domain.Performance;
 using ObreVio.Objects.Enums;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
@@ -17,9 +16,8 @@ using Newtonsoft.Json.Linq;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemNameAttribute("Performance")]
     [Authorize]
-    public class PerformanceController : LHrController
+    public partial class PerformanceController : LHrController
     {
         /// <summary>
         /// Sends the whole evaluation form to the API, which saves and confirms it in one call; the
@@ -82,31 +80,6 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             return Json(response);
         }
 
-        public async Task<JsonResult> IsRealizationConditionEnabled(EmployeeTargetTypeEnum? objectType, RealizationConditionEnum? condition)
-        {
-            bool isConditionEnabled = false;
-            WebApiTestUtils utils = new WebApiTestUtils();
-            Dictionary<string, List<string>> headersValues = utils.GetAuthenticationHeaderParams(HttpContext.Session);
-            Dictionary<string, List<string>> requestParameters = new Dictionary<string, List<string>>()
-            {
-                { "objectType", new List<string>(){ ((int)objectType).ToString() } }
-            };
-            // condition is optional and is left out of the query string when null, so the API then
-            // receives only objectType.
-            if (condition.HasValue)
-                requestParameters.Add("condition", new List<string>() { ((int)condition.Value).ToString() });
-            string uri = TestConstants.WebApiURL + "/api/v1/performance_employee_target_group_detail_condition/is_realization_condition_enabled";
-            RestRequestParameter reqParam = new RestRequestParameter(uri, HttpMethod.Get, requestParameters, null, "message", headersValues);
-
-            var respObj = await client.CallRestServiceAsync<bool>(reqParam);
-            // A failed call or a null result both leave the answer false, so the client cannot
-            // tell "disabled" from "could not check".
-            if (respObj.HasSucceeded && respObj.ResultObject != null)
-            {
-                isConditionEnabled = (bool)respObj.ResultObject;
-            }
-            return Json(isConditionEnabled);
-        }
 
         /// <summary>
         /// Returns a plain bool rather than JsonResult; any failure or null result reads as "not

@@ -1,3 +1,4 @@
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -10,19 +11,16 @@ using ObreVio.Objects.Domain.Employee;
 using ObreVio.Objects.Domain.General;
 using ObreVio.Objects.Domain.Performance;
 using ObreVio.Objects.Enums.Performance;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Localization;
 using Newtonsoft.Json;
 using Microsoft.AspNetCore.Http;
-using ObreVio.Objects.CustomValidation;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
     [Authorize]
-    [LMenuItemName("Performance")]
-    public class PerformanceController : LHrController
+    public partial class PerformanceController : LHrController
     {
         public async Task<IActionResult> DefineTargetForm(
             int interimPeriodEmployeeId,

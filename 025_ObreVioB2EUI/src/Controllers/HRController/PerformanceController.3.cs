@@ -1,9 +1,9 @@
+using ObreVio.Services.Client;
 using ObreVio.B2E.UI.Helpers;
 using ObreVio.B2E.UI.Models;
 using ObreVio.Objects.Domain.General;
 using ObreVio.Objects.Domain.Performance;
 using ObreVio.Objects.Enums.Performance;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
@@ -20,7 +20,6 @@ using ObreVio.Resources;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemName("Performance")]
     [Authorize]
     public partial class PerformanceController : LHrController
     {

@@ -1,4 +1,5 @@
-using ObreVio.B2E.Lib;
+using ObreVio.Services.Client;
+using ObreVio.Service.Client;
 using ObreVio.B2E.UI.Models;
 using ObreVio.Objects;
 using ObreVio.Objects.Attributes;
@@ -6,7 +7,6 @@ using ObreVio.Objects.Domain;
 using ObreVio.Objects.Domain.Performance;
 using ObreVio.Objects.Domain.General;
 using ObreVio.Objects.Enums.Performance;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Localization;
@@ -15,16 +15,11 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Threading.Tasks;
-using ObreVio.Service.Client;
 using ObreVio.Objects.Enums;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
-using ObreVio.Objects.Domain.Performance.Reports;
-using ObreVio.Lib.Export;
-using ObreVio.Objects.Domain.Appeal;
 using ObreVio.Objects.Domain.Employee;
-using ObreVio.B2E.UI.Util;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
@@ -33,9 +28,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
     /// API with the session's authentication headers and maps the result into JSON for the page
     /// scripts.
     /// </summary>
-    [LMenuItemNameAttribute("Performance")]
     [Authorize]
-    public class PerformanceController : LHrController
+    public partial class PerformanceController : LHrController
     {
 
         [HttpPost]

@@ -1,8 +1,8 @@
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ObreVio.LocalizationService;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Performance;
 using Microsoft.AspNetCore.Authorization;
@@ -14,12 +14,9 @@ using ObreVio.B2E.UI.Models;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Text;
-using ObreVio.Services.Client;
-using ObreVio.Services.Client.Interface;
 
 namespace ObreVio.B2E.UI.Controllers.HRController 
 {
-    [LMenuItemName("Performance")]
     [Authorize]
     public partial class PerformanceController: LHrController
     {
@@ -180,40 +177,5 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             return Json(responseAjax);
         }
 
-        /// <summary>
-        /// Sends the whole review form to the service and returns the score as text with two
-        /// decimals; for example, 87.456 is shown as "87.46".
-        /// </summary>
-        [HttpPost]
-        public async Task<JsonResult> CalculateTargetBasedPerformanceScoreForScale(PerformanceEvaluationFormDTO model)
-        {
-            var responseAjax = new AjaxResponseModel();
-
-            var testUtils = new WebApiTestUtils();
-            var authenticationHeaderParams = testUtils.GetAuthenticationHeaderParams(HttpContext.Session);
-
-            var content = await Task.Run(() => JsonConvert.SerializeObject(model));
-            var httpContent = new StringContent(content, Encoding.UTF8, "application/json");
-            var calculateUrl = $"{TestConstants.WebApiURL}/api/v1/performance/calculate_target_based_performance_score_for_scale/";
-            var request = new RestRequestParameter(calculateUrl, HttpMethod.Post, null, httpContent, "message", authenticationHeaderParams);
-            var restServiceCallResponse = await client.CallRestServiceAsync<double?>(request);
-            // A successful call with a null score is treated as a failure, so Value below is never
-            // read on null.
-            if (restServiceCallResponse.HasSucceeded && restServiceCallResponse.ResultObject != null)
-            {
-                var result = (double?) restServiceCallResponse.ResultObject;
-                responseAjax.IsSuccessful = true;
-                // "N2" follows the current culture, so group and decimal separators depend on the
-                // request's culture.
-                responseAjax.Message = result.Value.ToString("N2");
-            }
-            else
-            {
-                responseAjax.IsSuccessful = false;
-                responseAjax.Message = restServiceCallResponse.Error?.Message;
-            }
-
-            return Json(responseAjax);
-        }
     }
 }

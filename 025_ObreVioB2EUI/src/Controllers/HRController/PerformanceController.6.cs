@@ -1,3 +1,4 @@
+using ObreVio.Services.Client;
 using System;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -5,23 +6,12 @@ using System.Text;
 using System.Threading.Tasks;
 using HtmlAgilityPack;
 using ObreVio.B2E.UI.Helpers;
-using ObreVio.B2E.UI.Controllers.API;
 using ObreVio.B2E.UI.Controllers.HRController;
-using ObreVio.B2E.UI.Models.ViewModels.RecruitmentManagement;
 using ObreVio.Objects.Domain.Employee;
 using ObreVio.B2E.UI.Models;
 using ObreVio.Objects.Attributes;
-using ObreVio.Objects.Domain.Core.ToDoTask;
 using ObreVio.Objects.Domain.Recruitment;
-using ObreVio.Objects.Domain.Core.Definition;
-using ObreVio.Objects.Domain.Notification;
-using ObreVio.Objects.Domain.Bank;
 using ObreVio.Objects.Domain.Organization;
-using ObreVio.B2E.UI.Models.ViewModels.Employee;
-using ObreVio.B2E.UI.Models.ViewModels.ReportManagement;
-using ObreVio.B2E.Models.ViewModels.EmployeeManagement;
-using ObreVio.Objects.Dictionary;
-using ObreVio.Services.Client;
 using ObreVio.Objects.Domain.Performance;
 using Newtonsoft.Json;
 using Microsoft.AspNetCore.Authorization;
@@ -31,7 +21,6 @@ using Microsoft.AspNetCore.Http.Features;
 using Microsoft.AspNetCore.Localization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Rendering;
-using Microsoft.AspNetCore.StaticFiles;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Localization;
 using Microsoft.Extensions.Options;
@@ -44,9 +33,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
     /// Authorize on the class applies to every action here, so an unauthenticated request never
     /// reaches the back-end calls.
     /// </summary>
-    [LMenuItemNameAttribute("Performance")]
     [Authorize]
-    public class PerformanceController : LHrController
+    public partial class PerformanceController : LHrController
     {
         [LMenuItemName("IndividualPerformanceIndividualEvaluation", "Individual Performance")]
         [LMenuActiveNameAttribute("IndividualPerformance")]

@@ -1,19 +1,10 @@
-using ObreVio.B2E.UI.Filters;
+using ObreVio.Services.Client;
 using ObreVio.B2E.UI.Models;
-using ObreVio.Lib.Framework.Helpers;
-using ObreVio.Resources.General.Employee;
-using ObreVio.Resources.General.Page;
-using ObreVio.Objects.Constants;
 using ObreVio.Objects.Domain.Authentication;
-using ObreVio.Objects.Domain.ControlPanel;
 using ObreVio.Objects.Domain.Employee;
 using ObreVio.Objects.Domain.General;
 using ObreVio.Objects.Domain.Performance;
-using ObreVio.Objects.Domain.PersonnelAction;
-using ObreVio.Objects.Enums.General;
 using ObreVio.Objects.Enums.Performance;
-using ObreVio.Objects.Properties;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.Extensions.Localization;
@@ -25,21 +16,8 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Html;
 using ObreVio.Objects.Attributes;
 using Microsoft.AspNetCore.Mvc;
-using ObreVio.Resources.Performance.Performance;
-using ObreVio.Services.Client.Utils;
-using ObreVio.Objects.Domain.Evaluation;
 using ObreVio.Objects.Enums;
-using ObreVio.Objects.Enums.Training;
-using ObreVio.Objects.Listable;
-using ObreVio.Resources.Performance.Evaluation;
-using ObreVio.Objects.Enums.Organization;
-using ObreVio.Resources.PersonnelAction.PersonnelAction;
-using ObreVio.Resources.General.Import;
-using ObreVio.B2E.UI.Models.HRModel.Performance;
-using ObreVio.Objects.Domain.Filtreleme;
-using ObreVio.Objects.Domain.Filtreleme.Performance;
-using ObreVio.Objects.Constants.Tooltip;
-using ObreVio.Objects.Domain.General.PublicSetting;
+using ObreVio.Resources.PCR;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
@@ -47,9 +25,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
     /// Every action here needs an authenticated user, and each call to the service passes on the
     /// authentication headers taken from the session.
     /// </summary>
-    [LMenuItemName("Performance")]
     [Authorize]
-    public class PerformanceController : LHrController
+    public partial class PerformanceController : LHrController
     {
         /// <summary>
         /// Hedef belirleme tabı
@@ -64,7 +41,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             model.ReturnTabIndex = returnTabIndex;
             model.ReturnButtonTabIndex = returnButtonTabIndex;
-            model.SelectedInterimPeriodId = selectedInterimPeriodId;
+            model.SelectedInterimPeriodId = selectedInterimPeriodId.GetValueOrDefault();
             model.OperatorSelectList = await GetOperatorSelectList();
             model.IsConditionOperationsAllowed = await IsConditionOperationsAllowedByInterimPeriodEmployeeId(interimPeriodEmployeeId);
             model.MainPeriod = await GetMainPeriodByInterimPeriodEmployeeId(interimPeriodEmployeeId);
@@ -121,7 +98,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             }
             else
             {
-                model.PerformanceInterimPeriod = await GetPerformanceInterimPeriodByInterimPeriodId(selectedInterimPeriodId);
+                model.PerformanceInterimPeriod = await GetPerformanceInterimPeriodByInterimPeriodId(selectedInterimPeriodId.Value);
             }
 
             var webApiTestUtils = new WebApiTestUtils();

@@ -1,3 +1,4 @@
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -5,17 +6,12 @@ using System.Linq;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
-using ObreVio.B2E.UI.Controllers.ApiController;
 using ObreVio.B2E.UI.Helpers;
 using ObreVio.B2E.UI.Models;
 using ObreVio.Objects.Attributes;
-using ObreVio.Objects.Constants;
-using ObreVio.Objects.Domain.Admin;
 using ObreVio.Objects.Domain.Base;
 using ObreVio.Objects.Domain.Performance;
-using ObreVio.Objects.Domain.User;
 using ObreVio.Objects.Enums.Performance;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
@@ -25,9 +21,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
     /// <summary>
     /// Kendi altındaki personellerin Personel Performans işlemlerinin yapabileceği controller'dır.
     /// </summary>
-    [LMenuItemName("Performance")]
     [Authorize]
-    public class PerformanceController : LHrController
+    public partial class PerformanceController : LHrController
     {
         /// <summary>
         /// Personel Performans Hedef Grubu PopUp Html content view'ini açar.
@@ -185,7 +180,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
         /// <param name="actionTakenButtonTabIndex">Takip Etmeyi Bekleyenler'in tab içindeki buton tab index'i</param>
         /// <param name="returnUrl">Geri dönülünce caller url'i</param>
         /// <returns>Personel'in performansı için gerekli view'i döner.</returns>
-        public async Task<IActionResult> View(int roleGroupCode, int interimPeriodEmployeeId, int selectedInterimPeriodId, int evaluatorId, PerformanceModeEnum mode, int evaluatorGroupType, bool formEdit, int returnTabIndex, int returnButtonTabIndex, bool actionTaken, int actionTakenButtonTabIndex, int evaluatedEmployeeId, string returnUrl)
+        public async Task<IActionResult> View(int roleGroupCode, int interimPeriodEmployeeId, int selectedInterimPeriodId, int evaluatorId, PerformanceEvaluationFormEnum mode, EvaluatorTypeEnum evaluatorGroupType, bool formEdit, int returnTabIndex, int returnButtonTabIndex, bool actionTaken, int actionTakenButtonTabIndex, int evaluatedEmployeeId, string returnUrl)
         {
             PerformanceEvaluationRootDTO performanceEvaluation = new PerformanceEvaluationRootDTO();
             performanceEvaluation.EvaluatedEmployeeProfileCard = await GetEvaluatedEmployeeProfileCard(evaluatedEmployeeId);

@@ -1,8 +1,8 @@
-using ObreVio.B2E.UI.Extensions;
 using ObreVio.Lib;
+using ObreVio.Services.Client;
+using ObreVio.B2E.UI.Extensions;
 using ObreVio.Objects.Domain.Employee;
 using ObreVio.Objects.Domain.Performance;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Rendering;
@@ -11,19 +11,15 @@ using ObreVio.Objects.Attributes;
 using Microsoft.AspNetCore.Authorization;
 using System.Net.Http;
 using System.Threading.Tasks;
-using ObreVio.Objects.Commands.Performans;
 using System.Collections.Generic;
 using ObreVio.Resources;
 using ObreVio.Objects.Domain.General;
-using ObreVio.Objects.Query.Performance;
-using Microsoft.AspNetCore.StaticFiles;
 using ObreVio.Objects;
-using ObreVio.Objects.Domain.Settings;
+using ObreVio.Objects.Enums.Performance;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
     #region Performance
-    [LMenuItemName("Performance")]
     [Authorize]
     public partial class PerformanceController : LHrController
     {
@@ -35,7 +31,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
         /// failed or empty form response sends the user to the no-data error page instead of an
         /// empty view.
         /// </summary>
-        public async Task<IActionResult> PerformanceEvaluationForEvaluation(int evaluatedEmployeeId,int returnTabIndex, int returnButtonTabIndex, int selectedInterimPeriodId, int evaluatorId, MainEnum.PerformanceEvaluationMode mode, bool formEdit, int interimPeriodEmployeeId, MainEnum.PerformanceEvaluatorGroupType evaluatorGroupType, string returnUrl, bool? lastConfirm = null)
+        public async Task<IActionResult> PerformanceEvaluationForEvaluation(int evaluatedEmployeeId,int returnTabIndex, int returnButtonTabIndex, int selectedInterimPeriodId, int evaluatorId, PerformanceEvaluationFormEnum mode, bool formEdit, int interimPeriodEmployeeId, EvaluatorTypeEnum evaluatorGroupType, string returnUrl, bool? lastConfirm = null)
         {
             PerformanceEvaluationRootDTO EvaluationRootModel = new PerformanceEvaluationRootDTO();
             EvaluationRootModel.EvaluatedEmployeeProfileCard = await GetEvaluatedEmployeeProfileCard(evaluatedEmployeeId);
@@ -59,7 +55,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                 EvaluationRootModel.PerformanceEvaluationForm.Mode = mode;
                 EvaluationRootModel.PerformanceEvaluationForm.EvaluatorGroupType = evaluatorGroupType;
                 EvaluationRootModel.PerformanceEvaluationForm.FormEdit = formEdit;
-                EvaluationRootModel.PerformanceEvaluationForm.LastConfirm = lastConfirm;
+                EvaluationRootModel.PerformanceEvaluationForm.LastConfirm = lastConfirm.GetValueOrDefault();
                 // The return tab index is copied from the root model so the form and the root
                 // always carry the same value.
                 EvaluationRootModel.PerformanceEvaluationForm.ReturnTabIndex = EvaluationRootModel.ReturnTabIndex;
@@ -77,7 +73,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
         /// Evaluated-side form. It calls a different endpoint from the evaluator-side action and
         /// sets no evaluator group type, so that property keeps whatever the service returned.
         /// </summary>
-        public async Task<IActionResult> PerformanceEvaluationForEvaluated(int evaluatedEmployeeId, int returnTabIndex, int returnButtonTabIndex, int selectedInterimPeriodId, int evaluatorId, MainEnum.PerformanceEvaluationMode mode, bool formEdit, int interimPeriodEmployeeId, string returnUrl, bool? lastConfirm = null)
+        public async Task<IActionResult> PerformanceEvaluationForEvaluated(int evaluatedEmployeeId, int returnTabIndex, int returnButtonTabIndex, int selectedInterimPeriodId, int evaluatorId, PerformanceEvaluationFormEnum mode, bool formEdit, int interimPeriodEmployeeId, string returnUrl, bool? lastConfirm = null)
         {
             PerformanceEvaluationRootDTO EvaluationRootModel = new PerformanceEvaluationRootDTO();
             EvaluationRootModel.EvaluatedEmployeeProfileCard = await GetEvaluatedEmployeeProfileCard(evaluatedEmployeeId);
@@ -94,7 +90,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                 EvaluationRootModel.PerformanceEvaluationForm = (PerformanceEvaluationFormDTO)objectResponse.ResultObject;
                 EvaluationRootModel.PerformanceEvaluationForm.Mode = mode;
                 EvaluationRootModel.PerformanceEvaluationForm.FormEdit = formEdit;
-                EvaluationRootModel.PerformanceEvaluationForm.LastConfirm = lastConfirm;
+                EvaluationRootModel.PerformanceEvaluationForm.LastConfirm = lastConfirm.GetValueOrDefault();
                 EvaluationRootModel.PerformanceEvaluationForm.ReturnTabIndex = EvaluationRootModel.ReturnTabIndex;
                 EvaluationRootModel.PerformanceEvaluationForm.ReturnUrl = returnUrl;
             }

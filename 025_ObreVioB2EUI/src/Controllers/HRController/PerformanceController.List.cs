@@ -1,22 +1,14 @@
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.UI;
-using ObreVio.B2E.UI.Filters;
-using ObreVio.B2E.UI.Models.Grid;
 using ObreVio.Lib.Constants;
-using ObreVio.Lib.Enums;
+using ObreVio.Services.Client;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain;
-using ObreVio.Objects.Domain.Administrative;
 using ObreVio.Objects.Domain.Common;
 using ObreVio.Objects.Domain.Employee;
 using ObreVio.Objects.Domain.Performance;
-using ObreVio.Objects.Domain.Position;
 using ObreVio.Objects.Enums;
 using ObreVio.Objects.Enums.Performance;
-using ObreVio.Objects.Filter;
-using ObreVio.Objects.Interfaces;
-using ObreVio.Services.Client;
-using ObreVio.Services.Performance;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
@@ -27,9 +19,8 @@ using System.Threading.Tasks;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemName("Performance")]
     [Authorize]
-    public class PerformanceController : LHrController
+    public partial class PerformanceController : LHrController
     {
 
         /// <summary>
@@ -307,128 +298,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             return View(model);
         }
 
-        /// <summary>
-        /// Posts the bound form to the backend score calculation and returns an AjaxResponseModel
-        /// as JSON. On success Message holds the score text, and on failure it holds the error
-        /// text. The two other calculate actions follow the same pattern and differ only in
-        /// endpoint.
-        /// </summary>
-        [HttpPost]
-        public async Task<JsonResult> CalculateTargetGroupBasedPerformanceScoreForScore(PerformanceEvaluationFormDTO model)
-        {
-            var ajaxResponse = new Models.AjaxResponseModel();
 
-            WebApiTestUtils utility = new WebApiTestUtils();
-            Dictionary<string, List<string>> authenticationHeaderParams = utility.GetAuthenticationHeaderParams(HttpContext.Session);
 
-            // Serialization runs on a thread-pool thread through Task.Run. The payload is the
-            // whole bound form, sent as UTF-8 JSON.
-            var jsonFormModel = await Task.Run(() => { return JsonConvert.SerializeObject(model); });
-
-            var contentFormModel = new StringContent(jsonFormModel, System.Text.Encoding.UTF8, "application/json");
-
-            RestRequestParameter requestFormModel = new RestRequestParameter(
-                    TestConstants.WebApiURL +
-                    "/api/v1/performance/calculate_target_group_based_performance_score_for_score/",
-                    HttpMethod.Post, null, contentFormModel,
-                    "message", authenticationHeaderParams);
-
-            var apiCallFormModelResponse = await client.CallRestServiceAsync<double?>(requestFormModel);
-            // A successful call that carries a null score falls to the else branch. That branch
-            // sends IsSuccessful false, and Message is null when Error is also null. The client
-            // must therefore handle a failure that comes with no message.
-            if (apiCallFormModelResponse.HasSucceeded && apiCallFormModelResponse.ResultObject != null)
-            {
-                var performanceScore = (double?)apiCallFormModelResponse.ResultObject;
-                ajaxResponse.IsSuccessful = true;
-                // ToString("N2") formats with two decimals and group separators in the current
-                // culture, so 1234.5 becomes "1,234.50" under en-US. A client that parses this
-                // text back into a number must use the same culture. Value is safe here because
-                // the null check above has already passed.
-                ajaxResponse.Message = performanceScore.Value.ToString("N2");
-            }
-            else
-            {
-                ajaxResponse.IsSuccessful = false;
-                ajaxResponse.Message = apiCallFormModelResponse.Error?.Message;
-            }
-
-            return Json(ajaxResponse);
-        }
-
-        /// <summary>
-        /// This is the same as CalculateTargetGroupBasedPerformanceScoreForScore, but it calls the
-        /// scale-based target-group endpoint.
-        /// </summary>
-        [HttpPost]
-        public async Task<JsonResult> CalculateTargetGroupBasedPerformanceScoreForScale(PerformanceEvaluationFormDTO model)
-        {
-            var ajaxResponse = new Models.AjaxResponseModel();
-
-            WebApiTestUtils utility = new WebApiTestUtils();
-            Dictionary<string, List<string>> authenticationHeaderParams = utility.GetAuthenticationHeaderParams(HttpContext.Session);
-
-            var jsonFormModel = await Task.Run(() => { return JsonConvert.SerializeObject(model); });
-
-            var contentFormModel = new StringContent(jsonFormModel, System.Text.Encoding.UTF8, "application/json");
-
-            RestRequestParameter requestFormModel = new RestRequestParameter(
-                    TestConstants.WebApiURL +
-                    "/api/v1/performance/calculate_target_group_based_performance_score_for_scale/",
-                    HttpMethod.Post, null, contentFormModel,
-                    "message", authenticationHeaderParams);
-
-            var apiCallFormModelResponse = await client.CallRestServiceAsync<double?>(requestFormModel);
-            if (apiCallFormModelResponse.HasSucceeded && apiCallFormModelResponse.ResultObject != null)
-            {
-                var performanceScore = (double?)apiCallFormModelResponse.ResultObject;
-                ajaxResponse.IsSuccessful = true;
-                ajaxResponse.Message = performanceScore.Value.ToString("N2");
-            }
-            else
-            {
-                ajaxResponse.IsSuccessful = false;
-                ajaxResponse.Message = apiCallFormModelResponse.Error?.Message;
-            }
-
-            return Json(ajaxResponse);
-        }
-
-        /// <summary>
-        /// This is the same contract, but it calls the target-based, score-based endpoint.
-        /// </summary>
-        [HttpPost]
-        public async Task<JsonResult> CalculateTargetBasedPerformanceScoreForScore(PerformanceEvaluationFormDTO model)
-        {
-            var ajaxResponse = new Models.AjaxResponseModel();
-
-            WebApiTestUtils utility = new WebApiTestUtils();
-            Dictionary<string, List<string>> authenticationHeaderParams = utility.GetAuthenticationHeaderParams(HttpContext.Session);
-
-            var jsonFormModel = await Task.Run(() => { return JsonConvert.SerializeObject(model); });
-
-            var contentFormModel = new StringContent(jsonFormModel, System.Text.Encoding.UTF8, "application/json");
-
-            RestRequestParameter requestFormModel = new RestRequestParameter(
-                    TestConstants.WebApiURL +
-                    "/api/v1/performance/calculate_target_based_performance_score_for_score/",
-                    HttpMethod.Post, null, contentFormModel,
-                    "message", authenticationHeaderParams);
-
-            var apiCallFormModelResponse = await client.CallRestServiceAsync<double?>(requestFormModel);
-            if (apiCallFormModelResponse.HasSucceeded && apiCallFormModelResponse.ResultObject != null)
-            {
-                var performanceScore = (double?)apiCallFormModelResponse.ResultObject;
-                ajaxResponse.IsSuccessful = true;
-                ajaxResponse.Message = performanceScore.Value.ToString("N2");
-            }
-            else
-            {
-                ajaxResponse.IsSuccessful = false;
-                ajaxResponse.Message = apiCallFormModelResponse.Error?.Message;
-            }
-
-            return Json(ajaxResponse);
-        }
     }
 }

@@ -1,8 +1,9 @@
+using Kendo.Mvc.UI;
+using ObreVio.Services.Client;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
 
-using Kendo.Mvc.UI;
 
 using ObreVio.B2E.UI.CustomLocalizationServices;
 using ObreVio.B2E.UI.Extensions;
@@ -15,7 +16,6 @@ using ObreVio.Objects.Enums.Notification;
 using ObreVio.Objects.Enums.Performance;
 using ObreVio.Objects.UI;
 using ObreVio.Objects.UI.ViewData;
-using ObreVio.Services.Client;
 
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;
@@ -24,7 +24,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 {
     [LMenuItemName("Performance")]
     [Microsoft.AspNetCore.Authorization.Authorize]
-    public class PerformanceController : LHrController
+    public partial class PerformanceController : LHrController
     {
         public PerformanceController(
             IControllerLocalizerService localizer,

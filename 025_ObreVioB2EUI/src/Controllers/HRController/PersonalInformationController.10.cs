@@ -1,25 +1,18 @@
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
-using ObreVio.B2E.UI.Controllers.ESignatureController;
 using ObreVio.B2E.UI.Models;
-using ObreVio.B2E.UI.Models.SyncModel.HRModel;
-using ObreVio.Lib.Services;
-using ObreVio.Lib.Tools.Config;
-using ObreVio.ModuleLib.Base;
-using ObreVio.ModuleLib.SrvMessages;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Base;
 using ObreVio.Objects.Domain.B2E;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
-using Microsoft.AspNetCore.StaticFiles;
 using Microsoft.Extensions.Caching.Memory;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Options;
@@ -27,22 +20,21 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using static ObreVio.B2E.UI.Models.ExcelTemplateConstants;
 using Formatting = Newtonsoft.Json.Formatting;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemNameAttribute("PersonalInformation")]
-    [Authorize]
-    public class PersonalInformationController : LHrController
+    public partial class PersonalInformationController : LHrController
     {
         public IActionResult NationalityInformationGenerator() => View();
 
+#if LIST_REQUEST_HELPER // left out: they call a generic list helper (GetAllList, LListRequestModel) of a base controller that no file holds and no caller gives an address for
         public IActionResult GetAllList(LListRequestMessageModel message)
         {
             // Items are read and returned as the same DTO type, with no mapping between them.
             return Json(base.GetAllList<B2EForeignLanguagesDTO, B2EForeignLanguagesDTO>((LListRequestModel)message));
         }
+#endif
 
         public async Task<RestServiceCallResponse> SaveRoot(B2EForeignLanguagesRootDTO root)
         {
@@ -56,10 +48,12 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             return restServiceCallResponse;
         }
 
+#if LIST_REQUEST_HELPER // left out: they call a generic list helper (GetAllList, LListRequestModel) of a base controller that no file holds and no caller gives an address for
         public IActionResult GetAllIdentity(LListRequestMessageModel message)
         {
             return this.Json((object)this.GetAllList<B2EIdentityDTO, B2EIdentityDTO>((LListRequestModel)message));
         }
+#endif
 
         public async Task<RestServiceCallResponse> SaveIdentity(B2EIdentityRootDTO root)
         {
@@ -96,10 +90,12 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             return restServiceCallResponse;
         }
 
+#if LIST_REQUEST_HELPER // left out: they call a generic list helper (GetAllList, LListRequestModel) of a base controller that no file holds and no caller gives an address for
         public IActionResult GetAllStudy(LListRequestMessageModel message)
         {
             return this.Json((object)this.GetAllList<B2EStudyDTO, B2EStudyDTO>((LListRequestModel)message));
         }
+#endif
 
         public async Task<RestServiceCallResponse> SaveStudy(B2EStudyRootDTO root)
         {

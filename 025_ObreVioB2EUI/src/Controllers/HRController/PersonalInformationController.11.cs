@@ -1,3 +1,6 @@
+using Kendo.Mvc.Extensions;
+using Kendo.Mvc.UI;
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
@@ -5,15 +8,11 @@ using System.IO;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
-using Kendo.Mvc.Extensions;
-using Kendo.Mvc.UI;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Enums;
 using ObreVio.Objects.Domain.Employee;
 using ObreVio.Objects.Helpers;
 using ObreVio.Objects.UI;
-using ObreVio.B2E.UI.Filters.Attributes;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Rendering;
@@ -21,9 +20,7 @@ using Newtonsoft.Json;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-	[LMenuItemName("PersonalInformation")]
-	[Authorize]
-	public class PersonalInformationController : LHrController
+	public partial class PersonalInformationController : LHrController
 	{
 	    public async Task<ActionResult> EmployeeDocument(string tempFiles, string documentGroupId, EmployeeDocumentDTO employeeDocument)
 	    {
@@ -81,7 +78,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                                 return RedirectToAction("EditPersonalInfo", "PersonalInformation");
                             }
 
-                            byte[] contents = File.ReadAllBytes(fullFilePath);
+                            byte[] contents = System.IO.File.ReadAllBytes(fullFilePath);
                             string extension = Path.GetExtension(fileName);
 
                             // The same DTO is reused for every file and each field below is

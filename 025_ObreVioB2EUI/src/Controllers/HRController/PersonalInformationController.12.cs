@@ -1,7 +1,7 @@
-using Kendo.Mvc.Extensions;
 
-using ObreVio.Objects.Attributes;
+using Kendo.Mvc.Extensions;
 using ObreVio.Services.Client;
+using ObreVio.Objects.Attributes;
 
 using Microsoft.AspNetCore.Mvc;
 
@@ -19,9 +19,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
     /// Requires a signed-in user; every action forwards that user's session credentials to the web
     /// API, so an anonymous call would have no headers to send.
     /// </summary>
-    [LMenuItemName("PersonalInformation")]
     [Microsoft.AspNetCore.Authorization.Authorize]
-    public class PersonalInformationController : LHrController
+    public partial class PersonalInformationController : LHrController
     {
         /// <summary>
         /// Takes no DataSourceRequest, so the grid gets the full list with Total equal to its count
@@ -45,7 +44,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             return Json(result);
         }
 
-        public async Task<IActionResult> CompetenceInformation_Read([Kendo.Mvc.UI.DataSourceRequest] Kendo.Mvc.UI.DataSourceRequest request, EmployeeCompetenceDTO filter)
+        public async Task<IActionResult> CompetenceInformation_Read([Kendo.Mvc.UI.DataSourceRequest] Kendo.Mvc.UI.DataSourceRequest request, string filter)
         {
             WebApiTestUtils testUtils = new WebApiTestUtils();
             Dictionary<string, List<string>> _headers = testUtils.GetAuthenticationHeaderParams(this.HttpContext.Session);

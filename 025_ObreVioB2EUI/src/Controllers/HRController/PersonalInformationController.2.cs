@@ -1,16 +1,13 @@
 using Kendo.Mvc.UI;
-using ObreVio.B2E.UI.Models;
-using ObreVio.B2E.UI.Models.Search;
 using ObreVio.Lib.Extensions;
+using ObreVio.Services.Client;
+using ObreVio.B2E.UI.Models;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.B2E;
 using ObreVio.Objects.Domain.Employee;
 using ObreVio.Objects.Domain.Geographical;
-using ObreVio.Objects.Domain.Personel;
-using ObreVio.Objects.Domain.Stigem;
 using ObreVio.Objects.UI;
 using ObreVio.Resources;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
 using System;
@@ -23,9 +20,8 @@ using System.Threading.Tasks;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemName("PersonalInformation")]
     [Microsoft.AspNetCore.Authorization.Authorize]
-    public class PersonalInformationController : LHrController
+    public partial class PersonalInformationController : LHrController
     {
 
         /// <summary>

@@ -1,15 +1,12 @@
+using Kendo.Mvc.Extensions;
 using Kendo.Mvc.UI;
+using ObreVio.Services.Client;
 using ObreVio.B2E.UI.Models;
-using ObreVio.Lib.Models.UI;
-using ObreVio.Objects.CheckList;
 using ObreVio.Objects.Domain.Base;
 using ObreVio.Objects.Domain.B2E;
 using ObreVio.Objects.Domain.Employee;
 using ObreVio.Objects.Domain.Organization;
-using ObreVio.Objects.Generic;
-using ObreVio.Objects.ProxyDTO;
 using ObreVio.Objects.UI;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
@@ -33,11 +30,11 @@ using System.Text;
 using System.Threading.Tasks;
 using ObreVio.Objects.Attributes;
 
+using CompetenceDTO = ObreVio.Objects.Domain.Organization.CompetenceDTO;
+
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemName("PersonalInformation")]
-	[Authorize]
-	public class PersonalInformationController : LHrController
+	public partial class PersonalInformationController : LHrController
     {
         #region GetPositionInformation
 

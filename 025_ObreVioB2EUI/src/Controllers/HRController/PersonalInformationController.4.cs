@@ -1,17 +1,6 @@
-using ObreVio.Objects.Models.PersonalInformation;
-using ObreVio.B2E.UI.Models.Common;
-using ObreVio.Business.Services.Lib;
 using ObreVio.Lib;
 using ObreVio.Objects;
 using ObreVio.Objects.Attributes;
-using ObreVio.Objects.Enumerations;
-using ObreVio.Objects.Enumerations.CommonItems;
-using ObreVio.Objects.Enumerations.PersonalInformation;
-using ObreVio.Objects.Models;
-using ObreVio.Objects.Models.CommonItems;
-using ObreVio.Objects.Models.Form;
-using ObreVio.Objects.Models.Form.PersonalInformation;
-using ObreVio.Services.Lib.UserProviders;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Localization;
@@ -19,14 +8,10 @@ using Microsoft.Extensions.Options;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.IO;
-using ObreVio.Lib.Base.Utility;
-using ObreVio.Objects.Models.CommonItems.PersonalInformation;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemName("PersonalInformation")]
-    [Authorize]
-    public class PersonalInformationController : LHrController
+    public partial class PersonalInformationController : LHrController
     {
         #region UploadImage
 

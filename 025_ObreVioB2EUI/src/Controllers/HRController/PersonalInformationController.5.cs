@@ -1,3 +1,4 @@
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,7 +15,6 @@ using ObreVio.Objects.Domain.Employee;
 using ObreVio.Objects.Domain.Geographical;
 using ObreVio.Objects.Enums;
 using ObreVio.Resources;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
@@ -24,9 +24,7 @@ using Newtonsoft.Json;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemNameAttribute("PersonalInformation")]
-    [Authorize]
-    public class PersonalInformationController : LHrController
+    public partial class PersonalInformationController : LHrController
     {
 
 

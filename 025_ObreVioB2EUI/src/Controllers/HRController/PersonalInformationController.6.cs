@@ -1,3 +1,4 @@
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -10,16 +11,13 @@ using ObreVio.Objects.Domain.B2E;
 using ObreVio.Objects.Domain.Base;
 using ObreVio.Objects.Domain.Geographical;
 using ObreVio.Objects.UI;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [Authorize]
-    [LMenuItemName("PersonalInformation")]
-    public class PersonalInformationController : LHrController
+    public partial class PersonalInformationController : LHrController
     {
         
         #region Drivers License

@@ -1,14 +1,14 @@
 using Kendo.Mvc.Extensions;
-using ObreVio.B2E.UI.Models;
 using ObreVio.Lib;
 using ObreVio.Lib.Constants;
+using ObreVio.Service.Client;
+using ObreVio.Services.Client;
+using ObreVio.B2E.UI.Models;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.B2E;
 using ObreVio.Objects.Domain.Employee;
 using ObreVio.Objects.Domain.Geographical;
 using ObreVio.Objects.UI;
-using ObreVio.Service.Client;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Localization;
@@ -23,9 +23,7 @@ using System.Threading.Tasks;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemName("PersonalInformation")]
-    [Authorize]
-    public class PersonalInformationController : LHrController
+    public partial class PersonalInformationController : LHrController
     {
 
         #region Report
@@ -52,7 +50,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             // Filtering happens here, after the whole list is fetched, so a missing or unmatched
             // countryCode yields an empty list rather than every city. The cast assumes
             // ResultObject is set; HasSucceeded is not checked, unlike the root methods below.
-            var items = ((PagedResultDto<CityDTO>)sendResult.ResultObject).Items.Where(c => c.CountryCode == countryCode).ToList();
+            var items = ((PagedResultDto<CityDTO>)sendResult.ResultObject).Items.Where(c => c.CountryCode.ToString() == countryCode).ToList();
 
             return Json(items);
         }
@@ -72,7 +70,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             // Only localities whose TownCode equals townCode exactly are returned; comparison is
             // ordinal and case-sensitive, so "ab" will not match "AB".
-            var items = ((PagedResultDto<LocalityDTO>)sendResult.ResultObject).Items.Where(c => c.TownCode == townCode).ToList();
+            var items = ((PagedResultDto<LocalityDTO>)sendResult.ResultObject).Items.Where(c => c.TownCode.ToString() == townCode).ToList();
 
             return Json(items);
         }

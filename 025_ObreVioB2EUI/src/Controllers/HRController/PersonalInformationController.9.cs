@@ -1,22 +1,19 @@
+using Kendo.Mvc.UI;
+using ObreVio.Services.Client;
 using System;
 using System.Threading.Tasks;
-using Kendo.Mvc.UI;
-using ObreVio.Objects.Domain.B2EAppForms;
 using ObreVio.Objects.Domain.B2E;
 using ObreVio.Objects.Domain.Base;
 using ObreVio.Objects.Domain.General;
-using ObreVio.Services.Client;
 using ObreVio.Objects.Attributes;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
-using ObreVio.Lib.Utils;
 using System.Net.Http;
 using System.Text;
 using Newtonsoft.Json;
 using ObreVio.B2E.UI.Models;
 using Microsoft.Extensions.Options;
 using Microsoft.Extensions.Localization;
-using ObreVio.Security;
 using Microsoft.Extensions.Configuration;
 using Microsoft.AspNetCore.Http;
 using HtmlAgilityPack;
@@ -24,9 +21,7 @@ using ObreVio.Objects.Domain;
 
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
-    [LMenuItemName("PersonalInformation")]
-    [Authorize]
-    public class PersonalInformationController : LHrController
+    public partial class PersonalInformationController : LHrController
     {
         #region PersonalIdentity
         #region GetB2EIdentityRoot
@@ -90,7 +85,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             // status rather than one chosen here.
             var resp = await client.CallRestServiceAsync<StatusCodeResult>(reqParam);
 
-            return resp;
+            return Json(resp);
         }
         #endregion SaveBodySizes
         #region SaveCommunication
@@ -134,7 +129,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             var resp = await client.CallRestServiceAsync<StatusCodeResult>(reqParam);
 
-            return resp;
+            return Json(resp);
         }
         #endregion SaveCommunication
         #region GetStudyRoot
@@ -212,7 +207,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             var resp = await client.CallRestServiceAsync<StatusCodeResult>(reqParam);
 
-            return resp;
+            return Json(resp);
         }
         #endregion SaveBankAccount
         #endregion PersonalCommunication

@@ -1,3 +1,4 @@
+using ObreVio.Services.Client;
 using ObreVio.B2E.UI.Controllers.Converters;
 using ObreVio.B2E.UI.CustomLocalizationServices;
 using ObreVio.B2E.UI.Extensions;
@@ -8,7 +9,6 @@ using ObreVio.Objects.Domain.Base;
 using ObreVio.Objects.Domain.Common;
 using ObreVio.Objects.Domain.Employee;
 using ObreVio.Objects.Domain.Geographical;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;

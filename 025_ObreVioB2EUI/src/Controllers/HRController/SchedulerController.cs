@@ -1,12 +1,12 @@
 using Kendo.Mvc;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.UI;
+using ObreVio.Lib.Constants;
+using ObreVio.Services.Client;
 using ObreVio.B2E.UI.CustomLocalizationServices;
 using ObreVio.B2E.UI.Models.Scheduler;
-using ObreVio.Lib.Constants;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Scheduler;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Caching.Memory;

@@ -1,5 +1,6 @@
 namespace ObreVio.B2E.UI.Controllers.HRController
 {
+    using ObreVio.Services.Client;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio.B2E.UI.Extensions;
     using ObreVio.B2E.UI.Helpers;
@@ -9,7 +10,6 @@ namespace ObreVio.B2E.UI.Controllers.HRController
     using ObreVio.Objects.Domain.SuggestionComplaint;
     using ObreVio.Objects.Enums.Notification;
     using ObreVio.Objects.UI.ViewData;
-    using ObreVio.Services.Client;
 
     using Microsoft.AspNetCore.Authorization;
     using Microsoft.AspNetCore.Hosting;

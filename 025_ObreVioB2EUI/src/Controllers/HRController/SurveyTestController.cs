@@ -1,12 +1,12 @@
+using ObreVio.Lib.Helpers.General;
+using ObreVio.Services.Client;
 using ObreVio.B2E.UI.CustomLocalizationServices;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
-using ObreVio.Lib.Helpers.General;
 using ObreVio.Objects.Domain.SurveyTest;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc;

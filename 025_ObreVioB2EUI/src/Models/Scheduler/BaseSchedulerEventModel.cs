@@ -1,5 +1,5 @@
-using JsonSubTypes;
 using Kendo.Mvc.UI;
+using JsonSubTypes;
 using Newtonsoft.Json;
 using System;
 

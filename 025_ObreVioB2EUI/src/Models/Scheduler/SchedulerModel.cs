@@ -1,7 +1,7 @@
+using Kendo.Mvc.UI;
 using ObreVio.Objects.Enums;
 using ObreVio.B2E.UI;
 using ObreVio.B2E.UI.Configuration;
-using Kendo.Mvc.UI;
 using ObreVio.Objects.UI;
 using Microsoft.Extensions.Options;
 using ObreVio.Objects;

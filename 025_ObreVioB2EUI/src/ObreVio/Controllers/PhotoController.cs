@@ -1,3 +1,5 @@
+using ObreVio.Lib.Constants;
+using ObreVio.Services.Client;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -5,10 +7,8 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using ObreVio.B2E.UI.Controllers.HRController;
 using ObreVio.B2E.UI.CustomLocalizationServices;
-using ObreVio.Lib.Constants;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Main;
-using ObreVio.Services.Client;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;

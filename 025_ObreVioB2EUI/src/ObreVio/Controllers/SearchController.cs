@@ -1,9 +1,9 @@
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.UI;
-using ObreVio.B2E.UI.Extensions;
 using ObreVio.Lib.Constants;
-using ObreVio.Objects.UI;
 using ObreVio.Services.Client;
+using ObreVio.B2E.UI.Extensions;
+using ObreVio.Objects.UI;
 using Microsoft.AspNetCore.Mvc;
 using System;
 using System.Collections.Generic;

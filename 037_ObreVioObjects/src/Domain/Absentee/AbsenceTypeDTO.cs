@@ -39,5 +39,13 @@ namespace ObreVio.Objects.Domain.Absentee
         /// </summary>
         public int Passive { get; set; }
         public IList<MultiLanguageDTO> Languages { get; set; }
+        /// <summary>The type's name in each language, by two-letter language name.</summary>
+        public IList<AbsenceTypeTranslationDTO> Translations { get; set; }
+    }
+
+    public class AbsenceTypeTranslationDTO
+    {
+        public string LanguageId { get; set; }
+        public string AbsenceTypeName { get; set; }
     }
 }

@@ -11,6 +11,9 @@ namespace ObreVio.Objects.Domain.Recruitment
     [Serializable]
     public class RecruitmentDTO : IHRDTO
     {
+        /// <summary>The grid's display column, filled on the client; filters on it are not sent to the API.</summary>
+        public string Display { get; set; }
+
         /// <summary>
         /// Talep Tarih
         /// </summary>

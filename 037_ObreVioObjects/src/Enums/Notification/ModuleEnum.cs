@@ -15,6 +15,9 @@ namespace ObreVio.Objects.Enums.Notification
         PersonalInfo = 7,
         SuggestionComplaint = 8,
         Organisation = 9,
-        Employee = 10
+        Employee = 10,
+        // The names the web UI uses.
+        HrLeaveModule = Leave,
+        LHR = Organisation
     }
 }

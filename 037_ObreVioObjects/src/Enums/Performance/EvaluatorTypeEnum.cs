@@ -11,6 +11,8 @@ namespace ObreVio.Objects.Enums.Performance
         Supervisor = 2,
         College = 3,
         Himself = 5,
+        // The UI names the self evaluator Self.
+        Self = Himself,
         OrganizationalInfos = 6
     }
 }

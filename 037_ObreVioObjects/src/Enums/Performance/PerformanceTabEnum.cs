@@ -6,6 +6,8 @@ namespace ObreVio.Objects.Enums.Performance
     public enum PerformanceTabEnum
     {
         WaitingEvaluationOperations = 0,
-        DefineTargetOperations = 1
+        DefineTargetOperations = 1,
+        // The name the web UI uses for the employee's waiting evaluations tab.
+        Employee_WaitingEvaluationOperations = WaitingEvaluationOperations
     }
 }

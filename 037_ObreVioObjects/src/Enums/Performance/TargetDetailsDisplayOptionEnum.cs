@@ -7,6 +7,9 @@ namespace ObreVio.Objects.Enums.Performance
     /// </summary>
     public enum TargetDetailsDisplayOptionEnum
     {
-        ToSupervisorAndEmployee = 1, ToAll = 2
+        ToSupervisorAndEmployee = 1, ToAll = 2,
+        // Options the web UI's performance pages name.
+        ROW = 3,
+        Ratio100 = 4
     }
 }

@@ -13,6 +13,15 @@ namespace ObreVio.Objects.Enums.Performance
         Competence = 4,
         Language = 5,
         FreeText = 7,
-        SqlText = 8
+        SqlText = 8,
+        // Object types the web UI's performance pages name.
+        Objective = 9,
+        Criteria = 10,
+        KpiCriteria = 11,
+        TARGET = 12,
+        ButterflyChart = 13,
+        TalentNine = 14,
+        EnAz = 15,
+        EnYat = 16
     }
 }

@@ -1,0 +1,1 @@
+namespace ObreVio.B2E.UI { public class Startup { public void Configure(Microsoft.AspNetCore.Builder.IApplicationBuilder app) { } } }

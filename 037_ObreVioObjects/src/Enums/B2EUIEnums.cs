@@ -1,0 +1,23 @@
+namespace ObreVio.Objects.Enums
+{
+    /// <summary>Situation codes of an education plan request.</summary>
+    public static class EducationPlanRequestSituationEnum
+    {
+        public const int Requested = 1;
+    }
+
+    /// <summary>The actions of a row in the dashboard's waiting approvals grid (keys of its action map).</summary>
+    public enum WaitingGridActionEnum
+    {
+        Approve = 1,
+        Deny = 2
+    }
+
+    /// <summary>The answer chosen in an approval mail: 0 approves, 1 rejects; a blackout period refuses it.</summary>
+    public enum EmailResultTypeEnum
+    {
+        Success = 0,
+        Reject = 1,
+        FailBlackout = 2
+    }
+}
