@@ -6,6 +6,7 @@ namespace KVKK.Objects.Enums
     public enum LookupSenderTypeEnum
     {
         PersonalDataManagement,
-        Anonymization
+        Anonymization,
+        SpecialDataManagement
     }
 }

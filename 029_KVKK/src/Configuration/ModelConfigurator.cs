@@ -30,19 +30,19 @@ namespace KVKK.Configuration
                 case ProductTypeEnum.DorlevelPayroll:
                     new DorlevelPayrollModelConfigurator();
                     break;
-                case ProductTypeEnum.BPPayroll:
+                case ProductTypeEnum.BP:
                     new BPPayrollModelConfigurator();
                     break;
-                case ProductTypeEnum.DorlevelHrWithoutIntegration:
+                case ProductTypeEnum.DorlevelHR:
                     new DorlevelHrWithoutIntegrationModelConfigurator();
                     break;
-                case ProductTypeEnum.TigerHrWithoutIntegration:
+                case ProductTypeEnum.TigerHR:
                     new TigerHrWithoutIntegrationModelConfigurator();
                     break;
-                case ProductTypeEnum.DorlevelHrWithIntegration:
+                case ProductTypeEnum.DorlevelHRWithPayroll:
                     new DorlevelHrWithIntegrationModelConfigurator();
                     break;
-                case ProductTypeEnum.TigerHrWithIntegration:
+                case ProductTypeEnum.TigerHRWithPayroll:
                     new TigerHrWithIntegrationModelConfigurator();
                     break;
             }

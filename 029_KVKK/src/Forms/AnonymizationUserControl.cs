@@ -453,7 +453,7 @@ namespace KVKK.Forms
 
         private void radButtonEmployeeLookup_Click(object sender, EventArgs e)
         {
-            EmployeeLookupForm employeeLookupForm = new EmployeeLookupForm(LookupSenderTypeEnum.KisisellestirmeFormAnonimlestirmeKontrolTab);
+            EmployeeLookupForm employeeLookupForm = new EmployeeLookupForm(LookupSenderTypeEnum.Anonymization);
             var parentForm = FindForm();
             employeeLookupForm.Owner = parentForm;
             employeeLookupForm.ShowDialog();

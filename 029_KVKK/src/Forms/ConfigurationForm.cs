@@ -47,17 +47,17 @@ namespace KVKK.Forms
                 // split back into its base edition in the drop-down plus a checked integration
                 // box. Without this split, the value would match no drop-down item, because the
                 // list is meant to show base editions.
-                if (value == ProductTypeEnum.TigerHRKVKKWithPayrollCentralized)
+                if (value == ProductTypeEnum.DorlevelHRWithPayroll)
                 {
-                    ProductTypeRadDropDown.SelectedValue = ProductTypeEnum.TigerHRKVKKCentralized.ToString();
+                    ProductTypeRadDropDown.SelectedValue = ProductTypeEnum.DorlevelHR.ToString();
                     entegrationCheckBox.Checked = true;
                     return;
                 }
                 // This is the same split for the personnel variant: the base personnel-centralized
                 // edition plus the payroll checkbox.
-                if (value == ProductTypeEnum.TigerHRKVKKWithPayrollPersonnelCentralized)
+                if (value == ProductTypeEnum.TigerHRWithPayroll)
                 {
-                    ProductTypeRadDropDown.SelectedValue = ProductTypeEnum.TigerHRKVKKPersonnelCentralized.ToString();
+                    ProductTypeRadDropDown.SelectedValue = ProductTypeEnum.TigerHR.ToString();
                     entegrationCheckBox.Checked = true;
                     return;
                 }
@@ -74,13 +74,13 @@ namespace KVKK.Forms
         {
             if (isPayrollIntegrated)
             {
-                if (productType == ProductTypeEnum.TigerHRKVKKCentralized)
+                if (productType == ProductTypeEnum.DorlevelHR)
                 {
-                    productType = ProductTypeEnum.TigerHRKVKKWithPayrollCentralized;
+                    productType = ProductTypeEnum.DorlevelHRWithPayroll;
                 }
-                else if (productType == ProductTypeEnum.TigerHRKVKKPersonnelCentralized)
+                else if (productType == ProductTypeEnum.TigerHR)
                 {
-                    productType = ProductTypeEnum.TigerHRKVKKWithPayrollPersonnelCentralized;
+                    productType = ProductTypeEnum.TigerHRWithPayroll;
                 }
             }
             return productType;
@@ -140,8 +140,8 @@ namespace KVKK.Forms
             }
             // A work-area list is only loaded for the two editions that show the work-area picker,
             // matching SetWorkAreaVisibility.
-            if (AppConfiguration.ProductType == ProductTypeEnum.TigerHRKVKKPersonnel ||
-                AppConfiguration.ProductType == ProductTypeEnum.TigerHRKVKKWithPayrollPersonnelCentralized)
+            if (AppConfiguration.ProductType == ProductTypeEnum.BP ||
+                AppConfiguration.ProductType == ProductTypeEnum.TigerHRWithPayroll)
             {
                 RefreshWorkAreaDataSource();
                 SelectedWorkArea = AppConfiguration.WorkArea;
@@ -189,8 +189,8 @@ namespace KVKK.Forms
                 // A new connection can mean different work areas, so the list is reloaded from it
                 // when the picker applies.
                 var productType = SelectedMergedProductType;
-                if (productType == ProductTypeEnum.TigerHRKVKKPersonnel ||
-                productType == ProductTypeEnum.TigerHRKVKKWithPayrollPersonnelCentralized)
+                if (productType == ProductTypeEnum.BP ||
+                productType == ProductTypeEnum.TigerHRWithPayroll)
                 {
                     RefreshWorkAreaDataSource();
                 }
@@ -353,7 +353,7 @@ namespace KVKK.Forms
         }
         private void SetIntegrationCheckboxVisibility(ProductTypeEnum productType)
         {
-            if (productType == ProductTypeEnum.TigerHRKVKKPersonnelCentralized || productType == ProductTypeEnum.TigerHRKVKKCentralized)
+            if (productType == ProductTypeEnum.TigerHR || productType == ProductTypeEnum.DorlevelHR)
             {
                 entegrationCheckBox.Show();
             }
@@ -364,7 +364,7 @@ namespace KVKK.Forms
         }
         private void SetWorkAreaVisibility(ProductTypeEnum productType)
         {
-            if (productType == ProductTypeEnum.TigerHRKVKKPersonnel || productType == ProductTypeEnum.TigerHRKVKKWithPayrollPersonnelCentralized)
+            if (productType == ProductTypeEnum.BP || productType == ProductTypeEnum.TigerHRWithPayroll)
             {
                 radDropDownListWorkArea.Show();
                 radLabelWorkArea.Show();
@@ -379,7 +379,7 @@ namespace KVKK.Forms
         {
             // The hint about matching the work area is shown only for the payroll
             // personnel-centralized edition.
-            if (productType == ProductTypeEnum.TigerHRKVKKWithPayrollPersonnelCentralized)
+            if (productType == ProductTypeEnum.TigerHRWithPayroll)
             {
                 radLabelWorkAreaInfo.Show();
             }
@@ -408,8 +408,8 @@ namespace KVKK.Forms
 
             SetWorkAreaVisibility(productType);
             SetWorkAreaLabelVisibility(productType);
-            if (productType == ProductTypeEnum.TigerHRKVKKPersonnel ||
-                productType == ProductTypeEnum.TigerHRKVKKWithPayrollPersonnelCentralized)
+            if (productType == ProductTypeEnum.BP ||
+                productType == ProductTypeEnum.TigerHRWithPayroll)
             {
                 RefreshWorkAreaDataSource();
             }

@@ -20,7 +20,7 @@ namespace KVKK.Forms
         /// The sender type decides which user control on the owner form receives the chosen
         /// employee. When none is given, personnel data management is used.
         /// </summary>
-        public EmployeeLookupForm(LookupSenderTypeEnum senderType = LookupSenderTypeEnum.PersonelDataManagement)
+        public EmployeeLookupForm(LookupSenderTypeEnum senderType = LookupSenderTypeEnum.PersonalDataManagement)
         {
             InitializeComponent();
             _employeeBusiness = new EmployeeBusiness();
@@ -67,7 +67,7 @@ namespace KVKK.Forms
                 // The form must be shown with a MainForm as Owner. The target control is searched
                 // through all nested controls by a Name equal to its class name.
                 var mainForm = this.Owner as MainForm;
-                if (_lookupSender == Objects.Enums.LookupSenderTypeEnum.PersonelDataManagement)
+                if (_lookupSender == Objects.Enums.LookupSenderTypeEnum.PersonalDataManagement)
                 {
                     var control = mainForm.Controls.Find(nameof(PersonelDataManagementUserControl), true).FirstOrDefault();
                     (control as PersonelDataManagementUserControl).SetSelectedEmployee(selectedEmployee);

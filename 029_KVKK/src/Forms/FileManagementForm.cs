@@ -114,7 +114,7 @@ namespace KVKK.Forms
                 GridViewRowInfo currentRow = currentCell.RowInfo;
                 // The cell is looked up by FileDTO's property name, so the grid DTO must keep a
                 // column with the same name.
-                int id = currentRow.Cells[nameof(FileDTO.FileId)].Value.ToInt();
+                int id = currentRow.Cells[nameof(FileManagementGridDTO.FileId)].Value.ToInt();
                 // The record is loaded only to show its name and extension in the confirmation.
                 var fileDTO = _fileBusiness.Get(id);
 
@@ -138,12 +138,12 @@ namespace KVKK.Forms
             if (radGridFile.CurrentRow.RowElementType != typeof(GridDataRowElement))
                 return;
 
-            if (radGridFile.CurrentRow.Cells[nameof(FileDTO.FileId)].Value == null)
+            if (radGridFile.CurrentRow.Cells[nameof(FileManagementGridDTO.FileId)].Value == null)
                 return;
 
             try
             {
-                int fileId = radGridFile.CurrentRow.Cells[nameof(FileDTO.FileId)].Value.ToInt();
+                int fileId = radGridFile.CurrentRow.Cells[nameof(FileManagementGridDTO.FileId)].Value.ToInt();
                 var fileDTO = _fileBusiness.Get(fileId);
 
                 // The confirmation text appends Extension directly to Name, so Name holds no

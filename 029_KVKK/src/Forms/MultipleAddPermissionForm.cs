@@ -391,7 +391,7 @@ namespace KVKK.Forms
         /// </summary>
         private IList<PermissionDTO> GetPermissionsToSave() {
             List<PermissionDTO> permissions = new List<PermissionDTO>();
-            List<GridViewRowInfo> modelRows = radGridPermissionRecord.GetCheckedRows();
+            IList<GridViewRowInfo> modelRows = radGridPermissionRecord.GetCheckedRows();
             foreach (GridViewRowInfo row in modelRows)
             {
                 int modelId = row.Cells[nameof(AddPermissionGridDTO.ModelId)].Value.ToInt();

@@ -166,7 +166,7 @@ namespace KVKK.Forms
         /// </summary>
         private void radButtonEmployeeLookup_Click(object sender, EventArgs e)
         {
-            var form = new EmployeeLookupForm(LookupSenderTypeEnum.PersonelDataManagement);
+            var form = new EmployeeLookupForm(LookupSenderTypeEnum.PersonalDataManagement);
             var ownerForm = FindForm();
             form.Owner = ownerForm;
             form.ShowDialog();

@@ -27,6 +27,7 @@ namespace KVKK.Business.Interfaces.Permission
         IList<AddPermissionGridDTO> GetAddPermissionGridList();
         IList<AddPermissionGridDTO> GetAddPermissionGridList(string employeeId);
         void Save(PermissionDTO permission);
+        void Update(PermissionDTO permission, bool fromAnonymization = false);
         void SaveOrUpdate(PermissionDTO permission);
         void Delete(PermissionDTO dto);
         void SaveLog(PermissionDTO permission, string operation);

@@ -1,0 +1,286 @@
+// Stand-in for Telerik UI for WinForms: the simple controls, each a plain Windows Forms control
+// with the Telerik members KVKK sets or reads.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using Telerik.WinControls.UI.Data;
+
+namespace Telerik.WinControls
+{
+    public enum RadMessageIcon { None, Info, Question, Exclamation, Error }
+
+    public enum RadDropDownStyle { DropDown, DropDownList }
+
+    public enum ElementVisibility { Visible, Hidden, Collapsed }
+
+    /// <summary>A menu entry; RadMenuItem derives from it.</summary>
+    public class RadItem : ToolStripMenuItem
+    {
+        public ToolStripItemCollection Items => DropDownItems;
+    }
+
+    public class RootElement
+    {
+        public bool StretchVertically { get; set; }
+        public bool StretchHorizontally { get; set; }
+        public bool ApplyShapeToControl { get; set; }
+        public Size MinSize { get; set; }
+    }
+
+    public static class RadMessageBox
+    {
+        private static MessageBoxIcon Icon(RadMessageIcon icon)
+        {
+            switch (icon)
+            {
+                case RadMessageIcon.Info: return MessageBoxIcon.Information;
+                case RadMessageIcon.Question: return MessageBoxIcon.Question;
+                case RadMessageIcon.Exclamation: return MessageBoxIcon.Warning;
+                case RadMessageIcon.Error: return MessageBoxIcon.Error;
+                default: return MessageBoxIcon.None;
+            }
+        }
+
+        public static DialogResult Show(string text) => MessageBox.Show(text);
+        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon) => MessageBox.Show(text, caption, buttons, Icon(icon));
+        public static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon) => MessageBox.Show(parent, text, caption, buttons, Icon(icon));
+        public static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(parent, text, caption, buttons, Icon(icon), defaultButton);
+        public static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon, MessageBoxDefaultButton defaultButton, RightToLeft rightToLeft) => MessageBox.Show(parent, text, caption, buttons, Icon(icon), defaultButton);
+    }
+}
+
+namespace Telerik.WinControls.UI.Data
+{
+    public class PositionChangedEventArgs : EventArgs
+    {
+        public PositionChangedEventArgs(int position) { Position = position; }
+        public int Position { get; }
+    }
+
+    public delegate void PositionChangedEventHandler(object sender, PositionChangedEventArgs e);
+}
+
+namespace Telerik.WinControls.UI
+{
+    public class RadForm : Form, ISupportInitialize
+    {
+        public RootElement RootElement { get; } = new RootElement();
+        public string ThemeName { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class RadLabel : Label, ISupportInitialize
+    {
+        public RadLabel() { AutoSize = true; }
+        public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
+        public ContentAlignment ImageAlignment { get { return ImageAlign; } set { ImageAlign = value; } }
+        public RootElement RootElement { get; } = new RootElement();
+        public string ThemeName { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class RadButton : Button, ISupportInitialize
+    {
+        public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
+        public ContentAlignment ImageAlignment { get { return ImageAlign; } set { ImageAlign = value; } }
+        public RootElement RootElement { get; } = new RootElement();
+        public string ThemeName { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class RadTextBox : TextBox, ISupportInitialize
+    {
+        public RootElement RootElement { get; } = new RootElement();
+        public string NullText { get; set; }
+        public string ThemeName { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class RadButtonTextBox : RadTextBox { }
+
+    public class RadPanel : Panel, ISupportInitialize
+    {
+        public string ThemeName { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class RadProgressBar : ProgressBar, ISupportInitialize
+    {
+        public RadProgressBar() { Style = ProgressBarStyle.Marquee; }
+        public int Value1 { get { return Value; } set { Value = value; } }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public enum ToggleState { Off, On, Indeterminate }
+
+    public class StateChangedEventArgs : EventArgs
+    {
+        public StateChangedEventArgs(ToggleState state) { ToggleState = state; }
+        public ToggleState ToggleState { get; }
+    }
+
+    public delegate void StateChangedEventHandler(object sender, StateChangedEventArgs args);
+
+    public class RadCheckBox : CheckBox, ISupportInitialize
+    {
+        public event StateChangedEventHandler ToggleStateChanged;
+
+        public ToggleState ToggleState
+        {
+            get { return Checked ? ToggleState.On : ToggleState.Off; }
+            set { Checked = value == ToggleState.On; }
+        }
+
+        public bool IsChecked { get { return Checked; } set { Checked = value; } }
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(ToggleState));
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>A DateTimePicker that may hold no date: NullableValue null shows NullText.</summary>
+    public class RadDateTimePicker : DateTimePicker, ISupportInitialize
+    {
+        private bool _isNull;
+        private string _format = "dd.MM.yyyy";
+
+        public RadDateTimePicker()
+        {
+            base.Format = DateTimePickerFormat.Custom;
+            base.CustomFormat = _format;
+        }
+
+        public string NullText { get; set; }
+        public CultureInfo Culture { get; set; }
+
+        public new DateTimePickerFormat Format
+        {
+            get { return DateTimePickerFormat.Custom; }
+            set { _format = value == DateTimePickerFormat.Long ? "dd MMMM yyyy" : value == DateTimePickerFormat.Time ? "HH:mm" : "dd.MM.yyyy"; ShowValue(); }
+        }
+
+        public new string CustomFormat
+        {
+            get { return _format; }
+            set { _format = value; ShowValue(); }
+        }
+
+        public DateTime? NullableValue
+        {
+            get { return _isNull ? (DateTime?)null : Value; }
+            set
+            {
+                _isNull = value == null;
+                if (value != null)
+                    Value = value.Value < MinDate ? MinDate : value.Value;
+                ShowValue();
+            }
+        }
+
+        public void SetToNullValue() { NullableValue = null; }
+
+        private void ShowValue()
+        {
+            base.CustomFormat = _isNull ? "'" + (NullText ?? " ").Replace("'", "") + "'" : _format;
+        }
+
+        protected override void OnValueChanged(EventArgs eventargs)
+        {
+            if (_isNull && Focused)
+            {
+                _isNull = false;
+                ShowValue();
+            }
+            base.OnValueChanged(eventargs);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)
+                NullableValue = null;
+            base.OnKeyDown(e);
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>An entry of a RadDropDownList: its text, value and bound object.</summary>
+    public class RadListDataItem
+    {
+        public RadListDataItem() { }
+        public RadListDataItem(string text) { Text = text; }
+        public RadListDataItem(string text, object value) { Text = text; Value = value; }
+        public string Text { get; set; }
+        public object Value { get; set; }
+        public object DataBoundItem { get; internal set; }
+        public bool Selected { get; set; }
+        public override string ToString() => Text;
+    }
+
+    /// <summary>A ComboBox whose SelectedItem is a RadListDataItem and whose index change is a PositionChanged event.</summary>
+    public class RadDropDownList : ComboBox, ISupportInitialize
+    {
+        public RadDropDownList() { base.DropDownStyle = ComboBoxStyle.DropDownList; }
+
+        public new event PositionChangedEventHandler SelectedIndexChanged;
+
+        public string NullText { get; set; }
+        public string ThemeName { get; set; }
+        public RootElement RootElement { get; } = new RootElement();
+
+        public new RadDropDownStyle DropDownStyle
+        {
+            get { return base.DropDownStyle == ComboBoxStyle.DropDownList ? RadDropDownStyle.DropDownList : RadDropDownStyle.DropDown; }
+            set { base.DropDownStyle = value == RadDropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
+        }
+
+        public new RadListDataItem SelectedItem
+        {
+            get
+            {
+                var item = base.SelectedItem;
+                if (item == null)
+                    return null;
+                return item as RadListDataItem ?? new RadListDataItem(GetItemText(item), SelectedValue) { DataBoundItem = item };
+            }
+            set { base.SelectedItem = value?.DataBoundItem ?? value; }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs(SelectedIndex));
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class RadMenuItem : RadItem
+    {
+        public RadMenuItem() { }
+        public RadMenuItem(string text) { Text = text; }
+    }
+
+    public class RadMenu : MenuStrip, ISupportInitialize
+    {
+        public string ThemeName { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
