@@ -2,6 +2,7 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using iTextSharp.text.pdf.draw;
 using System;
+using System.Configuration;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -11,12 +12,15 @@ namespace ERecete.Printing
 {
     public class Print
     {
+        /// <summary>The Courier font file: the one the host program's PrintFont setting names, else Windows' own.</summary>
+        private static string FontPath => ConfigurationManager.AppSettings["PrintFont"] ?? "C:\\WINDOWS\\Fonts\\cour.ttf";
+
         public static void ExportDataTableToPdf(DataTable medicineDT, DataTable diagnosisDT, DataTable prescirptionDT, DataTable employeeDT, string strHeader)
         {
             string pdfPath = Path.GetTempPath() + "PDFs\\";
             // The font is read from a fixed Windows path and is not embedded. Identity-H encoding
             // lets Turkish characters such as ğ, ş and İ display.
-            BaseFont bf = BaseFont.CreateFont("C:\\WINDOWS\\Fonts\\cour.ttf", "Identity-H", BaseFont.NOT_EMBEDDED);
+            BaseFont bf = BaseFont.CreateFont(FontPath, "Identity-H", BaseFont.NOT_EMBEDDED);
 
             if (!Directory.Exists(pdfPath))
             {
@@ -352,7 +356,7 @@ namespace ERecete.Printing
         /// </summary>
         private static void AddTableColums(PdfPTable table, DataTable dataTable)
         {
-            BaseFont bf = BaseFont.CreateFont("C:\\WINDOWS\\Fonts\\cour.ttf", "Identity-H", BaseFont.NOT_EMBEDDED);
+            BaseFont bf = BaseFont.CreateFont(FontPath, "Identity-H", BaseFont.NOT_EMBEDDED);
             iTextSharp.text.Font defaultFont = new iTextSharp.text.Font(bf, 9, iTextSharp.text.Font.BOLD, BaseColor.Black);
 
             for (int i = 0; i < dataTable.Columns.Count; i++)
@@ -370,7 +374,7 @@ namespace ERecete.Printing
         /// </summary>
         private static void AddTableRows(PdfPTable table, DataTable dataTable)
         {
-            BaseFont bf = BaseFont.CreateFont("C:\\WINDOWS\\Fonts\\cour.ttf", "Identity-H", BaseFont.NOT_EMBEDDED);
+            BaseFont bf = BaseFont.CreateFont(FontPath, "Identity-H", BaseFont.NOT_EMBEDDED);
             iTextSharp.text.Font defaultFont = new iTextSharp.text.Font(bf, 9, iTextSharp.text.Font.BOLD, BaseColor.Black);
 
             for (int i = 0; i < dataTable.Rows.Count; i++)

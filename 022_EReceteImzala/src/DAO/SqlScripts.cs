@@ -21,5 +21,7 @@ namespace EReceteImzala.DAO
         public static string AddResultFilter => " AND [SONUC] = '{0}'";
         public static string AddNotEqualResultFilter => " AND [SONUC] != '{0}'";
 
+        public static string IsSchemaCreated => "SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'TBLERECETEIMZA'";
+
     }
 }

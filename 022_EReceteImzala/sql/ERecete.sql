@@ -1,0 +1,103 @@
+-- E-prescription signing database: the tables and the ERECETEIMZALIST view that EReceteImzala reads and writes
+-- (derived from DAO/SqlScripts.cs), and a small seed: one doctor's three unsigned prescriptions of today.
+-- EReceteImzala runs this script at start when TBLERECETEIMZA is missing.
+CREATE TABLE [dbo].[TBLOZLUK] (
+    [OZLUKID] INT NOT NULL PRIMARY KEY,
+    [OZLUKTCKIMLIKNO] NVARCHAR(11) NOT NULL,
+    [ADI] NVARCHAR(50) NOT NULL,
+    [SOYADI] NVARCHAR(50) NOT NULL,
+    [CINSIYET] NVARCHAR(10) NULL
+)
+GO
+CREATE TABLE [dbo].[TBLERECETE] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [ERECETENO] NVARCHAR(20) NULL,
+    [RECETETARIHI] DATETIME NOT NULL,
+    [PROVIZYONTIPI] NVARCHAR(2) NULL,
+    [PROTOKOLNO] NVARCHAR(20) NULL,
+    [TAKIPNO] NVARCHAR(20) NULL,
+    [RECETETURU] NVARCHAR(2) NULL,
+    [RECETEALTTURU] NVARCHAR(2) NULL,
+    [OZLUKID] INT NOT NULL,
+    [DOKTORTCKIMLIKNO] NVARCHAR(11) NOT NULL,
+    [TESISKODU] INT NOT NULL
+)
+GO
+CREATE TABLE [dbo].[TBLERECETEIMZA] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [ERECETEID] INT NOT NULL,
+    [IMZASIZRECETE] NVARCHAR(MAX) NOT NULL,
+    [IMZALIRECETE] NVARCHAR(MAX) NULL,
+    [DURUM] NVARCHAR(1) NOT NULL DEFAULT '0',
+    [SONUC] NVARCHAR(10) NULL,
+    [SONUCDETAYI] NVARCHAR(MAX) NULL,
+    [IMZATARIHI] DATETIME NULL,
+    [IMZALAYAN] NVARCHAR(50) NULL
+)
+GO
+CREATE TABLE [dbo].[TBLERECETEILAC] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [ERECETEID] INT NOT NULL,
+    [BARKOD] NVARCHAR(20) NOT NULL,
+    [ILACADI] NVARCHAR(200) NOT NULL,
+    [ADET] INT NOT NULL,
+    [KULLANIMSEKLI] NVARCHAR(2) NOT NULL,
+    [KULLANIMDOZ1] DECIMAL(10, 2) NOT NULL,
+    [KULLANIMDOZ2] DECIMAL(10, 4) NOT NULL,
+    [KULLANIMPERIYOD] INT NOT NULL,
+    [KULLANIMPERIYODBIRIMI] NVARCHAR(2) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[TBLERECETETUMTANILAR] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [TANIKODU] NVARCHAR(10) NOT NULL,
+    [TANIADI] NVARCHAR(200) NOT NULL
+)
+GO
+CREATE TABLE [dbo].[TBLERECETETANI] (
+    [ID] INT NOT NULL PRIMARY KEY,
+    [ERECETEID] INT NOT NULL,
+    [TANIID] INT NOT NULL
+)
+GO
+-- One row per prescription to sign: the patient as text, the signing state and the doctor who wrote it.
+CREATE VIEW [dbo].[ERECETEIMZALIST] AS
+SELECT I.ID, I.IMZASIZRECETE, R.ERECETENO, R.RECETETARIHI,
+       O.OZLUKTCKIMLIKNO + ' ' + O.ADI + ' ' + O.SOYADI AS OZLUK,
+       I.DURUM, I.SONUC, I.SONUCDETAYI, R.TESISKODU, I.ERECETEID, R.DOKTORTCKIMLIKNO AS TCKIMLIKNO
+FROM [dbo].[TBLERECETEIMZA] I
+INNER JOIN [dbo].[TBLERECETE] R ON R.ID = I.ERECETEID
+LEFT OUTER JOIN [dbo].[TBLOZLUK] O ON O.OZLUKID = R.OZLUKID
+GO
+INSERT INTO [dbo].[TBLOZLUK] (OZLUKID, OZLUKTCKIMLIKNO, ADI, SOYADI, CINSIYET) VALUES
+    (1, '22222222220', N'Ayşe', N'Yılmaz', N'Kadın'),
+    (2, '33333333330', N'Mehmet', N'Öztürk', N'Erkek'),
+    (3, '44444444440', N'Şükrü', N'Çelik', N'Erkek')
+GO
+INSERT INTO [dbo].[TBLERECETE] (ID, ERECETENO, RECETETARIHI, PROVIZYONTIPI, PROTOKOLNO, TAKIPNO, RECETETURU, RECETEALTTURU, OZLUKID, DOKTORTCKIMLIKNO, TESISKODU) VALUES
+    (1, NULL, DATEADD(day, DATEDIFF(day, 0, GETDATE()), 0), '1', 'P-1001', 'T-5001', '1', '1', 1, '11111111110', 1234),
+    (2, NULL, DATEADD(day, DATEDIFF(day, 0, GETDATE()), 0), '4', 'P-1002', 'T-5002', '2', '5', 2, '11111111110', 1234),
+    (3, NULL, DATEADD(day, DATEDIFF(day, 0, GETDATE()), 0), '2', 'P-1003', 'T-5003', '5', '8', 3, '11111111110', 1234)
+GO
+INSERT INTO [dbo].[TBLERECETEIMZA] (ID, ERECETEID, IMZASIZRECETE, DURUM) VALUES
+    (1, 1, N'<ereceteBilgisi><tesisKodu>1234</tesisKodu><doktorTcKimlikNo>11111111110</doktorTcKimlikNo><hastaTcKimlikNo>22222222220</hastaTcKimlikNo><protokolNo>P-1001</protokolNo><receteTuru>1</receteTuru><ereceteIlacBilgisi><barkod>8699514010106</barkod><adet>2</adet></ereceteIlacBilgisi></ereceteBilgisi>', '0'),
+    (2, 2, N'<ereceteBilgisi><tesisKodu>1234</tesisKodu><doktorTcKimlikNo>11111111110</doktorTcKimlikNo><hastaTcKimlikNo>33333333330</hastaTcKimlikNo><protokolNo>P-1002</protokolNo><receteTuru>2</receteTuru><ereceteIlacBilgisi><barkod>8699536090018</barkod><adet>1</adet></ereceteIlacBilgisi></ereceteBilgisi>', '0'),
+    (3, 3, N'<ereceteBilgisi><tesisKodu>1234</tesisKodu><doktorTcKimlikNo>11111111110</doktorTcKimlikNo><hastaTcKimlikNo>44444444440</hastaTcKimlikNo><protokolNo>P-1003</protokolNo><receteTuru>5</receteTuru><ereceteIlacBilgisi><barkod>8699543010016</barkod><adet>3</adet></ereceteIlacBilgisi></ereceteBilgisi>', '0')
+GO
+INSERT INTO [dbo].[TBLERECETEILAC] (ID, ERECETEID, BARKOD, ILACADI, ADET, KULLANIMSEKLI, KULLANIMDOZ1, KULLANIMDOZ2, KULLANIMPERIYOD, KULLANIMPERIYODBIRIMI) VALUES
+    (1, 1, '8699514010106', N'PAROL 500 MG 20 TABLET', 2, '1', 1, 1.5, 3, '3'),
+    (2, 1, '8699536090018', N'AUGMENTIN BID 1000 MG 14 TABLET', 1, '1', 1, 1, 2, '3'),
+    (3, 2, '8699536090018', N'AUGMENTIN BID 1000 MG 14 TABLET', 1, '1', 1, 1, 2, '3'),
+    (4, 3, '8699543010016', N'VENTOLIN INHALER 100 MCG', 3, '3', 2, 0.1234, 1, '4')
+GO
+INSERT INTO [dbo].[TBLERECETETUMTANILAR] (ID, TANIKODU, TANIADI) VALUES
+    (1, 'J06.9', N'Akut üst solunum yolu enfeksiyonu'),
+    (2, 'J45.9', N'Astım'),
+    (3, 'R51', N'Baş ağrısı')
+GO
+INSERT INTO [dbo].[TBLERECETETANI] (ID, ERECETEID, TANIID) VALUES
+    (1, 1, 1),
+    (2, 1, 3),
+    (3, 2, 1),
+    (4, 3, 2)
+GO
