@@ -16,7 +16,7 @@ namespace Dorlevel.Framework.Settings
 
         [NSetting(NSettingType.Text, Category = "SSO", DisplayName = "SSO servis adresi")]
         public string SsoServiceAddr { get; set; }
-        [NSetting(NSettingType.Text, Category = "SSO", DisplayName = "SSO giriş adresi")]
+        [NSetting(NSettingType.Text, Category = "SSO", DisplayName = "SSO giriş adresi", Readonly = true)]
         public string SsoLoginAddress { get; set; }
         [NSetting(NSettingType.Text, Category = "SSO", DisplayName = "Lisans sunucusu")]
         public string LicenseServerUrl { get; set; }
@@ -65,7 +65,7 @@ namespace Dorlevel.Framework.Settings
 
         [NSetting(NSettingType.Text, Category = "Bildirim", DisplayName = "Bildirim servisi")]
         public string NtfServiceAddr { get; set; }
-        [NSetting(NSettingType.Text, Category = "Bildirim", DisplayName = "Comet servisi")]
+        [NSetting(NSettingType.Text, Category = "Bildirim", DisplayName = "Comet servisi", Readonly = true)]
         public string NtfCometServiceAddr { get; set; }
 
         [NSetting(NSettingType.Text, Category = "Proxy", DisplayName = "Varsayılan proxy")]
