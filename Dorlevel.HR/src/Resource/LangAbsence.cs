@@ -1,6 +1,6 @@
 namespace Dorlevel.HR.Resource
 {
-    public static class LangAbsence
+    public static partial class LangAbsence
     {
         public const string FullHour = "LangAbsence.FullHour";
         public const string PartialHour = "LangAbsence.PartialHour";

@@ -1,6 +1,6 @@
 namespace Dorlevel.HR.Resource
 {
-    public static class LangEducation
+    public static partial class LangEducation
     {
         public const string EducationEvaluationRange = "LangEducation.EducationEvaluationRange";
     }

@@ -1,6 +1,6 @@
 namespace Dorlevel.HR.Resource
 {
-    public static class LangEmployee
+    public static partial class LangEmployee
     {
         public const string RelativeTypeUniqueWarning = "LangEmployee.RelativeTypeUniqueWarning";
         public const string EmployeeHasNotOrganizationManRecordAndOrganizationalAssigment = "LangEmployee.EmployeeHasNotOrganizationManRecordAndOrganizationalAssigment";

@@ -1,6 +1,6 @@
 namespace Dorlevel.HR.Resource
 {
-    public static class LangHRCommon
+    public static partial class LangHRCommon
     {
         public const string MsgMemberHaveAnAssignment = "LangHRCommon.MsgMemberHaveAnAssignment";
         public const string Gun = "LangHRCommon.Gun";
