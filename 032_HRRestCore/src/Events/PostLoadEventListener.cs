@@ -22,7 +22,6 @@ namespace HR.Rest.Core.Events
             if (ProductConf.UseLatin1Conversion)
             {
                 var session = @event.Session;
-                var entityMode = session.EntityMode;
                 var persister = @event.Persister;
                 var newFormattedEntity = @event.Entity;
 
@@ -33,14 +32,14 @@ namespace HR.Rest.Core.Events
 
                     if (IsStringType(persister.PropertyTypes[index].GetType()))
                     {
-                        var currPropValue = persister.GetPropertyValue(newFormattedEntity, index, entityMode);
+                        var currPropValue = persister.GetPropertyValue(newFormattedEntity, index);
 
                         // Null values are left as they are.
                         if (currPropValue != null)
                         {
                             string convertedProp = Formatter.Latin1ToTurkish(currPropValue.ToString());
 
-                            persister.SetPropertyValue(newFormattedEntity, index, convertedProp, entityMode);
+                            persister.SetPropertyValue(newFormattedEntity, index, convertedProp);
                         }
                     }
                 }

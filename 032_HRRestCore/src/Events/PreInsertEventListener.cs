@@ -9,6 +9,12 @@ namespace HR.Rest.Core.Events
 {
     public class PreInsertEventListener : NEventListener, IPreInsertEventListener
     {
+        /// <summary>NHibernate 5's async path runs the same stamping.</summary>
+        public System.Threading.Tasks.Task<bool> OnPreInsertAsync(PreInsertEvent @event, System.Threading.CancellationToken cancellationToken)
+        {
+            return System.Threading.Tasks.Task.FromResult(OnPreInsert(@event));
+        }
+
         /// <summary>
         /// Returning false never vetoes the insert, because this listener only fills in stamps.
         /// Entities with none of the three interfaces pass through unchanged, and so does any

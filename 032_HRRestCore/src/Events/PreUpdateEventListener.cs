@@ -9,6 +9,12 @@ namespace HR.Rest.Core.Events
 {
     public class PreUpdateEventListener : NEventListener, IPreUpdateEventListener
     {
+        /// <summary>NHibernate 5's async path runs the same stamping.</summary>
+        public System.Threading.Tasks.Task<bool> OnPreUpdateAsync(PreUpdateEvent @event, System.Threading.CancellationToken cancellationToken)
+        {
+            return System.Threading.Tasks.Task.FromResult(OnPreUpdate(@event));
+        }
+
         /// <summary>
         /// Always returns false, so the update is never vetoed. A missing login on an IHaveEntityId
         /// entity raises an exception instead.

@@ -106,8 +106,7 @@ namespace HR.Rest.Core.Extensions
             if (is_managed_entity == null || !is_managed_entity.RequiresDirtyCheck(entity) ||
                 !is_managed_entity.ExistsInDatabase || is_managed_entity.LoadedState == null)
                 return;
-            object[] original = is_managed_entity.Persister.GetPropertyValues(entity,
-                session_opened_inside_session.EntityMode);
+            object[] original = is_managed_entity.Persister.GetPropertyValues(entity);
             object[] current = is_managed_entity.LoadedState;
 
             for (int propertyIndex = 0; propertyIndex < original.Length; propertyIndex++)

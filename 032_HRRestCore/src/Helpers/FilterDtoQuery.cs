@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text;
 using HR.Rest.Core.Exceptions;
 using Dorlevel.Framework.Core.DataAccess.Criteria;
-using Dorlevel.Framework.Utils.Extensions.CommonExtension;
+using static Dorlevel.Framework.Utils.Extensions.CommonExtension;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Lib;
 

@@ -20,6 +20,7 @@ using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Helpers;
 using Dorlevel.HR.Resource;
 using Newtonsoft.Json;
+using ObreVio.Objects.UI;
 using Telerik.Web.Mvc;
 using System.Text.RegularExpressions;
 using Extentions = HR.Rest.Core.Extensions.Extentions;

@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 using Dorlevel.Framework.Diagnostics.Tracing;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Types;
-using Dorlevel.Framework.Utils.Extensions.CommonExtension;
+using static Dorlevel.Framework.Utils.Extensions.CommonExtension;
 using Dorlevel.HR.Resource;
 using HR.Rest.Core.Exceptions;
 using HR.Rest.Core.Extensions;

@@ -32,6 +32,7 @@ namespace Dorlevel.HR.Lib
         public int CompanyId { get; set; }
         public string CompanyTitle { get; set; }
         public int TenantId { get; set; }
+        public string ApplicationId { get; set; }
         public bool IsAdmin { get; set; }
         public bool IsAuthenticated { get; set; }
         public object UserInfo { get; set; }

@@ -8,6 +8,7 @@ using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Resource;
 using Newtonsoft.Json;
+using ObreVio.Objects.UI;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Linq;

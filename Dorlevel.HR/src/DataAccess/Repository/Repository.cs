@@ -7,6 +7,6 @@ namespace Dorlevel.HR.DataAccess.Repository
     {
         public T Get(System.Linq.Expressions.Expression<Func<T, bool>> predicate) { throw new System.NotImplementedException(); }
         public T GetById(object id) { throw new System.NotImplementedException(); }
-        public object GetPageOf(FilterDTO p0) { throw new System.NotImplementedException(); }
+        public ObreVio.Objects.UI.IPagedResult<T> GetPageOf(FilterDTO p0) { throw new System.NotImplementedException(); }
     }
 }

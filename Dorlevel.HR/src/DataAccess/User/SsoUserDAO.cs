@@ -4,6 +4,6 @@ namespace Dorlevel.HR.DataAccess.User
 {
     public class SsoUserDAO
     {
-        public object GetSsoUserByUsername(object username) { throw new System.NotImplementedException(); }
+        public Dorlevel.HR.Entity.User.SsoUserEntity GetSsoUserByUsername(string username) { throw new System.NotImplementedException(); }
     }
 }

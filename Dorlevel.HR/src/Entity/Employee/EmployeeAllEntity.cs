@@ -2,8 +2,11 @@ namespace Dorlevel.HR.Entity.Employee
 {
     public class EmployeeAllEntity
     {
-        public string Active { get; set; }
+        public int EmployeeId { get; set; }
+        public YesNoEnum? Active { get; set; }
         public string Name { get; set; }
         public string Surname { get; set; }
+        public int? SupervisorId { get; set; }
+        public int? EntityId { get; set; }
     }
 }

@@ -1,13 +1,14 @@
 namespace Dorlevel.HR.Entity.User
 {
+    /// <summary>An HR user of one company (Company "&lt;id&gt;RCNIK"), tied to an SSO user and an employee.</summary>
     public class HRUserBaseEntity
     {
-        public string SsoUserId { get; set; }
-        public string EmployeeId { get; set; }
+        public int? SsoUserId { get; set; }
+        public int? EmployeeId { get; set; }
         public string UserName { get; set; }
         public int UserId { get; set; }
-        public string IsAdmin { get; set; }
+        public Dorlevel.Framework.Entity.Common.YesNoEnum? IsAdmin { get; set; }
         public string Company { get; set; }
-        public string HrAdmin { get; set; }
+        public int? HrAdmin { get; set; }
     }
 }

@@ -1,9 +1,12 @@
+using Dorlevel.HR.Lib.Authorization.Entity;
+
 namespace Dorlevel.HR.Entity.User
 {
-    public class HRUserPEntity
+    /// <summary>The signed-in HR user as the authorizer sees it.</summary>
+    public class HRUserPEntity : IUserInfo
     {
-        public string UserId { get; set; }
+        public int UserId { get; set; }
         public string Company { get; set; }
-        public string EmployeeId { get; set; }
+        public int? EmployeeId { get; set; }
     }
 }

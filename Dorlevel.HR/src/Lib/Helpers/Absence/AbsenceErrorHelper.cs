@@ -4,6 +4,6 @@ namespace Dorlevel.HR.Lib.Helpers.Absence
 {
     public static class AbsenceErrorHelper
     {
-        public static object ConvertExceptionToErrorMessage(System.Exception exception) { throw new System.NotImplementedException(); }
+        public static string ConvertExceptionToErrorMessage(System.Exception exception) { throw new System.NotImplementedException(); }
     }
 }
