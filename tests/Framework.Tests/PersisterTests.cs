@@ -26,6 +26,42 @@ namespace Framework.Tests
     public class PersisterTests
     {
         [Fact]
+        public void Persister_OnSqlServer_ReadsAndWritesThroughTheProductsDriver()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            System.Environment.SetEnvironmentVariable("SQLSERVER_DATA_DIR", dir);
+            var section = new NDALConfigurationSection { ContextProvider = { ContextLevel = NContextLevel.Application } };
+            section.Database.DbType = NDbType.SqlServer;
+            section.Database.ConnectionStrings.Add(new ConnectionStringElement { ConnectionString = "Data Source=.;Initial Catalog=FwTest;User ID=sa;Password=x", Default = true });
+            var properties = section.Database.Hibernate.HibernateProperties;
+            properties.Add(new HibernatePropertyElement { Name = "dialect", Value = typeof(Dorlevel.Framework.Persister.Hibernate.Dialect.NMsSql2008Dialect).AssemblyQualifiedName });
+            properties.Add(new HibernatePropertyElement { Name = "connection.provider", Value = typeof(Dorlevel.Framework.Persister.Hibernate.Provider.DorlevelSqlProvider).AssemblyQualifiedName });
+            properties.Add(new HibernatePropertyElement { Name = "connection.driver_class", Value = typeof(Dorlevel.Framework.Persister.Hibernate.Driver.NSql2008Driver).AssemblyQualifiedName });
+            properties.Add(new HibernatePropertyElement { Name = "connection.connection_string", Value = "Data Source=Server;Initial Catalog=Catalog" });
+            properties.Add(new HibernatePropertyElement { Name = "adonet.batch_size", Value = "30" });
+            section.Database.Hibernate.MappingAssemblies.Add(new MappingAssemblyElement { Assembly = typeof(Note).Assembly.GetName().Name });
+            NDALConfigurator.Configure(section);
+
+            int id;
+            using (var persister = new NPersister())
+            {
+                persister.Session.CreateSQLQuery("CREATE TABLE [dbo].[Note] ([Id] int IDENTITY(1,1) NOT NULL, [Text] nvarchar(100) NULL)").ExecuteUpdate();
+                id = (int)persister.Session.Save(new Note { Text = "Şirket" });
+                persister.Session.Save(new Note { Text = "second" });
+                persister.Commit();
+            }
+            using (var persister = new NPersister())
+            {
+                BaseDAO.Get<Note>(id).Text = "changed";
+                persister.Commit();
+            }
+            NPersister.CurrentSession.Clear();
+
+            Assert.Equal("changed", BaseDAO.Get<Note>(id).Text);
+            Assert.True(File.Exists(Path.Combine(dir, "fwtest.db")));
+        }
+
+        [Fact]
         public void Persister_CommitKeepsChanges_DisposeWithoutCommitRollsThemBack()
         {
             var db = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".db");

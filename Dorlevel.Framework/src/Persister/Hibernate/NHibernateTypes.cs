@@ -19,9 +19,27 @@ namespace Dorlevel.Framework.Persister.Hibernate.Dialect
 
 namespace Dorlevel.Framework.Persister.Hibernate.Driver
 {
-    /// <summary>SQL Server driver of the product (SqlClient).</summary>
-    public class NSql2008Driver : Sql2008ClientDriver
+    /// <summary>
+    /// SQL Server driver of the product. Its connections and commands are the SqlClient classes
+    /// compiled into this assembly: here the SQL Server stand-in (stubs/SqlServer), which has no
+    /// SqlCommandSet, so statements are sent one by one.
+    /// </summary>
+    public class NSql2008Driver : Sql2008ClientDriver, NHibernate.AdoNet.IEmbeddedBatcherFactoryProvider
     {
+        public override System.Data.Common.DbConnection CreateConnection()
+        {
+            return new System.Data.SqlClient.SqlConnection();
+        }
+
+        public override System.Data.Common.DbCommand CreateCommand()
+        {
+            return new System.Data.SqlClient.SqlCommand();
+        }
+
+        Type NHibernate.AdoNet.IEmbeddedBatcherFactoryProvider.BatcherFactoryClass
+        {
+            get { return typeof(NHibernate.AdoNet.NonBatchingBatcherFactory); }
+        }
     }
 
     /// <summary>Oracle driver of the product (Oracle's managed provider).</summary>
