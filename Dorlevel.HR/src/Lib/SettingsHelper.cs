@@ -1,8 +1,22 @@
+using System.Configuration;
+
 namespace Dorlevel.HR.Lib
 {
-    public static class SettingsHelper
+    /// <summary>
+    /// The product's settings. Instance holds the switches the web menu and the API read; each starts from
+    /// the appSetting of its own name (default off).
+    /// </summary>
+    public class SettingsHelper
     {
         public static string DontUseJavaAsLogin { get; set; }
-        public static string Instance { get; set; }
+        public static SettingsHelper Instance { get; set; } = new SettingsHelper();
+
+        public bool IKIZIN { get; set; } = Flag(nameof(IKIZIN));
+        public bool OpenDebtUsing { get; set; } = Flag(nameof(OpenDebtUsing));
+        public bool OpenAdvanceUsing { get; set; } = Flag(nameof(OpenAdvanceUsing));
+        public bool ShowAbsenteePlanOnB2E { get; set; } = Flag(nameof(ShowAbsenteePlanOnB2E));
+        public bool ShowEmployeePayrollOnB2E { get; set; } = Flag(nameof(ShowEmployeePayrollOnB2E));
+
+        static bool Flag(string key) => bool.TryParse(ConfigurationManager.AppSettings[key], out var value) && value;
     }
 }
