@@ -1,5 +1,6 @@
 using FluentValidation;
 using Dorlevel.HR.DTO.Debit;
+using ObreVio.Objects.Domain.Debit;
 
 namespace HR.Rest.Validator.Debit
 {

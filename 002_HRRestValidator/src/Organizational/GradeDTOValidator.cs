@@ -3,6 +3,8 @@ using HR.Rest.Validator.Common;
 using Dorlevel.HR.DTO.Administrative;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.DTO.Organization;
+using ObreVio.Objects.Domain.Organization;
+using ObreVio.Objects.Domain.Common;
 
 namespace HR.Rest.Validator.Organizational
 {

@@ -1,6 +1,8 @@
 using FluentValidation;
 using Dorlevel.HR.DTO.Administrative;
 using Dorlevel.HR.DTO.Organization;
+using ObreVio.Objects.Domain.Organization;
+using ObreVio.Objects.Domain.Common;
 
 namespace HR.Rest.Validator.Organizational
 {

@@ -1,6 +1,8 @@
 using FluentValidation;
 using Dorlevel.HR.DTO.Administrative;
 using Dorlevel.HR.DTO.School;
+using ObreVio.Objects.Domain.Common;
+using ObreVio.Objects.Domain.Education;
 
 namespace HR.Rest.Validator.School
 {

@@ -8,6 +8,6 @@ namespace Dorlevel.HR.DTO.Debit
         public int Code { get; set; }
         public string FormTitle { get; set; }
         public string FormDescription { get; set; }
-        public string Status { get; set; }
+        public int? Status { get; set; }
     }
 }
