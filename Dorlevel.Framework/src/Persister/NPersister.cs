@@ -26,11 +26,6 @@ namespace Dorlevel.Framework.Persister
 
         public ISession Session { get; private set; }
 
-        public static bool IsConfigured
-        {
-            get { return _factory != null; }
-        }
-
         /// <summary>The session of the current context (see NDALConfigurator).</summary>
         public static ISession CurrentSession
         {

@@ -40,12 +40,9 @@ namespace Dorlevel.Framework.Resource
             get { return _current ?? _default ?? Thread.CurrentThread.CurrentUICulture; }
         }
 
-        public object CurrentLanguage { get; private set; }
-
         /// <summary>language: a culture name ("tr-TR"), a CultureInfo, or an enum whose name or description is a culture name.</summary>
         public void SetCurrentLanguage(object language)
         {
-            CurrentLanguage = language;
             var culture = ToCulture(language);
             if (culture == null) return;
             _current = culture;

@@ -23,10 +23,5 @@ namespace Dorlevel.Framework.Service
 
         [DataMember] public NServiceCallStatus Status { get; set; }
         [DataMember] public string Message { get; set; }
-
-        public bool IsSucceed
-        {
-            get { return Status == NServiceCallStatus.Succeed; }
-        }
     }
 }

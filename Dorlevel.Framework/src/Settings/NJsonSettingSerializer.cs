@@ -45,14 +45,6 @@ namespace Dorlevel.Framework.Settings
             return json.ToObject(_settingsType);
         }
 
-        /// <summary>The attributes kept in JsonData, by property name.</summary>
-        public Dictionary<string, NSettingJsonMetadata> Metadata()
-        {
-            var json = JObject.Parse(JsonData);
-            var meta = json["Metadata"] as JObject;
-            return meta == null ? new Dictionary<string, NSettingJsonMetadata>() : meta.ToObject<Dictionary<string, NSettingJsonMetadata>>();
-        }
-
         private IEnumerable<PropertyInfo> Properties()
         {
             return _settingsType.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.CanWrite);

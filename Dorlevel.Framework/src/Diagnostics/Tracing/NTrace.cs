@@ -20,17 +20,12 @@ namespace Dorlevel.Framework.Diagnostics.Tracing
             return Types.NSingleton<NTrace>.Instance();
         }
 
-        public NTraceSettings Settings
-        {
-            get { return _settings; }
-        }
-
         public void Configure(NTraceSettings settings)
         {
             lock (_sync) _settings = settings ?? new NTraceSettings();
         }
 
-        public string LogFile
+        private string LogFile
         {
             get
             {
@@ -42,19 +37,15 @@ namespace Dorlevel.Framework.Diagnostics.Tracing
             }
         }
 
-        public void Verbose(string message) { Write(NTraceLevel.Verbose, message, null); }
         public void Info(string message) { Write(NTraceLevel.Info, message, null); }
-        public void Warning(string message) { Write(NTraceLevel.Warning, message, null); }
         public void Error(string message) { Write(NTraceLevel.Error, message, null); }
         public void Error(string message, Exception ex) { Write(NTraceLevel.Error, message, ex); }
-        public void Error(Exception ex) { Write(NTraceLevel.Error, ex.Message, ex); }
 
         /// <summary>writeConsole false keeps the message out of the console even when console logging is on.</summary>
         public void Error(string message, bool writeConsole) { Write(NTraceLevel.Error, message, null, writeConsole); }
         public void Error(string message, Exception ex, bool writeConsole) { Write(NTraceLevel.Error, message, ex, writeConsole); }
-        public void Fatal(string message, Exception ex = null) { Write(NTraceLevel.Fatal, message, ex); }
 
-        public bool IsEnabled(NTraceLevel level)
+        private bool IsEnabled(NTraceLevel level)
         {
             return level != NTraceLevel.Off && _settings.TraceLevel != NTraceLevel.Off && level <= _settings.TraceLevel;
         }

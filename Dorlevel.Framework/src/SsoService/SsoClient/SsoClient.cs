@@ -25,11 +25,6 @@ namespace Dorlevel.Framework.SsoService.SsoClient
         protected override string Msg_ServiceClosed() { return "SSO servis bağlantısı kapatıldı."; }
         protected override string Msg_ServiceFaulted() { return "SSO servis bağlantısında hata.."; }
 
-        public BaseResponse Ping()
-        {
-            return Run(p => p.Ping(), () => new BaseResponse());
-        }
-
         public GetAppSettingsResponse GetAppSettings(int? appId, int? subAppId)
         {
             return Run(p => p.GetAppSettings(new GetAppSettingsRequest { AppId = appId, SubAppId = subAppId }), () => new GetAppSettingsResponse());

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Globalization;
 using System.Text;
 
@@ -31,11 +30,6 @@ namespace Dorlevel.Framework.Utils.Extensions
         public static bool IsNotEmpty(this string value)
         {
             return !string.IsNullOrEmpty(value);
-        }
-
-        public static bool IsNullOrEmpty(this ICollection value)
-        {
-            return value == null || value.Count == 0;
         }
 
         /// <summary>Converts to int; a value that is not assigned or not a number gives 0.</summary>

@@ -25,24 +25,11 @@ namespace Dorlevel.Framework.Utils.NToolkit
             }
             return sb.ToString();
         }
-
-        public static T XmlDeserialize<T>(string xml)
-        {
-            using (var reader = new StringReader(xml))
-            {
-                return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
-            }
-        }
     }
 
     public static class JsonText
     {
-        public static string Serialize(object value, bool includeTypeNames)
-        {
-            return JsonConvert.SerializeObject(value, Settings(includeTypeNames));
-        }
-
-        /// <summary>includeTypeNames: the text carries $type entries (written by Serialize with true).</summary>
+        /// <summary>includeTypeNames: the text carries $type entries.</summary>
         public static T Deserialize<T>(string json, bool includeTypeNames)
         {
             return JsonConvert.DeserializeObject<T>(json, Settings(includeTypeNames));
@@ -62,7 +49,6 @@ namespace Dorlevel.Framework.Utils.NToolkit
         public static class JSON
         {
             public static T Deserialize<T>(string json, bool includeTypeNames) { return JsonText.Deserialize<T>(json, includeTypeNames); }
-            public static string Serialize(object value, bool includeTypeNames) { return JsonText.Serialize(value, includeTypeNames); }
         }
     }
 #endif
@@ -74,7 +60,6 @@ namespace Dorlevel.Framework.Utils.NToolkit.Serializer
     public static class JSON
     {
         public static T Deserialize<T>(string json, bool includeTypeNames) { return JsonText.Deserialize<T>(json, includeTypeNames); }
-        public static string Serialize(object value, bool includeTypeNames) { return JsonText.Serialize(value, includeTypeNames); }
     }
 }
 
@@ -90,7 +75,6 @@ namespace Dorlevel.Common
         public static class JSON
         {
             public static T Deserialize<T>(string json, bool includeTypeNames) { return JsonText.Deserialize<T>(json, includeTypeNames); }
-            public static string Serialize(object value, bool includeTypeNames) { return JsonText.Serialize(value, includeTypeNames); }
         }
     }
 }

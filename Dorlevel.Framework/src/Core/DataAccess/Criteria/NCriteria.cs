@@ -101,14 +101,6 @@ namespace Dorlevel.Framework.Core.DataAccess.Criteria
             return new NCriteria { Left = left, Right = right, Operator = op };
         }
 
-        /// <summary>The leaf comparisons, left to right.</summary>
-        public IEnumerable<NCriteria> Leaves()
-        {
-            if (!IsGroup) return new[] { this };
-            return (Left == null ? Enumerable.Empty<NCriteria>() : Left.Leaves())
-                .Concat(Right == null ? Enumerable.Empty<NCriteria>() : Right.Leaves());
-        }
-
         public bool Matches(object item)
         {
             switch (Operator)
