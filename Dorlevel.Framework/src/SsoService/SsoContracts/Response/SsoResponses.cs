@@ -75,11 +75,10 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Response
         [DataMember] public ServiceSettings ServiceSettings { get; set; }
     }
 
-    /// <summary>Licence of one application for the web: its licence summary, if any.</summary>
+    /// <summary>Whether the application is licensed for the web (the result code).</summary>
     [DataContract]
     public class GetLicenseResponse : BaseResponse
     {
-        [DataMember] public LicenseSummaryDTO LicenseSummary { get; set; }
     }
 
     [DataContract]
