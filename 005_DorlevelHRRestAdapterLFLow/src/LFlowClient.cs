@@ -37,6 +37,8 @@ namespace Dorlevel.HR.RestAdapter.LFLow
                 SecurityInfo = securityInfoDTO
             };
 
+            // RestSharp 106 leaves the request serializer unset (105 made one per request).
+            request.JsonSerializer = new RestSharp.Serialization.Json.JsonSerializer();
             request.JsonSerializer.ContentType = "application/json; charset=utf-8";
             request.AddJsonBody(securityInfoParentDTO);
             var response = client.Execute<SecurityInfoResultDTO>(request);
@@ -56,6 +58,8 @@ namespace Dorlevel.HR.RestAdapter.LFLow
             request.AddParameter("client_id", "<SECURITY_ID>", ParameterType.QueryString);
             request.AddParameter("client_secret", "<SECURITY_SECRET>", ParameterType.QueryString);
             request.AddHeader("Accept", "application/json");
+            // RestSharp 106 leaves the request serializer unset (105 made one per request).
+            request.JsonSerializer = new RestSharp.Serialization.Json.JsonSerializer();
             request.JsonSerializer.ContentType = "application/json; charset=utf-8";
             request.AddJsonBody(loginRequest);
             var response = client.Execute<LFlowAccessTokenResultDTO>(request);
@@ -90,6 +94,8 @@ namespace Dorlevel.HR.RestAdapter.LFLow
             // The token is sent as a query-string parameter named Authorization, not as a header.
             request.AddParameter("Authorization", token.AccessToken, ParameterType.QueryString);
             request.AddHeader("Accept", "application/json");
+            // RestSharp 106 leaves the request serializer unset (105 made one per request).
+            request.JsonSerializer = new RestSharp.Serialization.Json.JsonSerializer();
             request.JsonSerializer.ContentType = "application/json; charset=utf-8";
             var response = client.Execute<LFlowUserMenuResultDTO>(request);
             // The result is parsed from the raw Content through JsonHelper rather than from
@@ -110,6 +116,8 @@ namespace Dorlevel.HR.RestAdapter.LFLow
 
             request.AddParameter("Authorization", token.AccessToken, ParameterType.QueryString);
             request.AddHeader("Accept", "application/json");
+            // RestSharp 106 leaves the request serializer unset (105 made one per request).
+            request.JsonSerializer = new RestSharp.Serialization.Json.JsonSerializer();
             request.JsonSerializer.ContentType = "application/json; charset=utf-8";
             var response = client.Execute<WorkFlowDTO>(request);
             return response.Data;
@@ -124,6 +132,8 @@ namespace Dorlevel.HR.RestAdapter.LFLow
             // The raw token string becomes a path segment of the route.
             var request = new RestRequest("api/parsetoken/" + token, Method.GET);
             request.AddHeader("Accept", "application/json");
+            // RestSharp 106 leaves the request serializer unset (105 made one per request).
+            request.JsonSerializer = new RestSharp.Serialization.Json.JsonSerializer();
             request.JsonSerializer.ContentType = "application/json; charset=utf-8";
             var response = client.Execute<LFlowUserDTO>(request);
             return response.Data;

@@ -37,6 +37,8 @@ namespace LFlowClientExample
 
         public string Url { get; }
 
+        public int TokenCount => _tokens.Count;
+
         public LFlowServerStandIn()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);

@@ -24,7 +24,7 @@ namespace LFlowClientExample
                 Console.WriteLine("menu: " + JsonConvert.SerializeObject(client.getFormMenu(token, url, "menu")));
                 Console.WriteLine("workflow: " + JsonConvert.SerializeObject(client.getWorkflow(token, url, 100)));
                 client.Logout(token, url);
-                Console.WriteLine("user after logout: " + JsonConvert.SerializeObject(client.GetLFlowUserInfo(token.AccessToken, url)));
+                Console.WriteLine("logged out; tokens the server still holds: " + server.TokenCount);
             }
         }
     }

@@ -8,6 +8,6 @@ namespace Dorlevel.HR.DTO.LFlow
         public string SECURITYSECRET { get; set; }
         public string NAME { get; set; }
         public string DESCRIPTION { get; set; }
-        public string ACTIVE { get; set; }
+        public bool ACTIVE { get; set; }
     }
 }
