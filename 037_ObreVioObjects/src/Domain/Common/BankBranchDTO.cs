@@ -17,6 +17,11 @@ namespace ObreVio.Objects.Domain.Common
     [Serializable]
     public class BankBranchDTO : IHRDTO
     {
+        // A branch is keyed by its bank and its own code together: records with the same two are one branch
+        // (the HR API stores it under this composite key).
+        public override bool Equals(object obj) => obj is BankBranchDTO other && other.Code == Code && other.BankCode == BankCode;
+        public override int GetHashCode() => ((BankCode ?? string.Empty) + "|" + (Code ?? string.Empty)).GetHashCode();
+
         [LDisplay("Code")]
         public string Code { get; set; }
 

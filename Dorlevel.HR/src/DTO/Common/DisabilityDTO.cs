@@ -4,7 +4,7 @@ namespace Dorlevel.HR.DTO.Common
 {
     public class DisabilityDTO : IHRDTO
     {
-        public string Code { get; set; }
+        public int Code { get; set; }
         public string Name { get; set; }
     }
 }

@@ -4,6 +4,6 @@ namespace Dorlevel.HR.DTO.Common
 {
     public class PrizePunishmentReasonDTO : IHRDTO
     {
-        public string Id { get; set; }
+        public int Id { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace Dorlevel.HR.DTO.Common
 {
     public class ShiftDTO : IHRDTO
     {
-        public string Code { get; set; }
+        public int Code { get; set; }
         public string Name { get; set; }
         public string BeginHour { get; set; }
         public string EndHour { get; set; }

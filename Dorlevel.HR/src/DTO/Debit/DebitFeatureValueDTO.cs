@@ -5,7 +5,7 @@ namespace Dorlevel.HR.DTO.Debit
     public class DebitFeatureValueDTO : IHRDTO
     {
         public string FeatureCode { get; set; }
-        public string Code { get; set; }
+        public int Code { get; set; }
         public string Name { get; set; }
     }
 }

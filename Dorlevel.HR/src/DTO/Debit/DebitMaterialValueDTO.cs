@@ -5,7 +5,7 @@ namespace Dorlevel.HR.DTO.Debit
     public class DebitMaterialValueDTO : IHRDTO
     {
         public string DebitMaterialCode { get; set; }
-        public string Code { get; set; }
+        public int Code { get; set; }
         public string DebitFeatureCode { get; set; }
     }
 }

@@ -4,6 +4,6 @@ namespace Dorlevel.HR.DTO.Debit
 {
     public class DebitTemplateDTO : IHRDTO
     {
-        public string Code { get; set; }
+        public int Code { get; set; }
     }
 }

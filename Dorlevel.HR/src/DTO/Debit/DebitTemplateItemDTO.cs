@@ -5,6 +5,6 @@ namespace Dorlevel.HR.DTO.Debit
     public class DebitTemplateItemDTO : IHRDTO
     {
         public string DebitTemplateCode { get; set; }
-        public string Code { get; set; }
+        public int Code { get; set; }
     }
 }

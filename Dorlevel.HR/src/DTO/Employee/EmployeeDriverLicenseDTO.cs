@@ -5,6 +5,6 @@ namespace Dorlevel.HR.DTO.Employee
     public class EmployeeDriverLicenseDTO : IHRDTO
     {
         public string EmployeeId { get; set; }
-        public string Id { get; set; }
+        public int Id { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace Dorlevel.HR.DTO.Employee
     public class VisaDTO : IHRDTO
     {
         public string EmployeeId { get; set; }
-        public string Id { get; set; }
+        public int Id { get; set; }
         public string VisaEndDate { get; set; }
         public string VisaStartDate { get; set; }
         public string VisaNumber { get; set; }

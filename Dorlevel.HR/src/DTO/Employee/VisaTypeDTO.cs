@@ -4,7 +4,7 @@ namespace Dorlevel.HR.DTO.Employee
 {
     public class VisaTypeDTO : IHRDTO
     {
-        public string Id { get; set; }
+        public int Id { get; set; }
         public string Code { get; set; }
         public string Name { get; set; }
         public string Remark { get; set; }

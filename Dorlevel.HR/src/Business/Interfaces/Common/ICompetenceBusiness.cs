@@ -6,7 +6,7 @@ namespace Dorlevel.HR.Business.Interfaces.Common
 {
     public interface ICompetenceBusiness : IBaseBusiness<CompetenceDTO, int>
     {
-        object GetByQuality(int qualityCode, int code, ExpandableFilterDTO p2);
+        CompetenceDTO GetByQuality(int qualityCode, int code, ExpandableFilterDTO filter);
         bool IsExistsByQuality(int qualityCode, int code);
     }
 }

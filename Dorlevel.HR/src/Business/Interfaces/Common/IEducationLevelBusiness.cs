@@ -1,10 +1,8 @@
-using Dorlevel.HR.Business.Interfaces;
-using Dorlevel.HR.DTO.General;
+using ObreVio.Objects.Domain.Common;
 
 namespace Dorlevel.HR.Business.Interfaces.Common
 {
-    public interface IEducationLevelBusiness : IBaseBusiness<object, object>  /*CHECK*/
+    public interface IEducationLevelBusiness : IBaseBusiness<EducationLevelDTO, int>
     {
-        object GetPageOf(FilterDTO filter);
     }
 }

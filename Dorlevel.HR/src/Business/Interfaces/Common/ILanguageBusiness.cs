@@ -1,3 +1,5 @@
+using Dorlevel.HR.DTO.General;
+using System.Collections.Generic;
 using Dorlevel.HR.Business.Interfaces;
 using ObreVio.Objects.Domain.Common;
 
@@ -5,7 +7,7 @@ namespace Dorlevel.HR.Business.Interfaces.Common
 {
     public interface ILanguageBusiness : IBaseBusiness<LanguageDTO, int>
     {
-        object GetLanguageConditionList();
-        object GetLanguageSubconditionList();
+        List<SelectListItemDto> GetLanguageConditionList();
+        List<SelectListItemDto> GetLanguageSubconditionList();
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Business.Interfaces;
 using ObreVio.Objects.Domain.Organization;
 
@@ -5,8 +7,7 @@ namespace Dorlevel.HR.Business.Interfaces.Common
 {
     public interface IQualityBusiness : IBaseBusiness<QualityDTO, int>
     {
-        QualityDTO GetById(int qualityCode);
-        object GetQualityConditionList();
-        object GetQualitySubconditionList(string qualityCode);
+        List<SelectListItemDto> GetQualityConditionList();
+        List<SelectListItemDto> GetQualitySubconditionList(string qualityCode);
     }
 }

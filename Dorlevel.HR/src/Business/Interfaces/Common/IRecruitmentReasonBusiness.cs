@@ -1,10 +1,8 @@
-using Dorlevel.HR.Business.Interfaces;
-using Dorlevel.HR.DTO.General;
+using ObreVio.Objects.Domain.Recruitment;
 
 namespace Dorlevel.HR.Business.Interfaces.Common
 {
-    public interface IRecruitmentReasonBusiness : IBaseBusiness<object, object>  /*CHECK*/
+    public interface IRecruitmentReasonBusiness : IBaseBusiness<RecruitmentReasonDTO, int>
     {
-        object GetPageOf(FilterDTO filter);
     }
 }

@@ -2,8 +2,8 @@ using Dorlevel.HR.DTO.General;
 
 namespace Dorlevel.HR.Business.Interfaces.Common
 {
-    public interface IRecruitmentTemplateBusiness
+    public interface IRecruitmentTemplateBusiness : IBaseBusiness<PerRequestTemplateDTO, int>
     {
-        object GetValidTemplateIfExist(FilterDTO filter);
+        PerRequestTemplateDTO GetValidTemplateIfExist(FilterDTO filter);
     }
 }

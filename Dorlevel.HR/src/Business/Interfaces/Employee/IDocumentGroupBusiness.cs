@@ -1,7 +1,10 @@
+using System.Collections.Generic;
+using ObreVio.Objects.Domain.Base;
+
 namespace Dorlevel.HR.Business.Interfaces.Employee
 {
-    public interface IDocumentGroupBusiness
+    public interface IDocumentGroupBusiness : IBaseBusiness<DocumentGroupDTO, long>
     {
-        object GetDocumentGroup();
+        List<DocumentGroupDTO> GetDocumentGroup();
     }
 }

@@ -1,7 +1,10 @@
+using System.Collections.Generic;
+using Dorlevel.HR.DTO.General;
+
 namespace Dorlevel.HR.Business.Interfaces.Integration
 {
-    public interface IIntegrationSettingsBusiness
+    public interface IIntegrationSettingsBusiness : IBaseBusiness<IntegrationSettingsDTO, string>
     {
-        object GetSelectList();
+        List<SelectListItemDto> GetSelectList();
     }
 }

@@ -1,3 +1,5 @@
+using Dorlevel.HR.DTO.General;
+using System.Collections.Generic;
 using Dorlevel.HR.Business.Interfaces;
 using ObreVio.Objects.Domain.Education;
 
@@ -5,6 +7,6 @@ namespace Dorlevel.HR.Business.Interfaces.School
 {
     public interface ICertificateBusiness : IBaseBusiness<CertificateDTO, int>
     {
-        object GetCertificateConditionList();
+        List<SelectListItemDto> GetCertificateConditionList();
     }
 }
