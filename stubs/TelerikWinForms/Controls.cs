@@ -152,16 +152,17 @@ namespace Telerik.WinControls.UI
         public void EndInit() { }
     }
 
-    /// <summary>A DateTimePicker that may hold no date: NullableValue null shows NullText.</summary>
+    /// <summary>
+    /// A DateTimePicker that may hold no date: its check box is cleared while NullableValue is
+    /// null, and picking or ticking a date sets it.
+    /// </summary>
     public class RadDateTimePicker : DateTimePicker, ISupportInitialize
     {
-        private bool _isNull;
-        private string _format = "dd.MM.yyyy";
-
         public RadDateTimePicker()
         {
             base.Format = DateTimePickerFormat.Custom;
-            base.CustomFormat = _format;
+            base.CustomFormat = "dd.MM.yyyy";
+            ShowCheckBox = true;
         }
 
         public string NullText { get; set; }
@@ -169,50 +170,35 @@ namespace Telerik.WinControls.UI
 
         public new DateTimePickerFormat Format
         {
-            get { return DateTimePickerFormat.Custom; }
-            set { _format = value == DateTimePickerFormat.Long ? "dd MMMM yyyy" : value == DateTimePickerFormat.Time ? "HH:mm" : "dd.MM.yyyy"; ShowValue(); }
+            get { return base.Format; }
+            set { base.Format = value == DateTimePickerFormat.Long ? DateTimePickerFormat.Long : DateTimePickerFormat.Custom; }
         }
 
-        public new string CustomFormat
+        /// <summary>A date before MinDate (the designer's DateTime(0)) leaves the picker empty.</summary>
+        public new DateTime Value
         {
-            get { return _format; }
-            set { _format = value; ShowValue(); }
+            get { return base.Value; }
+            set { NullableValue = value < MinDate ? (DateTime?)null : value; }
         }
 
         public DateTime? NullableValue
         {
-            get { return _isNull ? (DateTime?)null : Value; }
+            get { return Checked ? base.Value : (DateTime?)null; }
             set
             {
-                _isNull = value == null;
                 if (value != null)
-                    Value = value.Value < MinDate ? MinDate : value.Value;
-                ShowValue();
+                    base.Value = value.Value < MinDate ? MinDate : value.Value > MaxDate ? MaxDate : value.Value;
+                Checked = value != null;
             }
         }
 
         public void SetToNullValue() { NullableValue = null; }
 
-        private void ShowValue()
-        {
-            base.CustomFormat = _isNull ? "'" + (NullText ?? " ").Replace("'", "") + "'" : _format;
-        }
-
         protected override void OnValueChanged(EventArgs eventargs)
         {
-            if (_isNull && Focused)
-            {
-                _isNull = false;
-                ShowValue();
-            }
+            if (!Checked)
+                Checked = true;
             base.OnValueChanged(eventargs);
-        }
-
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)
-                NullableValue = null;
-            base.OnKeyDown(e);
         }
 
         public void BeginInit() { }

@@ -211,7 +211,7 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    public class GridViewTemplate
+    public class GridViewTemplate : ISupportInitialize
     {
         private readonly RadGridView _owner;
 
@@ -237,6 +237,9 @@ namespace Telerik.WinControls.UI
             get { return _owner.FilterBox.Visible; }
             set { _owner.FilterBox.Visible = value; }
         }
+
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class GridDataCellElement
