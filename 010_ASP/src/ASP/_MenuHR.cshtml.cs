@@ -15,7 +15,7 @@ using Dorlevel.HR.Lib.Integration;
 using Dorlevel.HR.Lib.Importing;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Web.Extensions;
-using Dorlevel.HR.Web.License;
+using HR.Rest.Core.Helpers;
 
 namespace ASP
 {
