@@ -1,7 +1,12 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Data.SqlClient;
+using Dapper;
 using KVKK.Business.Integration;
+using KVKK.Configuration;
+using KVKK.Helpers;
+using KVKK.Lib.Helpers;
 using KVKK.DataAccess.Configuration;
 using KVKK.Lib.Configuration;
 using KVKK.Lib.SqlQueryGenerator;
@@ -15,7 +20,8 @@ namespace KVKK.Tests
 {
     /// <summary>
     /// A fresh BP database in its own folder of the SQL Server stand-in, set up as the program's
-    /// start does it (settings, query generator, Dapper maps, integration, script manager).
+    /// start does it (settings, query generator, Dapper maps, integration, script manager, masks,
+    /// field catalog).
     /// </summary>
     internal static class KvkkDatabase
     {
@@ -33,7 +39,19 @@ namespace KVKK.Tests
             typeof(DALConfigurator).GetMethod("RegisterPropertyTypeMappers", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             PayrollIntegration.Init(product);
             PayrollIntegration.Instance.ManageScriptVersion();
+            AnonymousDefinitionHelper.ClearCache();
+            ConfigurationHelper.LoadAnonymousDefinition();
+            ModelConfigurator.Init(product);
             UserModel.CurrentUser = new UserModel { Id = 1, UserName = "admin" };
+        }
+
+        public static T Scalar<T>(string sql)
+        {
+            using (var connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
+            {
+                connection.Open();
+                return connection.ExecuteScalar<T>(sql);
+            }
         }
     }
 }
