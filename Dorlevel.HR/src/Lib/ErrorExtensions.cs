@@ -8,7 +8,7 @@ namespace Dorlevel.HR.Lib
     /// <summary>
     /// Writes errors to the configured ELMAH log; logging never throws into the caller.
     /// </summary>
-    public static class ErrorExtensions
+    public static class ElmahExtensions
     {
         public static void LogExceptionToElmah(this System.Exception exception)
         {
@@ -20,11 +20,6 @@ namespace Dorlevel.HR.Lib
             {
                 // The error log is best effort: a failing log must not hide the original error.
             }
-        }
-
-        public static void LogMessageToElmah(string message)
-        {
-            new ApplicationException(message).LogExceptionToElmah();
         }
 
         /// <summary>A service's message key in the current language (the key itself when unknown).</summary>

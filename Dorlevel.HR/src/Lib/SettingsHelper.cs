@@ -8,7 +8,7 @@ namespace Dorlevel.HR.Lib
     /// </summary>
     public class SettingsHelper
     {
-        public static string DontUseJavaAsLogin { get; set; }
+        public static bool DontUseJavaAsLogin { get; set; } = Flag(nameof(DontUseJavaAsLogin));
         public static SettingsHelper Instance { get; set; } = new SettingsHelper();
 
         public bool IKIZIN { get; set; } = Flag(nameof(IKIZIN));

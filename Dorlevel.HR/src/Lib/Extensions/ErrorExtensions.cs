@@ -4,6 +4,10 @@ namespace Dorlevel.HR.Lib.Extensions
 {
     public static class ErrorExtensions
     {
-        public static void LogMessageToElmah(string errorDesc) { throw new System.NotImplementedException(); }
+        /// <summary>Logs a message (such as a refused sign-in) to the ELMAH log as an error.</summary>
+        public static void LogMessageToElmah(string errorDesc)
+        {
+            new ApplicationException(errorDesc).LogExceptionToElmah();
+        }
     }
 }
