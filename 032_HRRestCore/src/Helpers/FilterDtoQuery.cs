@@ -118,8 +118,8 @@ namespace HR.Rest.Core.Helpers
         /// <returns></returns>
         public FilterDtoQuery GetClone()
         {
-            // Shallow copy: Filter and ValidationErrors are the same instances as the source, so
-            // changing the clone's Filter members changes this instance too.
+            // The Filter is copied (its lists stay shared), so the link builders' paging changes
+            // stay on the clone; ValidationErrors is the same instance as the source.
             return new FilterDtoQuery
             {
                 AuthorityPath = this.AuthorityPath,
@@ -127,7 +127,7 @@ namespace HR.Rest.Core.Helpers
                 MainPath = this.MainPath,
                 VersionPath = this.VersionPath,
                 ValidationErrors = this.ValidationErrors,
-                Filter = this.Filter,
+                Filter = this.Filter.InjectFrom(this.Filter, (List<string>)null),
             };
         }
 
