@@ -1,7 +1,10 @@
 using System;
 using System.Configuration;
 using System.Web.Http;
+using Dorlevel.HR.DataAccess;
+using HR.Rest.Core.Events;
 using HR.Rest.WebApi.Providers;
+using NHibernate.Event;
 using Microsoft.Owin;
 using Microsoft.Owin.Security.OAuth;
 using Owin;
@@ -29,6 +32,14 @@ namespace HR.Rest.WebApi
 
         public void Configuration(IAppBuilder app)
         {
+            // The HR database: the firm's mapping provider and 032's audit-stamp and Latin-1 listeners.
+            HRDatabase.Configure(ConfigurationManager.ConnectionStrings["HR"].ConnectionString, new HRMappingProvider(), cfg =>
+            {
+                cfg.AppendListeners(ListenerType.PreInsert, new IPreInsertEventListener[] { new PreInsertEventListener() });
+                cfg.AppendListeners(ListenerType.PreUpdate, new IPreUpdateEventListener[] { new PreUpdateEventListener() });
+                cfg.AppendListeners(ListenerType.PostLoad, new IPostLoadEventListener[] { new PostLoadEventListener() });
+            });
+
             var config = new HttpConfiguration();
             WebApiConfig.Register(config);
 
