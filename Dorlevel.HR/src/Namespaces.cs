@@ -19,7 +19,6 @@ namespace Dorlevel.HR.DTO.Api.Organisation { internal static class NamespaceMark
 namespace Dorlevel.HR.DTO.Api.Performance { internal static class NamespaceMarker { } }
 namespace Dorlevel.HR.DTO.Api.Settings { internal static class NamespaceMarker { } }
 namespace Dorlevel.HR.DTO.Api.SurveyTest { internal static class NamespaceMarker { } }
-namespace Dorlevel.HR.DTO.Approval { internal static class NamespaceMarker { } }
 namespace Dorlevel.HR.DTO.Attributes { internal static class NamespaceMarker { } }
 namespace Dorlevel.HR.DTO.B2E.Notification { internal static class NamespaceMarker { } }
 namespace Dorlevel.HR.DTO.Common.GeographicalDefinitions { internal static class NamespaceMarker { } }

@@ -1,3 +1,5 @@
+using Dorlevel.HR.DTO.Enums;
+
 namespace Dorlevel.HR.Lib
 {
     public static class ProductConf
@@ -8,6 +10,6 @@ namespace Dorlevel.HR.Lib
         public static bool IsDorlevel { get; set; }
         public static bool UseLatin1Conversion { get; set; }
     
-        public static string PayrollIntegrationMode { get; set; }
+        public static Dorlevel.HR.DTO.Enums.PayrollModeEnum PayrollIntegrationMode { get; set; }
     }
 }

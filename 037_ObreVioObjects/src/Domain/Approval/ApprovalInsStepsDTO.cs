@@ -9,6 +9,9 @@ namespace ObreVio.Objects.Domain.Approval
     [Serializable]
     public class ApprovalInsStepsDTO : IHRDTO
     {
+        // The role and the step status as shown to the user (the approval graph of the HR API).
+        public virtual string RoleIdDisplay { get; set; }
+        public virtual string StepStatusDisplay { get; set; }
         public virtual int Id { get; set; }
         public virtual int AppInsMasterId { get; set; }
         public virtual int EmployeeId { get; set; }

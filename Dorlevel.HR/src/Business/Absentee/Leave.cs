@@ -13,8 +13,8 @@ namespace Dorlevel.HR.Business.Absentee
         public List<EarnedLeaveSummaryDTO> GetEarnedLeaveSummaryList(int employeeId) { throw new System.NotImplementedException(); }
         public LeaveApiDTO GetById(int id) { throw new System.NotImplementedException(); }
         public LeaveApiDTO GetAbsenteePlanById(int absenteePlanId) { throw new System.NotImplementedException(); }
-        public object ValidateAbsenceRequest(LeaveApiDTO model) { throw new System.NotImplementedException(); }
-        public object ValidatePlan(AbsenteePlanDTO model) { throw new System.NotImplementedException(); }
+        public string ValidateAbsenceRequest(LeaveApiDTO model) { throw new System.NotImplementedException(); }
+        public string ValidatePlan(AbsenteePlanDTO model) { throw new System.NotImplementedException(); }
         public bool IsAbsenteeComesFromAbsenteePlan(int absenteeId) { throw new System.NotImplementedException(); }
         public int AddAbsenceRequestForSubEmployee(LeaveApiDTO model) { throw new System.NotImplementedException(); }
         public int AddAbsenceRequest(LeaveApiDTO model) { throw new System.NotImplementedException(); }

@@ -6,6 +6,6 @@ namespace Dorlevel.HR.Business.Payroll
     {
         public byte[] GetPayrollPayslip(int employeeId, string company, string code, int year, int month, int? yearEnd, int? monthEnd, string pw) { throw new System.NotImplementedException(); }
         public bool IsPayrollForLoggedUser(string code) { throw new System.NotImplementedException(); }
-        public object GetPdfBytesByText(object tra) { throw new System.NotImplementedException(); }
+        public byte[] GetPdfBytesByText(string text) { throw new System.NotImplementedException(); }
     }
 }
