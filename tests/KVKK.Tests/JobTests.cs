@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Data.SqlClient;
+using Dapper;
+using KVKK.Lib.Helpers;
 using KVKK.Business.Common;
 using KVKK.Business.Employee;
 using KVKK.Business.File;
@@ -70,6 +73,30 @@ namespace KVKK.Tests
             Assert.Equal("Kullanıcı adı veya şifre hatalı.", Assert.Throws<Exception>(() => login.DoLogin("admin", "wrong")).Message);
             Assert.Equal("Kullanıcının KVKK modülü için yetkisi bulunmamaktadır.", Assert.Throws<Exception>(() => login.DoLogin("user", "user")).Message);
             Assert.Equal("Şifre boş olamaz.", login.ValidateUser("admin", ""));
+        }
+
+        [Fact]
+        public void Login_Sso_ChecksTheEncryptedUserAndTheModuleRight()
+        {
+            // The HR editions keep users in the SSO catalog DORLEVEL and rights in the product's
+            // tables; the test stands in for that product database.
+            KvkkDatabase.Connect(ProductTypeEnum.DorlevelHR);
+            using (var connection = new SqlConnection("Data Source=.;Initial Catalog=DORLEVEL"))
+            {
+                connection.Open();
+                connection.Execute("CREATE TABLE SSOUSER (ID int, USERNAME nvarchar(100), PASSWORD nvarchar(100))");
+                connection.Execute("INSERT INTO SSOUSER VALUES (5, @u, @p), (6, @u2, @p)", new { u = SecurityHelper.GetEnryptedUsername("ayse"), u2 = SecurityHelper.GetEnryptedUsername("ali"), p = SecurityHelper.GetEnryptedPassword("secret") });
+            }
+            KvkkDatabase.Scalar<int>("CREATE TABLE TBLKULLANP (ISYERI int, KULLANICI_NO int, SSOUSERID int)");
+            KvkkDatabase.Scalar<int>("CREATE TABLE TBLKULLANPROGP (ISYERI int, KULLANICI_NO int, MODUL_NO int, PROGRAM_NO int, SORGU char(1), KAYIT char(1), DUZELTME char(1), SILME char(1))");
+            KvkkDatabase.Scalar<int>("INSERT INTO TBLKULLANP VALUES (1, 10, 5), (1, 11, 6)");
+            KvkkDatabase.Scalar<int>("INSERT INTO TBLKULLANPROGP VALUES (1, 10, 401, 40, 'E', 'H', 'H', 'H'), (1, 11, 301, 267, 'E', 'E', 'E', 'E')");
+            var login = new LoginBusiness();
+
+            Assert.True(login.DoLogin("ayse", "secret"));
+            Assert.Equal(5, UserModel.CurrentUser.Id);
+            Assert.Equal("Kullanıcı adı veya şifre hatalı.", Assert.Throws<Exception>(() => login.DoLogin("ayse", "wrong")).Message);
+            Assert.Equal("Kullanıcının KVKK modülü için yetkisi bulunmamaktadır.", Assert.Throws<Exception>(() => login.DoLogin("ali", "secret")).Message);
         }
 
         [Fact]

@@ -27,6 +27,17 @@ namespace KVKK.Tests
     {
         public static void Fresh(ProductTypeEnum product = ProductTypeEnum.BP)
         {
+            Connect(product);
+            PayrollIntegration.Instance.ManageScriptVersion();
+            AnonymousDefinitionHelper.ClearCache();
+            ConfigurationHelper.LoadAnonymousDefinition();
+            ModelConfigurator.Init(product);
+            UserModel.CurrentUser = new UserModel { Id = 1, UserName = "admin" };
+        }
+
+        /// <summary>An empty database folder, settings, query generator, Dapper maps and integration.</summary>
+        public static void Connect(ProductTypeEnum product)
+        {
             var folder = Path.Combine(Path.GetTempPath(), "kvkk-tests", Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("SQLSERVER_DATA_DIR", folder);
             AppConfiguration.ConnectionStrings["kvkk"] = "Data Source=.;Initial Catalog=KVKK;Integrated Security=True";
@@ -38,11 +49,6 @@ namespace KVKK.Tests
             // register its Dapper maps directly.
             typeof(DALConfigurator).GetMethod("RegisterPropertyTypeMappers", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             PayrollIntegration.Init(product);
-            PayrollIntegration.Instance.ManageScriptVersion();
-            AnonymousDefinitionHelper.ClearCache();
-            ConfigurationHelper.LoadAnonymousDefinition();
-            ModelConfigurator.Init(product);
-            UserModel.CurrentUser = new UserModel { Id = 1, UserName = "admin" };
         }
 
         public static T Scalar<T>(string sql)
