@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
 using Telerik.Web.Mvc.UI;
@@ -128,10 +127,14 @@ namespace Telerik.Web.Mvc.UI
         public void Render()
         {
             var writer = _context.Writer;
-            writer.Write("<ul class=\"t-widget t-reset t-header t-menu\" id=\"{0}\">", HttpUtility.HtmlAttributeEncode(_name));
+            writer.Write("<ul class=\"t-widget t-reset t-header t-menu\" id=\"{0}\">", Encode(_name));
             foreach (var item in _items) Write(writer, item);
             writer.Write("</ul>");
         }
+
+        /// <summary>Escapes the markup characters only; other characters (Turkish letters) are written as they are.</summary>
+        static string Encode(string text) =>
+            text?.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;");
 
         static void Write(TextWriter writer, MenuItem item)
         {
@@ -141,11 +144,11 @@ namespace Telerik.Web.Mvc.UI
             foreach (var pair in item.HtmlAttributes)
             {
                 if (pair.Key == "class") css += " " + pair.Value;
-                else writer.Write(" {0}=\"{1}\"", pair.Key, HttpUtility.HtmlAttributeEncode(Convert.ToString(pair.Value)));
+                else writer.Write(" {0}=\"{1}\"", pair.Key, Encode(Convert.ToString(pair.Value)));
             }
-            writer.Write(" class=\"{0}\">", HttpUtility.HtmlAttributeEncode(css));
-            var text = HttpUtility.HtmlEncode(item.Text);
-            if (item.Url != null) writer.Write("<a class=\"t-link\" href=\"{0}\">{1}</a>", HttpUtility.HtmlAttributeEncode(item.Url), text);
+            writer.Write(" class=\"{0}\">", Encode(css));
+            var text = Encode(item.Text);
+            if (item.Url != null) writer.Write("<a class=\"t-link\" href=\"{0}\">{1}</a>", Encode(item.Url), text);
             else writer.Write("<span class=\"t-link\">{0}{1}</span>", text, item.Items.Count > 0 ? "<span class=\"t-icon t-arrow-down\"></span>" : "");
             if (item.Items.Count > 0)
             {
