@@ -59,7 +59,7 @@ namespace KVKK.Forms
             radDropDownListIsActive.DisplayMember = "Text";
             radDropDownListIsActive.ValueMember = "Value";
             // ALL seçili gelecek.
-            radDropDownListIsActive.SelectedIndex = 1;
+            radDropDownListIsActive.SelectedIndex = (int)EmployeeActiveStatusEnum.All;
             _permissionFilter = new MultiplePermissionFilterDTO();
             _permissionFilter.EmployeeActiveStatus = EmployeeActiveStatusEnum.All;
         }
