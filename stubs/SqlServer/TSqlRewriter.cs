@@ -2,7 +2,7 @@
 // leaving string literals untouched. Handled: GO batches, [dbo]./dbo. prefixes, DB..TABLE and
 // DB.dbo.TABLE (attaches DB), TOP n (LIMIT n), SCOPE_IDENTITY(), ISNULL, CONVERT(date, x),
 // WITH(NOLOCK), + next to a string literal (||), N'..' literals, the DATEADD/DATEDIFF date part,
-// INFORMATION_SCHEMA views, writes to a view (to its base table), and in CREATE TABLE: IDENTITY(1,1), bracketed type names, (max),
+// INFORMATION_SCHEMA views, the database list and CREATE DATABASE (ServerCatalog), writes to a view (to its base table), and in CREATE TABLE: IDENTITY(1,1), bracketed type names, (max),
 // ON [PRIMARY] and the PRIMARY KEY constraint an IDENTITY column replaces.
 using System.Collections.Generic;
 using System.Text;
@@ -120,6 +120,7 @@ namespace System.Data.SqlClient
 
         private static string RewriteStatement(string statement, SqlConnection connection)
         {
+            statement = ServerCatalog.Rewrite(statement, connection);
             var parts = Tokenize(statement);
             bool ddl = Regex.IsMatch(parts[0], @"^\s*(CREATE|ALTER)\s+TABLE\b", Options);
             parts[0] = WriteTarget.Replace(parts[0], m => m.Groups[1].Value + "[" + BaseTable(m.Groups[2].Value, connection) + "]");
