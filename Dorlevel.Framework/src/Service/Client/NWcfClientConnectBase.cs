@@ -66,7 +66,8 @@ namespace Dorlevel.Framework.Service.Client
 
         protected virtual TChannel CreateChannel(string addr, TimeSpan? operationTimeout)
         {
-            var uri = new Uri(addr);
+            // "//host:port/path" (the product's settings style, also from GetEndPointAddress) is net.tcp.
+            var uri = new Uri(addr.StartsWith("//", StringComparison.Ordinal) ? "net.tcp:" + addr : addr);
             Binding binding = uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps
                 ? (Binding)NWcfServiceUtils.InitBasicHttpBinding()
                 : NWcfServiceUtils.InitNetTCPBinding();
