@@ -397,10 +397,7 @@ namespace Dorlevel.Services.Document.Contracts.Client
             return result;
         }
 
-        /// <summary>
-        /// The shelveset id parameter here is an int.
-        /// </summary>
-        public NServiceCallResult DeleteShelveset(int shelvesetId, int SsoUserId)
+        public NServiceCallResult DeleteShelveset(long shelvesetId, int SsoUserId)
         {
             NServiceCallResult result = null;
             Call(proxy => result = proxy.DeleteShelveset(shelvesetId, SsoUserId),

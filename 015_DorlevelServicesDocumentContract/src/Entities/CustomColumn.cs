@@ -211,7 +211,7 @@ namespace Dorlevel.Services.Document.Contracts.Entities
         }
 
         /// <summary>
-        /// Reads with the exact pattern "dd.MM.yyyy hh:mm:ss". Text in any other shape makes
+        /// Reads with the exact pattern "dd.MM.yyyy HH:mm:ss". Text in any other shape makes
         /// ParseExact throw.
         /// </summary>
         public DateTime? DefaultValueDateTime
@@ -219,14 +219,14 @@ namespace Dorlevel.Services.Document.Contracts.Entities
             get
             {
                 return !string.IsNullOrEmpty(DefaultValue) && ColumnType == CustomColumnTypes.Datetime
-                    ? (DateTime?)DateTime.ParseExact(DefaultValue, "dd.MM.yyyy hh:mm:ss", null)
+                    ? (DateTime?)DateTime.ParseExact(DefaultValue, "dd.MM.yyyy HH:mm:ss", null)
                     : null;
             }
             // Writes only when ColumnType is Datetime and the value is not null.
             set
             {
                 if (value != null && ColumnType == CustomColumnTypes.Datetime)
-                    DefaultValue = value.Value.ToString("dd.MM.yyyy hh:mm:ss:sss");
+                    DefaultValue = value.Value.ToString("dd.MM.yyyy HH:mm:ss");
             }
         }
 
@@ -235,13 +235,13 @@ namespace Dorlevel.Services.Document.Contracts.Entities
             get
             {
                 return !string.IsNullOrEmpty(MaxValue) && ColumnType == CustomColumnTypes.Datetime
-                    ? (DateTime?)DateTime.ParseExact(MaxValue, "dd.MM.yyyy hh:mm:ss", null)
+                    ? (DateTime?)DateTime.ParseExact(MaxValue, "dd.MM.yyyy HH:mm:ss", null)
                     : null;
             }
             set
             {
                 if (value != null && ColumnType == CustomColumnTypes.Datetime)
-                    MaxValue = value.Value.ToString("dd.MM.yyyy hh:mm:ss:sss");
+                    MaxValue = value.Value.ToString("dd.MM.yyyy HH:mm:ss");
             }
         }
 
@@ -250,13 +250,13 @@ namespace Dorlevel.Services.Document.Contracts.Entities
             get
             {
                 return !string.IsNullOrEmpty(MinValue) && ColumnType == CustomColumnTypes.Datetime
-                    ? (DateTime?)DateTime.ParseExact(MinValue, "dd.MM.yyyy hh:mm:ss", null)
+                    ? (DateTime?)DateTime.ParseExact(MinValue, "dd.MM.yyyy HH:mm:ss", null)
                     : null;
             }
             set
             {
                 if (value != null && ColumnType == CustomColumnTypes.Datetime)
-                    MinValue = value.Value.ToString("dd.MM.yyyy hh:mm:ss:sss");
+                    MinValue = value.Value.ToString("dd.MM.yyyy HH:mm:ss");
             }
         }
 
@@ -432,7 +432,7 @@ namespace Dorlevel.Services.Document.Contracts.Entities
                     DefaultValue = value;
                     break;
                 case CustomColumnTypes.Datetime:
-                    DefaultValueDateTime = DateTime.ParseExact(value, "dd.MM.yyyy hh:mm:ss", null);
+                    DefaultValueDateTime = DateTime.ParseExact(value, "dd.MM.yyyy HH:mm:ss", null);
                     break;
                 case CustomColumnTypes.Boolean:
                     // Any text other than "1", including null, becomes false and is stored as "0".
@@ -469,7 +469,7 @@ namespace Dorlevel.Services.Document.Contracts.Entities
                     MaxValue = value;
                     break;
                 case CustomColumnTypes.Datetime:
-                    MaxValueDateTime = DateTime.ParseExact(value, "dd.MM.yyyy hh:mm:ss", null);
+                    MaxValueDateTime = DateTime.ParseExact(value, "dd.MM.yyyy HH:mm:ss", null);
                     break;
                 case CustomColumnTypes.Boolean:
                     break;
@@ -503,7 +503,7 @@ namespace Dorlevel.Services.Document.Contracts.Entities
                     MinValue = value;
                     break;
                 case CustomColumnTypes.Datetime:
-                    MinValueDateTime = DateTime.ParseExact(value, "dd.MM.yyyy hh:mm:ss", null);
+                    MinValueDateTime = DateTime.ParseExact(value, "dd.MM.yyyy HH:mm:ss", null);
                     break;
                 case CustomColumnTypes.Boolean:
                     break;
@@ -538,7 +538,7 @@ namespace Dorlevel.Services.Document.Contracts.Entities
                 case CustomColumnTypes.String:
                     return DefaultValue;
                 case CustomColumnTypes.Datetime:
-                    return DefaultValueDateTime.Value.ToString("dd.MM.yyyy hh:mm:ss");
+                    return DefaultValueDateTime.Value.ToString("dd.MM.yyyy HH:mm:ss");
                 case CustomColumnTypes.Boolean:
                     return DefaultValueBoolean.Value ? "1" : "0";
                 case CustomColumnTypes.DropDown:
@@ -572,7 +572,7 @@ namespace Dorlevel.Services.Document.Contracts.Entities
                 case CustomColumnTypes.String:
                     return MaxValue;
                 case CustomColumnTypes.Datetime:
-                    return MaxValueDateTime.Value.ToString("dd.MM.yyyy hh:mm:ss");
+                    return MaxValueDateTime.Value.ToString("dd.MM.yyyy HH:mm:ss");
                 case CustomColumnTypes.Boolean:
                     break;
                 case CustomColumnTypes.DropDown:
@@ -604,7 +604,7 @@ namespace Dorlevel.Services.Document.Contracts.Entities
                 case CustomColumnTypes.String:
                     return MinValue;
                 case CustomColumnTypes.Datetime:
-                    return MinValueDateTime.Value.ToString("dd.MM.yyyy hh:mm:ss");
+                    return MinValueDateTime.Value.ToString("dd.MM.yyyy HH:mm:ss");
                 case CustomColumnTypes.Boolean:
                     break;
                 case CustomColumnTypes.DropDown:

@@ -6,7 +6,6 @@ using Dorlevel.Framework.SsoService.SsoContracts.Interfaces;
 using Dorlevel.Framework.Service.Client;
 using Dorlevel.Framework.SsoService.SsoClient;
 using Dorlevel.Framework.SsoService.SsoContracts.Request;
-using NDF.Library.Logging;
 using Dorlevel.Framework.SsoService.SsoContracts.Response;
 using Dorlevel.Framework.SsoService.SsoContracts.Enums;
 
@@ -52,6 +51,11 @@ namespace Dorlevel.Services.Document.Contracts.Settings
             get { return connectionString; }
             set { connectionString = value; }
         }
+
+        /// <summary>
+        /// Address of the document service ("//host:port/path"), kept in the same SSO settings.
+        /// </summary>
+        public string DocumentServiceAddr { get; set; }
 
         /// <summary>
         /// Loads the settings on first call and returns the same instance afterwards. The null
