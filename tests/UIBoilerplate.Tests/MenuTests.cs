@@ -32,6 +32,7 @@ namespace UIBoilerplate.Tests
     public class MenuFixture : IDisposable
     {
         readonly ServiceHost _sso;
+        readonly string _dir;
 
         public MenuFixture()
         {
@@ -40,7 +41,7 @@ namespace UIBoilerplate.Tests
             var port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             var address = "net.tcp://127.0.0.1:" + port + "/DorlevelSsoService";
-            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "menu-tests-" + Guid.NewGuid().ToString("N"))).FullName;
+            var dir = _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "menu-tests-" + Guid.NewGuid().ToString("N"))).FullName;
 
             _sso = new ServiceHost(new SsoServiceImpl(new SsoStore(Path.Combine(dir, "users.json"), Path.Combine(dir, "appsettings.json")), address), new Uri(address));
             _sso.AddServiceEndpoint(typeof(ISsoServiceImpl), NWcfServiceUtils.InitNetTCPBinding(), "");
@@ -59,6 +60,7 @@ namespace UIBoilerplate.Tests
         public void Dispose()
         {
             _sso.Close();
+            Directory.Delete(_dir, true);
         }
     }
 
