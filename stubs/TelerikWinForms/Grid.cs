@@ -31,7 +31,7 @@ namespace Telerik.WinControls.UI
 
         public string Name { get; set; }
         public string FieldName { get; set; }
-        public string HeaderText { get { return _headerText ?? Name; } set { _headerText = value; Owner?.Render(); } }
+        public string HeaderText { get { return _headerText ?? FieldName ?? string.Empty; } set { _headerText = value; Owner?.Render(); } }
         public bool IsVisible { get { return _isVisible; } set { _isVisible = value; Owner?.Render(); } }
         public int Width { get { return _width; } set { _width = value; Owner?.Render(); } }
         public bool ReadOnly { get; set; }
@@ -321,8 +321,11 @@ namespace Telerik.WinControls.UI
                     _view.CommitEdit(DataGridViewDataErrorContexts.Commit);
             };
             _view.CellValueChanged += OnViewCellValueChanged;
-            _view.CellContentClick += OnViewCellContentClick;
-            _view.CellClick += (s, e) => CellClick?.Invoke(this, CellArgs(e.RowIndex, e.ColumnIndex));
+            _view.CellClick += (s, e) =>
+            {
+                CellClick?.Invoke(this, CellArgs(e.RowIndex, e.ColumnIndex));
+                OnViewCommandClick(e);
+            };
             _view.CellDoubleClick += (s, e) => CellDoubleClick?.Invoke(this, CellArgs(e.RowIndex, e.ColumnIndex));
         }
 
@@ -416,9 +419,9 @@ namespace Telerik.WinControls.UI
             CellValueChanged?.Invoke(this, args);
         }
 
-        private void OnViewCellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void OnViewCommandClick(DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0 || !(_view.Columns[e.ColumnIndex] is DataGridViewButtonColumn))
+            if (e.RowIndex < 0 || !(_view.Columns[e.ColumnIndex].Tag is GridViewCommandColumn))
                 return;
             var args = CellArgs(e.RowIndex, e.ColumnIndex);
             CommandCellClick?.Invoke(new GridCommandCellElement(args.Row.Cells[args.Column.Name]), args);
@@ -452,8 +455,10 @@ namespace Telerik.WinControls.UI
                 _view.Columns.Clear();
                 foreach (var column in Columns)
                 {
+                    var command = column as GridViewCommandColumn;
                     DataGridViewColumn viewColumn = column is GridViewCheckBoxColumn ? new DataGridViewCheckBoxColumn()
-                        : column is GridViewCommandColumn ? new DataGridViewButtonColumn { Text = ((GridViewCommandColumn)column).DefaultText, UseColumnTextForButtonValue = ((GridViewCommandColumn)column).UseDefaultText }
+                        : command?.Image != null ? new DataGridViewImageColumn { Image = command.Image }
+                        : command != null ? new DataGridViewButtonColumn { Text = ((GridViewCommandColumn)column).DefaultText, UseColumnTextForButtonValue = ((GridViewCommandColumn)column).UseDefaultText }
                         : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                     viewColumn.Name = column.Name;
                     viewColumn.HeaderText = column.HeaderText;
@@ -478,8 +483,10 @@ namespace Telerik.WinControls.UI
                         var column = Columns[i];
                         var cell = row.Cells[column.Name];
                         var value = cell.Value;
+                        var commandColumn = column as GridViewCommandColumn;
                         viewRow.Cells[i].Value = column is GridViewCheckBoxColumn ? (object)(value is bool && (bool)value)
-                            : column is GridViewCommandColumn ? ((GridViewCommandColumn)column).DefaultText : Format(column, value);
+                            : commandColumn?.Image != null ? commandColumn.Image
+                            : commandColumn != null ? commandColumn.DefaultText : Format(column, value);
                         var element = column is GridViewCommandColumn ? new GridCommandCellElement(cell) : new GridDataCellElement(cell);
                         CellFormatting?.Invoke(this, new CellFormattingEventArgs(element));
                         if (!element.Enabled || cell.ReadOnly)
