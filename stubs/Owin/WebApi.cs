@@ -27,11 +27,14 @@ namespace Owin
                     if (!request.Headers.TryAddWithoutValidation(header.Key, header.Value) && request.Content != null)
                         request.Content.Headers.TryAddWithoutValidation(header.Key, header.Value);
                 }
+                var isLocal = context.Request.RemoteIpAddress == null || System.Net.IPAddress.IsLoopback(System.Net.IPAddress.Parse(context.Request.RemoteIpAddress));
+                var policy = configuration.IncludeErrorDetailPolicy;
                 request.SetRequestContext(new HttpRequestContext
                 {
                     Principal = context.Request.User,
                     Configuration = configuration,
-                    IsLocal = true,
+                    IsLocal = isLocal,
+                    IncludeErrorDetail = policy == IncludeErrorDetailPolicy.Always || (policy != IncludeErrorDetailPolicy.Never && isLocal),
                     Url = new System.Web.Http.Routing.UrlHelper(request)
                 });
                 request.Properties["MS_OwinContext"] = context;

@@ -123,7 +123,8 @@ namespace Swashbuckle.Swagger
             if (type == typeof(object) || typeof(System.Collections.IDictionary).IsAssignableFrom(type)) return new Schema { type = "object" };
             var element = type.IsArray ? type.GetElementType()
                 : type.GetInterfaces().Concat(new[] { type }).Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>)).Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
-            if (element != null) return new Schema { type = "array", items = GetOrRegister(element) };
+            // A type that enumerates itself (a JSON token, a tree node) has no finite schema.
+            if (element != null) return type.IsAssignableFrom(element) ? new Schema { type = "object" } : new Schema { type = "array", items = GetOrRegister(element) };
 
             var id = SchemaId(type);
             if (!Definitions.ContainsKey(id))

@@ -3,6 +3,7 @@ using Autofac;
 using Autofac.Integration.WebApi;
 using Dorlevel.HR.Business.Interfaces.Common;
 using FluentValidation;
+using Newtonsoft.Json.Serialization;
 using HR.Rest.Core.Compression;
 using HR.Rest.Core.Dependency;
 using HR.Rest.Core.Formatters;
@@ -28,6 +29,8 @@ namespace HR.Rest.WebApi
             config.MessageHandlers.Add(new CompressionHandler());
             config.MessageHandlers.Add(new EnrichingHandler());
 
+            // The models are [Serializable]; JSON shows their properties, not their backing fields.
+            config.Formatters.JsonFormatter.SerializerSettings.ContractResolver = new DefaultContractResolver { IgnoreSerializableAttribute = true };
             config.Formatters.Add(new ImageFormatter());
             config.Formatters.Add(new PlainTextFormatter());
 
