@@ -14,20 +14,13 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Html;
     using Microsoft.AspNetCore.Mvc.Razor;
     using Microsoft.AspNetCore.Mvc.TagHelpers;
-    using ObreVio.B2E.Core;
     using ObreVio.B2E.UI;
     using ObreVio.B2E.UI.CustomLocalizationServices;
-    using ObreVio.B2E.Client.Core;
-    using ObreVio.B2E.Client.Core.Types;
     using ObreVio.Objects.Domain;
     using ObreVio.Objects.Domain.Absentee;
-    using ObreVio.Objects.Domain.Account;
     using ObreVio.Objects.Enums;
-    using ObreVio.Objects.Global;
     using Kendo.Mvc.UI;
     using Kendo.Mvc.UI.Fluent;
-    using ObreVio.B2E.Exceptions.Objects;
-    using ObreVio.B2E.i18N.ResourceClasses;
     using ObreVio.Objects.Domain.Employee;
 
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"c0007675023a90ac2de339a340fd83bd47c91de3d6506c7e1dc7c07c298e5adb", @"/Views/AbsenceDocument/AbsenceDocument.cshtml")]
@@ -276,7 +269,7 @@ WriteAttributeValue("", 2228, Url.Action("PrintReport", "AbsenceDocument", new {
         }
         #pragma warning restore 1998
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
-        public CustomLocalizationServices.ViewLocalizerService Localizer { get; private set; }
+        public ObreVio.B2E.UI.CustomLocalizationServices.ViewLocalizerService Localizer { get; private set; }
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
         public IModelExpressionProvider ModelExpressionProvider { get; private set; }
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]

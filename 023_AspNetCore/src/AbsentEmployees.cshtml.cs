@@ -13,18 +13,12 @@ namespace AspNetCore
     using Kendo.Mvc;
     using Kendo.Mvc.UI;
     using Kendo.Mvc.UI.Fluent;
-    using Kendo.Mvc.Filters;
-    using Kendo.Mvc.Examples;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio.Service.Client;
     using Microsoft.AspNetCore.Http;
     using Newtonsoft.Json;
     using ObreVio.Objects.Domain.B2E;
     using ObreVio.Objects.Domain.Main;
-    using ObreVio.Objects.Queries.B2E;
-    using ObreVio.Objects.Queries.Main;
-    using ObreVio.Extensions.KendoHelpers;
-    using ObreVio.Resources.VektorelePublicCustomerService;
     #line default
     #line hidden
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"8cceacccb1020569cc3aaa85cdd02b07c55be3731720fd057eb7427fac6141ee", @"/Views/Home/AbsentEmployees.cshtml")]

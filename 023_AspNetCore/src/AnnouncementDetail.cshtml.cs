@@ -13,18 +13,12 @@ namespace AspNetCore
     using Kendo.Mvc;
     using Kendo.Mvc.UI;
     using Kendo.Mvc.UI.Fluent;
-    using Kendo.Mvc.Filters;
-    using Kendo.Mvc.Examples;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio.Service.Client;
     using Microsoft.AspNetCore.Http;
     using Newtonsoft.Json;
     using ObreVio.Objects.Domain.B2E;
     using ObreVio.Objects.Domain.Main;
-    using ObreVio.Objects.Queries.B2E;
-    using ObreVio.Objects.Queries.Main;
-    using ObreVio.Extensions.KendoHelpers;
-    using ObreVio.Resources.VektorelePublicCustomerService;
     #line default
     #line hidden
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"825517e936b0212cc2c9cbe8df161b7f19f89f2a3f828bd0e8fdf7d3a11b4aa2", @"/Views/Home/AnnouncementDetail.cshtml")]

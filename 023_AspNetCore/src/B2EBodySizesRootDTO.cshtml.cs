@@ -20,15 +20,7 @@ namespace AspNetCore
     using ObreVio.Objects.Domain;
     using ObreVio.Objects.Domain.B2E;
     using ObreVio.Objects.Domain.Common;
-    using ObreVio.Objects.Domain.GL;
-    using ObreVio.Objects.Domain.Helpers;
-    using ObreVio.Objects.Domain.Overtime;
     using ObreVio.Service.Client;
-    using ObreVio.Service.Client.Modules;
-    using ObreVio.Service.Client.Services;
-    using ObreVio.Service.Client.Services.B2E;
-    using ObreVio.Service.Client.Services.Common;
-    using ObreVio.UI.Extensions;
     using ObreVio;
     /// <summary>
     /// These SHA-256 checksums identify the exact view and import sources this class matches.

@@ -5,6 +5,8 @@ using Microsoft.AspNetCore.Mvc.Rendering;
 
 namespace AspNetCore
 {
+    using ObreVio.B2E.UI.Extensions;
+    using Kendo.Mvc.UI;
     /// <summary>
     /// Editor template for B2EDriversLicenseDTO, picked up by EditorFor for that model type because
     /// of its name and folder. Licence type is required on new records and locked once saved.

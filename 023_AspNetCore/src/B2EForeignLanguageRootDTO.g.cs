@@ -20,54 +20,12 @@ using ObreVio.Objects;
 using ObreVio.Objects.Domain;
 using ObreVio.Objects.Domain.B2E;
 using ObreVio.Objects.Domain.Common;
-using ObreVio.Objects.Domain.Entrance;
-using ObreVio.Objects.Domain.Enrollment;
-using ObreVio.Objects.Domain.Kpi;
-using ObreVio.Objects.Domain.Management;
-using ObreVio.Objects.Domain.Notifications;
 using ObreVio.Objects.Domain.Organization;
-using ObreVio.Objects.Domain.Payroll;
-using ObreVio.Objects.Domain.Process;
-using ObreVio.Objects.Domain.Reports;
-using ObreVio.Objects.Domain.Security;
-using ObreVio.Objects.Domain.Shared;
-using ObreVio.Objects.Domain.Tms;
 using ObreVio.Service.Client;
-using Microsoft.ApplicationInsights;
 using ObreVio.Resources;
-using ObreVio.UI;
-using ObreVio.UI.Enums;
-using ObreVio.UI.Extensions;
-using ObreVio.UI.Kendo;
-using ObreVio.UI.Kgt;
-using ObreVio.UI.Grid.Filter;
-using ObreVio.UI.Grid.Behaviors;
-using ObreVio.UI.Grid.Behaviors.ActionButtons;
-using ObreVio.UI.Grid.Behaviors.Sort;
-using ObreVio.UI.Grid.Behaviors.Paging;
-using ObreVio.UI.Grid.Behaviors.Column;
-using ObreVio.UI.Grid.Behaviors.Dropdown;
-using ObreVio.UI.Grid.Behaviors.Excel;
-using ObreVio.UI.Grid.Behaviors.Pdf;
-using ObreVio.UI.Grid.Behaviors.ColumnMenu;
-using ObreVio.UI.Grid.Behaviors.Data;
-using ObreVio.UI.Grid.Behaviors.Toolbar;
-using ObreVio.UI.Grid.Behaviors.Validation;
-using ObreVio.UI.Grid.Columns;
-using ObreVio.UI.Grid.Events;
-using ObreVio.UI.Grid.Behaviors.ModalForm;
-using ObreVio.UI.Kendo.Validation;
-using ObreVio.UI.Options;
-using ObreVio.UI.Resource;
-using ObreVio.UI.Summary;
-using ObreVio.UI.Text;
-using ObreVio.UI.Transfer;
-using ObreVio.UI.Upload.File;
-using ObreVio.UI.Spreadsheet;
 using System.Security.Principal;
 using System.Security.Claims;
 #line 1 "C:\repo\B2E\Views\Shared\EditorTemplates\B2EForeignLanguageRootDTO.cshtml"
-using ObreVio.UI.Window;
 
 #line default
 #line hidden
@@ -82,7 +40,6 @@ using ObreVio.Lib.Extensions;
 #line default
 #line hidden
 #line 4 "C:\repo\B2E\Views\Shared\EditorTemplates\B2EForeignLanguageRootDTO.cshtml"
-using ObreVio.Framework;
 
 #line default
 #line hidden
@@ -91,7 +48,6 @@ using ObreVio.Framework;
 #line default
 #line hidden
 #line 6 "C:\repo\B2E\Views\Shared\EditorTemplates\B2EForeignLanguageRootDTO.cshtml"
-using ObreVio.Bll;
 
 #line default
 #line hidden

@@ -53,7 +53,6 @@ using Microsoft.AspNetCore.Mvc.TagHelpers;
 #line default
 #line hidden
 #line 10 "/Views/_ViewImports.cshtml"
-using ObreVio.B2E.Framework.Base;
 
 #line default
 #line hidden
@@ -78,17 +77,14 @@ using ObreVio.Lib.Extensions;
 #line default
 #line hidden
 #line 15 "/Views/_ViewImports.cshtml"
-using ObreVio.Lib.Filter;
 
 #line default
 #line hidden
 #line 16 "/Views/_ViewImports.cshtml"
-using ObreVio.Lib.Security;
 
 #line default
 #line hidden
 #line 17 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.Core;
 
 #line default
 #line hidden
@@ -103,12 +99,10 @@ using ObreVio.Objects.Domain.Base;
 #line default
 #line hidden
 #line 20 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Insurance;
 
 #line default
 #line hidden
 #line 21 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Leave;
 
 #line default
 #line hidden
@@ -118,7 +112,6 @@ using ObreVio.Objects.Domain.Organization;
 #line default
 #line hidden
 #line 23 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Payroll;
 
 #line default
 #line hidden
@@ -128,32 +121,26 @@ using ObreVio.Objects.Domain.Performance;
 #line default
 #line hidden
 #line 25 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.RequestResponse.B2E;
 
 #line default
 #line hidden
 #line 26 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.RequestResponse.Base;
 
 #line default
 #line hidden
 #line 27 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.RequestResponse.Insurance;
 
 #line default
 #line hidden
 #line 28 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.RequestResponse.Leave;
 
 #line default
 #line hidden
 #line 29 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.RequestResponse.Organization;
 
 #line default
 #line hidden
 #line 30 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.RequestResponse.Payroll;
 
 #line default
 #line hidden
@@ -163,7 +150,6 @@ using ObreVio.Resources;
 #line default
 #line hidden
 #line 32 "/Views/_ViewImports.cshtml"
-using Microsoft.ApplicationInsights.AspNetCore;
 
 #line default
 #line hidden

@@ -3,6 +3,7 @@
 #pragma warning disable 1591
 namespace AspNetCore
 {
+    using ObreVio.B2E.UI.Extensions;
     #line hidden
     using global::System;
     using global::System.Collections.Generic;

@@ -12,7 +12,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Razor;
     using Microsoft.AspNetCore.Razor.Runtime.TagHelpers;
     using Kendo.Mvc;
-    using Kendo.Mvc.Expressions;
     using Kendo.Mvc.UI;
     using Kendo.Mvc.UI.Fluent;
     using ObreVio.B2E.UI.CustomLocalizationServices;
@@ -29,7 +28,6 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 4 "/Views/Performance/CertificateTargetGroupDetail.cshtml"
-    using ObreVio.Objects.Domain.Shared;
     
     #line default
     #line hidden
@@ -39,7 +37,6 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 6 "/Views/Performance/CertificateTargetGroupDetail.cshtml"
-    using ObreVio.Objects.Resources.WageStructure;
     
     #line default
     #line hidden
@@ -49,17 +46,14 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 5 "/Views/Performance/CertificateTargetGroupDetail.cshtml"
-    using ObreVio.Resources.Common;
     
     #line default
     #line hidden
     #line 7 "/Views/Performance/CertificateTargetGroupDetail.cshtml"
-    using ObreVio.Resources.Performance;
     
     #line default
     #line hidden
     #line 1 "/Views/Performance/CertificateTargetGroupDetail.cshtml"
-    using ObreVio.Resources.Shared;
     
     #line default
     #line hidden

@@ -308,7 +308,7 @@ WriteAttributeValue("", 4969, Url.Action("Download", "CompanyDocument", new { do
         /// DownloadDocument.
         /// </summary>
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
-        public CustomLocalizationServices.ViewLocalizerService Localizer { get; private set; }
+        public ObreVio.B2E.UI.CustomLocalizationServices.ViewLocalizerService Localizer { get; private set; }
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
         public IModelExpressionProvider ModelExpressionProvider { get; private set; }
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]

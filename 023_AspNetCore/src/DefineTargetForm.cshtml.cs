@@ -13,24 +13,19 @@ using Microsoft.AspNetCore.Razor.TagHelpers;
 
 #line default
 #line hidden
-    using Microsoft.AspNetCore.Identity;
 #line 2 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.App.Authorization.Identity;
 
 #line default
 #line hidden
 #line 3 "/Views/_ViewImports.cshtml"
-using ObreVio.Services.Identity;
 
 #line default
 #line hidden
 #line 4 "/Views/_ViewImports.cshtml"
-using ObreVio.Services.Authorization;
 
 #line default
 #line hidden
 #line 6 "/Views/_ViewImports.cshtml"
-using ObreVio.Mapping;
 
 #line default
 #line hidden
@@ -40,47 +35,38 @@ using Kendo.Mvc.UI;
 #line default
 #line hidden
 #line 8 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.App.Recruitment;
 
 #line default
 #line hidden
 #line 9 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.App.Performance;
 
 #line default
 #line hidden
 #line 10 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.App.Common;
 
 #line default
 #line hidden
 #line 11 "/Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.ViewModel.Employee;
 
 #line default
 #line hidden
 #line 12 "/Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.ViewModel.Shared;
 
 #line default
 #line hidden
 #line 13 "/Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.ViewModel.Manager.Identity;
 
 #line default
 #line hidden
 #line 14 "/Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.ViewModel.Manager.Authorization;
 
 #line default
 #line hidden
 #line 15 "/Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.ViewModel.Manager.Performance;
 
 #line default
 #line hidden
 #line 16 "/Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.ViewModel.Manager;
 
 #line default
 #line hidden
@@ -90,7 +76,6 @@ using ObreVio.B2E.UI.CustomLocalizationServices;
 #line default
 #line hidden
 #line 18 "/Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.CustomTagHelpers;
 
 #line default
 #line hidden
@@ -100,12 +85,10 @@ using Kendo.Mvc.UI.Fluent;
 #line default
 #line hidden
 #line 21 "/Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.Helpers.Menu;
 
 #line default
 #line hidden
 #line 22 "/Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.Helpers.Menu.Profile.Model;
 
 #line default
 #line hidden
@@ -115,32 +98,26 @@ using Microsoft.Extensions.Options;
 #line default
 #line hidden
 #line 24 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.Langs;
 
 #line default
 #line hidden
 #line 25 "/Views/_ViewImports.cshtml"
-using Microsoft.AspNetCore.Identity;
 
 #line default
 #line hidden
 #line 26 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.App.Authorization.Identity;
 
 #line default
 #line hidden
 #line 27 "/Views/_ViewImports.cshtml"
-using ObreVio.Services.Identity;
 
 #line default
 #line hidden
 #line 28 "/Views/_ViewImports.cshtml"
-using ObreVio.Services.Authorization;
 
 #line default
 #line hidden
 #line 29 "/Views/_ViewImports.cshtml"
-using ObreVio.Mapping;
 
 #line default
 #line hidden
@@ -150,7 +127,6 @@ using ObreVio.Objects.Domain.Performance;
 #line default
 #line hidden
 #line 4 "/Views/Performance/DefineTargetForm.cshtml"
-using ObreVio.Objects.Domain.Evaluation;
 
 #line default
 #line hidden

@@ -16,13 +16,7 @@ namespace AspNetCore
     using ObreVio.B2E.UI;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio.Lib;
-    using ObreVio.Lib.Services;
-    using ObreVio.Lib.ViewComponents;
-    using ObreVio.Objects.Auth;
-    using ObreVio.Objects.Constant;
     using ObreVio.Objects.Enums;
-    using ObreVio.Objects.Rbac;
-    using ObreVio.Objects.ViewModels;
 
     #line default
     #line hidden

@@ -14,7 +14,6 @@ namespace AspNetCore
     using ObreVio.Objects.Domain;
     using ObreVio.Objects.Domain.Performance;
     using ObreVio.Service.Client;
-    using ObreVio.Service.Client.InternalServices;
     using ObreVio.Objects.Enums;
     using ObreVio.Resources;
     using Microsoft.AspNetCore.Http;

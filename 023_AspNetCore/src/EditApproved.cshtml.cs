@@ -19,12 +19,10 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 2 "/Views/Leave/EditApproved.cshtml"
-    using ObreVio.Helpers;
 
 #line default
 #line hidden
 #line 3 "/Views/Leave/EditApproved.cshtml"
-    using ObreVio.B2E.UI.Services;
 
 #line default
 #line hidden
@@ -44,7 +42,6 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 7 "/Views/Leave/EditApproved.cshtml"
-    using ObreVio.Objects.Domain.Fileds;
 
 #line default
 #line hidden

@@ -11,11 +11,8 @@ namespace AspNetCore
     using ObreVio.B2E.UI.Fluent;
     using ObreVio.Objects.Domain.Absentee;
     using ObreVio.Objects.Enums;
-    using ObreVio.Result;
-    using LogoDocumentService;
     using ObreVio;
     using ObreVio.Service;
-    using Microsoft.ApplicationInsights.AspNetCore;
     using Microsoft.AspNetCore.Html;
     using Microsoft.AspNetCore.Http;
     using Microsoft.AspNetCore.Mvc;
@@ -24,15 +21,10 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Microsoft.Extensions.Localization;
     using Microsoft.Extensions.Options;
-    using LogoMVCCore;
-    using LogoMVCCore.Filter;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
-    using ObreVio.Company;
     using System.Security.Claims;
     using ObreVio.Objects;
-    using ObreVio.Objects.Domain.SideRight;
-    using ObreVio.B2E.UI.Extensions.HtmlHelperDocumentExtensions;
 
 
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"870846393fa68dbfa3afae5726e439a2ee8a29ab76bcffdc66783c39af2a7a94", @"/Views/Leave/EditCanceled.cshtml")]

@@ -23,6 +23,7 @@ namespace AspNetCore
     #line hidden
     using Microsoft.AspNetCore.Mvc;
     using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Razor.TagHelpers;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Microsoft.AspNetCore.Razor.Runtime.TagHelpers;
     using Microsoft.Extensions.Localization;
@@ -30,13 +31,8 @@ namespace AspNetCore
     using Newtonsoft.Json.Linq;
     using ObreVio.B2E.UI;
     using ObreVio.B2E.UI.Controllers;
-    using ObreVio.B2E.UI.Services;
-    using ObreVio.B2E.UI.CommonLayers;
     using ObreVio.B2E.UI.CustomLocalizationServices;
-    using ObreVio.Lib.Models;
     using ObreVio.Resources;
-    using ObreVio.Objects.Domain.Domain;
-    using ObreVio.Objects.Client.BaseClasses;
     using ObreVio.Objects.Domain.Common;
     using ObreVio.Service.Client;
     using Microsoft.AspNetCore.Mvc.TagHelpers;
@@ -46,18 +42,13 @@ namespace AspNetCore
     using Kendo.Mvc.UI;
     using Microsoft.AspNetCore.Mvc.Rendering;
     using ObreVio.Objects.Domain.Common;
-    using ObreVio.B2E.UI.Filter;
-    using ObreVio.Lib.Helpers.LogApi;
     using System.Linq;
     using System.Web;
-    using ObreVio.B2E.UI.ExceptionHandlingModule;
-    using ObreVio.Objects.Domain.Relative;
     using ObreVio.B2E.UI.Extensions;
 
     #line default
     #line hidden
     #line 1 "/Views/_ViewImports.cshtml"
-    using ObreVio.B2E.UI.Views;
 
     #line default
     #line hidden
@@ -67,12 +58,10 @@ namespace AspNetCore
     #line default
     #line hidden
 #line 3 "/Views/Education/EditEducationRequest.cshtml"
-    using ObreVio.Objects.Domain.Enum;
 
     #line default
     #line hidden
 #line 4 "/Views/Education/EditEducationRequest.cshtml"
-    using static ObreVio.B2E.UI.WebConstants;
 
     #line default
     #line hidden

@@ -53,7 +53,6 @@ using ObreVio.Objects.Domain.B2E;
 #line default
 #line hidden
 #line 11 "D:\devuser\obrevio\ObreVio\ObreVio.Views\Views\PersonalInformation\EditPersonalInfo.cshtml"
-using ObreVio.Objects.Domain.Employee.Communication;
 
 #line default
 #line hidden

@@ -27,14 +27,9 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Http.Features;
     using Microsoft.AspNetCore.Html;
     using Microsoft.AspNetCore.Http.Authentication;
-    using ObreVio.B2E.Util.Security.Authentication;
-    using ObreVio.Objects.Domain.User.DTOs;
-    using Microsoft.ApplicationInsights.AspNetCore.JavaScript;
-    using Microsoft.ApplicationInsights.Extensibility;
     using Microsoft.Extensions.Localization;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio.Objects.Domain.Employee;
-    using ObreVio.B2E.Util.ProfilePhoto.Entries;
     using Kendo.Mvc.UI;
 
 #line default

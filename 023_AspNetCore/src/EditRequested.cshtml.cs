@@ -92,7 +92,6 @@ namespace AspNetCore
     #line hidden
     #nullable restore
     #line 14 "C:\Users\devuser\Desktop\ObreVio-Read-Only\WebUI\ObreVio.Views\Views\_ViewImports.cshtml"
-    using ObreVio.B2E.UI.Constant;
     
     #line default
     #line hidden
@@ -116,67 +115,56 @@ namespace AspNetCore
     #line hidden
     #nullable restore
     #line 18 "C:\Users\devuser\Desktop\ObreVio-Read-Only\WebUI\ObreVio.Views\Views\_ViewImports.cshtml"
-    using ObreVio.B2E.UI.Models.Employee;
     
     #line default
     #line hidden
     #nullable restore
     #line 19 "C:\Users\devuser\Desktop\ObreVio-Read-Only\WebUI\ObreVio.Views\Views\_ViewImports.cshtml"
-    using ObreVio.B2E.UI.Models.EncryptedValueContainer;
     
     #line default
     #line hidden
     #nullable restore
     #line 20 "C:\Users\devuser\Desktop\ObreVio-Read-Only\WebUI\ObreVio.Views\Views\_ViewImports.cshtml"
-    using ObreVio.B2E.UI.Models.Layout;
     
     #line default
     #line hidden
     #nullable restore
     #line 21 "C:\Users\devuser\Desktop\ObreVio-Read-Only\WebUI\ObreVio.Views\Views\_ViewImports.cshtml"
-    using ObreVio.B2E.UI.Models.Report;
     
     #line default
     #line hidden
     #nullable restore
     #line 22 "C:\Users\devuser\Desktop\ObreVio-Read-Only\WebUI\ObreVio.Views\Views\_ViewImports.cshtml"
-    using ObreVio.B2E.UI.Models.Workflow;
     
     #line default
     #line hidden
     #nullable restore
     #line 23 "C:\Users\devuser\Desktop\ObreVio-Read-Only\WebUI\ObreVio.Views\Views\_ViewImports.cshtml"
-    using ObreVio.B2E.UI.Models.WorkSchedule;
     
     #line default
     #line hidden
     #nullable restore
     #line 24 "C:\Users\devuser\Desktop\ObreVio-Read-Only\WebUI\ObreVio.Views\Views\_ViewImports.cshtml"
-    using ObreVio.B2E.UI.Core.Bootstrap;
     
     #line default
     #line hidden
     #nullable restore
     #line 25 "C:\Users\devuser\Desktop\ObreVio-Read-Only\WebUI\ObreVio.Views\Views\_ViewImports.cshtml"
-    using ObreVio.Objects.Domain.B2EAssistant;
     
     #line default
     #line hidden
     #nullable restore
     #line 26 "C:\Users\devuser\Desktop\ObreVio-Read-Only\WebUI\ObreVio.Views\Views\_ViewImports.cshtml"
-    using ObreVio.Objects.Models.EmployeeMainRequests;
     
     #line default
     #line hidden
     #nullable restore
     #line 27 "C:\Users\devuser\Desktop\ObreVio-Read-Only\WebUI\ObreVio.Views\Views\_ViewImports.cshtml"
-    using ObreVio.Objects.Models.WorkSchedule;
     
     #line default
     #line hidden
     #nullable restore
     #line 28 "C:\Users\devuser\Desktop\ObreVio-Read-Only\WebUI\ObreVio.Views\Views\_ViewImports.cshtml"
-    using ObreVio.Objects.Domain.Suggestion;
     
     #line default
     #line hidden
@@ -194,13 +182,11 @@ namespace AspNetCore
     #line hidden
     #nullable restore
     #line 2 "C:\Users\devuser\Desktop\ObreVio-Read-Only\WebUI\ObreVio.Views\Views\Leave\EditRequested.cshtml"
-    using ObreVio.Objects.Core.Helpers;
     
     #line default
     #line hidden
     #nullable restore
     #line 3 "C:\Users\devuser\Desktop\ObreVio-Read-Only\WebUI\ObreVio.Views\Views\Leave\EditRequested.cshtml"
-    using ObreVio.Objects.Core.AppContext;
     
     #line default
     #line hidden

@@ -14,8 +14,6 @@ namespace AspNetCore
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio;
     using ObreVio;
-    using ObreVio.Objects.Domain.Person.DTOs;
-    using ObreVio.Objects.InputOutput;
     using ObreVio.Objects.Domain;
     using ObreVio.Objects.Domain.Education;
     using ObreVio.Service.Client;
@@ -24,14 +22,12 @@ namespace AspNetCore
     using Kendo.Mvc.UI.Fluent;
     using System.Security.Claims;
     using ObreVio.Resources;
-    using ObreVio.Resources.Education;
     #line 2 "/Views/Education/EducationPlans.cshtml"
     using ObreVio.Objects;
 
     #line default
     #line hidden
     #line 3 "/Views/Education/EducationPlans.cshtml"
-    using ObreVio.Objects.Education;
 
     #line default
     #line hidden

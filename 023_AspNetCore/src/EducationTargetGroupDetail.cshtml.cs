@@ -50,27 +50,22 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 10 "/Views/_ViewImports.cshtml"
-    using ObreVio.B2E.UI.HtmlHelpers;
     
     #line default
     #line hidden
     #line 11 "/Views/_ViewImports.cshtml"
-    using ObreVio.Objects.Core;
     
     #line default
     #line hidden
     #line 12 "/Views/_ViewImports.cshtml"
-    using ObreVio.Objects.Common;
     
     #line default
     #line hidden
     #line 13 "/Views/_ViewImports.cshtml"
-    using ObreVio.Objects.Domain.Administration;
     
     #line default
     #line hidden
     #line 14 "/Views/_ViewImports.cshtml"
-    using ObreVio.Objects.Enums.Common;
     
     #line default
     #line hidden

@@ -2,6 +2,8 @@
 
 namespace AspNetCore
 {
+    using Microsoft.AspNetCore.Mvc;
+    using Kendo.Mvc.UI;
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"8c1674d8ee0db2722f8eabb2f62dc48e351d5825e22a2a5c0823403d7ed093d7", @"/Views/PersonalInformation/EmployeeCompetences.cshtml")]
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"f0443cbd4eaaa4d0e30da3a57e3eac320940ae5ccb93c88ab0a68e2e800e3dfb", @"/Views/_ViewImports.cshtml")]
     public class Views_PersonalInformation_EmployeeCompetences : Microsoft.AspNetCore.Mvc.Razor.RazorPage<dynamic>

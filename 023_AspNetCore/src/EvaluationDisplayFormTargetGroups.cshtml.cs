@@ -43,7 +43,6 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 7 "C:\JalvaTia\ObreVio\2022_09_17\ObreVio.B2E\Views\_ViewImports.cshtml"
-    using ObreVio.Objects.Enums.Authorization;
 
     #line default
     #line hidden
@@ -873,7 +872,7 @@ WriteAttributeValue("", 5708, evaluationFormTargetGroupDetailDTO.EmployeeTargetG
         /// here, looked up by key.
         /// </summary>
         [Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
-        public CustomLocalizationServices.ViewLocalizerService Localizer { get; private set; }
+        public ObreVio.B2E.UI.CustomLocalizationServices.ViewLocalizerService Localizer { get; private set; }
         [Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
         public IModelExpressionProvider ModelExpressionProvider { get; private set; }
         [Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]

@@ -2,6 +2,7 @@
 
 namespace AspNetCore
 {
+    using Microsoft.AspNetCore.Mvc.Rendering;
     #line hidden
     using System.Collections.Generic;
     using Kendo.Mvc.UI;
@@ -27,7 +28,7 @@ namespace AspNetCore
             bool hasEvaluatorMode = Model.PerformanceEmployee.isInEvaluationProcess ?? false;
             // canEdit is false for managers and viewers. Every score and scale control below is
             // disabled in those two modes, even though the controls are still rendered.
-            bool canEdit = Model.Mode != Logo. HR.Objects.Enums.Performance.PerformanceEvaluationFormEnum.IsManager && Model.Mode != ObreVio.Objects.Enums.Performance.PerformanceEvaluationFormEnum.IsViewer;
+            bool canEdit = Model.Mode != ObreVio.Objects.Enums.Performance.PerformanceEvaluationFormEnum.IsManager && Model.Mode != ObreVio.Objects.Enums.Performance.PerformanceEvaluationFormEnum.IsViewer;
             string weightValueClassByTarget = !WeightValueByTarget ? "" : "display: none";
             // Inline style strings switch the two score areas. With WeightValueByTarget off, the
             // group score shows and per-target scores are hidden. With it on, the group score is

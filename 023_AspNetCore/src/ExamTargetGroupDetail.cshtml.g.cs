@@ -16,7 +16,6 @@ using Microsoft.AspNetCore.Http.Extensions;
 #line default
 #line hidden
 #line 2 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using Microsoft.AspNetCore.Identity;
 
 #line default
 #line hidden
@@ -31,162 +30,130 @@ using Microsoft.Extensions.Options;
 #line default
 #line hidden
 #line 5 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Common;
 
 #line default
 #line hidden
 #line 6 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.News;
 
 #line default
 #line hidden
 #line 7 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Allowances;
 
 #line default
 #line hidden
 #line 8 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Assets;
 
 #line default
 #line hidden
 #line 9 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.ClassData;
 
 #line default
 #line hidden
 #line 10 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.OrgChart;
 
 #line default
 #line hidden
 #line 11 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Education;
 
 #line default
 #line hidden
 #line 12 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.ClassData.EmployeeTask;
 
 #line default
 #line hidden
 #line 13 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.ClassData.WorkInformation;
 
 #line default
 #line hidden
 #line 14 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Dashboard;
 
 #line default
 #line hidden
 #line 15 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Performance;
 
 #line default
 #line hidden
 #line 16 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Recruitment;
 
 #line default
 #line hidden
 #line 17 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Training;
 
 #line default
 #line hidden
 #line 18 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Reports;
 
 #line default
 #line hidden
 #line 19 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Settings;
 
 #line default
 #line hidden
 #line 20 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Payroll.Payment;
 
 #line default
 #line hidden
 #line 21 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Leave;
 
 #line default
 #line hidden
 #line 22 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Icon;
 
 #line default
 #line hidden
 #line 23 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Enum;
 
 #line default
 #line hidden
 #line 24 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Menu;
 
 #line default
 #line hidden
 #line 25 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Cafeteria;
 
 #line default
 #line hidden
 #line 26 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Event;
 
 #line default
 #line hidden
 #line 27 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Payroll;
 
 #line default
 #line hidden
 #line 28 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.LearningKit;
 
 #line default
 #line hidden
 #line 29 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.CrossService;
 
 #line default
 #line hidden
 #line 30 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Forms;
 
 #line default
 #line hidden
 #line 31 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Errors;
 
 #line default
 #line hidden
 #line 32 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Notification;
 
 #line default
 #line hidden
 #line 33 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Workflow;
 
 #line default
 #line hidden
 #line 34 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Validations;
 
 #line default
 #line hidden
 #line 35 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.DataLogging;
 
 #line default
 #line hidden
 #line 36 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.HelperClass;
 
 #line default
 #line hidden
@@ -206,7 +173,6 @@ using Newtonsoft.Json.Linq;
 #line default
 #line hidden
 #line 40 "C:\src\HR\HR.UI\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Constant.Messages;
 
 #line default
 #line hidden

@@ -14,7 +14,6 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 2 "/Views/_ViewImports.cshtml"
-    using ObreVio.Service.Client.ViewModels;
 
     #line default
     #line hidden
@@ -29,7 +28,6 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 5 "/Views/_ViewImports.cshtml"
-    using ObreVio.B2E.UI.ViewModels;
 
     #line default
     #line hidden

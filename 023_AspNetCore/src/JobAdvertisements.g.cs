@@ -2,13 +2,13 @@
 
 namespace AspNetCore
 {
+    using ObreVio.Lib.Extensions;
     #line hidden
     using System;
     using System.Threading.Tasks;
     using Microsoft.AspNetCore.Mvc;
     using Microsoft.AspNetCore.Mvc.Rendering;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
-    using Microsoft.ApplicationInsights.AspNetCore.Extensions;
     using Kendo.Mvc.UI;
     [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"29bb11e7f5fabf0b7eebcea5e7597d9210fb861bbbe79ad805579b8f9528bd5b", @"/Views/Home/JobAdvertisements.cshtml")]
     [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"f0443cbd4eaaa4d0e30da3a57e3eac320940ae5ccb93c88ab0a68e2e800e3dfb", @"/Views/_ViewImports.cshtml")]

@@ -10,42 +10,19 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Razor;
     using Microsoft.AspNetCore.Razor.Runtime.TagHelpers;
     using Microsoft.AspNetCore.Html;
-    using Basics.B2E.Security.Claims;
-    using Basics.B2E.Security.Claims.Employee;
-    using Basics.B2E.Security.Claims.Executor;
-    using Basics.B2E.Security.Core;
-    using Basics.B2E.UI.TagHelpers;
     using Microsoft.AspNetCore.Mvc.Localization;
     using ObreVio.B2E.UI;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio.Resources.Resources;
-    using ObreVio.Resources.Shared;
-    using ObreVio.Resources.Domain.Payroll;
-    using ObreVio.Resources.Domain.Performance;
-    using ObreVio.Resources.Domain.Contracts;
-    using ObreVio.Resources.Domain.Recruitment;
     using Microsoft.AspNetCore.Http.Extensions;
-    using ObreVio.Objects.Core.Utilities;
-    using ObreVio.Lib.Core.Extensions;
-    using ObreVio.Lib.Core.Security.Claim.Cookie;
-    using ObreVio.B2E.Security.Claims;
-    using ObreVio.B2E.Security.Claims.Employer;
-    using ObreVio.B2E.Security.Claims.Client;
-    using ObreVio.Objects.Core.Structs;
-    using ObreVio.Objects.Core;
-    using ObreVio.Objects.Core.Identity;
-    using ObreVio.Objects.Helper.Performance;
     using ObreVio.B2E.UI.Fluent;
-    using ObreVio.Lib.Core;
     using ObreVio.B2E.UI.Extensions;
     using ObreVio.Objects.Enums.Performance;
     #line 1 "C:\Git\PAK_ED\ObreVio.Views\_ViewImports.cshtml"
-    using Basics.B2E.UI.Extensions;
 
     #line default
     #line hidden
     #line 2 "C:\Git\PAK_ED\ObreVio.Views\_ViewImports.cshtml"
-    using ObreVio.Objects.Core.Localization;
 
     #line default
     #line hidden
@@ -65,7 +42,6 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 8 "C:\Git\PAK_ED\ObreVio.Views\_ViewImports.cshtml"
-    using ObreVio.Objects.ViewComponents.Performance;
 
     #line default
     #line hidden

@@ -40,7 +40,6 @@ using ObreVio.Objects.Domain;
 #line default
 #line hidden
 #line 7 "Areas\Finance\Views\_ViewImports.cshtml"
-using ObreVio.Objects.B2E;
 
 #line default
 #line hidden
@@ -50,12 +49,10 @@ using ObreVio.Objects.Domain.Finance;
 #line default
 #line hidden
 #line 9 "Areas\Finance\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.EmployeePortal;
 
 #line default
 #line hidden
 #line 10 "Areas\Finance\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Respond;
 
 #line default
 #line hidden

@@ -47,12 +47,10 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 10 "/Views/Performance/List.cshtml"
-    using Resources;
 
 #line default
 #line hidden
 #line 11 "/Views/Performance/List.cshtml"
-    using ObreVio.Objects.Common;
 
 #line default
 #line hidden
@@ -62,7 +60,6 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 13 "/Views/Performance/List.cshtml"
-    using ObreVio.Objects.Enums.Evaluation;
 
 #line default
 #line hidden
@@ -72,22 +69,18 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 15 "/Views/Performance/List.cshtml"
-    using ObreVio.Objects.Exceptions;
 
 #line default
 #line hidden
 #line 16 "/Views/Performance/List.cshtml"
-    using ObreVio.Objects.FormInfo;
 
 #line default
 #line hidden
 #line 17 "/Views/Performance/List.cshtml"
-    using ObreVio.Objects.Security;
 
 #line default
 #line hidden
 #line 18 "/Views/Performance/List.cshtml"
-    using ObreVio.Lib.Localization;
 
 #line default
 #line hidden
@@ -97,7 +90,6 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 2 "/Views/_ViewImports.cshtml"
-    using ObreVio.B2E.UI.LocalizationExtensions;
 
 #line default
 #line hidden
@@ -107,7 +99,6 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 4 "/Views/_ViewImports.cshtml"
-    using ObreVio.B2E.UI.HTMLHelpers;
 
 #line default
 #line hidden

@@ -16,7 +16,6 @@ namespace AspNetCore
 
 #nullable disable
 #nullable restore
-    using ObreVio.Lib.Resources;
 
 #nullable disable
     using Microsoft.AspNetCore.Razor.Runtime.TagHelpers;
@@ -39,7 +38,6 @@ using ObreVio.B2E.UI.Models;
     using ObreVio.B2E.UI.Extensions;
     using ObreVio.Objects.Domain.SurveyTest;
     using ObreVio.Lib.Extensions;
-    using UI;
 
     [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"076e18d437689ea349c665df5bd80420b77439b760a8e94015c1aecb53860b6f", @"/Views/SurveyTest/List.cshtml")]
     [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"f0443cbd4eaaa4d0e30da3a57e3eac320940ae5ccb93c88ab0a68e2e800e3dfb", @"/Views/_ViewImports.cshtml")]

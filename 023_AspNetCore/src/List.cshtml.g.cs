@@ -10,20 +10,10 @@ namespace AspNetCore {
     using Microsoft.Extensions.Localization;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio.B2E.UI;
-    using ObreVio.B2E.UI.CustomDomainHelper;
-    using ObreVio.B2E.UI.CustomDomainHelper.ViewHelper;
     using ObreVio.B2E.UI.Extensions;
-    using ObreVio.B2E.UI.Infra;
     using ObreVio.Lib;
     using ObreVio.Objects;
-    using ObreVio.Objects.DTO;
-    using ObreVio.Objects.Enum;
-    using ObreVio.Objects.Utilities;
-    using ObreVio.Objects.Domain.Training;
     using ObreVio.Objects.Domain;
-    using ObreVio.Objects.Domain.Account;
-    using ObreVio.Objects.Domain.Admin;
-    using ObreVio.Objects.Domain.Withdraw;
     using System.Linq;
     using System.Security.Claims;
     using System.Security.Principal;
@@ -39,7 +29,6 @@ namespace AspNetCore {
     #line default
     #line hidden
     #line 3 "d:\vss\builduser\HR Project\ObreVioProject\ObreVio.B2EPortal\Views\Education\List.cshtml"
-    using ObreVio.Objects.Domain.AbsentCauseCnfg;
 
     #line default
     #line hidden

@@ -20,33 +20,21 @@ namespace AspNetCore
     using Kendo.Mvc.UI.Fluent;
     using Microsoft.Extensions.Localization;
     using ObreVio.B2E.UI.CustomLocalizationServices;
-    using ObreVio.B2E.UI.Validation;
-    using ObreVio.I18N.CultureInfo;
     using ObreVio.Objects.UI;
-    using ObreVio.Service.Client.Provider.Instance;
     using ObreVio.Objects.Domain.Authentication;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio.B2E.UI.Extensions;
-    using ObreVio.B2E.UI.Start;
     using ObreVio.Resources;
     using ObreVio.Lib.Constants;
     using Microsoft.AspNetCore.Html;
-    using ObreVio.B2E.UI.Providers;
     using Microsoft.AspNetCore.Http;
     using Newtonsoft.Json;
-    using Microsoft.ApplicationInsights.AspNetCore;
-    using ObreVio.B2E.UI.Token;
-    using ObreVio.Objects.Data.Base;
     using ObreVio.Service.Client;
     using System.Security.Claims;
-    using ObreVio.Lib.Helper.ClaimsHelper;
     using Microsoft.AspNetCore.Http.Features;
     using ObreVio.Lib.Extensions;
     using ObreVio.Lib.Constants;
     using System.Security.Principal;
-    using ObreVio.Objects.Domain.Time.TimeFunctions;
-    using ObreVio.B2E.UI.Providers;
-    using ObreVio.Lib.Helper;
     [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"51293112fd2cac219970408d8f4db37fa900b9add00779a2323f77d2e43e8746", @"/Views/Authentication/Login.cshtml")]
     [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"f0443cbd4eaaa4d0e30da3a57e3eac320940ae5ccb93c88ab0a68e2e800e3dfb", @"/Views/_ViewImports.cshtml")]
     public class Views_Authentication_Login : Microsoft.AspNetCore.Mvc.Razor.RazorPage<LoginRootDTO>

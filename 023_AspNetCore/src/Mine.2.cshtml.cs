@@ -10,23 +10,18 @@ namespace AspNetCore
 #line default
 #line hidden
     #line 2 "/Views/Leave/Mine.cshtml"
-    using ObreVio.B2E.UI.HtmlHelperExtensions;
 #line default
 #line hidden
     #line 3 "/Views/Leave/Mine.cshtml"
-    using ObreVio.B2E.UI.Mapping;
 #line default
 #line hidden
     #line 4 "/Views/Leave/Mine.cshtml"
-    using ObreVio.B2E.UI.RuntimeTextTemplates;
 #line default
 #line hidden
     #line 5 "/Views/Leave/Mine.cshtml"
-    using ObreVio.B2E.UI.ViewModel;
 #line default
 #line hidden
     #line 6 "/Views/Leave/Mine.cshtml"
-    using ObreVio.Definitions.Localization;
 #line default
 #line hidden
     #line 7 "/Views/Leave/Mine.cshtml"
@@ -34,15 +29,12 @@ namespace AspNetCore
 #line default
 #line hidden
     #line 8 "/Views/Leave/Mine.cshtml"
-    using ObreVio.ObjectUtils;
 #line default
 #line hidden
     #line 9 "/Views/Leave/Mine.cshtml"
-    using ObreVio.Objects.Constants;
 #line default
 #line hidden
     #line 10 "/Views/Leave/Mine.cshtml"
-    using ObreVio.Objects.Domain.Absentee.Constants;
 #line default
 #line hidden
     #line 11 "/Views/Leave/Mine.cshtml"
@@ -50,7 +42,6 @@ namespace AspNetCore
 #line default
 #line hidden
     #line 12 "/Views/Leave/Mine.cshtml"
-    using ObreVio.Objects.Domain.Miscellaneous;
 #line default
 #line hidden
     #line 13 "/Views/Leave/Mine.cshtml"
@@ -58,11 +49,9 @@ namespace AspNetCore
 #line default
 #line hidden
     #line 14 "/Views/Leave/Mine.cshtml"
-    using ObreVio.Objects.Domain.ReportDocument;
 #line default
 #line hidden
     #line 15 "/Views/Leave/Mine.cshtml"
-    using ObreVio.Objects.HumanResource;
 #line default
 #line hidden
     #line 17 "/Views/Leave/Mine.cshtml"
@@ -70,7 +59,6 @@ namespace AspNetCore
 #line default
 #line hidden
     #line 18 "/Views/Leave/Mine.cshtml"
-    using ObreVio.Objects.Base;
 #line default
 #line hidden
 #nullable restore

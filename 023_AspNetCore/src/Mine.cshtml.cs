@@ -35,22 +35,18 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 4 "/Views/_ViewImports.cshtml"
-    using ObreVio.Lib.Enums;
 
 #line default
 #line hidden
 #line 5 "/Views/_ViewImports.cshtml"
-    using ObreVio.Lib.Filter;
 
 #line default
 #line hidden
 #line 6 "/Views/_ViewImports.cshtml"
-    using ObreVio.Objects.Common;
 
 #line default
 #line hidden
 #line 7 "/Views/_ViewImports.cshtml"
-    using ObreVio.Utility;
 
 #line default
 #line hidden
@@ -70,7 +66,6 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 17 "/Views/_ViewImports.cshtml"
-    using Microsoft.ApplicationInsights.AspNetCore;
 
 #line default
 #line hidden

@@ -19,7 +19,6 @@ namespace AspNetCore
     using System.Security.Claims;
     using ObreVio.B2E.UI.Extensions;
     using ObreVio.Objects.Domain.Finance;
-    using ObreVio.Resources.Resources.UI.Finance;
 
     #line default
     #line hidden

@@ -13,27 +13,18 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Microsoft.AspNetCore.Mvc.TagHelpers;
     using ObreVio.B2E;
-    using ObreVio.B2E.Services;
-    using ObreVio.B2E.Runtime;
     using ObreVio.Resources;
-    using ObreVio.B2E.i18n;
     using ObreVio.Objects;
     using System.Text.Encodings.Web;
     using Microsoft.Extensions.Localization;
     using ObreVio.Lib;
     using ObreVio.Objects.Domain;
-    using ObreVio.Objects.Enumerations;
-    using ObreVio.Objects.ValueObject;
-    using ObreVio.Objects.Bindings;
     using ObreVio.Service.Client;
     using ObreVio.B2E.UI;
     using ObreVio.B2E.UI.Controllers;
-    using ObreVio.B2E.UI.Views.ViewBag;
     using ObreVio.Objects.Domain.Education;
     using Microsoft.AspNetCore.Http.Extensions;
     using Microsoft.AspNetCore.Mvc.Razor;
-    using Microsoft.ApplicationInsights.AspNetCore;
-    using Microsoft.ApplicationInsights.AspNetCore.Extensions;
     using Microsoft.Extensions.Options;
     using Microsoft.AspNetCore.Mvc.Abstractions;
     using Microsoft.AspNetCore.Mvc.ViewFeatures.Internal;
@@ -46,7 +37,6 @@ using Newtonsoft.Json;
 #line default
 #line hidden
 #line 6 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.Core;
 
 #line default
 #line hidden
@@ -56,17 +46,14 @@ using ObreVio.B2E.UI.Models;
 #line default
 #line hidden
 #line 7 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.ImplicitLoginDisplay;
 
 #line default
 #line hidden
 #line 8 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.ShowPageReadingWarningMessage;
 
 #line default
 #line hidden
 #line 9 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.Notifications.AdminNotifications;
 
 #line default
 #line hidden
@@ -76,57 +63,46 @@ using Kendo.Mvc.UI.Fluent;
 #line default
 #line hidden
 #line 10 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.CurrentAccountDisplay;
 
 #line default
 #line hidden
 #line 11 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.CustomAccountDisplay;
 
 #line default
 #line hidden
 #line 14 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.Notifications.UserNotifications;
 
 #line default
 #line hidden
 #line 17 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Controllers.Grid;
 
 #line default
 #line hidden
 #line 21 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Controllers.Setting;
 
 #line default
 #line hidden
 #line 20 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Controllers.Portal;
 
 #line default
 #line hidden
 #line 19 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Controllers.Notification;
 
 #line default
 #line hidden
 #line 18 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Controllers.Graph;
 
 #line default
 #line hidden
 #line 16 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Controllers.Debit;
 
 #line default
 #line hidden
 #line 13 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Controllers.BaseController;
 
 #line default
 #line hidden
 #line 22 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Controllers.Support;
 
 #line default
 #line hidden
@@ -136,97 +112,78 @@ using ObreVio.B2E.UI.CustomLocalizationServices;
 #line default
 #line hidden
 #line 12 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.HomePageDropDowns;
 
 #line default
 #line hidden
 #line 33 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.BasicAccountBoxComponent;
 
 #line default
 #line hidden
 #line 28 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.TopNotifyBarComponent;
 
 #line default
 #line hidden
 #line 27 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.SideBarOldAgeLeaveBoxComponent;
 
 #line default
 #line hidden
 #line 37 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.SideBarServiceRequestNotificationBox;
 
 #line default
 #line hidden
 #line 34 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.AdvancePaymentComponent;
 
 #line default
 #line hidden
 #line 32 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.BasicOdemeAccountBoxComponent;
 
 #line default
 #line hidden
 #line 41 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.SideBarUsedAdvanceBoxComponent;
 
 #line default
 #line hidden
 #line 42 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.WorkLifeCenterAnnounceInfoBox;
 
 #line default
 #line hidden
 #line 36 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.SideBarUnreadWarningsComponent;
 
 #line default
 #line hidden
 #line 39 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.SideBarUserTimeSheetNotificationBox;
 
 #line default
 #line hidden
 #line 38 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.SideBarUserShiftChangingNotificationBox;
 
 #line default
 #line hidden
 #line 40 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.SideBarUserSalaryNotificationBox;
 
 #line default
 #line hidden
 #line 31 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.BasicBudgetAccountBoxComponent;
 
 #line default
 #line hidden
 #line 26 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.ProOkulAccountCreateBoxComponent;
 
 #line default
 #line hidden
 #line 35 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.SideBarOverTimeNotificationComponent;
 
 #line default
 #line hidden
 #line 30 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.BasicAdvanceAccountBoxComponent;
 
 #line default
 #line hidden
 #line 25 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.AccountPopupComponent;
 
 #line default
 #line hidden
 #line 29 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Components.BasicAccountBoxNoYearlyBoxComponent;
 
 #line default
 #line hidden
@@ -255,7 +212,6 @@ using Microsoft.AspNetCore.Http;
 #line default
 #line hidden
 #line 7 "../../Views/_ViewImports.cshtml"
-using ObreVio.B2E.Core;
 
 #line default
 #line hidden
@@ -265,12 +221,10 @@ using ObreVio.B2E.UI.Models;
 #line default
 #line hidden
 #line 10 "../../Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.Filters;
 
 #line default
 #line hidden
 #line 11 "../../Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.Components.HomePageDropDowns;
 
 #line default
 #line hidden
@@ -280,52 +234,42 @@ using Kendo.Mvc.Extensions;
 #line default
 #line hidden
 #line 15 "../../Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.Components.Notifications.AdminNotifications;
 
 #line default
 #line hidden
 #line 16 "../../Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.Components.Notifications.UserNotifications;
 
 #line default
 #line hidden
 #line 19 "../../Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.Controllers.Grid;
 
 #line default
 #line hidden
 #line 25 "../../Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.Controllers.Setting;
 
 #line default
 #line hidden
 #line 24 "../../Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.Controllers.Portal;
 
 #line default
 #line hidden
 #line 23 "../../Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.Controllers.Notification;
 
 #line default
 #line hidden
 #line 22 "../../Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.Controllers.Graph;
 
 #line default
 #line hidden
 #line 20 "../../Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.Controllers.Debit;
 
 #line default
 #line hidden
 #line 18 "../../Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.Controllers.BaseController;
 
 #line default
 #line hidden
 #line 26 "../../Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.Controllers.Support;
 
 #line default
 #line hidden
@@ -345,7 +289,6 @@ using ObreVio.B2E.UI;
 #line default
 #line hidden
 #line 1 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Models.Education;
 
 #line default
 #line hidden
@@ -355,7 +298,6 @@ using ObreVio.Objects.Domain.Education;
 #line default
 #line hidden
 #line 3 "..\..\Views\Education\MyEducationPlans.cshtml"
-using ObreVio.B2E.UI.Controllers.Education;
 
 #line default
 #line hidden

@@ -14,9 +14,7 @@ namespace AspNetCore
     using System.Collections.Generic;
     using Kendo.Mvc.UI;
     using Microsoft.AspNetCore.Mvc.TagHelpers;
-    using Kendo.Mvc.UI.TagHelpers;
     using Microsoft.AspNetCore.Mvc.Rendering;
-    using ObreVio.Objects.Domain.Identity;
     using ObreVio.Objects.Domain.SuggestionComplaint;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio.B2E.UI.Models;
@@ -40,22 +38,18 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 4 "/app/_ViewImports.cshtml"
-    using ObreVio.Objects.Domain.Schedule;
 
     #line default
     #line hidden
     #line 5 "/app/_ViewImports.cshtml"
-    using ObreVio.B2E.UI.Models.Schedule;
 
     #line default
     #line hidden
     #line 6 "/app/_ViewImports.cshtml"
-    using ObreVio.B2E.UI.Models.Support;
 
     #line default
     #line hidden
     #line 7 "/app/_ViewImports.cshtml"
-    using ObreVio.B2E.UI.Models.ErpIntegration;
 
     #line default
     #line hidden
@@ -482,7 +476,7 @@ WriteAttributeValue("", 5782, item.Id, 5782, 8, false);
         /// Localizer supplies every translated label and message on this page.
         /// </summary>
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
-        public CustomLocalizationServices.ViewLocalizerService Localizer { get; private set; }
+        public ObreVio.B2E.UI.CustomLocalizationServices.ViewLocalizerService Localizer { get; private set; }
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
         public global::Microsoft.AspNetCore.Mvc.ViewFeatures.IModelExpressionProvider ModelExpressionProvider { get; private set; }
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]

@@ -25,32 +25,26 @@ using ObreVio.Controllers;
 #line default
 #line hidden
 #line 3 "D:\Projects\B2ETFS\HR-B2E-OnlineModuleTransition\BackOffice\ObreVio\Views\_ViewImports.cshtml"
-using ObreVio.App_Init;
 
 #line default
 #line hidden
 #line 4 "D:\Projects\B2ETFS\HR-B2E-OnlineModuleTransition\BackOffice\ObreVio\Views\_ViewImports.cshtml"
-using ObreVio.App_Extensions;
 
 #line default
 #line hidden
 #line 5 "D:\Projects\B2ETFS\HR-B2E-OnlineModuleTransition\BackOffice\ObreVio\Views\_ViewImports.cshtml"
-using EXT.Core.MVC.HtmlTagHelpers;
 
 #line default
 #line hidden
 #line 6 "D:\Projects\B2ETFS\HR-B2E-OnlineModuleTransition\BackOffice\ObreVio\Views\_ViewImports.cshtml"
-using EXT.Core.MVC;
 
 #line default
 #line hidden
 #line 7 "D:\Projects\B2ETFS\HR-B2E-OnlineModuleTransition\BackOffice\ObreVio\Views\_ViewImports.cshtml"
-using EXT.Core.MVC.TagHelpers;
 
 #line default
 #line hidden
 #line 4 "D:\Projects\B2ETFS\HR-B2E-OnlineModuleTransition\BackOffice\ObreVio\Views\SuggestionComplaint\MySuggestions.cshtml"
-using B2E.Objects.Constants;
 
 #line default
 #line hidden

@@ -10,7 +10,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.Rendering;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
 #line 1 "E:\新 HR\trunk\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Views;
 
 #line default
 #line hidden
@@ -20,27 +19,22 @@ using ObreVio;
 #line default
 #line hidden
 #line 3 "E:\新 HR\trunk\ObreVio.Views\Views\_ViewImports.cshtml"
-using SampleMVC.UI;
 
 #line default
 #line hidden
 #line 4 "E:\新 HR\trunk\ObreVio.Views\Views\_ViewImports.cshtml"
-using SampleMVC.UI.Models;
 
 #line default
 #line hidden
 #line 5 "E:\新 HR\trunk\ObreVio.Views\Views\_ViewImports.cshtml"
-using Kendo.Mvc.Examples;
 
 #line default
 #line hidden
 #line 6 "E:\新 HR\trunk\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.User;
 
 #line default
 #line hidden
 #line 7 "E:\新 HR\trunk\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Global;
 
 #line default
 #line hidden
@@ -50,7 +44,6 @@ using ObreVio.Objects.Domain.Debit;
 #line default
 #line hidden
 #line 9 "E:\新 HR\trunk\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Info;
 
 #line default
 #line hidden

@@ -9,7 +9,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.Rendering;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
 #line 1 "C:\rsn\obrevio\business\ObreVio.Views\Views\Shared\EditorTemplates\B2EPassport.cshtml"
-using ObreVio.Properties;
 
 #line default
 #line hidden
@@ -59,12 +58,10 @@ using ObreVio.Objects.Domain.Common;
 #line default
 #line hidden
 #line 9 "C:\rsn\obrevio\business\ObreVio.Views\Views\Shared\EditorTemplates\B2EPassport.cshtml"
-using ObreVio.Objects.Domain.Employees;
 
 #line default
 #line hidden
 #line 10 "C:\rsn\obrevio\business\ObreVio.Views\Views\Shared\EditorTemplates\B2EPassport.cshtml"
-using ObreVio.Objects.Security;
 
 #line default
 #line hidden
@@ -108,12 +105,10 @@ using Microsoft.AspNetCore.Html;
 #line default
 #line hidden
 #line 9 "C:\rsn\obrevio\business\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Security;
 
 #line default
 #line hidden
 #line 10 "C:\rsn\obrevio\business\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Employees;
 
 #line default
 #line hidden

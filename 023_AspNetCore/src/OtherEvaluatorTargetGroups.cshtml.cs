@@ -17,10 +17,6 @@ namespace AspNetCore
     using ObreVio;
     using Newtonsoft.Json;
     using Kendo.Mvc.UI;
-    using Microsoft.ApplicationInsights;
-    using Microsoft.ApplicationInsights.AspNetCore;
-    using Microsoft.ApplicationInsights.AspNetCore.Extensions;
-    using Microsoft.ApplicationInsights.Extensibility;
     using AspNetCore;
     using System.Text.Encodings.Web;
     using System.Web;
@@ -28,7 +24,6 @@ namespace AspNetCore
     using System.Security.Principal;
     using System.Security.Claims;
     using Microsoft.AspNetCore.Authentication;
-    using ObreVio.Objects.Domain.User;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio.Objects.Domain.Performance;
     using ObreVio.B2E.UI;
@@ -901,7 +896,7 @@ WriteAttributeValue("", 16498, targetGroupDetail.EmployeeTargetGroupDetId, 16498
         }
         #pragma warning restore 1998
         [Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
-        public CustomLocalizationServices.ViewLocalizerService Localizer { get; private set; }
+        public ObreVio.B2E.UI.CustomLocalizationServices.ViewLocalizerService Localizer { get; private set; }
         [Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
         public IModelExpressionProvider ModelExpressionProvider { get; private set; }
         [Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]

@@ -6,23 +6,16 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Html;
     using Microsoft.AspNetCore.Mvc;
     using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Razor.TagHelpers;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Microsoft.AspNetCore.Razor;
     using Microsoft.AspNetCore.Razor.Runtime.TagHelpers;
     using System;
     using System.Threading.Tasks;
     using Kendo.Mvc;
-    using Kendo.Mvc.Examples;
     using ObreVio.Objects;
     using ObreVio.Services.Client;
-    using ObreVio.Objects.Core.Localization;
-    using ObreVio.B2E.WebUI;
-    using Logo.Web;
-    using Logo.Web.Core.Extensions;
     using ObreVio.Lib;
-    using Microsoft.ApplicationInsights.AspNetCore.JavaScript;
-    using ObreVio.Startup;
-    using ObreVio.B2E.UI.CustomTagHelpers;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"6e9e527a2bac733958c33ec93e5d1c7f6f212cc05f44e5b95154e1cc7bff1b21", @"/Views/Performance/AddPerformanceEmployeeTargetGroupDetailPopUp.cshtml")]
     [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"f0443cbd4eaaa4d0e30da3a57e3eac320940ae5ccb93c88ab0a68e2e800e3dfb", @"/Views/_ViewImports.cshtml")]

@@ -13,36 +13,16 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Razor.TagHelpers;
     using Kendo.Mvc;
     using Kendo.Mvc.Extensions;
-    using Kendo.Mvc.Infrastructure;
-    using Kendo.Mvc.TagHelpers;
     using Kendo.Mvc.UI;
     using ObreVio.B2E.UI;
     using ObreVio.B2E.UI.Extensions;
-    using ObreVio.B2E.UI.Bundling;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio.B2E.UI.Fluent;
-    using ObreVio.B2E.UI.ViewComponents;
-    using ObreVio.B2E.UI.Utilities;
     using ObreVio.Objects.Enums;
-    using ObreVio.Objects.Constants;
     using ObreVio.Objects.Domain;
-    using ObreVio.Objects.Domain.AnnualOvertime;
     using ObreVio.Objects.Domain.Approval;
-    using ObreVio.Objects.Domain.Attendance;
-    using ObreVio.Objects.Domain.Authorization;
-    using ObreVio.Objects.Domain.BusinessRegistration;
-    using ObreVio.Objects.Domain.CostCenter;
     using ObreVio.Objects.Domain.Employee;
-    using ObreVio.Objects.Domain.EmployeeDocument;
-    using ObreVio.Objects.Domain.EmployeeDocument.DynamicContent;
-    using ObreVio.Objects.Domain.EmployeePassiveWork;
-    using ObreVio.Objects.Domain.Formula;
-    using ObreVio.Objects.Domain.LicenseManagement;
     using ObreVio.Objects.Domain.Organization;
-    using ObreVio.Objects.Domain.OrganizationDocument;
-    using ObreVio.Objects.Domain.PayrollPreparation;
-    using ObreVio.Objects.Domain.ReportCenter;
-    using ObreVio.Objects.Domain.WorkSchedule;
     #line 1 "E:\GarneTiaMain\GarneTiaHumanResources\UI\Views\_ViewImports.cshtml"
     using System.Linq
 
@@ -59,38 +39,17 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Razor.TagHelpers;
     using Kendo.Mvc;
     using Kendo.Mvc.Extensions;
-    using Kendo.Mvc.Infrastructure;
-    using Kendo.Mvc.TagHelpers;
     using Kendo.Mvc.UI;
     using ObreVio.B2E.UI;
     using ObreVio.B2E.UI.Extensions;
-    using ObreVio.B2E.UI.Bundling;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio.B2E.UI.Fluent;
-    using ObreVio.B2E.UI.ViewComponents;
-    using ObreVio.B2E.UI.Utilities;
     using ObreVio.Objects.Enums;
-    using ObreVio.Objects.Constants;
     using ObreVio.Objects.Domain;
-    using ObreVio.Objects.Domain.AnnualOvertime;
     using ObreVio.Objects.Domain.Approval;
-    using ObreVio.Objects.Domain.Attendance;
-    using ObreVio.Objects.Domain.Authorization;
-    using ObreVio.Objects.Domain.BusinessRegistration;
-    using ObreVio.Objects.Domain.CostCenter;
     using ObreVio.Objects.Domain.Employee;
-    using ObreVio.Objects.Domain.EmployeeDocument;
-    using ObreVio.Objects.Domain.EmployeeDocument.DynamicContent;
-    using ObreVio.Objects.Domain.EmployeePassiveWork;
-    using ObreVio.Objects.Domain.Formula;
-    using ObreVio.Objects.Domain.LicenseManagement;
     using ObreVio.Objects.Domain.Organization;
-    using ObreVio.Objects.Domain.OrganizationDocument;
-    using ObreVio.Objects.Domain.PayrollPreparation;
-    using ObreVio.Objects.Domain.ReportCenter;
-    using ObreVio.Objects.Domain.WorkSchedule;
     #line 2 "E:\GarneTiaMain\GarneTiaHumanResources\UI\Views\Home\Process.cshtml"
-    using ObreVio.Objects.Constants;
 
 #line default
 #line hidden

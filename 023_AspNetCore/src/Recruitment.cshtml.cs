@@ -16,9 +16,6 @@ namespace AspNetCore
     using Kendo.Mvc.Extensions;
     using Kendo.Mvc.UI.Fluent;
     using Kendo.Mvc.UI;
-    using ObreVio.B2E.UI.ActionFilters;
-    using ObreVio.B2E.UI.API;
-    using ObreVio.B2E.UI.AttributeFilters;
     using ObreVio.B2E.UI.Models;
     using ObreVio.B2E.UI.TagHelpers;
     using ObreVio.B2E.UI.CustomLocalizationServices;
@@ -26,9 +23,6 @@ namespace AspNetCore
     using ObreVio;
     using ObreVio.Lib;
     using ObreVio.Service.Client;
-    using ObreVio.B2E.UI.Utils;
-    using Microsoft.ApplicationInsights.Extensibility;
-    using Microsoft.ApplicationInsights.AspNetCore.JavaScript;
     using Microsoft.AspNetCore.Antiforgery;
     using Microsoft.AspNetCore.Builder;
     using Microsoft.AspNetCore.Hosting;
@@ -47,16 +41,10 @@ namespace AspNetCore
     using Microsoft.Extensions.DependencyInjection;
     using Microsoft.Extensions.Localization;
     using Microsoft.Extensions.Options;
-    using Microsoft.Extensions.PlatformAbstractions;
     using Newtonsoft.Json;
     using ObreVio.B2E.UI;
-    using ObreVio.B2E.UI.Services;
     using ObreVio.Objects;
     using ObreVio.Objects.Domain.Common;
-    using ObreVio.Objects.Domain.Overtime;
-    using ObreVio.Objects.Domain.Overtime.OvertimeConfig;
-    using ObreVio.Objects.Domain.Permission;
-    using ObreVio.Objects.Domain.Permission.PermissionConfig;
     using ObreVio.Objects.Domain.Recruitment;
     #line hidden
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"877b72eeb4ed5586619adf3448018dcceeef6beb8e8fc8af8eac6fcbde967c63", @"/Views/Organisation/Recruitment.cshtml")]

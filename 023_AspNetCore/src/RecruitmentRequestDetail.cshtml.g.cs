@@ -12,7 +12,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Http;
     using Microsoft.AspNetCore.Mvc.TagHelpers;
 #line 2 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using Microsoft.ApplicationInsights.AspNetCore;
 
 #line default
 #line hidden
@@ -76,7 +75,6 @@ using Kendo.Mvc.UI.Fluent;
 #line default
 #line hidden
 #line 15 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Util.Converter;
 
 #line default
 #line hidden
@@ -115,7 +113,6 @@ using ObreVio.Lib;
 #line default
 #line hidden
 #line 24 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Lib.HttpCalls;
 
 #line default
 #line hidden
@@ -130,7 +127,6 @@ using Microsoft.AspNetCore.Http;
 #line default
 #line hidden
 #line 27 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Lib.API;
 
 #line default
 #line hidden
@@ -145,17 +141,14 @@ using ObreVio.Service.Client;
 #line default
 #line hidden
 #line 30 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Base;
 
 #line default
 #line hidden
 #line 31 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Ancestor;
 
 #line default
 #line hidden
 #line 32 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Form;
 
 #line default
 #line hidden
@@ -170,12 +163,10 @@ using ObreVio.Objects.Domain;
 #line default
 #line hidden
 #line 35 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Attached;
 
 #line default
 #line hidden
 #line 36 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Command;
 
 #line default
 #line hidden
@@ -185,187 +176,150 @@ using ObreVio.Objects.Domain.Common;
 #line default
 #line hidden
 #line 38 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.CustomValidation;
 
 #line default
 #line hidden
 #line 39 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Definition;
 
 #line default
 #line hidden
 #line 40 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Dms;
 
 #line default
 #line hidden
 #line 41 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Feature.Learn;
 
 #line default
 #line hidden
 #line 42 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Feature.Onboarding;
 
 #line default
 #line hidden
 #line 43 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Feature.Others;
 
 #line default
 #line hidden
 #line 44 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Feature.Overtime;
 
 #line default
 #line hidden
 #line 45 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Feature.PersonalDisciplinePunishment;
 
 #line default
 #line hidden
 #line 46 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Feature.SeniorManagementAssesment;
 
 #line default
 #line hidden
 #line 47 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Feature.ShiftTimeline;
 
 #line default
 #line hidden
 #line 48 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Feature.Warehouse;
 
 #line default
 #line hidden
 #line 49 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.Common;
 
 #line default
 #line hidden
 #line 50 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.DepartmentYearlyGoal;
 
 #line default
 #line hidden
 #line 51 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.Feature.Learn;
 
 #line default
 #line hidden
 #line 52 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.Feature.Onboarding;
 
 #line default
 #line hidden
 #line 53 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.Feature.Others;
 
 #line default
 #line hidden
 #line 54 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.Feature.Overtime;
 
 #line default
 #line hidden
 #line 55 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.Feature.PersonalDisciplinePunishment;
 
 #line default
 #line hidden
 #line 56 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.Feature.SeniorManagementAssessment;
 
 #line default
 #line hidden
 #line 57 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.Feature.ShiftManager;
 
 #line default
 #line hidden
 #line 58 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.Feature.Warehouse;
 
 #line default
 #line hidden
 #line 59 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.InventoryManager;
 
 #line default
 #line hidden
 #line 60 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.OrganizationalChart;
 
 #line default
 #line hidden
 #line 61 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.OrganizationCompetency;
 
 #line default
 #line hidden
 #line 62 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.Personnel;
 
 #line default
 #line hidden
 #line 63 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.PersonnelEquipment;
 
 #line default
 #line hidden
 #line 64 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.PersonnelSkillUsageState;
 
 #line default
 #line hidden
 #line 65 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.Position;
 
 #line default
 #line hidden
 #line 66 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.PositionCategory;
 
 #line default
 #line hidden
 #line 67 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.Recruitment;
 
 #line default
 #line hidden
 #line 68 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.StrategicPlanning;
 
 #line default
 #line hidden
 #line 69 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Filter.Survey;
 
 #line default
 #line hidden
 #line 70 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Learn;
 
 #line default
 #line hidden
 #line 71 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.OrganizationalStructure;
 
 #line default
 #line hidden
 #line 72 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Personnel;
 
 #line default
 #line hidden
 #line 73 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.PersonnelEquipment;
 
 #line default
 #line hidden
 #line 74 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Position;
 
 #line default
 #line hidden
@@ -375,67 +329,54 @@ using ObreVio.Objects.Domain.Recruitment;
 #line default
 #line hidden
 #line 76 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Report;
 
 #line default
 #line hidden
 #line 77 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.StrategicPlanning;
 
 #line default
 #line hidden
 #line 78 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Survey;
 
 #line default
 #line hidden
 #line 79 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Enum;
 
 #line default
 #line hidden
 #line 80 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Learn;
 
 #line default
 #line hidden
 #line 81 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.OrganizationalStructure;
 
 #line default
 #line hidden
 #line 82 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Personnel;
 
 #line default
 #line hidden
 #line 83 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.PersonnelEquipment;
 
 #line default
 #line hidden
 #line 84 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Position;
 
 #line default
 #line hidden
 #line 85 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Recruitment;
 
 #line default
 #line hidden
 #line 86 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Report;
 
 #line default
 #line hidden
 #line 87 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.StrategicPlanning;
 
 #line default
 #line hidden
 #line 88 "E:\Logo-Human-Resources-Project\BrareLia\ObreVio.Views\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Survey;
 
 #line default
 #line hidden

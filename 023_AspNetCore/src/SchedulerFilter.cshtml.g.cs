@@ -3,6 +3,7 @@
 
 namespace AspNetCore
 {
+    using Kendo.Mvc.UI;
     #line hidden
     using System;
     using System.Linq;

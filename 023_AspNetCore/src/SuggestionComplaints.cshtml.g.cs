@@ -12,7 +12,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using ObreVio.Objects.Domain.SuggestionComplaint;
     #line 3 "C:\Users\devuser\IdeaProjects\ObreVioNet3\ObreVio\Views\Home\SuggestionComplaints.cshtml"
-    using System.Web.Mvc;
 
 #line default
 #line hidden

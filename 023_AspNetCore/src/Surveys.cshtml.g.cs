@@ -12,7 +12,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using ObreVio.Objects.Domain.B2E;
     #line 2 "C:\Users\devuser\IdeaProjects\ObreVioNet3\ObreVio\Views\Home\Surveys.cshtml"
-    using System.Web.Mvc;
 
 #line default
 #line hidden

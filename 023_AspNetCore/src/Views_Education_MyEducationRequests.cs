@@ -9,14 +9,11 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Kendo.Mvc.UI;
     using ObreVio.Lib.Helpers;
-    using ObreVio.Resources.Core;
     using ObreVio.B2E.UI.Extensions;
     using Microsoft.AspNetCore.Html;
     using Microsoft.Extensions.Localization;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio.Objects.Domain.Education;
-    using ObreVio.Objects.Domain.Screen;
-    using ViewModels;
     #line 2 "../../Views/Education/MyEducationRequests.cshtml"
     
     #line default
@@ -52,7 +49,6 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 9 "../../Views/Education/MyEducationRequests.cshtml"
-    using ObreVio.Resources.Core;
     
     #line default
     #line hidden
@@ -82,12 +78,10 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 15 "../../Views/Education/MyEducationRequests.cshtml"
-    using ObreVio.Objects.Domain.Screen;
     
     #line default
     #line hidden
     #line 16 "../../Views/Education/MyEducationRequests.cshtml"
-    using ViewModels;
     
     #line default
     #line hidden

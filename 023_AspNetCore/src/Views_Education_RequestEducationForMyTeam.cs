@@ -9,7 +9,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc;
     using Microsoft.AspNetCore.Mvc.Rendering;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
-    using Microsoft.AspNetCore.Mvc.ViewFeatures.Buffers;
     using Kendo.Mvc.UI;
     using ObreVio.Objects.Domain.Employee;
 #line 1 "/Views/Education/RequestEducationForMyTeam.cshtml"

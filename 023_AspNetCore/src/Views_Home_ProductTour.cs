@@ -60,7 +60,6 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 21 "/Views/_ViewImports.cshtml"
-    using Microsoft.ApplicationInsights.AspNetCore;
 
 #line default
 #line hidden
@@ -80,7 +79,6 @@ using ObreVio.B2E.UI.CustomLocalizationServices;
 #line default
 #line hidden
 #line 5 "/Views/Home/ProductTour.cshtml"
-using ObreVio.B2E.UI.Resources;
 
 #line default
 #line hidden

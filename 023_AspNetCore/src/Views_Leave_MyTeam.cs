@@ -13,27 +13,11 @@ namespace AspNetCore
     using System.Linq;
     using System.Threading.Tasks;
     using ObreVio.Resources;
-    using ObreVio.Resources.Forms.WebForm1;
     using ObreVio.Objects;
-    using ObreVio.Objects.Models;
-    using ObreVio.Objects.Models.Common;
-    using ObreVio.Objects.Models.Abstract;
-    using ObreVio.Objects.Models.Recruit;
-    using ObreVio.Objects.Models.Personell;
-    using ObreVio.Objects.Models.Administrative;
     using ObreVio.Objects.Enums;
-    using ObreVio.Objects.Models.Performance;
-    using ObreVio.Objects.Models.Experience;
-    using ObreVio.Objects.Models.Payroll;
-    using ObreVio.Objects.Models.Travel;
-    using ObreVio.Objects.Models.Training;
-    using ObreVio.Objects.Models.TimeManagement;
-    using ObreVio.Objects.Models.HumanResources;
-    using ObreVio.Objects.Models.Payrolss;
     using Kendo.Mvc.UI;
     using Kendo.Mvc.UI.Fluent;
     using ObreVio.B2E.UI.Helpers;
-    using ObreVio.B2E.UI.Helpers.Models;
     using ObreVio.B2E.UI.Models;
     #line 2 "C:\Project\OBREVIO\OBREVIO\Views\Leave\MyTeam.cshtml"
     using ObreVio.B2E.UI.Extensions;

@@ -16,11 +16,8 @@ namespace AspNetCore
     using ObreVio.B2E.UI;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio.B2E.UI.Helpers;
-    using ObreVio.B2E.UI.Helpers.TagHelpers;
     using ObreVio.Objects.Domain;
     using ObreVio.Objects.Domain.Absentee;
-    using ObreVio.Objects.Domain.OrganizationStructure;
-    using ObreVio.Objects.Domain.PersonnelInformation;
     using ObreVio.Resources;
     using ObreVio.Service.Client;
     #line 3 "..\..\Views\Leave\MyTeamRemainingLeave.cshtml"
@@ -30,13 +27,11 @@ namespace AspNetCore
     #line hidden
     
     #line 4 "..\..\Views\Leave\MyTeamRemainingLeave.cshtml"
-    using ObreVio.Objects.Domain.Utility;
 
     #line default
     #line hidden
     
     #line 5 "..\..\Views\Leave\MyTeamRemainingLeave.cshtml"
-    using ObreVio.Objects.Domain.Utility.OrganizationStructure;
 
     #line default
     #line hidden

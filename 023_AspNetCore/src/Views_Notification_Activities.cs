@@ -19,12 +19,10 @@ using System.Security.Principal;
 #line default
 #line hidden
 #line 6 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.ServiceModel;
 
 #line default
 #line hidden
 #line 9 "/Views/_ViewImports.cshtml"
-using ObreVio.Lib.helper;
 
 #line default
 #line hidden
@@ -69,12 +67,10 @@ using System.Security.Claims;
 #line default
 #line hidden
 #line 20 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Shared.Lookup;
 
 #line default
 #line hidden
 #line 21 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.Domain.Shared.ListItem;
 
 #line default
 #line hidden
@@ -103,7 +99,6 @@ using Microsoft.AspNetCore.Builder;
 #line default
 #line hidden
 #line 4 "/Views/Notification/Activities.cshtml"
-using Microsoft.ApplicationInsights.AspNetCore.Extensions;
 
 #line default
 #line hidden

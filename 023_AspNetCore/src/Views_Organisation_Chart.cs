@@ -55,7 +55,6 @@ using ObreVio.B2E.UI;
 #line default
 #line hidden
 #line 10 "D:\Repos\obrevio\Source\ObreVio\Views\_ViewImports.cshtml"
-using Logo.Web.Mvc.WebResources;
 
 #line default
 #line hidden

@@ -56,12 +56,10 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 11 "/Views/_ViewImports.cshtml"
-    using Microsoft.ApplicationInsights.AspNetCore;
 
     #line default
     #line hidden
     #line 12 "/Views/_ViewImports.cshtml"
-    using Microsoft.ApplicationInsights.AspNetCore.JavaScript;
 
     #line default
     #line hidden
@@ -114,7 +112,6 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 23 "/Views/_ViewImports.cshtml"
-    using Kendo.Mvc.TagHelpers;
 
     #line default
     #line hidden
@@ -129,7 +126,6 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 26 "/Views/_ViewImports.cshtml"
-    using Kendo.Mvc.UI.TagHelpers;
 
     #line default
     #line hidden
@@ -139,17 +135,14 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 1 "/Views/RootObject.cshtml"
-    using ObreVio.Objects.Domain.Organisation;
 
     #line default
     #line hidden
     #line 2 "/Views/RootObject.cshtml"
-    using ObreVio.Objects.Domain.Competence;
 
     #line default
     #line hidden
     #line 3 "/Views/RootObject.cshtml"
-    using ObreVio.Objects.General.Aggregates;
 
     #line default
     #line hidden
@@ -164,22 +157,18 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 27 "/Views/Organisation/RecruitmentRequest.cshtml"
-    using ObreVio.B2E.UI.ComponentLibrary.Common;
 
     #line default
     #line hidden
     #line 29 "/Views/Organisation/RecruitmentRequest.cshtml"
-    using ObreVio.B2E.UI.ComponentLibrary.Recruitment;
 
     #line default
     #line hidden
     #line 10 "/Views/Organisation/RecruitmentRequest.cshtml"
-    using ObreVio.B2E.UI.ComponentLibrary.Common.Language;
 
     #line default
     #line hidden
     #line 12 "/Views/Organisation/RecruitmentRequest.cshtml"
-    using ObreVio.B2E.UI.ComponentLibrary.Common.Attachment;
 
     #line default
     #line hidden

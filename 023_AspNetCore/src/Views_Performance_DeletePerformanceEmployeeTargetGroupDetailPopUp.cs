@@ -37,7 +37,6 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 7 "/Views/_ViewImports.cshtml"
-    using Microsoft.AspNetCore.Identity;
 
     #line default
     #line hidden

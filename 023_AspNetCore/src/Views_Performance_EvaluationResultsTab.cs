@@ -1,4 +1,5 @@
 namespace AspNetCore {
+    using ObreVio.Objects.Domain.Performance;
     #line 1 "C:\Source\mdl-automation\ObreVio.B2E.UI\Views\_ViewImports.cshtml"
     using System;
 

@@ -49,12 +49,10 @@ using ObreVio.B2E.UI.Fluent;
 #line default
 #line hidden
 #line 11 "C:\HRMOdul-Dotcore\HRM_Internal-Core\UI\ObreVio.UI\Views\_ViewImports.cshtml"
-using Microsoft.ApplicationInsights.AspNetCore.JavaScript;
 
 #line default
 #line hidden
 #line 12 "C:\HRMOdul-Dotcore\HRM_Internal-Core\UI\ObreVio.UI\Views\_ViewImports.cshtml"
-using Microsoft.ApplicationInsights.AspNetCore;
 
 #line default
 #line hidden
@@ -73,7 +71,6 @@ using Microsoft.AspNetCore.Http;
 #line default
 #line hidden
 #line 16 "C:\HRMOdul-Dotcore\HRM_Internal-Core\UI\ObreVio.UI\Views\_ViewImports.cshtml"
-using ObreVio.B2E.UI.Fluent.ViewModel;
 
 #line default
 #line hidden
@@ -93,12 +90,10 @@ using ObreVio.B2E.UI.Helpers;
 #line default
 #line hidden
 #line 20 "C:\HRMOdul-Dotcore\HRM_Internal-Core\UI\ObreVio.UI\Views\_ViewImports.cshtml"
-using ObreVio.B2E.UI.ViewModels;
 
 #line default
 #line hidden
 #line 21 "C:\HRMOdul-Dotcore\HRM_Internal-Core\UI\ObreVio.UI\Views\_ViewImports.cshtml"
-using ObreVio.B2E.UI.CustomActionFilter;
 
 #line default
 #line hidden
@@ -213,12 +208,10 @@ using Kendo.Mvc.Extensions;
 #line default
 #line hidden
 #line 45 "C:\HRMOdul-Dotcore\HRM_Internal-Core\UI\ObreVio.UI\Views\_ViewImports.cshtml"
-using Kendo.Mvc.Infrastructure;
 
 #line default
 #line hidden
 #line 46 "C:\HRMOdul-Dotcore\HRM_Internal-Core\UI\ObreVio.UI\Views\_ViewImports.cshtml"
-using Kendo.Mvc.UI.Fluent.ViewModel;
 
 #line default
 #line hidden

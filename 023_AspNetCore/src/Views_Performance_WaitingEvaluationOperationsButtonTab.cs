@@ -69,17 +69,14 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 10 "/Views/_ViewImports.cshtml"
-    using ObreVio.Extensions;
 
     #line default
     #line hidden
     #line 11 "/Views/_ViewImports.cshtml"
-    using Microsoft.ApplicationInsights.AspNetCore.TagHelpers;
 
     #line default
     #line hidden
     #line 12 "/Views/_ViewImports.cshtml"
-    using ObreVio.B2E.UI.CustomTagHelpers;
 
     #line default
     #line hidden
@@ -89,12 +86,10 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 14 "/Views/_ViewImports.cshtml"
-    using ObreVio.Resources.Domain.Common;
 
     #line default
     #line hidden
     #line 15 "/Views/_ViewImports.cshtml"
-    using ObreVio.Resources.Domain.Performance;
 
     #line default
     #line hidden

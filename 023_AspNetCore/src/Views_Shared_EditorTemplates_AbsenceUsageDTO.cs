@@ -18,7 +18,6 @@ using Kendo.Mvc;
 #line default
 #line hidden
 #line 3 "/Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.ApplicationConstants;
 
 #line default
 #line hidden
@@ -53,12 +52,10 @@ using ObreVio.Objects.Domain.Absentee;
 #line default
 #line hidden
 #line 4 "/Views/_ViewImports.cshtml"
-using ObreVio.Objects.Enum;
 
 #line default
 #line hidden
 #line 5 "/Views/_ViewImports.cshtml"
-using ObreVio.Factories;
 
 #line default
 #line hidden

@@ -2,6 +2,7 @@
 
 namespace AspNetCore
 {
+    using YesNoEnum = ObreVio.Objects.Enums.YesNoEnum;
     #line hidden
     using System.Threading.Tasks;
     using Microsoft.AspNetCore.Mvc;
@@ -12,13 +13,10 @@ namespace AspNetCore
     using ObreVio.Objects.Domain;
     using ObreVio.Objects.Enums;
     using ObreVio.B2E.UI.Extensions;
-    using ObreVio.Objects.Constants;
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio.Objects.Domain.Common;
     using ObreVio.Objects.Domain.Geographical;
     using ObreVio.Objects.Domain.B2E;
-    using ObreVio.Common.Services;
-    using ObreVio.Objects.Domain.Lib;
     using ObreVio.Lib.Extensions;
     using ObreVio.Objects.Enums.Performance;
 
@@ -26,7 +24,6 @@ namespace AspNetCore
 #line hidden
 #nullable restore
 #line 1 "C:\Users\pc\Documents\Logo\ObreVio.Services.B2E\ObreVio\Views\Shared\EditorTemplates\B2EStudyFirstUniversityRootDTO.cshtml"
-using ObreVio.Lib.HttpContextInstance;   
 
 #line default
 #line hidden

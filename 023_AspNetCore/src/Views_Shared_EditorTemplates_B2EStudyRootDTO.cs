@@ -18,7 +18,6 @@ using ObreVio.Objects.Domain;
 #line default
 #line hidden
 #line 3 "/Views/Shared/EditorTemplates/B2EStudyRootDTO.cshtml"
-using ObreVio.Objects.Domain.ApplicationUser;
 
 #line default
 #line hidden
@@ -38,17 +37,14 @@ using ObreVio.B2E.UI;
 #line default
 #line hidden
 #line 9 "/Views/Shared/EditorTemplates/B2EStudyRootDTO.cshtml"
-using ObreVio.Services.Queries;
 
 #line default
 #line hidden
 #line 10 "/Views/Shared/EditorTemplates/B2EStudyRootDTO.cshtml"
-using ObreVio.Lib.CustomDictionaryModels;
 
 #line default
 #line hidden
 #line 11 "/Views/Shared/EditorTemplates/B2EStudyRootDTO.cshtml"
-using Logo.Services;
 
 #line default
 #line hidden
@@ -63,12 +59,10 @@ using ObreVio.Resources;
 #line default
 #line hidden
 #line 14 "/Views/Shared/EditorTemplates/B2EStudyRootDTO.cshtml"
-using ObreVio.Services.Queries.B2EQueries;
 
 #line default
 #line hidden
 #line 15 "/Views/Shared/EditorTemplates/B2EStudyRootDTO.cshtml"
-using ObreVio.B2E.Lib.Constants;
 
 #line default
 #line hidden

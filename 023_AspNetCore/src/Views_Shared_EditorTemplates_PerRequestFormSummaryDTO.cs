@@ -22,12 +22,10 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 4 "/Views/Shared/EditorTemplates/PerRequestFormSummaryDTO.cshtml"
-    using ObreVio.Resources.Enum.Menus;
     
 #line default
 #line hidden
 #line 5 "/Views/Shared/EditorTemplates/PerRequestFormSummaryDTO.cshtml"
-    using ObreVio.Resources.Labels.Recruitment;
     
 #line default
 #line hidden

@@ -16,7 +16,6 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 3 "/Views/_ViewImports.cshtml"
-    using ObreVio.Helpers;
 
 #line default
 #line hidden
@@ -31,7 +30,6 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 6 "/Views/_ViewImports.cshtml"
-    using ObreVio.Objects.Domain.Fileds;
 
 #line default
 #line hidden
@@ -41,7 +39,6 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 8 "/Views/_ViewImports.cshtml"
-    using Kendo.Mvc.Examples.Models;
 
 #line default
 #line hidden
@@ -51,7 +48,6 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 10 "/Views/_ViewImports.cshtml"
-    using ObreVio.B2E.UI.Services;
 
 #line default
 #line hidden
@@ -66,12 +62,10 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 13 "/Views/_ViewImports.cshtml"
-    using ObreVio.Objects.Domain.Fileds;
 
 #line default
 #line hidden
 #line 14 "/Views/_ViewImports.cshtml"
-    using ObreVio.Helpers;
 
 #line default
 #line hidden
@@ -80,7 +74,6 @@ namespace AspNetCore
 #line default
 #line hidden
 #line 16 "/Views/_ViewImports.cshtml"
-    using ObreVio.B2E.UI.Services;
 
 #line default
 #line hidden

@@ -33,19 +33,15 @@ namespace AspNetCore
 #line default
 #line hidden
     #line 7 "/Views/_ViewImports.cshtml"
-    using ObreVio.B2E.UI.HtmlHelperExtensions;
 #line default
 #line hidden
     #line 8 "/Views/_ViewImports.cshtml"
-    using ObreVio.B2E.UI.Mapping;
 #line default
 #line hidden
     #line 9 "/Views/_ViewImports.cshtml"
-    using ObreVio.B2E.UI.RuntimeTextTemplates;
 #line default
 #line hidden
     #line 10 "/Views/_ViewImports.cshtml"
-    using ObreVio.B2E.UI.ViewModel;
 #line default
 #line hidden
     #line 11 "/Views/_ViewImports.cshtml"
@@ -61,11 +57,9 @@ namespace AspNetCore
 #line default
 #line hidden
     #line 14 "/Views/_ViewImports.cshtml"
-    using ObreVio.Definitions.Localization;
 #line default
 #line hidden
     #line 15 "/Views/_ViewImports.cshtml"
-    using ObreVio.Definitions;
 #line default
 #line hidden
     #line 16 "/Views/_ViewImports.cshtml"
@@ -85,7 +79,6 @@ namespace AspNetCore
 #line default
 #line hidden
     #line 20 "/Views/_ViewImports.cshtml"
-    using ObreVio.Objects.Domain.Miscellaneous;
 #line default
 #line hidden
     #line 21 "/Views/_ViewImports.cshtml"
@@ -97,7 +90,6 @@ namespace AspNetCore
 #line default
 #line hidden
     #line 23 "/Views/_ViewImports.cshtml"
-    using ObreVio.Objects.Domain.ReportDocument;
 #line default
 #line hidden
     #line 24 "/Views/_ViewImports.cshtml"
@@ -105,7 +97,6 @@ namespace AspNetCore
 #line default
 #line hidden
     #line 25 "/Views/_ViewImports.cshtml"
-    using ObreVio.Objects.HumanResource;
 #line default
 #line hidden
     #line 26 "/Views/_ViewImports.cshtml"
@@ -113,7 +104,6 @@ namespace AspNetCore
 #line default
 #line hidden
     #line 27 "/Views/_ViewImports.cshtml"
-    using ObreVio.ObjectUtils;
 #line default
 #line hidden
     #line 28 "/Views/_ViewImports.cshtml"

@@ -33,7 +33,6 @@ using ObreVio.Resources;
 #line default
 #line hidden
 #line 8 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.Resources.Forms.WebForm1;
 
 #line default
 #line hidden
@@ -43,32 +42,26 @@ using ObreVio.Objects;
 #line default
 #line hidden
 #line 10 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Models;
 
 #line default
 #line hidden
 #line 11 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Models.Common;
 
 #line default
 #line hidden
 #line 12 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Models.Abstract;
 
 #line default
 #line hidden
 #line 13 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Models.Recruit;
 
 #line default
 #line hidden
 #line 14 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Models.Personell;
 
 #line default
 #line hidden
 #line 15 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Models.Administrative;
 
 #line default
 #line hidden
@@ -78,42 +71,34 @@ using ObreVio.Objects.Enums;
 #line default
 #line hidden
 #line 17 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Models.Performance;
 
 #line default
 #line hidden
 #line 18 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Models.Experience;
 
 #line default
 #line hidden
 #line 19 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Models.Payroll;
 
 #line default
 #line hidden
 #line 20 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Models.Travel;
 
 #line default
 #line hidden
 #line 21 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Models.Training;
 
 #line default
 #line hidden
 #line 22 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Models.TimeManagement;
 
 #line default
 #line hidden
 #line 23 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Models.HumanResources;
 
 #line default
 #line hidden
 #line 24 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.Objects.Models.Payrolss;
 
 #line default
 #line hidden
@@ -133,7 +118,6 @@ using ObreVio.B2E.UI.Helpers;
 #line default
 #line hidden
 #line 28 "C:\Project\OBREVIO\OBREVIO\Views\_ViewImports.cshtml"
-using ObreVio.B2E.UI.Helpers.Models;
 
 #line default
 #line hidden

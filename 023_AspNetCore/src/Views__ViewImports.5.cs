@@ -12,22 +12,15 @@ namespace AspNetCore
     using ObreVio;
     using System.Security.Claims;
     using Microsoft.AspNetCore.Html;
-    using ObreVio.Models;
     using Microsoft.AspNetCore.Razor.TagHelpers;
     using Microsoft.AspNetCore.Mvc.Razor;
     using Microsoft.Extensions.Options;
-    using ObreVio.Models.DynamicClass;
-    using ObreVio.Models.ViewModels;
     using Kendo.Mvc.UI;
     using Newtonsoft.Json;
     using ObreVio.Resources.ViewLocalization;
     using ObreVio.Resources;
     using ObreVio.Service.Client;
-    using ObreVio.Models.ApiModels;
-    using ObreVio.Models.DataAccess;
-    using ObreVio.B2E.UI.ViewComponents;
     using Kendo.Mvc.UI.Fluent;
-    using Kendo.Mvc.Infrastructure;
     using System.Net.Mime;
 
     #line default

@@ -8,7 +8,6 @@ namespace AspNetCore
     using global::Microsoft.AspNetCore.Mvc.Rendering;
     using global::Microsoft.AspNetCore.Mvc.ViewFeatures;
     using ObreVio.Lib.Helpers;
-    using ObreVio.Resources.Core;
     using ObreVio.B2E.UI.Extensions;
     #line 2 "../../Views/_ViewImports.cshtml"
     using ObreVio;
@@ -16,17 +15,14 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 3 "../../Views/_ViewImports.cshtml"
-    using ObreVio.Views;
     
     #line default
     #line hidden
     #line 4 "../../Views/_ViewImports.cshtml"
-    using ObreVio.Views.ViewModels;
     
     #line default
     #line hidden
     #line 5 "../../Views/_ViewImports.cshtml"
-    using Microsoft.ApplicationInsights.AspNetCore.JavaScript; 
     #line default
     #line hidden
     #line 7 "../../Views/_ViewImports.cshtml"
@@ -69,7 +65,6 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 16 "../../Views/_ViewImports.cshtml"
-    using ObreVio.Views.ViewModels;
     
     #line default
     #line hidden
@@ -84,12 +79,10 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 19 "../../Views/_ViewImports.cshtml"
-    using ObreVio.Auth;
     
     #line default
     #line hidden
     #line 20 "../../Views/_ViewImports.cshtml"
-    using ObreVio.Views;
     
     #line default
     #line hidden
@@ -166,7 +159,6 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 36 "../../Views/_ViewImports.cshtml"
-    using ObreVio.Resources.Core;
     
     #line default
     #line hidden
@@ -239,7 +231,6 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 51 "../../Views/_ViewImports.cshtml"
-    using ObreVio.Models;
     
     #line default
     #line hidden
@@ -287,12 +278,10 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 61 "../../Views/_ViewImports.cshtml"
-    using ObreVio.Views.ViewModels;
     
     #line default
     #line hidden
     #line 62 "../../Views/_ViewImports.cshtml"
-    using ObreVio.Objects.Domain.Screen;
     
     #line default
     #line hidden

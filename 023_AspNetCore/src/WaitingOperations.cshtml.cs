@@ -42,32 +42,26 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 7 "C:\Source\ObreVio.Presentation\ObreVioPortal\Views\Home\WaitingOperations.cshtml"
-    using ObreVio.B2E.UI.Controls;
     
     #line default
     #line hidden
     #line 8 "C:\Source\ObreVio.Presentation\ObreVioPortal\Views\Home\WaitingOperations.cshtml"
-    using ObreVio.B2E.UI.Controls.BackUrlAttribute;
     
     #line default
     #line hidden
     #line 9 "C:\Source\ObreVio.Presentation\ObreVioPortal\Views\Home\WaitingOperations.cshtml"
-    using ObreVio.B2E.UI.Controls.ContentAttributeControl;
     
     #line default
     #line hidden
     #line 10 "C:\Source\ObreVio.Presentation\ObreVioPortal\Views\Home\WaitingOperations.cshtml"
-    using ObreVio.B2E.UI.Controls.ControlFormGroup;
     
     #line default
     #line hidden
     #line 11 "C:\Source\ObreVio.Presentation\ObreVioPortal\Views\Home\WaitingOperations.cshtml"
-    using ObreVio.B2E.UI.Controls.MenuManagementControlType;
     
     #line default
     #line hidden
     #line 12 "C:\Source\ObreVio.Presentation\ObreVioPortal\Views\Home\WaitingOperations.cshtml"
-    using ObreVio.B2E.UI.Controls.Pagination;
     
     #line default
     #line hidden
@@ -77,17 +71,14 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 14 "C:\Source\ObreVio.Presentation\ObreVioPortal\Views\Home\WaitingOperations.cshtml"
-    using ObreVio.B2E.UI.Controls.Windows.Models;
     
     #line default
     #line hidden
     #line 15 "C:\Source\ObreVio.Presentation\ObreVioPortal\Views\Home\WaitingOperations.cshtml"
-    using ObreVio.B2E.UI.HtmlHelpers;
     
     #line default
     #line hidden
     #line 16 "C:\Source\ObreVio.Presentation\ObreVioPortal\Views\Home\WaitingOperations.cshtml"
-    using ObreVio.B2E.UI.TagHelpers.Base;
     
     #line default
     #line hidden
@@ -102,7 +93,6 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 19 "C:\Source\ObreVio.Presentation\ObreVioPortal\Views\Home\WaitingOperations.cshtml"
-    using ObreVio.Services.Authorization.Objects;
     
     #line default
     #line hidden

@@ -12,7 +12,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Routing;
     using Microsoft.Extensions.Localization;
     using Microsoft.AspNetCore.Mvc.Razor;
-    using Microsoft.ApplicationInsights.AspNetCore.TagHelpers;
     using ObreVio;
     using ObreVio;
     using ObreVio.B2E.UI;
@@ -20,8 +19,6 @@ namespace AspNetCore
     using ObreVio.B2E.UI.CustomLocalizationServices;
     using ObreVio;
     using ObreVio;
-    using ObreVio.Objects.Domain.Person.DTOs;
-    using ObreVio.Objects.InputOutput;
     using ObreVio.Objects.Domain;
     using ObreVio.Objects.Domain.Education;
     using ObreVio.Service.Client;
@@ -30,9 +27,7 @@ namespace AspNetCore
     using Kendo.Mvc.UI.Fluent;
     using System.Security.Claims;
     using ObreVio.Resources;
-    using ObreVio.Resources.Education;
     using ObreVio.Objects;
-    using ObreVio.Objects.Education;
     using ObreVio.Services.Client;
     #line hidden
     /// <summary>

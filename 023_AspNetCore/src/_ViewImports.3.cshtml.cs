@@ -149,7 +149,6 @@ using ObreVio.Lib.Extensions;
 
 #nullable restore
 #line 25 "/Users/developer/source/obrevio-core-sln/ObreVio.Views/Views/_ViewImports.cshtml"
-using ObreVio.Models;
 
 #line default
 #line hidden
@@ -213,7 +212,6 @@ using ObreVio.Service.Client;
 
 #nullable restore
 #line 33 "/Users/developer/source/obrevio-core-sln/ObreVio.Views/Views/_ViewImports.cshtml"
-using ObreVio.Objects.Enums.Absentee;
 
 #line default
 #line hidden
@@ -221,7 +219,6 @@ using ObreVio.Objects.Enums.Absentee;
 
 #nullable restore
 #line 34 "/Users/developer/source/obrevio-core-sln/ObreVio.Views/Views/_ViewImports.cshtml"
-using ObreVio.B2E.UI.CustomProviders;
 
 #line default
 #line hidden
@@ -229,7 +226,6 @@ using ObreVio.B2E.UI.CustomProviders;
 
 #nullable restore
 #line 35 "/Users/developer/source/obrevio-core-sln/ObreVio.Views/Views/_ViewImports.cshtml"
-using ServiceClient.B2E.Objects.Report;
 
 #line default
 #line hidden

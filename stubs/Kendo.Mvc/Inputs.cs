@@ -21,17 +21,32 @@ namespace Kendo.Mvc.UI
         protected override string PluginName => "kendoDatePicker";
     }
 
-    public class ComboBox : WidgetBase
+    public class ComboBox : Widget
     {
-        public ComboBox(ViewContext viewContext) : base(viewContext) { }
-        protected override string PluginName => "kendoComboBox";
+        public ComboBox(ViewContext viewContext) : base(viewContext, "kendoComboBox") { }
     }
 
+    /// <summary>A radio button: checked when asked, or when the bound model value equals its value.</summary>
     public class RadioButton : WidgetBase
     {
         public RadioButton(ViewContext viewContext) : base(viewContext) { HtmlAttributes["class"] = "k-radio"; }
         protected override string PluginName => null;
         protected override string InputType => "radio";
+        public object ModelValue { get; set; }
+        public bool? IsChecked { get; set; }
+        public string Label { get; set; }
+
+        public override void WriteHtml(System.IO.TextWriter writer)
+        {
+            var isChecked = IsChecked ?? (ModelValue != null && Value != null && string.Equals(Convert.ToString(ModelValue), Convert.ToString(Value)));
+            if (isChecked) HtmlAttributes["checked"] = "checked";
+            var name = Name;
+            if (Value != null) Name = name + "_" + Convert.ToString(Value);
+            HtmlAttributes["name"] = name;
+            base.WriteHtml(writer);
+            Name = name;
+            if (Label != null) writer.Write("<label class=\"k-radio-label\" for=\"" + Id + (Value != null ? "_" + Convert.ToString(Value) : "") + "\">" + System.Net.WebUtility.HtmlEncode(Label) + "</label>");
+        }
     }
 }
 
@@ -51,35 +66,25 @@ namespace Kendo.Mvc.UI.Fluent
         public DatePickerBuilder(DatePicker component) : base(component) { }
         public DatePickerBuilder Expression(string expression) { Component.Name = expression; return this; }
         public DatePickerBuilder Value(DateTime? value) { Component.Value = value; return this; }
+        public DatePickerBuilder Value(string value) { Component.Value = value; return this; }
         public DatePickerBuilder Format(string format) => string.IsNullOrEmpty(format) ? this : Set("format", format);
         public DatePickerBuilder Min(DateTime min) => Set("min", min);
         public DatePickerBuilder Max(DateTime max) => Set("max", max);
         public DatePickerBuilder ParseFormats(IEnumerable<string> formats) => Set("parseFormats", formats.ToArray());
+        public DatePickerBuilder Enable(bool enable) => Set("enable", enable);
     }
 
-    public class ComboBoxBuilder : WidgetBuilderBase<ComboBox, ComboBoxBuilder>
+    public class ComboBoxBuilder : ListBuilderBase<ComboBoxBuilder>
     {
         public ComboBoxBuilder(ComboBox component) : base(component) { }
-        public ComboBoxBuilder Filter(FilterType filter) => Set("filter", filter.ToString().ToLowerInvariant());
-        public ComboBoxBuilder DataTextField(string field) => Set("dataTextField", field);
-        public ComboBoxBuilder DataValueField(string field) => Set("dataValueField", field);
-        public ComboBoxBuilder NoDataTemplate(string template) => Set("noDataTemplate", template);
-        public ComboBoxBuilder AutoBind(bool autoBind) => Set("autoBind", autoBind);
-        public ComboBoxBuilder BindTo(IEnumerable data)
-        {
-            if (data is IEnumerable<SelectListItem> items)
-            {
-                var list = items.ToList();
-                var selected = list.FirstOrDefault(i => i.Selected);
-                if (selected != null && Component.Value == null) Component.Value = selected.Value;
-                return Set("dataSource", list.Select(i => new { Text = i.Text, Value = i.Value }).ToList());
-            }
-            return Set("dataSource", data);
-        }
     }
 
     public class RadioButtonBuilder : WidgetBuilderBase<RadioButton, RadioButtonBuilder>
     {
         public RadioButtonBuilder(RadioButton component) : base(component) { }
+        public RadioButtonBuilder Label(string label) { Component.Label = label; return this; }
+        public RadioButtonBuilder Checked(bool isChecked) { Component.IsChecked = isChecked; return this; }
+        public RadioButtonBuilder Value(object value) { Component.Value = value; return this; }
+        public RadioButtonBuilder Enable(bool enable) { if (!enable) Component.HtmlAttributes["disabled"] = "disabled"; return this; }
     }
 }

@@ -153,6 +153,14 @@ namespace Kendo.Mvc.UI.Fluent
         public WidgetEventBuilder Success(string handler) => On("success", handler);
         public WidgetEventBuilder Error(string handler) => On("error", handler);
         public WidgetEventBuilder Upload(string handler) => On("upload", handler);
+        /// <summary>An inline handler written as a Razor template: its text is the function.</summary>
+        public WidgetEventBuilder Upload(Func<object, object> handler)
+        {
+            var writer = new StringWriter();
+            var result = handler(null);
+            if (result is IHtmlContent html) html.WriteTo(writer, HtmlEncoder.Default); else writer.Write(result);
+            return On("upload", writer.ToString());
+        }
         public WidgetEventBuilder Remove(string handler) => On("remove", handler);
         public WidgetEventBuilder Complete(string handler) => On("complete", handler);
         public WidgetEventBuilder ContentLoad(string handler) => On("contentLoad", handler);
@@ -207,8 +215,46 @@ namespace Kendo.Mvc.UI.Fluent
             => new ComboBoxBuilder(For(new ComboBox(ViewContext), expression));
         public virtual ComboBoxBuilder ComboBox() => new ComboBoxBuilder(new ComboBox(ViewContext));
         public virtual RadioButtonBuilder RadioButtonFor<TValue>(Expression<Func<TModel, TValue>> expression)
-            => new RadioButtonBuilder(For(new RadioButton(ViewContext), expression));
+        {
+            var radio = For(new RadioButton(ViewContext), expression);
+            radio.ModelValue = radio.Value;
+            radio.Value = null;
+            return new RadioButtonBuilder(radio);
+        }
         public virtual RadioButtonBuilder RadioButton() => new RadioButtonBuilder(new RadioButton(ViewContext));
+        public virtual GridBuilder<T> Grid<T>() where T : class => new GridBuilder<T>(new Grid<T>(ViewContext));
+
+        Widget Make(string plugin, string tag = "input", string inputType = null) => new Widget(ViewContext, plugin, tag, inputType);
+        Widget MakeFor<TValue>(Expression<Func<TModel, TValue>> expression, string plugin, string tag = "input", string inputType = null)
+            => For(Make(plugin, tag, inputType), expression);
+
+        public virtual ButtonBuilder Button() => new ButtonBuilder(Make("kendoButton", "button"));
+        public virtual ButtonGroupBuilder ButtonGroup() => new ButtonGroupBuilder(Make("kendoButtonGroup", "ul"));
+        public virtual WidgetInputBuilder Calendar() => new WidgetInputBuilder(Make("kendoCalendar", "div"));
+        public virtual WidgetInputBuilder CheckBox() => new WidgetInputBuilder(Make(null, "input", "checkbox")).HtmlAttributes(new { @class = "k-checkbox", value = "true" });
+        public virtual WidgetInputBuilder CheckBoxFor(Expression<Func<TModel, bool>> expression) => CheckedFor(MakeFor(expression, null, "input", "checkbox"));
+        public virtual WidgetInputBuilder CheckBoxFor(Expression<Func<TModel, bool?>> expression) => CheckedFor(MakeFor(expression, null, "input", "checkbox"));
+        WidgetInputBuilder CheckedFor(Widget widget)
+        {
+            var isChecked = widget.Value is bool b && b;
+            widget.Value = "true";
+            return new WidgetInputBuilder(widget).HtmlAttributes(new { @class = "k-checkbox" }).Checked(isChecked);
+        }
+        public virtual WidgetInputBuilder DateInput() => new WidgetInputBuilder(Make("kendoDateInput"));
+        public virtual WidgetInputBuilder DateTimePicker() => new WidgetInputBuilder(Make("kendoDateTimePicker"));
+        public virtual WidgetInputBuilder TimePicker() => new WidgetInputBuilder(Make("kendoTimePicker"));
+        public virtual WidgetInputBuilder TimePickerFor<TValue>(Expression<Func<TModel, TValue>> expression) => new WidgetInputBuilder(MakeFor(expression, "kendoTimePicker"));
+        public virtual WidgetInputBuilder MaskedTextBox() => new WidgetInputBuilder(Make("kendoMaskedTextBox"));
+        public virtual WidgetInputBuilder NumericTextBox<T>() where T : struct => new WidgetInputBuilder(Make("kendoNumericTextBox"));
+        public virtual WidgetInputBuilder NumericTextBox() => new WidgetInputBuilder(Make("kendoNumericTextBox"));
+        public virtual WidgetInputBuilder AutoComplete() => new WidgetInputBuilder(Make("kendoAutoComplete"));
+        public virtual ListBuilder DropDownList() => new ListBuilder(Make("kendoDropDownList"));
+        public virtual ListBuilder DropDownListFor<TValue>(Expression<Func<TModel, TValue>> expression) => new ListBuilder(MakeFor(expression, "kendoDropDownList"));
+        public virtual TabStripBuilder TabStrip() => new TabStripBuilder(new TabStrip(ViewContext));
+        public virtual UploadBuilder Upload() => new UploadBuilder(Make("kendoUpload", "input", "file"));
+        public virtual ListViewBuilder<T> ListView<T>() where T : class => new ListViewBuilder<T>(Make("kendoListView", "div"));
+        public virtual SchedulerBuilder<T> Scheduler<T>() where T : class => new SchedulerBuilder<T>(new Scheduler<T>(ViewContext));
+        public virtual EditorBuilder Editor() => new EditorBuilder(Make("kendoEditor", "textarea"));
     }
 
 }

@@ -26,5 +26,7 @@ namespace ObreVio.B2E.UI
         public DateTime End { get; set; }
         public bool IsAllDay { get; set; }
         public int State { get; set; }
+        /// <summary>The kind of entry the scheduler colours by: 1 planned, 2 requested, 3 realised.</summary>
+        public int InternalAbsenteeEntryType { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Microsoft.AspNetCore;
 using Microsoft.AspNetCore.Hosting;
 
@@ -10,7 +11,13 @@ namespace ObreVio.B2E.UI
             CreateWebHostBuilder(args).Build().Run();
         }
 
+        /// <summary>
+        /// Views, static files and settings are read beside the program, so it starts from any folder;
+        /// the address comes from the setting "urls" (appsettings.json, or --urls).
+        /// </summary>
         public static IWebHostBuilder CreateWebHostBuilder(string[] args) =>
-            WebHost.CreateDefaultBuilder(args).UseStartup<Startup>();
+            WebHost.CreateDefaultBuilder(args)
+                .UseContentRoot(AppContext.BaseDirectory)
+                .UseStartup<Startup>();
     }
 }

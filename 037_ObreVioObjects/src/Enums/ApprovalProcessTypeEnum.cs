@@ -40,6 +40,8 @@ namespace ObreVio.Objects.Enums
         DocumentRequest = DOC_REQ,
         EducationApplication = EPRT_REQ,
         InitiateTrialPeriod = TRI_PER1,
-        ExtendTrialPeriod = TRI_PER2
+        ExtendTrialPeriod = TRI_PER2,
+        // The names the web UI uses for the same processes.
+        Absentee = ABS_REQ
     }
 }

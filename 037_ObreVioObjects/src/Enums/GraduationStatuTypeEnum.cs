@@ -15,6 +15,9 @@ namespace ObreVio.Objects.Enums
         /// Devam Ediyor
         /// </summary>
         [LDisplay("No")]
-        No = 2
+        No = 2,
+        // Names the web UI uses.
+        Graduated = Yes,
+        NotGraduated = No
     }
 }

@@ -19,6 +19,8 @@ namespace ObreVio.Objects.Enums
 
         XPS = 6,
 
-        CSV = 7
+        CSV = 7,
+        // The name the web UI uses.
+        Pdf = PDF
     }
 }

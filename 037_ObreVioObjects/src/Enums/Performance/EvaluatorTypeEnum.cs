@@ -13,6 +13,8 @@ namespace ObreVio.Objects.Enums.Performance
         Himself = 5,
         // The UI names the self evaluator Self.
         Self = Himself,
-        OrganizationalInfos = 6
+        OrganizationalInfos = 6,
+        // The UI names the self evaluator Self.
+        Manager = Supervisor
     }
 }

@@ -15,5 +15,12 @@ namespace ObreVio.Objects.Enums.Performance
         VIEW_TARGET_FORM = 4,
         EDIT_TARGET_FORM = 5,
         CONFIRM_TARGET_FORM = 6,
+        // Names the web UI's performance grids use.
+        SeeEvaluation = VIEW_EVALUATION_FORM,
+        Evaluate = EDIT_EVALUATION_FORM,
+        ConfirmEvaluation = CONFIRM_EVALUATION_FORM,
+        SeeTarget = VIEW_TARGET_FORM,
+        ModifyTarget = EDIT_TARGET_FORM,
+        StatusOK = CONFIRM_TARGET_FORM
     }
 }

@@ -5,6 +5,10 @@ namespace ObreVio.Objects.Enums.Performance
     /// </summary>
     public enum PerformanceRoleEnum
     {
-        Myself = 1, MyTeam = 2, MyCollegues = 3
+        Myself = 1, MyTeam = 2, MyCollegues = 3,
+        // Names the web UI uses.
+        Employee = Myself,
+        Team = MyTeam,
+        Colleagues = MyCollegues
     }
 }

@@ -8,6 +8,8 @@ namespace ObreVio.Objects.Enums.Performance
         WaitingEvaluationOperations = 0,
         DefineTargetOperations = 1,
         // The name the web UI uses for the employee's waiting evaluations tab.
-        Employee_WaitingEvaluationOperations = WaitingEvaluationOperations
+        Employee_WaitingEvaluationOperations = WaitingEvaluationOperations,
+        // The name the web UI uses.
+        DefineTargetOperation = DefineTargetOperations
     }
 }

@@ -25,6 +25,15 @@ namespace ObreVio.Objects.Enums.Performance
         LanguageWriting = 12,
 
         ObtainCompetence = 13,
-        QualityRangeCompentence = 14
+        QualityRangeCompentence = 14,
+        // Conditions the web UI's performance pages name.
+        EQUALS = 15,
+        COMES_BETWEEN = 16,
+        Value = 17,
+        TargetValue = 18,
+        Subvalue = 19,
+        IsYds = 20,
+        IsToefl = 21,
+        IsOgrendi = 22
     }
 }

@@ -22,6 +22,10 @@ namespace ObreVio.Objects.Enums.Performance
         ButterflyChart = 13,
         TalentNine = 14,
         EnAz = 15,
-        EnYat = 16
+        EnYat = 16,
+        // Object types the web UI's performance pages name.
+        SubProcess = 17,
+        // Object types the web UI's performance pages name.
+        CompetancyLevel = 18
     }
 }

@@ -1,0 +1,57 @@
+// The page around the layout's menu items (the generated class holds only the menu item bodies): the
+// plainest working layout, with the scripts and styles the pages load, the menu, the notices and the body.
+namespace AspNetCore
+{
+    using System.Threading.Tasks;
+    using Microsoft.AspNetCore.Mvc;
+    using Microsoft.AspNetCore.Mvc.Razor.Internal;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+
+    public partial class Views_Shared__Layout
+    {
+        [RazorInject]
+        public ObreVio.B2E.UI.CustomLocalizationServices.ViewLocalizerService Localizer { get; private set; }
+        [RazorInject]
+        public IUrlHelper Url { get; private set; }
+        [RazorInject]
+        public IHtmlHelper<dynamic> Html { get; private set; }
+
+        public override async Task ExecuteAsync()
+        {
+            WriteLiteral("<!DOCTYPE html>\r\n<html>\r\n<head>\r\n<meta charset=\"utf-8\" />\r\n<meta name=\"viewport\" content=\"width=device-width, initial-scale=1.0\" />\r\n<title>");
+            Write(ViewData["PageTitle"]);
+            WriteLiteral("</title>\r\n");
+            WriteLiteral(ObreVio.B2E.UI.LayoutAssets.Head);
+            WriteLiteral("</head>\r\n<body>\r\n<nav class=\"main-menu\">\r\n");
+            await MenuItem("Default", "Home", Inner_3_497);
+            await MenuItem("List", "Leave", Inner_21_497);
+            await MenuItem("List", "Finance", Inner_31_497);
+            await MenuItem("List", "Performance", Inner_39_497);
+            await MenuItem("List", "Education", Inner_47_497);
+            await MenuItem("List", "PersonalInformation", Inner_51_497);
+            WriteLiteral("<a class=\"menu-item\" href=\"");
+            Write(Url.Action("Logout", "Authentication"));
+            WriteLiteral("\"><span>");
+            Write(Localizer.Get("Logout"));
+            WriteLiteral("</span></a>\r\n</nav>\r\n<div id=\"main-container\" class=\"main-container\">\r\n<h1 class=\"page-title\"><i class=\"");
+            Write(ViewData["IconClass"]);
+            WriteLiteral("\"></i> ");
+            Write(ViewData["PageTitle"]);
+            WriteLiteral("</h1>\r\n");
+            Write(ObreVio.B2E.UI.LayoutAssets.Notifications(ViewContext));
+            Write(RenderBody());
+            WriteLiteral("\r\n</div>\r\n");
+            Write(RenderSection("scripts", false));
+            WriteLiteral("</body>\r\n</html>\r\n");
+        }
+
+        async Task MenuItem(string action, string controller, System.Func<Task> inner)
+        {
+            WriteLiteral("<a class=\"menu-item\" href=\"");
+            Write(Url.Action(action, controller));
+            WriteLiteral("\">");
+            await inner();
+            WriteLiteral("</a>\r\n");
+        }
+    }
+}
