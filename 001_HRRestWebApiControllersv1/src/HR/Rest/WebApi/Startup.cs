@@ -32,13 +32,7 @@ namespace HR.Rest.WebApi
 
         public void Configuration(IAppBuilder app)
         {
-            // The HR database: the firm's mapping provider and 032's audit-stamp and Latin-1 listeners.
-            HRDatabase.Configure(ConfigurationManager.ConnectionStrings["HR"].ConnectionString, new HRMappingProvider(), cfg =>
-            {
-                cfg.AppendListeners(ListenerType.PreInsert, new IPreInsertEventListener[] { new PreInsertEventListener() });
-                cfg.AppendListeners(ListenerType.PreUpdate, new IPreUpdateEventListener[] { new PreUpdateEventListener() });
-                cfg.AppendListeners(ListenerType.PostLoad, new IPostLoadEventListener[] { new PostLoadEventListener() });
-            });
+            ConfigureDatabase(ConfigurationManager.ConnectionStrings["HR"].ConnectionString);
 
             var config = new HttpConfiguration();
             WebApiConfig.Register(config);
@@ -46,6 +40,19 @@ namespace HR.Rest.WebApi
             app.UseOAuthAuthorizationServer(OAuthOptions);
             app.UseOAuthBearerAuthentication(new OAuthBearerAuthenticationOptions { AccessTokenFormat = OAuthOptions.AccessTokenFormat });
             app.UseWebApi(config);
+        }
+
+        /// <summary>
+        /// The HR database: the firm's mapping provider and 032's audit-stamp and Latin-1 listeners.
+        /// </summary>
+        public static void ConfigureDatabase(string connectionString)
+        {
+            HRDatabase.Configure(connectionString, new HRMappingProvider(), cfg =>
+            {
+                cfg.AppendListeners(ListenerType.PreInsert, new IPreInsertEventListener[] { new PreInsertEventListener() });
+                cfg.AppendListeners(ListenerType.PreUpdate, new IPreUpdateEventListener[] { new PreUpdateEventListener() });
+                cfg.AppendListeners(ListenerType.PostLoad, new IPostLoadEventListener[] { new PostLoadEventListener() });
+            });
         }
     }
 }
