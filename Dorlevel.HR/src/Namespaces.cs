@@ -37,7 +37,6 @@ namespace Dorlevel.HR.Entity.Api { internal static class NamespaceMarker { } }
 namespace Dorlevel.HR.Entity.Dtos.Api.Performance { internal static class NamespaceMarker { } }
 namespace Dorlevel.HR.Entity.Enums { internal static class NamespaceMarker { } }
 namespace Dorlevel.HR.Entity.Enums.Absence { internal static class NamespaceMarker { } }
-namespace Dorlevel.HR.Entity.Enums.Common { internal static class NamespaceMarker { } }
 namespace Dorlevel.HR.Entity.Enums.Employee { internal static class NamespaceMarker { } }
 namespace Dorlevel.HR.Entity.Enums.Performance { internal static class NamespaceMarker { } }
 namespace Dorlevel.HR.Entity.Enums.Recruit { internal static class NamespaceMarker { } }

@@ -16,6 +16,10 @@ namespace Dorlevel.HR.Lib
         public bool OpenAdvanceUsing { get; set; } = Flag(nameof(OpenAdvanceUsing));
         public bool ShowAbsenteePlanOnB2E { get; set; } = Flag(nameof(ShowAbsenteePlanOnB2E));
         public bool ShowEmployeePayrollOnB2E { get; set; } = Flag(nameof(ShowEmployeePayrollOnB2E));
+        public bool ShowCompanyLogo { get; set; } = Flag(nameof(ShowCompanyLogo));
+        public bool ShowOrganizationChartOnB2E { get; set; } = Flag(nameof(ShowOrganizationChartOnB2E));
+        public bool ShowPerRequestOnB2E { get; set; } = Flag(nameof(ShowPerRequestOnB2E));
+        public bool ShowAdvanceOnB2E { get; set; } = Flag(nameof(ShowAdvanceOnB2E));
 
         static bool Flag(string key) => bool.TryParse(ConfigurationManager.AppSettings[key], out var value) && value;
     }

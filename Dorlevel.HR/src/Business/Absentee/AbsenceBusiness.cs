@@ -1,10 +1,14 @@
 using System;
+using Dorlevel.HR.DTO.Enums.Approval;
+using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Entity.Enums.Common;
 
 namespace Dorlevel.HR.Business.Absentee
 {
+    // Absence mails and the organisation levels of an employee (issue 9 fills the rules).
     public class AbsenceBusiness
     {
-        public void SendAbsenteeMail(object devamsizlikMailKonu_Employe, object description, object absenteeId, object employeeSupervisor, object dbAbsentee, object p5, object onayBildirim) { throw new System.NotImplementedException(); }
-        public object GetDropdownMaxLevelByEmployee(object employeeId) { throw new System.NotImplementedException(); }
+        public void SendAbsenteeMail(string subject, string description, int absenteeId, MailTo mailTo, AbsenteeEntity absentee, bool copyToHr, AbsenteeMailStateEnum state) { throw new NotImplementedException(); }
+        public int GetDropdownMaxLevelByEmployee(int employeeId) { throw new NotImplementedException(); }
     }
 }

@@ -6,6 +6,6 @@ namespace Dorlevel.HR.Business.B2E
 {
     public class PositionInformationBusiness
     {
-        public List<PositionCompetenceDTO> GetCompetenceList(string code) { throw new System.NotImplementedException(); }
+        public static List<PositionCompetenceDTO> GetCompetenceList(string code) { throw new System.NotImplementedException(); }
     }
 }

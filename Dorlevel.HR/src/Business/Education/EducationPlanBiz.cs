@@ -1,9 +1,10 @@
+using ObreVio.Objects.Domain.Education;
 using System;
 
 namespace Dorlevel.HR.Business.Education
 {
     public static class EducationPlanBiz
     {
-        public static string GetEducationPlanDto(string p0) { throw new System.NotImplementedException(); }
+        public static EducationPlanDTO GetEducationPlanDto(string planId) { throw new System.NotImplementedException(); }
     }
 }

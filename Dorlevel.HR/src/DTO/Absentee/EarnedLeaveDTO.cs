@@ -4,6 +4,6 @@ namespace Dorlevel.HR.DTO.Absentee
 {
     public class EarnedLeaveDTO : IHRDTO
     {
-        public string EarnedLeaveId { get; set; }
+        public int EarnedLeaveId { get; set; }
     }
 }

@@ -5,6 +5,6 @@ namespace Dorlevel.HR.DTO.Debit
     public class DebitNewFormItemDTO : IHRDTO
     {
         public string DebitFormCode { get; set; }
-        public string Code { get; set; }
+        public int Code { get; set; }
     }
 }

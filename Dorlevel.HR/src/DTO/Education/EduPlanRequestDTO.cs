@@ -1,10 +1,11 @@
+using ObreVio.Objects.Domain.Education;
 using ObreVio.Objects.Domain;
 
 namespace Dorlevel.HR.DTO.Education
 {
     public class EduPlanRequestDTO : IHRDTO
     {
-        public string EducationPlan { get; set; }
-        public string Request { get; set; }
+        public EducationPlanDTO EducationPlan { get; set; }
+        public EducationPlanRequestDTO Request { get; set; }
     }
 }

@@ -6,12 +6,12 @@ namespace Dorlevel.HR.DTO.EmpDebit
 {
     public class EmployeeDebitRequestDTO : IHRDTO
     {
-        public string EmployeeId { get; set; }
+        public int EmployeeId { get; set; }
         public DateTime RequestedDate { get; set; }
         public DateTime RequestDate { get; set; }
         public int DebitType { get; set; }
         public int RequestedCurrency { get; set; }
-        public string RequestedAmount { get; set; }
-        public string DebitTypeEnum { get; set; }
+        public decimal RequestedAmount { get; set; }
+        public DebitTypeEnum DebitTypeEnum { get; set; }
     }
 }

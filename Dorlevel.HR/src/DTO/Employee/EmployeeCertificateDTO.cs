@@ -4,7 +4,7 @@ namespace Dorlevel.HR.DTO.Employee
 {
     public class EmployeeCertificateDTO : IHRDTO
     {
-        public string EmployeeId { get; set; }
-        public string CertificateTraId { get; set; }
+        public int EmployeeId { get; set; }
+        public int CertificateTraId { get; set; }
     }
 }

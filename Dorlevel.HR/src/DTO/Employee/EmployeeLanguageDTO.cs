@@ -4,7 +4,7 @@ namespace Dorlevel.HR.DTO.Employee
 {
     public class EmployeeLanguageDTO : IHRDTO
     {
-        public string EmployeeId { get; set; }
+        public int EmployeeId { get; set; }
         public string Language1LearnedPlace { get; set; }
         public string Language2LearnedPlace { get; set; }
         public string Language3LearnedPlace { get; set; }

@@ -6,7 +6,7 @@ namespace Dorlevel.HR.DTO.Employee
 {
     public class EmployeePersonalDetailDTO : IHRDTO
     {
-        public string EmployeeId { get; set; }
+        public int EmployeeId { get; set; }
         public string ExemptionReason { get; set; }
         public string DisabilityDefinition { get; set; }
         public byte? DisabilityDegree { get; set; }

@@ -4,7 +4,7 @@ namespace Dorlevel.HR.DTO.Employee
 {
     public class EmployeeReferenceDTO : IHRDTO
     {
-        public string EmployeeId { get; set; }
-        public string ReferenceID { get; set; }
+        public int EmployeeId { get; set; }
+        public int ReferenceID { get; set; }
     }
 }

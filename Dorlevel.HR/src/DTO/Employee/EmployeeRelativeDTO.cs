@@ -5,7 +5,7 @@ namespace Dorlevel.HR.DTO.Employee
     public class EmployeeRelativeDTO : IHRDTO
     {
         public string EmployeeId { get; set; }
-        public string RelativeType { get; set; }
-        public string RelativeId { get; set; }
+        public int RelativeType { get; set; }
+        public int RelativeId { get; set; }
     }
 }

@@ -4,6 +4,6 @@ namespace Dorlevel.HR.DTO.Employee
 {
     public class EmployeeSpecialFieldDTO : IHRDTO
     {
-        public string EmployeeId { get; set; }
+        public int EmployeeId { get; set; }
     }
 }

@@ -8,11 +8,10 @@ namespace Dorlevel.HR.Business.Interfaces.Debit
 {
     public interface IDebitFormItemBusiness : IBaseBusiness<DebitFormItemDTO, int>
     {
-        object GetById(int id);
-        object GetByForm(int code, int debitFormCode, ExpandableFilterDTO p2);
-        object CreateNewFormItemAndGetId(DebitNewFormItemDTO debitFormItem);
+        DebitFormItemDTO GetByForm(int code, int debitFormCode, ExpandableFilterDTO filter);
+        int CreateNewFormItemAndGetId(DebitNewFormItemDTO debitFormItem);
         bool IsExistsByForm(int code, int debitFormCode);
-        void SetInstanceValue(object instanceCode, int valueCode, string value);
+        void SetInstanceValue(int? instanceCode, int valueCode, string value);
         void TakeBack(int code, DateTime takeBackDate);
     }
 }

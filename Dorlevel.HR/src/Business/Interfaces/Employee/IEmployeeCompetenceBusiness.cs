@@ -6,7 +6,7 @@ namespace Dorlevel.HR.Business.Interfaces.Employee
 {
     public interface IEmployeeCompetenceBusiness : IBaseBusiness<EmployeeCompetenceDTO, int>
     {
-        object GetByIdFromEmployee(int employeeId, int id, ExpandableFilterDTO p2);
+        EmployeeCompetenceDTO GetByIdFromEmployee(int employeeId, int id, ExpandableFilterDTO filter);
         bool IsExistsByEmployee(int employeeId, int id);
     }
 }

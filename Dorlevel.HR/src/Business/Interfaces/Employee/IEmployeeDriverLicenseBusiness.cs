@@ -6,7 +6,7 @@ namespace Dorlevel.HR.Business.Interfaces.Employee
 {
     public interface IEmployeeDriverLicenseBusiness : IBaseBusiness<EmployeeDriverLicenseDTO, int>
     {
-        object GetByIdFromEmployee(int employeeId, int id, ExpandableFilterDTO p2);
+        EmployeeDriverLicenseDTO GetByIdFromEmployee(int employeeId, int id, ExpandableFilterDTO filter);
         bool IsExistsByEmployee(int employeeId, int id);
     }
 }

@@ -6,7 +6,7 @@ namespace Dorlevel.HR.Business.Interfaces.Employee
 {
     public interface IEmployeeReferenceBusiness : IBaseBusiness<EmployeeReferenceDTO, int>
     {
-        object GetByIdFromEmployee(int employeeId, int id, ExpandableFilterDTO p2);
+        EmployeeReferenceDTO GetByIdFromEmployee(int employeeId, int id, ExpandableFilterDTO filter);
         bool IsExistsByEmployee(int employeeId, int id);
     }
 }

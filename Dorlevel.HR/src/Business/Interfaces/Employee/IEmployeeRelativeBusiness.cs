@@ -6,7 +6,7 @@ namespace Dorlevel.HR.Business.Interfaces.Employee
 {
     public interface IEmployeeRelativeBusiness : IBaseBusiness<EmployeeRelativeDTO, int>
     {
-        object GetByIdFromEmployee(int employeeId, int id, ExpandableFilterDTO p2);
+        EmployeeRelativeDTO GetByIdFromEmployee(int employeeId, int id, ExpandableFilterDTO filter);
         bool IsExistRelativeType(int employeeId, int p1);
         bool IsExistsByEmployee(int employeeId, int id);
     }

@@ -6,7 +6,7 @@ namespace Dorlevel.HR.Business.Interfaces.Employee
 {
     public interface IEmployeeVisaBusiness : IBaseBusiness<VisaDTO, int>
     {
-        object GetByIdFromEmployee(int employeeId, int id, ExpandableFilterDTO p2);
+        VisaDTO GetByIdFromEmployee(int employeeId, int id, ExpandableFilterDTO filter);
         bool IsExistsByEmployee(int employeeId, int id);
     }
 }

@@ -8,7 +8,7 @@ namespace Dorlevel.HR.Business.Interfaces.Performance
     {
         object GetListByTargetGroupDetailId(int employeeTargetGroupDetId);
         void Validate(int employeeTargetGroupId, List<PerformanceEmployeeTargetGroupDetailConditionDTO> conditions);
-        object IsRealizationConditionEnabled(TargetGroupObjectTypeEnum objectType, TargetGroupCondEnum condition);
+        bool IsRealizationConditionEnabled(TargetGroupObjectTypeEnum? objectType, TargetGroupCondEnum? condition);
         object GetOperatorSelectList();
         void SaveOrUpdate(List<PerformanceEmployeeTargetGroupDetailConditionDTO> conditionList);
         void Delete(int id);

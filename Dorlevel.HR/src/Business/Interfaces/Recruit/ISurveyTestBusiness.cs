@@ -9,7 +9,7 @@ namespace Dorlevel.HR.Business.Interfaces.Recruit
         void SaveSurveyTestAnswers(SurveyTestFormDTO surveyTestForm);
         void CompleteSurveyTest(SurveyTestFormDTO surveyTestForm);
         object GetSurveyTestIdFromAssignmentId(int p0);
-        object GetAssignedSurveyList(object employeeId);
+        object GetAssignedSurveyList(int employeeId);
         B2ESurveyViewData GetB2EViewData(int employeeId);
     }
 }

@@ -4,7 +4,7 @@ namespace Dorlevel.HR.Business.Interfaces.Api.B2E
 {
     public interface IB2EDriversLicenseBusiness
     {
-        object GetRootListByEmployeeId(object employeeId);
+        object GetRootListByEmployeeId(int employeeId);
         object GetTempById(int id);
         void SaveTemp(B2EDriversLicenseDTO temp);
         void SaveTempFromReal(B2EDriversLicenseDTO temp);

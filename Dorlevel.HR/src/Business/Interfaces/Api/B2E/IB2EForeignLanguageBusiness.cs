@@ -4,7 +4,7 @@ namespace Dorlevel.HR.Business.Interfaces.Api.B2E
 {
     public interface IB2EForeignLanguageBusiness
     {
-        object GetRootById(object employeeId);
+        object GetRootById(int employeeId);
         void SaveOrUpdateTemp(B2EForeignLanguagesRootDTO root);
     }
 }

@@ -4,7 +4,7 @@ namespace Dorlevel.HR.Business.Interfaces.Api.B2E
 {
     public interface IB2EIdentityBusiness
     {
-        object GetRootById(object employeeId);
+        object GetRootById(int employeeId);
         void SaveOrUpdate(B2EIdentityDTO identity);
     }
 }

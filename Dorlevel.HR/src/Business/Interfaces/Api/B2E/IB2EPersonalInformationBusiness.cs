@@ -4,7 +4,7 @@ namespace Dorlevel.HR.Business.Interfaces.Api.B2E
 {
     public interface IB2EPersonalInformationBusiness
     {
-        void SendChangeMailIfTempExists(object employeeId);
+        void SendChangeMailIfTempExists(int employeeId);
         B2EPersonalInformationViewData GetB2EViewData(int employeeId);
     }
 }

@@ -8,6 +8,6 @@ namespace Dorlevel.HR.Business.Interfaces.Api.B2E
         object GetWhoQuitList(int durationType);
         object GetAbsentEmployeeList(int durationType);
         object GetPhotoList();
-        object GetB2ELogo();
+        byte[] GetB2ELogo();
     }
 }

@@ -4,7 +4,7 @@ namespace Dorlevel.HR.Business.Interfaces.Api.B2E
 {
     public interface ISchedulerBusiness
     {
-        object GetEventsByEmployeeId(object employeeId);
+        object GetEventsByEmployeeId(int employeeId);
         B2ESchedulerViewData GetB2EViewData(int employeeId);
     }
 }

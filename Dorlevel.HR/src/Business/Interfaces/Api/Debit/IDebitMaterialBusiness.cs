@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using ObreVio.Objects.UI;
 using Dorlevel.HR.Business.Interfaces;
 using Dorlevel.HR.DTO.General;
 using ObreVio.Objects.Domain.Debit;
@@ -7,8 +9,8 @@ namespace Dorlevel.HR.Business.Interfaces.Api.Debit
 {
     public interface IDebitMaterialBusiness : IBaseBusiness<DebitMaterialDTO, int>
     {
-        object GetDebitList(object employeeId, FilterDTO filter);
-        object GetTeamDebitList(object managerEmployeeId, FilterDTO filter);
+        IPagedResult<DebitFormAllDTO> GetDebitList(int employeeId, FilterDTO filter);
+        IPagedResult<DebitSubEmployeeFormAllDTO> GetTeamDebitList(object managerEmployeeId, FilterDTO filter);
         B2EDebitViewData GetB2EViewData(int employeeId);
     }
 }

@@ -6,6 +6,6 @@ namespace Dorlevel.HR.Business.Interfaces.Api.Education
     {
         object GetExamDefinitionList();
         object GetExamConditionList();
-        object GetExamSubconditionList(string examDefinitionCode, TargetGroupCondEnum condition);
+        object GetExamSubconditionList(string examDefinitionCode, TargetGroupCondEnum? condition);
     }
 }

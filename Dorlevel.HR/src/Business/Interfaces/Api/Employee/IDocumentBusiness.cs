@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using ObreVio.Objects.UI;
 using Dorlevel.HR.DTO.General;
 using ObreVio.Objects.Domain.Employee;
 
@@ -5,7 +7,7 @@ namespace Dorlevel.HR.Business.Interfaces.Api.Employee
 {
     public interface IDocumentBusiness
     {
-        object GetDocumentList(object employeeId, FilterDTO filter);
+        IPagedResult<EmployeeDocumentDTO> GetDocumentList(int employeeId, FilterDTO filter);
         object AddEmployeeDocument(EmployeeDocumentDTO employeeDocument);
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using ObreVio.Objects.UI;
 using Dorlevel.HR.Business.Absentee;
 using ObreVio.Objects.Domain.Absentee;
 using ObreVio.Objects.Enums;
@@ -7,7 +9,7 @@ namespace Dorlevel.HR.Business.Interfaces.Api.Leave
     public interface IAbsenceDocumentBusiness
     {
         object AddAbsenceDocument(AbsenteeDocumentDTO absenteeDocument);
-        object GetAbsenceDocumentList(int absenceId);
+        List<AbsenteeDocumentDTO> GetAbsenceDocumentList(int absenceId);
         void Delete(int id);
         object GetAbsenceDocumentForm(int absenceId, ReportContentTypeEnum contentType);
     }

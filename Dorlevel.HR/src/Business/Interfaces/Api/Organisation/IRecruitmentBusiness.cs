@@ -1,3 +1,6 @@
+using ObreVio.Objects.Domain.Common;
+using System.Collections.Generic;
+using ObreVio.Objects.UI;
 using Dorlevel.HR.DTO.General;
 using ObreVio.Objects.Domain.Recruitment;
 
@@ -5,8 +8,8 @@ namespace Dorlevel.HR.Business.Interfaces.Api.Organisation
 {
     public interface IRecruitmentBusiness
     {
-        object GetRecruitmentRequestList(object employeeId, FilterDTO filter);
-        object GetWorkExperienceTypeList(FilterDTO filter);
+        IPagedResult<RecruitmentDTO> GetRecruitmentRequestList(int employeeId, FilterDTO filter);
+        IPagedResult<WorkExperienceTypeDTO> GetWorkExperienceTypeList(FilterDTO filter);
         void DeleteRecruitmentRequest(int id);
         void AddRecruitmentRequest(RecruitmentRootDTO request);
         void UpdateRecruitmentRequest(RecruitmentRootDTO request);

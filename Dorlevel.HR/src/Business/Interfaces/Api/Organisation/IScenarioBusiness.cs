@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using ObreVio.Objects.UI;
 using Dorlevel.HR.DTO.General;
 using ObreVio.Objects.Domain.Organization;
 
@@ -5,9 +7,9 @@ namespace Dorlevel.HR.Business.Interfaces.Api.Organisation
 {
     public interface IScenarioBusiness
     {
-        object GetChartData(OrgChartFilterDTO filter, object employeeId);
-        object GetEmptyPositionListByActiveChart(string positionCode, int p1, FilterDTO filter);
+        object GetChartData(OrgChartFilterDTO filter, int employeeId);
+        IPagedResult<ScenarioItemDTO> GetEmptyPositionListByActiveChart(string positionCode, int p1, FilterDTO filter);
         PositionDetailDTO GetPositionDetail(int incKeyNo);
-        object GetMyTeam(MyTeamFilterDTO myTeamFilter, FilterDTO filter);
+        IPagedResult<EmployeeCustomSearchDTO> GetMyTeam(MyTeamFilterDTO myTeamFilter, FilterDTO filter);
     }
 }

@@ -2,6 +2,6 @@ namespace Dorlevel.HR.Business.Interfaces.Api.Performance
 {
     public interface IPerformanceEmployeeTargetGroupBusiness
     {
-        object IsEmployeeTargetSetterOfAnyPerformanceEmployeeAsSupervisor(object employeeId);
+        object IsEmployeeTargetSetterOfAnyPerformanceEmployeeAsSupervisor(int employeeId);
     }
 }
