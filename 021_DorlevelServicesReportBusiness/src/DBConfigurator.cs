@@ -10,7 +10,7 @@ namespace Dorlevel.Services.Report.Business
     {
         public static void Configure()
         {
-            EventLogManager.Initialize("Dorlevel Document Service Log Event");
+            EventLogManager.Initialize("Dorlevel Report Service Log Event");
             string cs = ReportServiceAppSettings.ReportServiceSettings().ConnectionString;
 	        	
             DbConnectionStringBuilder dbConnectionStringBuilder = new DbConnectionStringBuilder();

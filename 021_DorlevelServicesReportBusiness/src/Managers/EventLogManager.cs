@@ -14,8 +14,15 @@ namespace Dorlevel.Services.Report.Business.Managers
             if (!System.Diagnostics.EventLog.SourceExists(sourceName))
             {
                 System.Diagnostics.EventLog.CreateEventSource(sourceName, "Dorlevel Service Events");
-                _logger.MaximumKilobytes = 1028;
-                _logger.ModifyOverflowPolicy(OverflowAction.OverwriteOlder, 2);
+                try
+                {
+                    _logger.MaximumKilobytes = 1028;
+                    _logger.ModifyOverflowPolicy(OverflowAction.OverwriteOlder, 2);
+                }
+                catch (NotSupportedException)
+                {
+                    // Mono's event log has no size limit or overflow policy; the log stays as it is.
+                }
             }
         }
 
