@@ -235,6 +235,19 @@ namespace Telerik.WinControls.UI
             set { base.DropDownStyle = value == RadDropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
         }
 
+        /// <summary>Null clears the selection instead of throwing.</summary>
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set
+            {
+                if (value == null)
+                    SelectedIndex = -1;
+                else
+                    base.SelectedValue = value;
+            }
+        }
+
         public new RadListDataItem SelectedItem
         {
             get
