@@ -15,13 +15,10 @@ namespace Ploeh.Hyprlinkr
     {
         private static readonly Regex Parameter = new Regex(@"\{\*?(\w+)(:[^}?]*)?\??\}");
 
-        public static Uri GetLink<T>(this UrlHelper url, Expression<Action<T>> method) => GetLink(url, (LambdaExpression)method);
-
-        public static Uri GetLink<T, TResult>(this UrlHelper url, Expression<Func<T, TResult>> method) => GetLink(url, (LambdaExpression)method);
-
-        private static Uri GetLink(UrlHelper url, LambdaExpression method)
+        public static Uri GetLink<T>(this UrlHelper url, Expression<Func<T, object>> method)
         {
-            var call = method.Body as MethodCallExpression
+            var body = method.Body is UnaryExpression convert && convert.NodeType == ExpressionType.Convert ? convert.Operand : method.Body;
+            var call = body as MethodCallExpression
                 ?? throw new ArgumentException("The expression must call an action method.", nameof(method));
             var action = call.Method;
             var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
