@@ -40,7 +40,7 @@ namespace NDF.Service.Contracts.Types
         }
 
         /// <summary>
-        /// Filled by LoadTypes but never read in this class.
+        /// Filled by LoadTypes, read by GetProductType.
         /// </summary>
         private static Dictionary<NDFTemplateType, ProductTypeWrapper> _productTypesForTemplate;
 
@@ -95,6 +95,18 @@ namespace NDF.Service.Contracts.Types
             _templateTypesForProduct.TryGetValue(new ProductTypeWrapper { MainProduct = mainProduct, SubProduct = subproduct }, out templateType);
 
             return templateType;
+        }
+
+        /// <summary>
+        /// The product pair of a template; a template without a product attribute gives the defaults
+        /// (no sub product).
+        /// </summary>
+        public static void GetProductType(NDFTemplateType templateType, out MainProductType mainProduct, out SubProductType? subProduct)
+        {
+            ProductTypeWrapper wrapper;
+            _productTypesForTemplate.TryGetValue(templateType, out wrapper);
+            mainProduct = wrapper.Assigned() ? wrapper.MainProduct : default(MainProductType);
+            subProduct = wrapper.Assigned() ? wrapper.SubProduct : null;
         }
     }
 }

@@ -25,6 +25,13 @@ namespace NDF.Client.MsBuild
     public class NDFPreBuildTask : Task
     {
         /// <summary>
+        /// The project being built ($(MSBuildProjectFullPath)); the task node itself sits in the
+        /// imported NDF.Client.targets, so ProjectFileOfTaskNode would name that file.
+        /// </summary>
+        [Required]
+        public string ProjectFile { get; set; }
+
+        /// <summary>
         /// Loads the project that invoked this task into a private ProjectCollection, validates it,
         /// then writes the package and page manifests and saves the project.
         /// </summary>
@@ -36,7 +43,7 @@ namespace NDF.Client.MsBuild
             {
                 // A separate collection keeps this load apart from the project instance the
                 // running build already holds.
-                Project actualProject = new Project(this.BuildEngine3.ProjectFileOfTaskNode, null, null, collection);
+                Project actualProject = new Project(this.ProjectFile, null, null, collection);
 
                 this.ValidateProject(actualProject);
 

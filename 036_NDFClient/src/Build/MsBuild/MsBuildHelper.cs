@@ -128,6 +128,13 @@ namespace NDF.Client.Build.MsBuild
             }
         }
         /// <summary>
+        /// Adds the item without metadata.
+        /// </summary>
+        public static void AddItemToProject(Microsoft.Build.Evaluation.Project project, string item, string itemType)
+        {
+            MsBuildHelper.AddItemToProject(project, item, itemType, null);
+        }
+        /// <summary>
         /// Does nothing if an item with the same unevaluated include exists, compared
         /// case-insensitively but across all item types.
         /// </summary>
