@@ -56,6 +56,8 @@ namespace ObreVio.B2E.UI
                     options.LoginPath = "/Authentication/Login";
                     options.LogoutPath = "/Authentication/Logout";
                 });
+            // The employee photo action names this policy; it lets any signed-in user through.
+            services.AddAuthorization(options => options.AddPolicy("B2EEmployeePhoto", policy => policy.RequireAuthenticatedUser()));
             services.AddLocalization();
             services.AddSingleton<IControllerLocalizerService, ControllerLocalizerService>();
             services.AddSingleton<ViewLocalizerService>();
