@@ -266,8 +266,8 @@ namespace Dorlevel.Common.Setup.UI.Pages
                 Bootstrapper.Installing = false;
                 Bootstrapper.Completes = true;
                 // Success is kept only if it was already true, so a failure recorded earlier is
-                // never cleared. A negative HRESULT marks failure.
-                Bootstrapper.Succeeded = Bootstrapper.Succeeded && e.Result >= 0;
+                // never cleared. A negative HRESULT status marks failure.
+                Bootstrapper.Succeeded = Bootstrapper.Succeeded && e.Status >= 0;
                 Next();
             });
         }

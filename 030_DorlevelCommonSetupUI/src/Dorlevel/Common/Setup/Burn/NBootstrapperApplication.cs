@@ -146,10 +146,12 @@ namespace Dorlevel.Common.Setup.Burn
             if (e.Operation == RelatedOperation.Downgrade)
             {
                 this.VersionMode = VersionMode.Downgrade;
+                this.Downgrade = true;
             }
             else if (e.Operation == RelatedOperation.MajorUpgrade || e.Operation == RelatedOperation.MinorUpdate)
             {
                 this.VersionMode = VersionMode.Upgrade;
+                this.Upgrade = true;
             }
         }
 
@@ -262,9 +264,9 @@ namespace Dorlevel.Common.Setup.Burn
         {
             if (IsSilent)
             {
-                // The apply result becomes the process exit code that the upgrading bundle
-                // receives.
-                this.Engine.Quit((int)e.Result);
+                // The apply status (HRESULT) becomes the process exit code that the upgrading
+                // bundle receives.
+                this.Engine.Quit(e.Status);
             }
         }
 
@@ -303,6 +305,7 @@ namespace Dorlevel.Common.Setup.Burn
             this.DetectComplete += new EventHandler<DetectCompleteEventArgs>(NBootstrapperApplication_DetectComplete);
             this.ApplyComplete += new EventHandler<ApplyCompleteEventArgs>(NBootstrapperApplication_ApplyComplete);
             this.PlanPackageBegin += new EventHandler<PlanPackageBeginEventArgs>(NBootstrapperApplication_PlanPackageBegin);
+            this.PlanPackageBegin += _bundle.PlanPackageBegin;
             this.ExecutePackageComplete += new EventHandler<ExecutePackageCompleteEventArgs>(NBootstrapperApplication_ExecutePackageComplete);
         }
 
