@@ -174,6 +174,13 @@ namespace Telerik.WinControls.UI
             set { base.Format = value == DateTimePickerFormat.Long ? DateTimePickerFormat.Long : DateTimePickerFormat.Custom; }
         }
 
+        /// <summary>An empty format keeps the day.month.year one.</summary>
+        public new string CustomFormat
+        {
+            get { return base.CustomFormat; }
+            set { base.CustomFormat = string.IsNullOrEmpty(value) ? "dd.MM.yyyy" : value; }
+        }
+
         /// <summary>A date before MinDate (the designer's DateTime(0)) leaves the picker empty.</summary>
         public new DateTime Value
         {

@@ -5,9 +5,10 @@ namespace KVKK.Lib.Extensions
 {
     public static class ObjectExtensions
     {
+        /// <summary>Null, DBNull and an empty text count as not assigned.</summary>
         public static bool NotAssigned(this object value)
         {
-            return value == null || value is DBNull;
+            return value == null || value is DBNull || value as string == string.Empty;
         }
 
         public static bool Assigned(this object value)
