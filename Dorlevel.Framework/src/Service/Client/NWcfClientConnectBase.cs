@@ -58,6 +58,15 @@ namespace Dorlevel.Framework.Service.Client
             return NWcfServiceUtils.GetEndpointAddress(GetClientConnAddrKey());
         }
 
+        /// <summary>
+        /// True closes the channel after each call, so every call opens its own: under Mono a
+        /// streamed net.tcp channel carries one request (the next one fails in its preamble).
+        /// </summary>
+        protected virtual bool ChannelPerCall
+        {
+            get { return false; }
+        }
+
         /// <summary>Mono hosts and calls net.tcp without transport security only.</summary>
         protected virtual SecurityMode WcfSecurityMode()
         {
@@ -93,6 +102,10 @@ namespace Dorlevel.Framework.Service.Client
                     throw failure;
                 }
                 error(failure);
+            }
+            finally
+            {
+                if (ChannelPerCall) Drop(false);
             }
         }
 
