@@ -6,7 +6,7 @@ namespace NDF.Service.Contracts.Proxy
     /// <summary>
     /// The concrete client. It reads its address from the "NdfManagementServiceAddr" setting.
     /// </summary>
-    public class ManagementServiceClient : ManagementServiceConnectBase<ManagementServiceClient>
+    public class ManagementServiceClient : ManagementServiceConnect<ManagementServiceClient>
     {
         protected override string GetEndPointAddress()
         {

@@ -51,6 +51,12 @@ namespace NDF.Service.Contracts.Proxy
             return factory.CreateChannel();
         }
 
+        /// <summary>The binding is streamed, which carries one request per channel under Mono.</summary>
+        protected override bool ChannelPerCall
+        {
+            get { return true; }
+        }
+
         protected override string Msg_EndPointNotFoundException()
         {
             return "NDF Yönetim Servisi bağlantı noktası bilgileri bulunamadı";
