@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace B2E.Tests
+{
+    /// <summary>
+    /// The web UI started as a program, with the HR REST API's answers supplied by a local fake: login
+    /// (the API's licence refusal, and a login the API accepts), then the pages behind it through the
+    /// real controllers, views and REST client.
+    /// </summary>
+    public class B2EPagesTests : IDisposable
+    {
+        readonly FakeHrApi api = new FakeHrApi();
+        readonly B2EUi ui;
+
+        public B2EPagesTests()
+        {
+            api.On("GET /api/v1/configuration/web_api_product_conf", "{}");
+            api.On("POST /api/v1/culture/change_language/tr-TR", "true");
+            api.On("GET /api/v1/setting_service/b2e_initial_language", "{\"Key\":\"B2EInitialLanguage\",\"Value\":\"tr\"}");
+            api.On("GET /api/v1/setting_service/all", "[]");
+            api.On("GET /api/v1/configuration/b2e_view_data", "{\"Leave\":{\"B2EAbsenceInfo\":{}}}");
+            api.On("GET /api/v1/b2enotification/unread_count_by_tab", "0");
+            ui = new B2EUi(api.Url);
+        }
+
+        public void Dispose()
+        {
+            System.IO.File.WriteAllText(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "b2e-ui-" + GetHashCode() + ".log"), ui.Log.ToString());
+            ui.Dispose();
+            api.Dispose();
+        }
+
+        Task<System.Net.Http.HttpResponseMessage> PostLogin() => ui.PostForm("/Authentication/Login", new Dictionary<string, string>
+        {
+            { "B2ELogin.UserName", "ayse" },
+            { "B2ELogin.Password", "secret" }
+        });
+
+        /// <summary>The API accepts the login: its token answer as the OAuth password grant gives it.</summary>
+        async Task SignIn()
+        {
+            api.On("POST /token", body => (200, "{\"access_token\":\"T0K3N\",\"token_type\":\"bearer\",\"expires_in\":1199," +
+                "\"username\":\"ayse\",\"name_surname\":\"Ayse Yilmaz\",\"employee_id\":\"42\",\"company\":\"1\"," +
+                "\"is_hradmin\":\"False\",\"is_supervisor\":\"True\",\"expire_time\":\"00:20:00\"}"));
+            var answer = JObject.Parse(await (await PostLogin()).Content.ReadAsStringAsync());
+            Assert.True((bool)answer["IsSuccessful"], answer.ToString());
+        }
+
+        [Fact]
+        public async Task Login_ShowsTheApisLicenceRefusal()
+        {
+            var page = await ui.Client.GetAsync("/Authentication/Login");
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            Assert.Contains("LoginForm", await page.Content.ReadAsStringAsync());
+
+            // The token endpoint refuses as the API does when its licence check fails.
+            api.On("POST /token", body => (400, "{\"error\":\"license_error\",\"error_description\":" +
+                JToken.FromObject("{\"Code\":0,\"CustomInfoModel\":null,\"Message\":\"license_error\",\"Details\":\"Not licensed\"}").ToString(Newtonsoft.Json.Formatting.None) + "}"));
+            var answer = JObject.Parse(await (await PostLogin()).Content.ReadAsStringAsync());
+
+            Assert.False((bool)answer["IsSuccessful"]);
+            Assert.Equal("Not licensed", (string)answer["Message"]);
+            var token = api.Requests.Single(r => r.PathAndQuery == "/token");
+            Assert.Contains("username=" + Uri.EscapeDataString(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("ayse"))), token.Body);
+            // Without a token the pages stay behind the login.
+            var dashboard = await ui.Client.GetAsync("/Home/Default");
+            Assert.Equal(HttpStatusCode.Redirect, dashboard.StatusCode);
+            Assert.Contains("/Authentication/Login", dashboard.Headers.Location.ToString());
+        }
+
+        [Fact]
+        public async Task Dashboard_ShowsTheApisAnnouncementsAndRemainingLeave()
+        {
+            api.On("GET /api/v1/announcement", "[{\"AnnouncementText\":\"Kermes on Friday\"}]");
+            api.On("GET /api/v1/leaves/summary", "{\"RemainingDays\":12.5}");
+            api.On("GET /api/v1/b2edashboard/photo", "[]");
+            await SignIn();
+
+            var page = await ui.Client.GetAsync("/Home/Default");
+            var html = await page.Content.ReadAsStringAsync();
+
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            Assert.Contains("Kermes on Friday", html);
+            Assert.Contains("12.5", html.Replace(',', '.'));
+            Assert.Contains(api.Requests, r => r.PathAndQuery == "/api/v1/announcement/" && r.Authorization == "Bearer T0K3N");
+        }
+
+        [Fact]
+        public async Task LeaveList_PagesAndSortsTheApisLeaves()
+        {
+            api.On("GET /api/v1/leaves/summary", "{\"RemainingDays\":3}");
+            api.On("GET /api/v1/leaves/mine", "{\"Items\":[{\"EmployeeAbsenteeId\":7,\"AbsenceTypeName\":\"Annual leave\"}],\"TotalCount\":31}");
+            await SignIn();
+
+            var list = await ui.Client.GetAsync("/Leave/List");
+            Assert.Equal(HttpStatusCode.OK, list.StatusCode);
+            Assert.Contains("kendoTabStrip", await list.Content.ReadAsStringAsync());
+            var mine = await ui.Client.GetAsync("/Leave/Mine");
+            Assert.Equal(HttpStatusCode.OK, mine.StatusCode);
+
+            // The grid's read: page 2 of 10, sorted by type descending, goes to the API as limit/offset/desc.
+            var read = await ui.PostForm("/Leave/_GetMine", new Dictionary<string, string> { { "page", "2" }, { "pageSize", "10" }, { "sort", "AbsenceTypeName-desc" } });
+            var result = JObject.Parse(await read.Content.ReadAsStringAsync());
+
+            Assert.Equal(31, (int)result["Total"]);
+            Assert.Equal("Annual leave", (string)result["Data"][0]["AbsenceTypeName"]);
+            var query = api.Requests.Last(r => r.PathAndQuery.StartsWith("/api/v1/leaves/mine")).PathAndQuery;
+            Assert.Contains("limit=10", query);
+            Assert.Contains("offset=2", query);
+            Assert.Contains("desc=AbsenceTypeName", query);
+        }
+
+        [Fact]
+        public async Task PersonalInformation_ShowsTheEmployeesCard()
+        {
+            api.On("GET /api/v1/employees/employee_profile_card", "{\"FullName\":\"Ayse Yilmaz\",\"PositionName\":\"Payroll specialist\"}");
+            const string realTemp = "{\"Real\":{},\"Temp\":{}}";
+            foreach (var root in new[] { "b2eidentity", "b2ecommunication", "b2ebodysizes", "b2estudy" })
+                api.On("GET /api/v1/" + root + "/root", realTemp);
+            api.On("GET /api/v1/b2eforeignlanguage/root", "{\"Language1\":" + realTemp + ",\"Language2\":" + realTemp + ",\"Language3\":" + realTemp + "}");
+            api.On("GET /api/v1/b2ebankaccount/root", "{" + string.Join(",", Enumerable.Range(1, 5).Select(i => "\"BankAccount" + i + "\":" + realTemp)) + "}");
+            await SignIn();
+
+            var page = await ui.Client.GetAsync("/PersonalInformation/EditPersonalInfo");
+            var html = await page.Content.ReadAsStringAsync();
+
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            Assert.Contains("Ayse Yilmaz", html);
+        }
+    }
+}
