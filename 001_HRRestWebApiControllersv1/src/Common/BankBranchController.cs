@@ -138,9 +138,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
         [Route("{code}")]
         public IHttpActionResult Put(string bankCode, string code, [FromBody] BankBranchDTO bankBranch)
         {
-            // The request is refused only when both the code and the bank code differ from the
-            // body. If just one differs, it passes, and the body's own key is what gets written.
-            if (!code.Equals(bankBranch.Code) && !bankCode.Equals(bankBranch.BankCode))
+            // The request is refused when the code or the bank code differs from the body.
+            if (!code.Equals(bankBranch.Code) || !bankCode.Equals(bankBranch.BankCode))
                 return BadRequest();
 
             // Existence is checked before the write, because afterwards it would always be true.
@@ -169,9 +168,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
         [Route("{code}")]
         public IHttpActionResult Patch(string bankCode, string code, [FromBody] BankBranchDTO bankBranch)
         {
-            // Same rule as in Put: the request is refused only when both key parts differ from the
-            // body.
-            if (!code.Equals(bankBranch.Code) && !bankCode.Equals(bankBranch.BankCode))
+            // Same rule as in Put: the request is refused when either key part differs from the body.
+            if (!code.Equals(bankBranch.Code) || !bankCode.Equals(bankBranch.BankCode))
                 return BadRequest();
 
             // Partial update only applies to an existing branch. A missing one gives 404 instead

@@ -55,10 +55,9 @@ namespace HR.Rest.WebApi.Controllers.v1.Geographical {
             if (filterQuery.HasError())
                 return Content(HttpStatusCode.BadRequest, filterQuery.ValidationErrors);
 
-            // Contains matches substrings, not equality. An empty parentValue adds no country
-            // filter.
+            // The country code must match exactly. An empty parentValue adds no country filter.
             if (parentValue.Assigned())
-                filterQuery.Filter.Criteria &= new Dorlevel.Framework.Core.DataAccess.Criteria.NCriteria("CountryCode", Dorlevel.Framework.Core.DataAccess.Criteria.NCrType.Contains, parentValue);
+                filterQuery.Filter.Criteria &= new Dorlevel.Framework.Core.DataAccess.Criteria.NCriteria("CountryCode", Dorlevel.Framework.Core.DataAccess.Criteria.NCrType.Equal, parentValue);
 
             IPagedResult<CityDTO> city = _business.GetPageOf(filterQuery.Filter);
             return Ok(FilterDtoQueryBuilder.GetPagedResult(filterQuery, city));
