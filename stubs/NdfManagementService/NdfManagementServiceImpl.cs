@@ -57,8 +57,9 @@ namespace NDF.ManagementService
                         return new PublishResponse { ResultCode = ResultCodes.Error, ResultMessage = "Paket dosyası (" + CommonConstants.PACKAGE_FILE + ") bulunamadı" };
                     var root = EntryName(packageEntry).Substring(0, EntryName(packageEntry).Length - (CommonConstants.NDF_DIRECTORY + "/" + CommonConstants.PACKAGE_FILE).Length);
 
+                    // Read as text: the task writes UTF-8 files that declare utf-16.
                     XDocument info;
-                    using (var s = packageEntry.Open()) info = XDocument.Load(s);
+                    using (var s = new StreamReader(packageEntry.Open())) info = XDocument.Parse(s.ReadToEnd());
                     var name = Value(info, "ProjectName");
                     NDFTemplateType type;
                     if (string.IsNullOrEmpty(name) || !Enum.TryParse(Value(info, "TemplateType"), out type))
@@ -67,7 +68,7 @@ namespace NDF.ManagementService
                     var pages = new List<string>();
                     var pagesEntry = zip.GetEntry(packageEntry.FullName.Substring(0, packageEntry.FullName.Length - CommonConstants.PACKAGE_FILE.Length) + CommonConstants.PAGES_FILE);
                     if (pagesEntry != null)
-                        using (var s = pagesEntry.Open()) pages = ((PageListDTO)new XmlSerializer(typeof(PageListDTO)).Deserialize(s)).Pages;
+                        using (var s = new StreamReader(pagesEntry.Open())) pages = ((PageListDTO)new XmlSerializer(typeof(PageListDTO)).Deserialize(new StringReader(s.ReadToEnd()))).Pages;
 
                     var target = Path.Combine(_store.DeployFolder, name);
                     if (Directory.Exists(target)) Directory.Delete(target, true);

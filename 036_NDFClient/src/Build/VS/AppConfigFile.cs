@@ -28,7 +28,7 @@ namespace NDF.Client.Build.VS
             {
                 // The key is turned into an XPath literal so that quotes in it cannot break the
                 // expression; a malformed expression yields null.
-                nodes = nav.Select(string.Format("appSettings/add[@key={0}]/@value", ToXPathLiteral(key)));
+                nodes = nav.Select(string.Format("configuration/appSettings/add[@key={0}]/@value", ToXPathLiteral(key)));
             }
             catch (Exception)
             {

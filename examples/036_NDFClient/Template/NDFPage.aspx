@@ -1,0 +1,1 @@
+<%@ Page Language="C#" CodeBehind="NDFPage.aspx.cs" Inherits="$safeprojectname$.NDFPage" %><html><body>NDF</body></html>

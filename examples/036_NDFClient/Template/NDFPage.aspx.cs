@@ -1,0 +1,6 @@
+namespace $safeprojectname$
+{
+    public partial class NDFPage
+    {
+    }
+}
