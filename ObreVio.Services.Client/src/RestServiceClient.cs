@@ -14,7 +14,7 @@ namespace ObreVio.Services.Client
     public static class TestConstants
     {
         /// <summary>Base address of the HR REST API; the web UI sets it from AppSettings:RestHRUrl at start.</summary>
-        public static string WebApiURL { get; set; } = "http://127.0.0.1:5100";
+        public static string WebApiURL { get; set; }
     }
 
     public class RestRequestParameter
