@@ -28,7 +28,7 @@ namespace MedulaService
         public readonly List<string> Additions = new List<string>();
     }
 
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single, IncludeExceptionDetailInFaults = true)]
     public class ReceteService : ISaglikTesisiReceteIslemleri
     {
         private readonly Dictionary<string, string> users;
@@ -155,7 +155,7 @@ namespace MedulaService
             if (!UserNameTokenHeader.TryRead(OperationContext.Current.IncomingMessageHeaders, out user, out password)
                 || !users.TryGetValue(user, out expected) || expected != password)
             {
-                throw new FaultException(new FaultReason("Kullanıcı adı veya şifre hatalı."), new FaultCode("Client"));
+                throw new FaultException("Kullanıcı adı veya şifre hatalı.");
             }
         }
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.ServiceModel;
-using Mono.Data.Sqlite;
+using System.Linq;
 using MedulaService;
 using Xunit;
 
@@ -27,7 +27,7 @@ namespace ERecete.Tests
             DataDir = Path.Combine(Path.GetTempPath(), "erecete-tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataDir);
             Environment.SetEnvironmentVariable("SQLSERVER_DATA_DIR", DataDir);
-            Service = new ReceteService(Doctor + ":" + Password);
+            Service = new ReceteService(Doctor + ":" + Password + ",55555555550:" + Password);
             host = MedulaService.Program.Start("http://127.0.0.1:18732/medula/saglikTesisiReceteIslemleriWS", Service);
             domain = AppDomain.CreateDomain("jobs", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "ERecete.Tests.dll.config") });
             Jobs = (Jobs)domain.CreateInstanceAndUnwrap(typeof(Jobs).Assembly.FullName, typeof(Jobs).FullName);
@@ -49,37 +49,12 @@ namespace ERecete.Tests
 
         public List<string[]> Query(string sql)
         {
-            var rows = new List<string[]>();
-            using (var connection = new SqliteConnection("Data Source=" + Path.Combine(DataDir, "erecete.db") + ";Version=3;"))
-            {
-                connection.Open();
-                using (var command = new SqliteCommand(sql, connection))
-                using (var reader = command.ExecuteReader())
-                {
-                    while (reader.Read())
-                    {
-                        var row = new string[reader.FieldCount];
-                        for (int i = 0; i < row.Length; i++)
-                        {
-                            row[i] = Convert.ToString(reader.GetValue(i));
-                        }
-                        rows.Add(row);
-                    }
-                }
-            }
-            return rows;
+            return Jobs.Query(sql).ToList();
         }
 
         public void Execute(string sql)
         {
-            using (var connection = new SqliteConnection("Data Source=" + Path.Combine(DataDir, "erecete.db") + ";Version=3;"))
-            {
-                connection.Open();
-                using (var command = new SqliteCommand(sql, connection))
-                {
-                    command.ExecuteNonQuery();
-                }
-            }
+            Jobs.Execute(sql);
         }
 
         public void Dispose()
