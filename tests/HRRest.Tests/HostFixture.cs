@@ -3,6 +3,10 @@ using System.IO;
 using System.Web.Http;
 using System.Web.Http.Dependencies;
 using HR.Rest.WebApi;
+using Xunit;
+
+// One SQLite database for the run: its writers must not overlap.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace HRRest.Tests
 {
@@ -19,7 +23,7 @@ namespace HRRest.Tests
             {
                 if (_configuration == null)
                 {
-                    Startup.ConfigureDatabase("Data Source=" + Path.Combine(Path.GetTempPath(), "hrrest-tests-" + Path.GetRandomFileName() + ".db"));
+                    Startup.ConfigureDatabase("Data Source=" + Path.Combine(Path.GetTempPath(), "hrrest-tests-" + Path.GetRandomFileName() + ".db") + ";Enlist=false");
                     var configuration = new HttpConfiguration();
                     WebApiConfig.Register(configuration);
                     configuration.EnsureInitialized();

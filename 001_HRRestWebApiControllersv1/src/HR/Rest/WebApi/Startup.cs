@@ -36,7 +36,12 @@ namespace HR.Rest.WebApi
 
             var config = new HttpConfiguration();
             WebApiConfig.Register(config);
+            ConfigurePipeline(app, config);
+        }
 
+        /// <summary>The token endpoint, bearer authentication, then Web API.</summary>
+        public static void ConfigurePipeline(IAppBuilder app, HttpConfiguration config)
+        {
             app.UseOAuthAuthorizationServer(OAuthOptions);
             app.UseOAuthBearerAuthentication(new OAuthBearerAuthenticationOptions { AccessTokenFormat = OAuthOptions.AccessTokenFormat });
             app.UseWebApi(config);
@@ -49,6 +54,9 @@ namespace HR.Rest.WebApi
         {
             HRDatabase.Configure(connectionString, new HRMappingProvider(), cfg =>
             {
+                // Plain ADO.NET transactions: under Mono a WCF (SSO) call leaves an ambient transaction
+                // on its thread, and sessions that joined it would keep their locks.
+                cfg.SetProperty(NHibernate.Cfg.Environment.TransactionStrategy, typeof(NHibernate.Transaction.AdoNetTransactionFactory).AssemblyQualifiedName);
                 cfg.AppendListeners(ListenerType.PreInsert, new IPreInsertEventListener[] { new PreInsertEventListener() });
                 cfg.AppendListeners(ListenerType.PreUpdate, new IPreUpdateEventListener[] { new PreUpdateEventListener() });
                 cfg.AppendListeners(ListenerType.PostLoad, new IPostLoadEventListener[] { new PostLoadEventListener() });
