@@ -162,6 +162,7 @@ namespace Telerik.WinControls.UI
         {
             base.Format = DateTimePickerFormat.Custom;
             base.CustomFormat = "dd.MM.yyyy";
+            base.Value = DateTime.Today;
             ShowCheckBox = true;
         }
 
