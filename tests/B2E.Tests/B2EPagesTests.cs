@@ -18,6 +18,7 @@ namespace B2E.Tests
         readonly FakeHrApi api = new FakeHrApi();
         readonly B2EUi ui;
 
+
         public B2EPagesTests()
         {
             api.On("GET /api/v1/configuration/web_api_product_conf", "{}");
@@ -132,6 +133,67 @@ namespace B2E.Tests
 
             Assert.Equal(HttpStatusCode.OK, page.StatusCode);
             Assert.Contains("Ayse Yilmaz", html);
+        }
+    
+        [Fact]
+        public async Task Culture_WithNoCultureGivenTogglesTheCookiesCulture()
+        {
+            api.On("GET /api/v1/culture/is_culture_valid/en-US", "true");
+            api.On("POST /api/v1/culture/change_language/en-US", _ => (200, ""));
+            await ui.Client.GetAsync("/Authentication/Login");   // the first visit keeps tr-TR in the culture cookie
+
+            var answer = JObject.Parse(await (await ui.PostForm("/Culture/ChangeLanguage", new Dictionary<string, string>())).Content.ReadAsStringAsync());
+
+            Assert.True((bool)answer["IsSuccessful"], answer.ToString());
+            Assert.Contains(api.Requests, r => r.Method == "POST" && r.PathAndQuery == "/api/v1/culture/change_language/en-US");
+        }
+
+        [Fact]
+        public async Task CompanyDocuments_ListsTheApisDocuments()
+        {
+            api.On("GET /api/v1/common_documents/documents", "[{\"Id\":5,\"DocumentId\":9,\"Document\":{\"Description\":\"Holiday calendar\",\"FileName\":\"holidays.pdf\",\"FileType\":\"pdf\"}}]");
+            await SignIn();
+
+            var page = await ui.Client.GetAsync("/CompanyDocument/List");
+            var html = await page.Content.ReadAsStringAsync();
+
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            Assert.Contains("Holiday calendar", html);
+        }
+
+        [Fact]
+        public async Task Performance_ListOpensOnTheTabItIsSentBackTo()
+        {
+            api.On("GET /api/v1/configuration/b2e_view_data", "{\"Leave\":{\"B2EAbsenceInfo\":{}}}");
+            await SignIn();
+
+            var page = await ui.Client.GetAsync("/Performance/List?returnTabIndex=0&returnButtonTabIndex=1");
+
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            Assert.Contains("kendoTabStrip", await page.Content.ReadAsStringAsync());
+        }
+
+        [Fact]
+        public async Task Scheduler_ReadsTheEmployeesEvents()
+        {
+            await SignIn();
+
+            var page = await ui.Client.GetAsync("/Scheduler/List");
+
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            Assert.Contains("kendoScheduler", await page.Content.ReadAsStringAsync());
+        }
+
+        [Fact]
+        public async Task SectionPages_RenderBehindTheLogin()
+        {
+            await SignIn();
+
+            foreach (var page in new[] { "/Debit/List", "/Education/List", "/Finance/List", "/Organisation/List" })
+            {
+                var response = await ui.Client.GetAsync(page);
+                Assert.True(response.StatusCode == HttpStatusCode.OK, page + " " + response.StatusCode);
+            }
         }
     }
 }

@@ -73,7 +73,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             // Returns the opposite of the stored culture: "tr-TR" yields "en-US", and a missing or
             // unknown cookie yields "tr-TR".
-            return targetCulture == "tr-TR" ? "tr-TR" : "en-US";
+            return targetCulture == "tr-TR" ? "en-US" : "tr-TR";
         }
 
         private async Task ChangeWebApiLanguage(string selectedLang)

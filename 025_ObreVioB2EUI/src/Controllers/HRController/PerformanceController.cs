@@ -39,31 +39,6 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
         public override string IconClass => "logo-graph-stats-ascend";
 
-        public async Task<IActionResult> List(
-            int selectedTabIndex = 0,
-            int selectedButtonTabIndex = 0)
-        {
-            PerformanceMenuRootDTO model = new PerformanceMenuRootDTO { SelectedButtonTabIndex = selectedButtonTabIndex };
-
-            await ReloadViewData();
-            var viewDataHelper = HttpContext.Session.GetViewDataHelper();
-            // The tab index is settled against the freshly reloaded view data, so a tab that is no
-            // longer available can resolve to a different index than the one requested.
-            model.SelectedTabIndex = viewDataHelper.DetermineSelectedTabIndex<B2EPerformanceViewData>(selectedTabIndex);
-
-            // Only the waiting-evaluations tab gets a notification count; the count is stored on
-            // the helper and is lost unless the helper is written back to the session below.
-            viewDataHelper.ViewData.Performance.WaitingEvaluationOperationsTab.NotificationCount = await GetUnreadNotificationCountByTab(ModuleEnum.Performance, (int)PerformanceTabEnum.WaitingEvaluationOperations);
-
-            // The session holds a serialized copy, so changes made to viewDataHelper are only kept
-            // once it is set back.
-            HttpContext.Session.SetViewDataHelper(viewDataHelper);
-
-            // ReloadViewData must run before the session helper is read here; it writes fresh
-            // performance view data into the session, and a helper read earlier would overwrite it
-            // with the stale copy on SetViewDataHelper.
-            return View(model);
-        }
 
         /// <summary>
         /// Pulls the performance view data from the back end and stores it in the session. On
