@@ -1,5 +1,5 @@
 // Stand-in for the product's document service (not in the repo): the operations of 015's IDocumentService,
-// doing the work on its store. Errors go back as faults, which the client turns into failed results.
+// doing the work on its store. Errors go back as faults with their message, which the client turns into failed results.
 // Access rights: where a document has rights rows they decide, else its workspace's rows; with none, the
 // target is open; SSO administrators may do everything. There is no OCR engine: ConvertScannerImageToPDF fails.
 using System;
@@ -40,9 +40,10 @@ namespace Dorlevel.Services.Document.Service
             return new NServiceCallResult(NServiceCallStatus.Succeed, message);
         }
 
-        private static FaultException Fail(string format, params object[] args)
+        /// <summary>An error for the caller; the host's error behaviour sends its message in the fault.</summary>
+        private static InvalidOperationException Fail(string format, params object[] args)
         {
-            return new FaultException(string.Format(format, args));
+            return new InvalidOperationException(string.Format(format, args));
         }
 
         private static T Copy<T>(T value)

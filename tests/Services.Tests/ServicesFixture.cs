@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Specialized;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.Diagnostics;
@@ -58,9 +57,11 @@ namespace Services.Tests
             var settings = "{\"SsoServiceAddr\":\"" + ssoAddress + "\",\"ConnectionString\":\"" + ConnectionString + "\",\"ReportServiceAddr\":\"" + ReportAddress + "\",\"DocumentServiceAddr\":\"" + documentAddress + "\"}";
             File.WriteAllText(Path.Combine(Dir, "appsettings.json"), "[{\"AppId\":null,\"SubAppId\":null,\"Settings\":" + Newtonsoft.Json.JsonConvert.ToString(settings) + "}]");
             _sso = Host(new SsoServiceImpl(new SsoStore(Path.Combine(Dir, "users.json"), Path.Combine(Dir, "appsettings.json")), "net.tcp:" + ssoAddress), typeof(ISsoServiceImpl), "net.tcp:" + ssoAddress);
-            var appSettings = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(appSettings, false);
-            appSettings["SsoServiceAddr"] = ssoAddress;
+            // Mono hands out a new AppSettings collection on every read: the setting goes into its loaded configuration.
+            var configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var configuration = (Configuration)configSystem.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(configSystem);
+            configuration.AppSettings.Settings.Remove("SsoServiceAddr");
+            configuration.AppSettings.Settings.Add("SsoServiceAddr", ssoAddress);
 
             _documents = Host(new DocumentServiceImpl(new DocumentStore(Path.Combine(Dir, "documents"))), typeof(IDocumentService), "net.tcp:" + documentAddress);
 
