@@ -65,6 +65,10 @@ namespace HRRest.Tests
             Assert.True(criteria.Matches(new BankDTO { Code = "01", Name = "Central" }));
             Assert.False(criteria.Matches(new BankDTO { Code = "02", Name = "Central" }));
             Assert.False(criteria.Matches(new BankDTO { Code = "01", Name = "Athens" }));
+
+            var either = Build("?q=code eq 01 or code eq 02").Filter.Criteria;
+            Assert.True(either.Matches(new BankDTO { Code = "02", Name = "Central" }));
+            Assert.False(either.Matches(new BankDTO { Code = "03", Name = "Central" }));
         }
 
         [Fact]

@@ -21,15 +21,18 @@ namespace HR.Rest.Core.Extensions
 
             var item = Expression.Parameter(typeof(T), "x");
             Expression body = null;
+            string joinOperand = null;
             foreach (var clause in queryParams.QueryClauses)
             {
                 var condition = GetCondition(item, clause);
+                var operand = joinOperand;
+                // The parser stores a logical operator on the clause before it, so it joins the
+                // next clause to the conditions before.
+                joinOperand = clause.LogicalOperand;
                 if (condition == null)
                     continue;
 
-                // A clause joins the conditions before it with its own logical operand; the first
-                // clause only negates itself with "not".
-                switch (LogicalOperatorsReservedWords.GetExpression(clause.LogicalOperand))
+                switch (LogicalOperatorsReservedWords.GetExpression(operand))
                 {
                     case LogicalOperator.Or:
                         body = body == null ? condition : Expression.OrElse(body, condition);

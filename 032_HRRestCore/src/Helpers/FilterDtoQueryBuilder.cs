@@ -506,6 +506,9 @@ namespace HR.Rest.Core.Helpers
                 return;
             }
 
+            // A logical operator closes the clause before it, so it joins the next clause to the
+            // criteria built so far.
+            string joinOperand = null;
             foreach (var clause in clauses)
             {
                 NCriteria criteria = null;
@@ -542,9 +545,9 @@ namespace HR.Rest.Core.Helpers
                         break;
                 }
 
-                // A clause without a logical operator is ANDed onto any existing criteria, or
+                // A clause with no operator before it is ANDed onto any existing criteria, or
                 // starts them.
-                if (clause.LogicalOperand.NotAssigned())
+                if (joinOperand.NotAssigned())
                 {
                     if (parameters.Filter.Criteria != null)
                     {
@@ -557,7 +560,7 @@ namespace HR.Rest.Core.Helpers
                 }
                 else
                 {
-                    switch (LogicalOperatorsReservedWords.GetExpression(clause.LogicalOperand))
+                    switch (LogicalOperatorsReservedWords.GetExpression(joinOperand))
                     {
                         case LogicalOperator.And:
                             parameters.Filter.Criteria &= criteria;
@@ -568,6 +571,7 @@ namespace HR.Rest.Core.Helpers
                             break;
                     }
                 }
+                joinOperand = clause.LogicalOperand;
             }
         }
 
