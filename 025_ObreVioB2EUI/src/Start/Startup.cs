@@ -25,7 +25,8 @@ namespace ObreVio.B2E.UI
     /// <summary>
     /// The web UI's start: MVC with Newtonsoft JSON (member names kept as written, which the pages'
     /// scripts read), session and memory cache, cookie sign-in, the localizers, the model binders and
-    /// the precompiled views of ObreVio.Views; .cshtml files without a generated class compile at run time.
+    /// the precompiled views of ObreVio.Views; .cshtml files without a generated class compile at run time, and
+    /// an action whose view is among neither shows its model on Views/Shared/_PlainPage.cshtml.
     /// </summary>
     public class Startup
     {
@@ -64,6 +65,7 @@ namespace ObreVio.B2E.UI
 
             var mvc = services.AddMvc(options => options.ModelBinderProviders.Insert(0, new CustomModelBinderProvider()))
                 .AddJsonOptions(options => options.SerializerSettings.ContractResolver = new DefaultContractResolver())
+                .AddRazorOptions(options => options.ViewLocationFormats.Add("/Views/Shared/_PlainPage.cshtml"))
                 .AddSessionStateTempDataProvider();
             var viewsPath = Path.Combine(Path.GetDirectoryName(typeof(Startup).Assembly.Location), ViewsAssemblyName + ".dll");
             if (File.Exists(viewsPath))
