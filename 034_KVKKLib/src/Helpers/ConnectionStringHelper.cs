@@ -1,6 +1,6 @@
 using System;
-using System.Data.Common;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace KVKK.Lib.Helpers
 {
@@ -24,22 +24,14 @@ namespace KVKK.Lib.Helpers
             return Transform(connectionString, password => password.StartsWith(Prefix) ? Encoding.UTF8.GetString(Xor(Convert.FromBase64String(password.Substring(Prefix.Length)))) : password);
         }
 
+        /// <summary>Changes the value of the Password (or PWD) key; the rest of the text stays as written.</summary>
         private static string Transform(string connectionString, Func<string, string> change)
         {
             if (string.IsNullOrEmpty(connectionString))
             {
                 return connectionString;
             }
-            var builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
-            foreach (var key in new[] { "Password", "pwd" })
-            {
-                object password;
-                if (builder.TryGetValue(key, out password) && !string.IsNullOrEmpty(password as string))
-                {
-                    builder[key] = change((string)password);
-                }
-            }
-            return builder.ConnectionString;
+            return Regex.Replace(connectionString, @"(^|;)(\s*(?:password|pwd)\s*=\s*)([^;]+)", m => m.Groups[1].Value + m.Groups[2].Value + change(m.Groups[3].Value.Trim()), RegexOptions.IgnoreCase);
         }
 
         private static byte[] Xor(byte[] data)
