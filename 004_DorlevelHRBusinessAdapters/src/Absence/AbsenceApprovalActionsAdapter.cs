@@ -104,11 +104,11 @@ namespace Dorlevel.HR.Business.Adapters.Absence
 
             try
             {
-                // The "ABS_" Like pattern limits results to process type codes matching it; steps
-                // are returned by OrderNo ascending.
+                // The "ABS_%" Like pattern limits results to the absence process type codes
+                // (ABS_REQ, ABS_USG); steps are returned by OrderNo ascending.
                 var filter = new FilterDTO
                 {
-                    Criteria = new NCriteria("EmployeeId", NCrType.Equal, employeeId) & new NCriteria("ProcessTypeCode", NCrType.Like, "ABS_") & new NCriteria("StepStatus", NCrType.Equal, Convert.ToInt32(ApprovalStatusEnum.Pending)),
+                    Criteria = new NCriteria("EmployeeId", NCrType.Equal, employeeId) & new NCriteria("ProcessTypeCode", NCrType.Like, "ABS_%") & new NCriteria("StepStatus", NCrType.Equal, Convert.ToInt32(ApprovalStatusEnum.Pending)),
                     OrderList = new List<NOrder> { new NOrder("OrderNo", NOrderDir.Asc) }
                 };
                 // Steps created after stepDate are left out, so a stepDate in the past hides newer

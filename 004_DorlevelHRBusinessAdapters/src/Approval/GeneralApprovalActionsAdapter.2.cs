@@ -283,7 +283,7 @@ namespace Dorlevel.HR.Business.Adapters.Approval
                                 ApproverRoleDisplay = step.RoleIdDisplay,
                                 StepStatusDisplay = step.StepStatusDisplay,
                                 OrderNo = (int)step.OrderNo,
-                                IsSubstitute = step.SubstitueRoleId == ApprovalRoleEnum.None
+                                IsSubstitute = step.SubstitueRoleId != ApprovalRoleEnum.None
                             });
                         }
                     }

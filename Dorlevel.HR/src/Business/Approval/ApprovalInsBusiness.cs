@@ -1,29 +1,173 @@
 using System.Collections.Generic;
 using System;
+using System.Linq;
+using Dorlevel.Framework.Core.DataAccess.Criteria;
+using Dorlevel.Framework.Resource;
+using Dorlevel.HR.DataAccess;
 using Dorlevel.HR.DTO.Approval;
 using Dorlevel.HR.DTO.General;
+using Dorlevel.HR.Entity.Approval;
 using Dorlevel.HR.Entity.Employee;
+using NHibernate;
+using NHibernate.Criterion;
 using ObreVio.Objects.Domain.Approval;
 using ObreVio.Objects.Enums;
 using ObreVio.Objects.UI;
 
 namespace Dorlevel.HR.Business.Approval
 {
-    // The approval instances, their steps and details (issue 9 fills the workflow).
+    /// <summary>
+    /// The approval instances, their steps and details: an approver's lists of steps (the
+    /// criteria name the step's fields: EmployeeId is the approver), one step with its process,
+    /// and the answer to a step through its process object.
+    /// </summary>
     public class ApprovalInsBusiness : IDisposable
     {
-        public ApprovalInsDetailDTO GetApprovalInsDetail(int approvalInsStepId) { throw new NotImplementedException(); }
-        public List<ApprovalInsListDTO> GetApprovalInsList(FilterDTO filter) { throw new NotImplementedException(); }
-        public ApprovalInsStepsDTO GetApprovalInsStep(int approvalInsStepId) { throw new NotImplementedException(); }
-        public List<EmployeePhotoEntity> GetEmployeePhotoList() { throw new NotImplementedException(); }
-        public IPagedResult<ApprovalInsListDTO> GetApiInProgressSteps(FilterDTO filter) { throw new NotImplementedException(); }
-        public IPagedResult<ApprovalInsListDTO> GetApiInProgressStepsByProcessType(FilterDTO filter, int processTypeId) { throw new NotImplementedException(); }
-        public ApprovalInsDetailDTO GetApprovalProcessObject(int approvalInsStepId) { throw new NotImplementedException(); }
-        public void ProcessObject(ApprovalInsDetailDTO approvalInsDetailDTO, ApprovalStatusEnum approvalStatus) { throw new NotImplementedException(); }
-        public ApprovalInsMasterDTO GetApprovalIns(int processTypeId, int processObjectId) { throw new NotImplementedException(); }
+        public ApprovalInsDetailDTO GetApprovalInsDetail(int approvalInsStepId)
+        {
+            return HRSession.Run(s =>
+            {
+                var step = s.Get<ApprovalInsStepEntity>(approvalInsStepId);
+                if (step == null) return null;
+                var detail = ToStep<ApprovalInsDetailDTO>(step);
+                detail.ProcessTypeId = step.ProcessTypeId;
+                detail.ProcessObjectId = step.ProcessObjectId;
+                var leave = s.Get<AbsenteeEntity>(step.ProcessObjectId);
+                if (leave != null && (step.ProcessTypeId == (int)ApprovalProcessTypeEnum.Absence || step.ProcessTypeId == (int)ApprovalProcessTypeEnum.EarnedLeaveUsage))
+                {
+                    detail.IsHourly = (leave.RequestedHours ?? 0) > 0;
+                    detail.IsMinute = (leave.RequestedMinute ?? 0) > 0;
+                }
+                return detail;
+            });
+        }
+
+        public List<ApprovalInsListDTO> GetApprovalInsList(FilterDTO filter)
+        {
+            return HRSession.Run(s => Query(s, filter, null).List<ApprovalInsStepEntity>().Select(x => ToListItem(s, x)).ToList());
+        }
+
+        public ApprovalInsStepsDTO GetApprovalInsStep(int approvalInsStepId)
+        {
+            return HRSession.Run(s =>
+            {
+                var step = s.Get<ApprovalInsStepEntity>(approvalInsStepId);
+                return step == null ? null : ToStep<ApprovalInsStepsDTO>(step);
+            });
+        }
+
+        /// <summary>Every stored profile photo.</summary>
+        public List<EmployeePhotoEntity> GetEmployeePhotoList()
+        {
+            return HRSession.Run(s => s.QueryOver<EmployeePhotoEntity>().List().ToList());
+        }
+
+        public IPagedResult<ApprovalInsListDTO> GetApiInProgressSteps(FilterDTO filter)
+        {
+            return Page(filter, null);
+        }
+
+        public IPagedResult<ApprovalInsListDTO> GetApiInProgressStepsByProcessType(FilterDTO filter, int processTypeId)
+        {
+            return Page(filter, Restrictions.Eq("ProcessTypeId", processTypeId));
+        }
+
+        public ApprovalInsDetailDTO GetApprovalProcessObject(int approvalInsStepId)
+        {
+            return GetApprovalInsDetail(approvalInsStepId);
+        }
+
+        /// <summary>Answers the step with the status and moves its process on.</summary>
+        public void ProcessObject(ApprovalInsDetailDTO approvalInsDetailDTO, ApprovalStatusEnum approvalStatus)
+        {
+            using (var business = new ApprovalBusiness((ApprovalProcessTypeEnum)approvalInsDetailDTO.ProcessTypeId, approvalInsDetailDTO.ProcessObjectId))
+            {
+                business.UpdateStep(approvalInsDetailDTO, approvalStatus);
+                business.ProcessNextStep();
+            }
+        }
+
+        /// <summary>The latest approval instance of the object, or null.</summary>
+        public ApprovalInsMasterDTO GetApprovalIns(int processTypeId, int processObjectId)
+        {
+            var type = (ApprovalProcessTypeEnum)processTypeId;
+            return HRSession.Run(s => s.QueryOver<ApprovalInsMasterDTO>().Where(m => m.ProcessTypeId == type && m.ProcessObjectId == processObjectId)
+                .List().OrderByDescending(m => m.Id).FirstOrDefault());
+        }
 
         public void Dispose()
         {
+        }
+
+        private IPagedResult<ApprovalInsListDTO> Page(FilterDTO filter, ICriterion restriction)
+        {
+            return HRSession.Run(s =>
+            {
+                var query = Query(s, filter, restriction);
+                var total = Convert.ToInt32(((ICriteria)query.Clone()).SetProjection(Projections.RowCount()).UniqueResult());
+                int offset = filter.PageNo, size = filter.PageSize;
+                if (filter.First) { offset = 0; size = 1; }
+                else if (filter.Last) { offset = Math.Max(total - 1, 0); size = 1; }
+                var items = query.SetFirstResult(Math.Max(offset, 0)).SetMaxResults(Math.Max(size, 0)).List<ApprovalInsStepEntity>().Select(x => ToListItem(s, x)).ToList();
+                return (IPagedResult<ApprovalInsListDTO>)new PagedResultDto<ApprovalInsListDTO>(total, offset, size, items);
+            });
+        }
+
+        private static ICriteria Query(ISession s, FilterDTO filter, ICriterion restriction)
+        {
+            var query = s.CreateCriteria<ApprovalInsStepEntity>();
+            var where = CriteriaTranslator.ToCriterion(typeof(ApprovalInsStepEntity), filter.Criteria & filter.FilterDescriptor);
+            if (where != null) query.Add(where);
+            if (restriction != null) query.Add(restriction);
+            foreach (var o in filter.OrderList ?? new List<NOrder>())
+            {
+                var name = CriteriaTranslator.FindProperty(typeof(ApprovalInsStepEntity), o.MemberName).Name;
+                query.AddOrder(o.SortDir == NOrderDir.Desc || o.SortDir == NOrderDir.Descending ? Order.Desc(name) : Order.Asc(name));
+            }
+            query.AddOrder(Order.Asc("Id"));
+            return query;
+        }
+
+        private static ApprovalInsListDTO ToListItem(ISession s, ApprovalInsStepEntity x)
+        {
+            return new ApprovalInsListDTO
+            {
+                AppInsMasterId = x.AppInsMasterId,
+                AppInsStepId = x.Id,
+                EmployeeId = x.EmployeeId,
+                EntityId = x.EntityId,
+                EmpNameSurname = HRSession.NameOf(s, x.EmployeeId),
+                ProcessTypeId = x.ProcessTypeId,
+                ProcessTypeCode = x.ProcessTypeCode,
+                ProcessTypeName = NLanguageResource.Translate((WaitingOperationsTypeEnum)x.ProcessTypeId),
+                ProcessObjectId = x.ProcessObjectId,
+                ProcessEmployeeId = x.ProcessEmployeeId,
+                ProcessEmpNameSurname = HRSession.NameOf(s, x.ProcessEmployeeId),
+                Description = x.Description,
+                Information = x.Information,
+                StepCreationDate = x.StepCreationDate.ToString("yyyy-MM-dd HH:mm")
+            };
+        }
+
+        internal static T ToStep<T>(ApprovalInsStepEntity x) where T : ApprovalInsStepsDTO, new()
+        {
+            return new T
+            {
+                Id = x.Id,
+                AppInsMasterId = x.AppInsMasterId,
+                EmployeeId = x.EmployeeId,
+                ApprovalTypeId = x.ApprovalTypeId,
+                OrderNo = x.OrderNo,
+                StepStatus = x.StepStatus,
+                Description = x.Description,
+                SubstitueRoleId = x.SubstitueRoleId,
+                RoleId = x.RoleId,
+                StepCreationDate = x.StepCreationDate,
+                StepCreationDateString = x.StepCreationDate.ToString("yyyy-MM-dd HH:mm"),
+                StepCreator = x.StepCreator,
+                RoleIdDisplay = NLanguageResource.Translate(x.RoleId),
+                StepStatusDisplay = NLanguageResource.Translate(x.StepStatus)
+            };
         }
     }
 }

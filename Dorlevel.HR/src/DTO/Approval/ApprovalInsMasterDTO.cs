@@ -11,5 +11,7 @@ namespace Dorlevel.HR.DTO.Approval
         public int ProcessObjectId { get; set; }
         public int EmployeeId { get; set; }
         public ApprovalStatusEnum Status { get; set; }
+        /// <summary>The definition whose steps the instance follows.</summary>
+        public int ApprovalDefId { get; set; }
     }
 }
