@@ -326,6 +326,7 @@ namespace Telerik.WinControls.UI
                 CellClick?.Invoke(this, CellArgs(e.RowIndex, e.ColumnIndex));
                 OnViewCommandClick(e);
             };
+            _view.ColumnHeaderMouseClick += (s, e) => ToggleAll(_view.Columns[e.ColumnIndex].Tag as GridViewCheckBoxColumn);
             _view.CellDoubleClick += (s, e) => CellDoubleClick?.Invoke(this, CellArgs(e.RowIndex, e.ColumnIndex));
         }
 
@@ -425,6 +426,19 @@ namespace Telerik.WinControls.UI
                 return;
             var args = CellArgs(e.RowIndex, e.ColumnIndex);
             CommandCellClick?.Invoke(new GridCommandCellElement(args.Row.Cells[args.Column.Name]), args);
+        }
+
+        /// <summary>A click on the header of a tick column with a header check box ticks or clears every shown row.</summary>
+        private void ToggleAll(GridViewCheckBoxColumn column)
+        {
+            if (column == null || !column.EnableHeaderCheckBox)
+                return;
+            var rows = Rows.Where(r => r.IsVisible && !r.Cells[column.Name].ReadOnly).ToList();
+            bool check = !rows.All(r => r.Cells[column.Name].Value is bool && (bool)r.Cells[column.Name].Value);
+            foreach (var row in rows)
+                row.Cells[column.Name].Value = check;
+            Render();
+            ValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>The rows that the filter box lets through: a visible cell contains its text.</summary>
