@@ -119,7 +119,7 @@ namespace NDF.ManagementService
         {
             return Run<GetProjectListResponse>(r =>
             {
-                var sso = SsoClient.Instance().GetSsoUser(req.SsoUserId);
+                var sso = NdfSsoClient.Instance().GetSsoUser(req.SsoUserId);
                 if (sso.ResultCode != SsoResultCodes.Success) throw new Exception(sso.ResultMessage);
                 var projects = Projects(req.TemplateType, true, true);
                 if (!sso.SsoUserDTO.IsAdmin)
@@ -311,7 +311,7 @@ namespace NDF.ManagementService
             {
                 for (var id = 1; ; id++)
                 {
-                    var user = SsoClient.Instance().GetSsoUser(id);
+                    var user = NdfSsoClient.Instance().GetSsoUser(id);
                     if (user.ResultCode == SsoResultCodes.UserNotFound) break;
                     if (user.ResultCode != SsoResultCodes.Success) throw new Exception(user.ResultMessage);
                     r.SsoUsers.Add(new SsoNDFUserDTO { Id = user.SsoUserDTO.Id, UserName = user.SsoUserDTO.Username, NameSurname = user.SsoUserDTO.NameSurname, IsAdmin = user.SsoUserDTO.IsAdmin });
@@ -468,5 +468,16 @@ namespace NDF.ManagementService
         }
 
         #endregion
+    }
+
+    /// <summary>The SSO client at the address the host was given (else the SsoServiceAddr setting).</summary>
+    public class NdfSsoClient : SsoClient<NdfSsoClient>
+    {
+        public static string Address;
+
+        protected override string GetEndPointAddress()
+        {
+            return Address ?? base.GetEndPointAddress();
+        }
     }
 }

@@ -11,10 +11,12 @@ namespace NDF.ManagementService
     {
         /// <summary>
         /// Opens the service at address with the binding the 026 client uses: net.tcp without
-        /// security, streamed, no limit on the received size.
+        /// security, streamed, no limit on the received size. ssoAddress: the SSO service (null: the
+        /// SsoServiceAddr setting).
         /// </summary>
-        public static ServiceHost Open(NdfStore store, string address)
+        public static ServiceHost Open(NdfStore store, string address, string ssoAddress)
         {
+            NdfSsoClient.Address = ssoAddress;
             var binding = new NetTcpBinding(SecurityMode.None)
             {
                 TransferMode = TransferMode.Streamed,

@@ -33,7 +33,8 @@ CREATE TABLE IF NOT EXISTS MenuRights (MenuId INTEGER NOT NULL, GroupId INTEGER 
         public NdfStore(string databaseFile, string deployFolder)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(databaseFile)));
-            _connectionString = "Data Source=" + databaseFile + ";Version=3";
+            // Enlist=N: the store keeps its own writes, whatever ambient transaction the caller has.
+            _connectionString = "Data Source=" + databaseFile + ";Version=3;Enlist=N";
             DeployFolder = deployFolder;
             Execute(Schema);
         }

@@ -16,7 +16,7 @@ namespace NDF.ManagementService
             NTrace.Instance().Configure(new NTraceSettings { EnableConsoleLog = true, TraceLevel = NTraceLevel.Info });
             var address = NWcfServiceUtils.GetEndpointAddress("NdfManagementServiceAddr");
             var store = new NdfStore(FilePath("NdfDatabaseFile", "ndf.db"), FilePath("NdfDeployFolder", "projects"));
-            var host = NdfServiceHost.Open(store, address);
+            var host = NdfServiceHost.Open(store, address, NWcfServiceUtils.GetEndpointAddress("SsoServiceAddr"));
             NTrace.Instance().Info("NDF management stand-in listening on " + address + " (Ctrl+C stops it).");
 
             var stop = new ManualResetEvent(false);
