@@ -87,9 +87,8 @@ namespace DbSetup
             get
             {
                 return @"CREATE TABLE [dbo].[DorlevelInfo] (
-    [Name] [nvarchar](100) NOT NULL,
-    [Value] [nvarchar](max) NULL,
-    CONSTRAINT [PK_DorlevelInfo] PRIMARY KEY CLUSTERED ([Name] ASC))";
+    [Name] [nvarchar](100) NOT NULL PRIMARY KEY,
+    [Value] [nvarchar](max) NULL)";
             }
         }
 
