@@ -195,5 +195,31 @@ namespace B2E.Tests
                 Assert.True(response.StatusCode == HttpStatusCode.OK, page + " " + response.StatusCode);
             }
         }
+    
+        [Fact]
+        public async Task SurveyTest_OpensTheFormOfTheEncryptedLink()
+        {
+            api.On("GET /api/v1/survey_test/form", "{\"SurveyTestId\":5,\"AssignmentId\":9,\"SurveyTestHeader\":\"Canteen survey\",\"QuestionList\":[],\"PreviousAnswerList\":[]}");
+            await SignIn();
+            string Link(string id) => Uri.EscapeDataString(ObreVio.Lib.Helpers.General.LEncryption.GetAes(id, true));
+
+            var page = await ui.Client.GetAsync("/SurveyTest/List?encryptedSurveyTestId=" + Link("5") + "&encryptedAssignmentId=" + Link("9"));
+
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            Assert.Contains("Canteen survey", await page.Content.ReadAsStringAsync());
+            Assert.Contains(api.Requests, r => r.PathAndQuery == "/api/v1/survey_test/form?surveyTestId=5&assignmentId=9");
+        }
+
+        [Fact]
+        public async Task Search_FindsEmployeesThenPageLinks()
+        {
+            api.On("GET /api/v1/employees/Le", "{\"Items\":[{\"EmployeeId\":3,\"Name\":\"Levent\",\"Surname\":\"Kaya\"}],\"TotalCount\":1}");
+            await SignIn();
+
+            var answer = JArray.Parse(await (await ui.Client.GetAsync("/Search/SearchLookUp?text=Le")).Content.ReadAsStringAsync());
+
+            Assert.Equal(3, (int)answer[0]["Id"]);
+            Assert.Contains(answer, hit => (string)hit["RedirectController"] == "Leave" && (string)hit["RedirectAction"] == "List");
+        }
     }
 }

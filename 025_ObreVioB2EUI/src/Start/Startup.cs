@@ -65,7 +65,7 @@ namespace ObreVio.B2E.UI
 
             var mvc = services.AddMvc(options => options.ModelBinderProviders.Insert(0, new CustomModelBinderProvider()))
                 .AddJsonOptions(options => options.SerializerSettings.ContractResolver = new DefaultContractResolver())
-                .AddRazorOptions(options => options.ViewLocationFormats.Add("/Views/Shared/_PlainPage.cshtml"))
+                .AddRazorOptions(options => options.ViewLocationExpanders.Add(new PlainPageLocationExpander()))
                 .AddSessionStateTempDataProvider();
             var viewsPath = Path.Combine(Path.GetDirectoryName(typeof(Startup).Assembly.Location), ViewsAssemblyName + ".dll");
             if (File.Exists(viewsPath))
