@@ -30,7 +30,6 @@ namespace Dorlevel.HR.DataAccess.Mappings
             Table("HR_EmployeeAllEntity");
             Lazy(false);
             Mutable(false);
-            SchemaAction(NHibernate.Mapping.ByCode.SchemaAction.None);
             Id(x => x.Id, m => { m.Column("EmployeeId"); m.Generator(Generators.Assigned); });
             Property(x => x.NameSurname, m => m.Formula("(Name || ' ' || Surname)"));
         }
