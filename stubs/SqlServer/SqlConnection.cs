@@ -70,7 +70,9 @@ namespace System.Data.SqlClient
             Directory.CreateDirectory(DataFolder);
             _attached.Clear();
             TSqlFunctions.Register();
-            _inner = new SqliteConnection("Data Source=" + CatalogPath(Database) + ";Version=3;");
+            // Enlist=False: Mono's WCF leaves an ambient System.Transactions transaction on every thread that
+            // opens a channel or a host, which a connection would join and roll back (no part uses TransactionScope).
+            _inner = new SqliteConnection("Data Source=" + CatalogPath(Database) + ";Version=3;Enlist=False;");
             _inner.Open();
         }
 

@@ -34,12 +34,9 @@ namespace SetupBA.Tests
             listener.Stop();
             SsoAddress = "127.0.0.1:" + port + "/DorlevelSsoService";
             var address = "net.tcp://" + SsoAddress;
-            var host = new ServiceHost(new SsoServiceImpl(new SsoStore(Path.Combine(Folder, "users.json"), SettingsFile), address), new Uri(address));
-            host.AddServiceEndpoint(typeof(ISsoServiceImpl), NWcfServiceUtils.InitNetTCPBinding(), "");
-            // Mono's net.tcp listener leaves an ambient transaction on the thread that opens it, which the
-            // SQLite connections would enlist in and roll back: the host opens on a thread of its own.
-            System.Threading.Tasks.Task.Run(() => host.Open()).Wait();
-            Host = host;
+            Host = new ServiceHost(new SsoServiceImpl(new SsoStore(Path.Combine(Folder, "users.json"), SettingsFile), address), new Uri(address));
+            Host.AddServiceEndpoint(typeof(ISsoServiceImpl), NWcfServiceUtils.InitNetTCPBinding(), "");
+            Host.Open();
         }
 
         /// <summary>A folder of its own under the run's folder.</summary>
