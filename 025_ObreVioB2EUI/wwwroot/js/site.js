@@ -34,4 +34,25 @@
         Close: function () { if (window.HRPopup.Current) { window.HRPopup.Current.close(); } }
     };
     window.closeWindow = function () { window.HRPopup.Close(); };
+
+    // Shows and hides page parts by selector.
+    window.show = function (selector) { $(selector).show(); };
+    window.hide = function (selector) { $(selector).hide(); };
+
+    // The data a grid's read sends besides paging: its filter text (the plain grid has no filter row).
+    window.mapFilter = function (gridName) { return function () { return { filter: "" }; }; };
+
+    // Loads a page part from url into a container, with the loading veil meanwhile.
+    window.loadWithProgress = function (container, url) {
+        showLoading();
+        $(container).load(url, function () { hideLoading(); });
+    };
+
+    // Tab badges: a tab's notices count as read once it is opened; the badge is cleared.
+    window.markAsReadByTab = function (tabSelector) { $(tabSelector).find(".badge").text(""); };
+
+    // The page's notice box (kendo-ui-core's notification): notification.show({ message: ... }, "success").
+    $(function () {
+        window.notification = $("<span/>").appendTo("body").kendoNotification().data("kendoNotification");
+    });
 })(jQuery);
