@@ -33,7 +33,10 @@ namespace NDF.Client.Example
             };
             Print("save menus", client.SaveProjectMenus(new SaveMenuListRequest { Projects = new[] { project } }).ResultCode, null);
 
-            var ssoUser = client.GetSsoUsers().SsoUsers.Single(u => u.UserName == "user");
+            var ssoUsers = client.GetSsoUsers();
+            Print("sso users", ssoUsers.ResultCode, string.Join(", ", ssoUsers.SsoUsers.Select(u => u.UserName)) + ssoUsers.ResultMessage);
+            var ssoUser = ssoUsers.SsoUsers.SingleOrDefault(u => u.UserName == "user");
+            if (ssoUser == null) return 1;
             client.SaveGroup(new SaveGroupRequest { Group = new GroupDTO { Name = "Sales " + DateTime.Now.Ticks } });
             var group = client.GetUserGroups().Groups.Last();
             client.AddUsersToGroup(new AddUserToGroupRequest { GroupId = group.Id.Value, Users = new[] { new UserDTO { SsoUserId = ssoUser.Id, Name = ssoUser.NameSurname } } });
