@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Linq;
 using System.Windows.Input;
 using Dorlevel.Common.Setup.Burn;
 using Dorlevel.Common.Setup.Contracts;
@@ -18,7 +17,7 @@ namespace Dorlevel.Common.Setup.UI
     /// </summary>
     public class SetupWizardViewModel : NotificationObject
     {
-        private readonly List<WizardPageBase> _pages;
+        private readonly List<IWizardPage> _pages;
         private readonly Stack<int> _history = new Stack<int>();
         private int _index = -1;
 
@@ -27,7 +26,7 @@ namespace Dorlevel.Common.Setup.UI
         public SetupWizardViewModel(NBootstrapperApplication bootstrapper)
         {
             Bootstrapper = bootstrapper;
-            _pages = bootstrapper.Bundle.GetSetupPages().ToList();
+            _pages = new List<IWizardPage>(bootstrapper.Bundle.GetSetupPages());
             foreach (var page in _pages)
                 ViewModelOf(page).ParentForm = this;
             BackCommand = new DelegateCommand(() => MoveBack());
@@ -46,7 +45,7 @@ namespace Dorlevel.Common.Setup.UI
             get { return Bootstrapper.Bundle.GetApplicationImageUri(); }
         }
 
-        public WizardPageBase CurrentPage
+        public IWizardPage CurrentPage
         {
             get { return _index >= 0 && _index < _pages.Count ? _pages[_index] : null; }
         }
@@ -130,7 +129,7 @@ namespace Dorlevel.Common.Setup.UI
             return viewModel.ShowInWizard();
         }
 
-        private static WizardViewModelBase ViewModelOf(WizardPageBase page)
+        private static WizardViewModelBase ViewModelOf(IWizardPage page)
         {
             return (WizardViewModelBase)page.DataContext;
         }

@@ -45,7 +45,6 @@ namespace SetupBA.Tests
 
         private static bool TableExists(string table)
         {
-            var operations = new SqlServerOperations(ConnectionString);
             using (var connection = new System.Data.SqlClient.SqlConnection(ConnectionString))
             using (var command = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = @name", connection))
             {

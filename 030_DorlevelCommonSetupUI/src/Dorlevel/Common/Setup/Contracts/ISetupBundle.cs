@@ -39,8 +39,9 @@ namespace Dorlevel.Common.Setup.Contracts
         void Evaluate();
     }
 
-    /// <summary>A page of the setup wizard.</summary>
+    /// <summary>A page of the setup wizard; its DataContext is the page's view model.</summary>
     public interface IWizardPage
     {
+        object DataContext { get; }
     }
 }
