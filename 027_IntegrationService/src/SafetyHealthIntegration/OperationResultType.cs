@@ -1,12 +1,5 @@
-using SafetyHealthIntegration.BLL;
-using SafetyHealthIntegration.BLL.Interface;
-using SafetyHealthIntegration.DAL.Interface;
-using SafetyHealthIntegration.DAL;
-using OperationResult = SafetyHealthIntegration.Objects.OperationResult;
 using System.ServiceModel.Description;
 using System.ServiceModel;
-using EHSCore.HrIntegration.WcfService;
-using EHSCore.HrIntegration.WcfService.Models;
 
 namespace SafetyHealthIntegration
 {

@@ -5,7 +5,6 @@ using IntegrationService.Aspect;
 using System.Web;
 using System.Xml.Serialization;
 using IntegrationService.Model;
-using IntegrationService.Util.Enum;
 
 namespace IntegrationService.Transformer
 {

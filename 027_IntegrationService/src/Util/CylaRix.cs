@@ -45,6 +45,30 @@ namespace IntegrationService.Util
             return installer;
         }
 
+        /// <summary>
+        /// Does nothing if the service is already installed. Otherwise it installs the service
+        /// (ProjectInstaller), rolls the install back if it fails, and starts the service.
+        /// </summary>
+        public void InstallService()
+        {
+            if (IsInstalled()) return;
+            using (AssemblyInstaller installer = GetInstaller())
+            {
+                IDictionary state = new Hashtable();
+                try
+                {
+                    installer.Install(state);
+                    installer.Commit(state);
+                }
+                catch
+                {
+                    installer.Rollback(state);
+                    throw;
+                }
+            }
+            StartService();
+        }
+
         public void UninstallService()
         {
             if (!IsInstalled()) return;

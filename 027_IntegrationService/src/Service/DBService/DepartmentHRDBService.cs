@@ -9,9 +9,7 @@ using IntegrationService.DataAccess.Entity;
 using IntegrationService.DataAccess.DAO;
 using IntegrationService.Model.HR;
 using IntegrationService.Business.Mapper;
-using IntegrationService.Model.HR.Enum;
 using IntegrationService.Transformer;
-using IntegrationService.Model.Mock;
 using SafetyHealthIntegration;
 
 namespace IntegrationService.Service.DBService

@@ -2,7 +2,7 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Dispatcher;
 using System.Web;
-using IntegrationService.Manager;
+using static IntegrationService.Manager;
 
 namespace IntegrationService.Service.Interceptor
 {

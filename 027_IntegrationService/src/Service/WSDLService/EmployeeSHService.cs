@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using IntegrationService.DataAccess.Entity;
 using IntegrationService.DataAccess.DAO;
-using IntegrationService.Model.SH;
 
 namespace IntegrationService.Service.WSDLService
 {
