@@ -221,5 +221,22 @@ namespace B2E.Tests
             Assert.Equal(3, (int)answer[0]["Id"]);
             Assert.Contains(answer, hit => (string)hit["RedirectController"] == "Leave" && (string)hit["RedirectAction"] == "List");
         }
+    
+        [Fact]
+        public async Task Birthdays_AreFilteredSortedAndPagedOnTheUiSide()
+        {
+            api.On("GET /api/v1/b2edashboard/birthday", "[{\"EmployeeId\":1,\"NameSurname\":\"Ayse Kaya\"},{\"EmployeeId\":2,\"NameSurname\":\"Mehmet Ay\"}," +
+                "{\"EmployeeId\":3,\"NameSurname\":\"Zeynep Aydin\"},{\"EmployeeId\":4,\"NameSurname\":\"Ali Veli\"}]");
+            await SignIn();
+
+            var read = await ui.PostForm("/Home/_GetBirthdayList", new Dictionary<string, string>
+            {
+                { "page", "1" }, { "pageSize", "2" }, { "sort", "NameSurname-desc" }, { "filter", "NameSurname~contains~'ay'" }
+            });
+            var result = JObject.Parse(await read.Content.ReadAsStringAsync());
+
+            Assert.Equal(3, (int)result["Total"]);
+            Assert.Equal(new[] { "Zeynep Aydin", "Mehmet Ay" }, result["Data"].Select(d => (string)d["NameSurname"]).ToArray());
+        }
     }
 }
