@@ -68,9 +68,9 @@ namespace Dorlevel.Services.Setup.CustomActions
             try
             {
                 var connectionString = session["CONNECTIONSTRING"];
-                // A missing CONNECTIONSTRING property counts as success, so installs without a
-                // database configured skip script execution.
-                if (connectionString == null)
+                // A missing CONNECTIONSTRING property (Windows Installer reads it as empty) counts as
+                // success, so installs without a database configured skip script execution.
+                if (string.IsNullOrEmpty(connectionString))
                 {
                     return ActionResult.Success;
                 }
@@ -112,7 +112,7 @@ namespace Dorlevel.Services.Setup.CustomActions
             try
             {
                 var connectionString = session["CONNECTIONSTRING"];
-                if (connectionString == null)
+                if (string.IsNullOrEmpty(connectionString))
                 {
                     return ActionResult.Success;
                 }

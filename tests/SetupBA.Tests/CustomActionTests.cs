@@ -60,6 +60,11 @@ namespace SetupBA.Tests
             var documentDb = Path.Combine(Environment.GetEnvironmentVariable("SQLSERVER_DATA_DIR"), "netdocument.db");
             if (File.Exists(documentDb)) File.Delete(documentDb);
 
+            var unset = NewSession();
+            unset["CONNECTIONSTRING"] = null;
+            Assert.Equal(ActionResult.Success, CustomActions.ExecuteServiceScripts(unset));
+            Assert.False(File.Exists(documentDb));
+
             Assert.Equal(ActionResult.Success, CustomActions.ExecuteServiceScripts(NewSession()));
 
             Assert.True(new SqlServerOperations(ConnectionString).CheckNetDocumentDb());
