@@ -17,6 +17,7 @@ namespace System.Data.SqlClient
             SqliteFunction.RegisterFunction(typeof(GetDate));
             SqliteFunction.RegisterFunction(typeof(DateAdd));
             SqliteFunction.RegisterFunction(typeof(DateDiff));
+            SqliteFunction.RegisterFunction(typeof(NewId));
             _registered = true;
         }
 
@@ -31,6 +32,13 @@ namespace System.Data.SqlClient
             if (value is string)
                 return DateTime.Parse((string)value, CultureInfo.InvariantCulture);
             return DayZero.AddDays(Convert.ToDouble(value, CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>NEWID(): a new uniqueidentifier, as text in the form the stand-in binds Guid parameters.</summary>
+        [SqliteFunction(Name = "NEWID", Arguments = 0, FuncType = FunctionType.Scalar)]
+        private sealed class NewId : SqliteFunction
+        {
+            public override object Invoke(object[] args) => Guid.NewGuid().ToString();
         }
 
         [SqliteFunction(Name = "GETDATE", Arguments = 0, FuncType = FunctionType.Scalar)]

@@ -2,7 +2,7 @@
 // leaving string literals untouched. Handled: GO batches, [dbo]./dbo. prefixes, DB..TABLE and
 // DB.dbo.TABLE (attaches DB), TOP n (LIMIT n), SCOPE_IDENTITY(), ISNULL, CONVERT(date, x),
 // WITH(NOLOCK), + next to a string literal (||), N'..' literals, the DATEADD/DATEDIFF date part,
-// INFORMATION_SCHEMA views, the database list and CREATE DATABASE (ServerCatalog), writes to a view (to its base table), and in CREATE TABLE: IDENTITY(1,1), bracketed type names, (max),
+// INFORMATION_SCHEMA views, IF OBJECT_ID(..) IS [NOT] NULL CREATE TABLE / DROP VIEW, the database list and CREATE DATABASE (ServerCatalog), writes to a view (to its base table), and in CREATE TABLE: IDENTITY(1,1), bracketed type names, (max),
 // ON [PRIMARY] and the PRIMARY KEY constraint an IDENTITY column replaces.
 using System.Collections.Generic;
 using System.Text;
@@ -28,6 +28,7 @@ namespace System.Data.SqlClient
         private static readonly Regex MaxSize = new Regex(@"\(\s*max\s*\)", Options);
         private static readonly Regex WriteTarget = new Regex(@"^(\s*(?:INSERT\s+INTO|UPDATE|DELETE\s+FROM)\s+)\[?(\w+)\]?", Options);
         private static readonly Regex InformationSchema = new Regex(@"\bINFORMATION_SCHEMA\s*\.\s*(\w+)", Options);
+        private static readonly Regex IfObjectId = new Regex(@"^\s*IF\s+OBJECT_ID\s*\(\s*N?'(?:\[?dbo\]?\.)?\[?(\w+)\]?'\s*(?:,\s*N?'\w+'\s*)?\)\s+IS\s+(NOT\s+)?NULL\s+(CREATE\s+TABLE|DROP\s+(?:VIEW|TABLE|TRIGGER))\s+(?:\[?dbo\]?\.)?\[?\1\]?", Options);
         private static readonly Regex DateTimeLiteral = new Regex(@"^('\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2})(\.\d+)'$", Options);
 
         private static readonly string[] InformationSchemaViews =
@@ -121,6 +122,8 @@ namespace System.Data.SqlClient
         private static string RewriteStatement(string statement, SqlConnection connection)
         {
             statement = ServerCatalog.Rewrite(statement, connection);
+            // IF OBJECT_ID('X') IS NULL CREATE TABLE X / IS NOT NULL DROP VIEW X: SQLite's IF [NOT] EXISTS.
+            statement = IfObjectId.Replace(statement, m => Regex.Replace(m.Groups[3].Value, @"\s+", " ") + (m.Groups[2].Success ? " IF EXISTS " : " IF NOT EXISTS ") + m.Groups[1].Value);
             var parts = Tokenize(statement);
             bool ddl = Regex.IsMatch(parts[0], @"^\s*(CREATE|ALTER)\s+TABLE\b", Options);
             parts[0] = WriteTarget.Replace(parts[0], m => m.Groups[1].Value + "[" + BaseTable(m.Groups[2].Value, connection) + "]");
