@@ -68,12 +68,12 @@ namespace HRLeave.Tests
             Assert.Equal(5m, summary.AskedButNotUsedDays);
 
             var bar = Adapter.GetSchedulerDataWithoutOrganizationManLicense(100).Single();
-            Assert.Equal(new object[] { 101, "request", Monday, Monday.AddDays(7) }, new object[] { bar.EmployeeId, bar.Type, bar.Start, bar.End });
+            Assert.Equal(new object[] { 101, (int)AbsenteeEntryTypeEnum.Requested, Monday, Monday.AddDays(7) }, new object[] { bar.EmployeeId, bar.InternalAbsenteeEntryType, bar.Start, bar.End });
 
             _host.Controller<LeavesController>("leaves").SaveAbsenteeAsUsedBySupervisor(mine.EmployeeAbsenteeId);
             summary = Adapter.GetLeaveSummary(101);
             Assert.Equal(new[] { 5m, 9m, 0m }, new[] { summary.UsedDays, summary.RemainingDays, summary.AskedButNotUsedDays });
-            Assert.Equal("real", Adapter.GetSchedulerDataByType(null, 100, null, null, false, "0", true, true, true).Single().Type);
+            Assert.Equal((int)AbsenteeEntryTypeEnum.Realized, Adapter.GetSchedulerDataByType(null, 100, null, null, false, "0", true, true, true).Single().InternalAbsenteeEntryType);
             Assert.Empty(Adapter.GetSchedulerDataByType(null, 100, null, null, false, "0", true, true, false));
             Assert.Equal(9, Adapter.GetEarnedLeaveSummaryList(101).Single().RemainingAbsence);
             Assert.Equal(5, Adapter.GetMyTeamRemainingLeaves(100, false).B2ECalculatedAbsentees.Single().UsedDays);

@@ -466,8 +466,9 @@ namespace Dorlevel.HR.Business.Absentee
                 if (plan)
                     result.AddRange(s.QueryOver<AbsenteePlanDTO>().List().Where(p => team.Contains(p.EmployeeId) && p.State == AbsenteePlanStateEnum.Planned).Select(p => new LeavePlanSchedulerDTO
                     {
-                        Id = p.EmployeePlanId, EmployeeId = p.EmployeeId, Title = HRSession.NameOf(s, p.EmployeeId), Type = "plan",
-                        Start = p.PlanBeginDate.Date, End = p.PlanEndDate.Date.AddDays(1), State = LeaveStateEnum.Planned
+                        Id = p.EmployeePlanId, EmployeeId = p.EmployeeId, Title = HRSession.NameOf(s, p.EmployeeId), IsAllDay = true,
+                        Start = p.PlanBeginDate.Date, End = p.PlanEndDate.Date.AddDays(1), State = (int)LeaveStateEnum.Planned,
+                        InternalAbsenteeEntryType = (int)AbsenteeEntryTypeEnum.Planned
                     }));
                 foreach (var a in s.QueryOver<AbsenteeEntity>().List().Where(a => team.Contains(a.EmployeeId) && !Leave.Closed.Contains(a.State)))
                 {
@@ -476,10 +477,12 @@ namespace Dorlevel.HR.Business.Absentee
                         continue;
                     result.Add(new LeavePlanSchedulerDTO
                     {
-                        Id = a.AbsenteeId, EmployeeId = a.EmployeeId, Title = HRSession.NameOf(s, a.EmployeeId), Type = used ? "real" : "request",
+                        Id = a.AbsenteeId, EmployeeId = a.EmployeeId, Title = HRSession.NameOf(s, a.EmployeeId),
+                        InternalAbsenteeEntryType = (int)(used ? AbsenteeEntryTypeEnum.Realized : AbsenteeEntryTypeEnum.Requested),
                         Start = used ? a.RealisationBeginDate ?? a.AbsenteeBeginDate : a.AbsenteeBeginDate,
                         End = used ? a.RealisationBackToWorkDate ?? a.BackToWorkDate : a.BackToWorkDate,
-                        AbsenceTypeId = a.AbsenceTypeId, Description = a.AbsenteeReason, State = a.State
+                        IsAllDay = a.AbsenteeBeginDate.TimeOfDay == TimeSpan.Zero && a.BackToWorkDate.TimeOfDay == TimeSpan.Zero,
+                        AbsenceTypeId = a.AbsenceTypeId, Description = a.AbsenteeReason, State = (int)a.State
                     });
                 }
                 return (IList<LeavePlanSchedulerDTO>)result.OrderBy(r => r.Start).ThenBy(r => r.EmployeeId).ToList();
