@@ -21,6 +21,10 @@ namespace Dorlevel.HR.Lib
         public bool ShowPerRequestOnB2E { get; set; } = Flag(nameof(ShowPerRequestOnB2E));
         public bool ShowAdvanceOnB2E { get; set; } = Flag(nameof(ShowAdvanceOnB2E));
 
+        // Advance requests: the most an employee may have in use in one currency (0: no limit) and per month.
+        public decimal AdvanceMaxAmount { get; set; } = decimal.TryParse(ConfigurationManager.AppSettings[nameof(AdvanceMaxAmount)], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var max) ? max : 0;
+        public int AdvanceMaxCountInMonth { get; set; } = int.TryParse(ConfigurationManager.AppSettings[nameof(AdvanceMaxCountInMonth)], out var count) ? count : 1;
+
         static bool Flag(string key) => bool.TryParse(ConfigurationManager.AppSettings[key], out var value) && value;
     }
 }

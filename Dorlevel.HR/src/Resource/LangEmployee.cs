@@ -17,6 +17,8 @@ namespace Dorlevel.HR.Resource
     
         public const string LblAdvancaGreaterThanRest = "LangEmployee.LblAdvancaGreaterThanRest";
         public const string LblMaxCountRequest = "LangEmployee.LblMaxCountRequest";
+        public const string LblCurrencyTypeDiffers = "LangEmployee.LblCurrencyTypeDiffers";
+        public const string LblRequestDateExists = "LangEmployee.LblRequestDateExists";
         public const string MsgValueNotZero = "LangEmployee.MsgValueNotZero";
         public const string MsgInfSelectionOutOfEmployeeRege = "LangEmployee.MsgInfSelectionOutOfEmployeeRege";
     }

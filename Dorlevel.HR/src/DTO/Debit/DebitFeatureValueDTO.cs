@@ -4,7 +4,7 @@ namespace Dorlevel.HR.DTO.Debit
 {
     public class DebitFeatureValueDTO : IHRDTO
     {
-        public string FeatureCode { get; set; }
+        public int FeatureCode { get; set; }
         public int Code { get; set; }
         public string Name { get; set; }
     }

@@ -4,7 +4,7 @@ namespace Dorlevel.HR.DTO.Debit
 {
     public class DebitFormDTO : IHRDTO
     {
-        public string ReceiverEmployeeCode { get; set; }
+        public int ReceiverEmployeeCode { get; set; }
         public int Code { get; set; }
         public string FormTitle { get; set; }
         public string FormDescription { get; set; }

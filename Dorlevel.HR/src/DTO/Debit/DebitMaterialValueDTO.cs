@@ -4,8 +4,8 @@ namespace Dorlevel.HR.DTO.Debit
 {
     public class DebitMaterialValueDTO : IHRDTO
     {
-        public string DebitMaterialCode { get; set; }
+        public int DebitMaterialCode { get; set; }
         public int Code { get; set; }
-        public string DebitFeatureCode { get; set; }
+        public int DebitFeatureCode { get; set; }
     }
 }

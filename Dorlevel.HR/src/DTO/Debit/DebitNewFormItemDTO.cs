@@ -4,7 +4,11 @@ namespace Dorlevel.HR.DTO.Debit
 {
     public class DebitNewFormItemDTO : IHRDTO
     {
-        public string DebitFormCode { get; set; }
+        public int DebitFormCode { get; set; }
+        public int DebitMaterialCode { get; set; }
+        public string Name { get; set; }
+        public int? Quantity { get; set; }
+        public System.DateTime? BeginDate { get; set; }
         public int Code { get; set; }
     }
 }

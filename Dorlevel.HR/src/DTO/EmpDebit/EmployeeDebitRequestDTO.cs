@@ -6,7 +6,12 @@ namespace Dorlevel.HR.DTO.EmpDebit
 {
     public class EmployeeDebitRequestDTO : IHRDTO
     {
+        public int Code { get; set; }
         public int EmployeeId { get; set; }
+        public string RequestReason { get; set; }
+        public int RequestedInstallmentCount { get; set; }
+        public int Status { get; set; }
+        public string CurrencyTypeDisplay { get; set; }
         public DateTime RequestedDate { get; set; }
         public DateTime RequestDate { get; set; }
         public int DebitType { get; set; }

@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dorlevel.HR.Business.Interfaces.Recruit;
+using Dorlevel.HR.DataAccess;
+using Dorlevel.HR.Entity.SurveyTest;
+using NHibernate;
+using NHibernate.Criterion;
+using ObreVio.Objects.Domain.SurveyTest;
+using ObreVio.Objects.UI.ViewData;
+
+namespace Dorlevel.HR.Business.Recruit
+{
+    /// <summary>
+    /// Surveys and tests assigned to employees: the form with its questions, choices and the answers
+    /// given so far; answers are saved per question, and completing scores the chosen choices.
+    /// </summary>
+    public class SurveyTestBusiness : ISurveyTestBusiness
+    {
+        public object GetSurveyTestForm(int surveyTestId, int assignmentId)
+        {
+            return HRSession.Run(s =>
+            {
+                var test = s.Get<SurveyTestEntity>(surveyTestId);
+                if (test == null)
+                    return null;
+                var questions = s.CreateCriteria<SurveyTestQuestionDTO>().Add(Restrictions.Eq("SurveyTestId", surveyTestId))
+                    .AddOrder(Order.Asc("QuestionOrder")).AddOrder(Order.Asc("QuestionId")).List<SurveyTestQuestionDTO>();
+                foreach (var q in questions)
+                    q.ChoiceList = s.CreateCriteria<SurveyTestChoiceDTO>().Add(Restrictions.Eq("QuestionId", (long?)q.QuestionId))
+                        .AddOrder(Order.Asc("ChoiceOrder")).List<SurveyTestChoiceDTO>().ToList();
+                return new SurveyTestFormDTO
+                {
+                    SurveyTestId = surveyTestId,
+                    AssignmentId = assignmentId,
+                    SurveyTestHeader = test.Header,
+                    EvaluationDescription = test.EvaluationDescription,
+                    EvaluationDetail = test.EvaluationDetail,
+                    QuestionList = questions.ToList(),
+                    PreviousAnswerList = Answers(s, assignmentId).ToList(),
+                    SurveyTestFormAnswerList = new List<SurveyTestFormAnswerDTO>()
+                };
+            });
+        }
+
+        /// <summary>The answers of each question in the form replace that question's earlier answers.</summary>
+        public void SaveSurveyTestAnswers(SurveyTestFormDTO surveyTestForm)
+        {
+            HRSession.Write(s => Save(s, surveyTestForm));
+        }
+
+        /// <summary>Saves the answers, requires every mandatory question answered, then scores and closes the assignment.</summary>
+        public void CompleteSurveyTest(SurveyTestFormDTO surveyTestForm)
+        {
+            HRSession.Write(s =>
+            {
+                var assignment = Save(s, surveyTestForm);
+                var answers = Answers(s, assignment.AssignmentId);
+                var missing = s.CreateCriteria<SurveyTestQuestionDTO>().Add(Restrictions.Eq("SurveyTestId", assignment.SurveyTestId)).List<SurveyTestQuestionDTO>()
+                    .Where(q => q.IsMandatory == true && answers.All(a => a.QuestionId != q.QuestionId)).Select(q => q.QuestionId).ToList();
+                if (missing.Count > 0)
+                    throw new InvalidOperationException("Mandatory questions are not answered: " + string.Join(", ", missing));
+                assignment.Score = answers.Where(a => a.ChoiceId.HasValue).Sum(a => (double?)s.Get<SurveyTestChoiceDTO>(a.ChoiceId.Value)?.Score ?? 0);
+                assignment.CompleteDate = DateTime.Now;
+                s.Update(assignment);
+            });
+        }
+
+        public object GetSurveyTestIdFromAssignmentId(int p0)
+        {
+            return HRSession.Run(s => s.Get<SurveyTestAssignmentEntity>(p0)?.SurveyTestId ?? 0);
+        }
+
+        /// <summary>The employee's assignments that are not completed yet.</summary>
+        public object GetAssignedSurveyList(int employeeId)
+        {
+            return HRSession.Run(s => s.CreateCriteria<SurveyTestAssignmentEntity>().Add(Restrictions.Eq("EmployeeId", employeeId))
+                .Add(Restrictions.IsNull("CompleteDate")).List<SurveyTestAssignmentEntity>().ToList());
+        }
+
+        public B2ESurveyViewData GetB2EViewData(int employeeId)
+        {
+            return new B2ESurveyViewData { WidgetVisible = ((List<SurveyTestAssignmentEntity>)GetAssignedSurveyList(employeeId)).Count > 0 };
+        }
+
+        private static SurveyTestAssignmentEntity Save(ISession s, SurveyTestFormDTO form)
+        {
+            var assignment = s.Get<SurveyTestAssignmentEntity>(form.AssignmentId);
+            if (assignment == null || assignment.SurveyTestId != form.SurveyTestId)
+                throw new KeyNotFoundException("Survey assignment " + form.AssignmentId + " not found.");
+            if (assignment.CompleteDate.HasValue)
+                throw new InvalidOperationException("Survey assignment " + form.AssignmentId + " is already completed.");
+            var given = form.SurveyTestFormAnswerList ?? new List<SurveyTestFormAnswerDTO>();
+            var questions = new HashSet<long>(given.Select(a => a.QuestionId));
+            foreach (var old in Answers(s, assignment.AssignmentId).Where(a => questions.Contains(a.QuestionId)))
+                s.Delete(old);
+            s.Flush();
+            var next = Convert.ToInt64(s.CreateCriteria<SurveyTestAnswerDTO>().SetProjection(Projections.Max("AnswerId")).UniqueResult() ?? 0L);
+            foreach (var a in given.Where(a => a.IsSelected || !string.IsNullOrEmpty(a.FreeTextArea) || a.DateArea.HasValue))
+                s.Save(new SurveyTestAnswerDTO
+                {
+                    AnswerId = ++next,
+                    AssignmentId = assignment.AssignmentId,
+                    QuestionId = a.QuestionId,
+                    ParentQuestionId = a.ParentQuestionId,
+                    ChoiceId = a.IsSelected ? a.ChoiceId : null,
+                    FreeTextArea = a.FreeTextArea,
+                    DateArea = a.DateArea
+                });
+            s.Flush();
+            return assignment;
+        }
+
+        private static IList<SurveyTestAnswerDTO> Answers(ISession s, long assignmentId)
+        {
+            return s.CreateCriteria<SurveyTestAnswerDTO>().Add(Restrictions.Eq("AssignmentId", assignmentId)).AddOrder(Order.Asc("AnswerId")).List<SurveyTestAnswerDTO>();
+        }
+    }
+}

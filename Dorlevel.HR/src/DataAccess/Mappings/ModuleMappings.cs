@@ -1,0 +1,63 @@
+using Dorlevel.HR.DTO.Debit;
+using Dorlevel.HR.DTO.EmpDebit;
+using Dorlevel.HR.Entity.EmpDebit;
+using Dorlevel.HR.Entity.SuggestionComplaint;
+using Dorlevel.HR.Entity.SurveyTest;
+using NHibernate.Mapping.ByCode;
+using NHibernate.Mapping.ByCode.Conformist;
+using ObreVio.Objects.Domain.Debit;
+using ObreVio.Objects.Domain.SuggestionComplaint;
+using ObreVio.Objects.Domain.SurveyTest;
+
+namespace Dorlevel.HR.DataAccess.Mappings
+{
+    // The HR modules' records (see HRClassMapping): debit, advance requests, suggestions, surveys.
+    public class DebitFeatureValueMap : HRClassMapping<DebitFeatureValueDTO> { public DebitFeatureValueMap() : base("Code") { } }
+    public class DebitMaterialMap : HRClassMapping<DebitMaterialDTO> { public DebitMaterialMap() : base("Code") { } }
+    public class DebitMaterialValueMap : HRClassMapping<DebitMaterialValueDTO> { public DebitMaterialValueMap() : base("Code") { } }
+    public class DebitMaterialInstanceMap : HRClassMapping<DebitMaterialInstanceDTO> { public DebitMaterialInstanceMap() : base("Code") { } }
+    public class DebitMaterialInstanceValueMap : HRClassMapping<DebitMaterialInstanceValueDTO> { public DebitMaterialInstanceValueMap() : base("Code") { } }
+    public class DebitTemplateMap : HRClassMapping<DebitTemplateDTO> { public DebitTemplateMap() : base("Code") { } }
+    public class DebitTemplateItemMap : HRClassMapping<DebitTemplateItemDTO> { public DebitTemplateItemMap() : base("Code") { } }
+    public class DebitFormMap : HRClassMapping<DebitFormDTO> { public DebitFormMap() : base("Code") { } }
+    public class DebitFormItemMap : HRClassMapping<DebitFormItemDTO> { public DebitFormItemMap() : base("Code") { } }
+    public class SuggestionMap : HRClassMapping<SuggestionDTO> { public SuggestionMap() : base("Code") { } }
+    public class SuggestionCategoryMap : HRClassMapping<SuggestionCategoryDTO> { public SuggestionCategoryMap() : base("Code") { } }
+    public class SuggestionSituationMap : HRClassMapping<SuggestionSituationDTO> { public SuggestionSituationMap() : base("Code") { } }
+    public class SuggestionAssignmentMap : HRClassMapping<SuggestionAssignmentDTO> { public SuggestionAssignmentMap() : base("Id") { } }
+    public class SuggestionCommitteeMemberEntityMap : HRClassMapping<SuggestionCommitteeMemberEntity> { public SuggestionCommitteeMemberEntityMap() : base("Id") { } }
+    public class SurveyTestEntityMap : HRClassMapping<SurveyTestEntity> { public SurveyTestEntityMap() : base("SurveyTestId") { } }
+    public class SurveyTestAssignmentEntityMap : HRClassMapping<SurveyTestAssignmentEntity> { public SurveyTestAssignmentEntityMap() : base("AssignmentId") { } }
+    public class SurveyTestQuestionMap : HRClassMapping<SurveyTestQuestionDTO> { public SurveyTestQuestionMap() : base("QuestionId") { } }
+    public class SurveyTestChoiceMap : HRClassMapping<SurveyTestChoiceDTO> { public SurveyTestChoiceMap() : base("ChoiceId") { } }
+    public class SurveyTestAnswerMap : HRClassMapping<SurveyTestAnswerDTO> { public SurveyTestAnswerMap() : base("AnswerId") { } }
+    public class EmployeeDebitRequestMap : HRClassMapping<EmployeeDebitRequestDTO> { public EmployeeDebitRequestMap() : base("Code") { } }
+
+    /// <summary>The advance request's accounting status, read and written on the request table.</summary>
+    public class EmployeeDebitRequestEntityMap : ClassMapping<EmployeeDebitRequestEntity>
+    {
+        public EmployeeDebitRequestEntityMap()
+        {
+            Table("HR_EmployeeDebitRequest");
+            Lazy(false);
+            SchemaAction(NHibernate.Mapping.ByCode.SchemaAction.None);
+            Id(x => x.Code, m => m.Generator(Generators.Assigned));
+            Property(x => x.EmployeeId);
+            Property(x => x.Status);
+        }
+    }
+
+    /// <summary>A debit feature: its value type is stored as the byte (ValueTypeEnum is a view over it).</summary>
+    public class DebitFeatureMap : ClassMapping<DebitFeatureDTO>
+    {
+        public DebitFeatureMap()
+        {
+            Table("HR_DebitFeature");
+            Lazy(false);
+            Id(x => x.Code, m => m.Generator(Generators.Assigned));
+            Property(x => x.Name);
+            Property(x => x.ValueType);
+            Property(x => x.ValueTypeDisplay);
+        }
+    }
+}
