@@ -6,6 +6,10 @@ namespace Dorlevel.HR.DTO.Employee
 {
     public class EmployeeApiDTO : IHRDTO
     {
+        // The employee's key and shown name: the list is searched by NameSurname and the identity
+        // card by EmployeeId (001's EmployeeController).
+        public int EmployeeId { get; set; }
+        public string NameSurname { get; set; }
         public string EmployeeCode { get; set; }
         public string Appellation { get; set; }
         public string Name { get; set; }
@@ -19,6 +23,8 @@ namespace Dorlevel.HR.DTO.Employee
         public string Company { get; set; }
         public string RegistrationNumber { get; set; }
         public DateTime? DateOfRetirement { get; set; }
+        // The last working day of an employee who leaves (the self-service dashboard's who quits).
+        public DateTime? QuitDate { get; set; }
         public string MainRegionCode { get; set; }
         public string SubRegionCode { get; set; }
         public string SectionCode { get; set; }

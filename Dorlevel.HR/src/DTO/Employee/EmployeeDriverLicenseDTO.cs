@@ -4,7 +4,7 @@ namespace Dorlevel.HR.DTO.Employee
 {
     public class EmployeeDriverLicenseDTO : IHRDTO
     {
-        public string EmployeeId { get; set; }
+        public int EmployeeId { get; set; }
         public int Id { get; set; }
     }
 }

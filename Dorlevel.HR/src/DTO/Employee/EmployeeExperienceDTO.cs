@@ -4,7 +4,7 @@ namespace Dorlevel.HR.DTO.Employee
 {
     public class EmployeeExperienceDTO : IHRDTO
     {
-        public string EmployeeID { get; set; }
+        public int EmployeeID { get; set; }
         public int ExperienceID { get; set; }
     }
 }

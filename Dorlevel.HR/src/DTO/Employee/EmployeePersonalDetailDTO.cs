@@ -18,6 +18,8 @@ namespace Dorlevel.HR.DTO.Employee
         public DateTime? MilitaryStateDate { get; set; }
         public string MilitaryDischargeLocationDesc { get; set; }
         public GenderEnum? Gender { get; set; }
+        // The wedding date that the self-service dashboard's wedding anniversaries are read from.
+        public DateTime? MarriageDate { get; set; }
     
         public bool HasValue { get; set; }
     }

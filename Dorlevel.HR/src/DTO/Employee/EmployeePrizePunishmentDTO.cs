@@ -4,7 +4,7 @@ namespace Dorlevel.HR.DTO.Employee
 {
     public class EmployeePrizePunishmentDTO : IHRDTO
     {
-        public string EmployeeId { get; set; }
+        public int EmployeeId { get; set; }
         public int EmployeePrizePunishmentId { get; set; }
     }
 }

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Dorlevel.HR.DTO.Employee;
+using Dorlevel.HR.Entity.B2E;
+using Dorlevel.HR.Lib;
+using NHibernate;
+using Newtonsoft.Json;
+using ObreVio.Objects.Domain.B2E;
+using ObreVio.Objects.Domain.Employee;
+
+namespace Dorlevel.HR.Business.B2E
+{
+    /// <summary>
+    /// The real and requested (temp) copies of the self-service records (B2EChangeEntity), and the
+    /// roots that show them side by side. A root holds one Real/Temp pair or several (bank accounts
+    /// 1–5, languages 1–3, study sections), numbered from 1 in the order they are declared. The
+    /// identity and the foreign languages are real on the employee's own row; the other records'
+    /// real copies are kept here.
+    /// </summary>
+    public static class B2EChangeStore
+    {
+        public const string BankAccount = "BankAccount";
+        public const string BodySizes = "BodySizes";
+        public const string Communication = "Communication";
+        public const string ForeignLanguage = "ForeignLanguage";
+        public const string Identity = "Identity";
+        public const string Study = "Study";
+        public const string DriversLicense = "DriversLicense";
+
+        public static T Real<T>(ISession s, int employeeId, string kind, int slot) where T : class
+        {
+            return Read<T>(Find(s, employeeId, kind, slot, false));
+        }
+
+        public static T Temp<T>(ISession s, int employeeId, string kind, int slot) where T : class
+        {
+            return Read<T>(Find(s, employeeId, kind, slot, true));
+        }
+
+        public static B2EChangeEntity Find(ISession s, int employeeId, string kind, int slot, bool temp)
+        {
+            return s.QueryOver<B2EChangeEntity>().Where(x => x.EmployeeId == employeeId && x.Kind == kind && x.Slot == slot && x.IsTemp == temp).List().FirstOrDefault();
+        }
+
+        public static IList<B2EChangeEntity> Temps(ISession s, int employeeId)
+        {
+            return s.QueryOver<B2EChangeEntity>().Where(x => x.EmployeeId == employeeId && x.IsTemp).List();
+        }
+
+        public static T Read<T>(B2EChangeEntity row) where T : class
+        {
+            return row == null ? null : JsonConvert.DeserializeObject<T>(row.Data);
+        }
+
+        /// <summary>Writes a copy in place of the one of its employee, kind, slot and side; returns its row id.</summary>
+        public static int Save(ISession s, int employeeId, string kind, int slot, bool temp, object data)
+        {
+            return Save(s, Find(s, employeeId, kind, slot, temp), employeeId, kind, slot, temp, data);
+        }
+
+        public static int Save(ISession s, B2EChangeEntity row, int employeeId, string kind, int slot, bool temp, object data)
+        {
+            if (row == null)
+            {
+                var max = s.QueryOver<B2EChangeEntity>().Select(NHibernate.Criterion.Projections.Max<B2EChangeEntity>(x => x.Id)).SingleOrDefault<int?>() ?? 0;
+                row = new B2EChangeEntity { Id = max + 1, EmployeeId = employeeId, Kind = kind, Slot = slot, IsTemp = temp };
+                s.Save(row);
+            }
+            row.Data = JsonConvert.SerializeObject(data);
+            row.ChangeDate = DateTime.Now;
+            return row.Id;
+        }
+
+        /// <summary>The root of a record with its real and temp copies filled in; FromReal when no change is pending.</summary>
+        public static TRoot Root<TRoot>(ISession s, int employeeId, string kind) where TRoot : new()
+        {
+            var root = new TRoot();
+            var code = typeof(TRoot).GetProperty("EmployeeCode");
+            if (code != null) code.SetValue(root, employeeId);
+            var fromReal = true;
+            foreach (var pair in Pairs(root, true))
+            {
+                var type = pair.Item2.GetProperty("Real").PropertyType;
+                pair.Item2.GetProperty("Real").SetValue(pair.Item3, RealOf(s, employeeId, kind, pair.Item1, type));
+                var temp = Read(Find(s, employeeId, kind, pair.Item1, true), type);
+                pair.Item2.GetProperty("Temp").SetValue(pair.Item3, temp);
+                fromReal &= temp == null;
+            }
+            typeof(TRoot).GetProperty("FromReal").SetValue(root, fromReal);
+            return root;
+        }
+
+        /// <summary>Keeps each temp copy that the root carries as the employee's requested change; the real copies stay as they are.</summary>
+        public static void SaveTemps(ISession s, int employeeId, string kind, object root)
+        {
+            foreach (var pair in Pairs(root, false))
+            {
+                var temp = pair.Item2.GetProperty("Temp").GetValue(pair.Item3);
+                if (temp != null)
+                    Save(s, employeeId, kind, pair.Item1, true, temp);
+            }
+        }
+
+        // (slot, pair type, pair object): the root itself when it has Real/Temp (slot 0), else its pair properties.
+        private static IEnumerable<Tuple<int, Type, object>> Pairs(object root, bool create)
+        {
+            if (IsPair(root.GetType()))
+            {
+                yield return Tuple.Create(0, root.GetType(), root);
+                yield break;
+            }
+            var slot = 0;
+            foreach (var p in root.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => IsPair(p.PropertyType)))
+            {
+                slot++;
+                var pair = p.GetValue(root);
+                if (pair == null && create)
+                {
+                    pair = Activator.CreateInstance(p.PropertyType);
+                    p.SetValue(root, pair);
+                }
+                if (pair != null)
+                    yield return Tuple.Create(slot, p.PropertyType, pair);
+            }
+        }
+
+        private static bool IsPair(Type t)
+        {
+            return t.GetProperty("Real") != null && t.GetProperty("Temp") != null;
+        }
+
+        private static object Read(B2EChangeEntity row, Type type)
+        {
+            return row == null ? null : JsonConvert.DeserializeObject(row.Data, type);
+        }
+
+        // The real copy: the identity and languages from the employee's row, the others as kept here.
+        private static object RealOf(ISession s, int employeeId, string kind, int slot, Type type)
+        {
+            if (kind == Identity)
+            {
+                var identity = s.Get<EmployeeIdentityDTO>(employeeId);
+                if (identity == null) return null;
+                var real = new B2EIdentityDTO().InjectFrom<B2EIdentityDTO>(identity, true);
+                real.EmployeeCode = employeeId;
+                return real;
+            }
+            if (kind == ForeignLanguage)
+            {
+                var e = s.Get<EmployeeApiDTO>(employeeId);
+                if (e == null) return null;
+                var n = "Language" + slot;
+                Func<string, object> field = name => typeof(EmployeeApiDTO).GetProperty(n + name).GetValue(e);
+                return new B2EForeignLanguageDTO
+                {
+                    LanguageCode = (int?)field("Code"),
+                    LearnedPlace = (string)field("LearnedPlace"),
+                    ReadingLevelCode = (int?)field("ReadingCode"),
+                    WritingLevelCode = (int?)field("WritingCode"),
+                    SpeakingLevelCode = (int?)field("SpeakingCode"),
+                    GeneralLevelCode = (int?)field("GeneralCode")
+                };
+            }
+            return Read(Find(s, employeeId, kind, slot, false), type);
+        }
+    }
+}
