@@ -180,6 +180,26 @@ namespace HRLeave.Tests
         }
 
         [Fact]
+        public void Team_lists_and_filters_reach_the_levels_below_the_manager()
+        {
+            HostFixture.Employee(800, "Head", null);
+            HostFixture.Employee(801, "Middle", 800);
+            HostFixture.Employee(802, "Junior", 801);
+            var type = AbsenceType(_host, "M1");
+            Adapter.Insert(Request(801, type, Monday, Monday.AddDays(1)));
+            Adapter.Insert(Request(802, type, Monday, Monday.AddDays(1)));
+
+            Assert.Equal(new[] { 801 }, Adapter.GetTeamLeaveList(800, new FilterDTO(), 1).Items.Select(i => i.EmployeeId));
+            Assert.Equal(new[] { 801, 802 }, Adapter.GetTeamLeaveList(800, new FilterDTO(), 2).Items.Select(i => i.EmployeeId).OrderBy(i => i));
+            Assert.Equal(new[] { 801 }, Adapter.GetTeamLeaveListWithoutOrgManLicense(800, new FilterDTO(), 2).Items.Select(i => i.EmployeeId));
+            Assert.Equal(2, Adapter.GetTeamLeaveList(800, new FilterDTO { Criteria = new NCriteria("DemandantName", NCrType.Contains, "Junior") }, 0).Items.Single().EmployeeId - 800);
+            Assert.Equal(2, Adapter.GetMyTeamAbsenteeRequestFilterData(800).MaxLevel);
+            Assert.Equal(0, Adapter.GetMyTeamAbsenteesFilterData(802).MaxLevel);
+            Assert.True(Adapter.GetB2EViewData(800).MyTeamTab.Visible);
+            Assert.False(Adapter.GetB2EViewData(802).MyTeamTab.Visible);
+        }
+
+        [Fact]
         public void Plans_are_validated_turned_into_requests_and_back_and_deleted()
         {
             HostFixture.Employee(600, "Planner", null);
