@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Web.Http.Results;
+using Dorlevel.HR.Entity.SuggestionComplaint;
+using Dorlevel.HR.Entity.SurveyTest;
+using HR.Rest.WebApi.Controllers.v1.SuggestionComplaint;
+using HR.Rest.WebApi.Controllers.v1.SurveyTest;
+using ObreVio.Objects.Domain.SuggestionComplaint;
+using ObreVio.Objects.Domain.SurveyTest;
+using Xunit;
+
+namespace HRModules.Tests
+{
+    /// <summary>Suggestions assigned to the committee; surveys answered and completed.</summary>
+    public class SuggestionAndSurveyTests : IClassFixture<HostFixture>
+    {
+        private readonly HostFixture _host;
+
+        public SuggestionAndSurveyTests(HostFixture host)
+        {
+            _host = host;
+        }
+
+        private static T Ok<T>(System.Web.Http.IHttpActionResult result) => Assert.IsType<OkNegotiatedContentResult<T>>(result).Content;
+
+        [Fact]
+        public void A_suggestion_is_added_assigned_to_a_committee_member_evaluated_and_then_cannot_be_deleted()
+        {
+            HostFixture.Save(new SuggestionSituationDTO { Code = 1, Name = "New" });
+            HostFixture.Save(new SuggestionSituationDTO { Code = 2, Name = "Accepted", Score = 10 });
+            HostFixture.Save(new SuggestionCategoryDTO { Code = 1, Name = "Workplace", CommitteeCode = 5, SituationCode = 1 });
+            HostFixture.Save(new SuggestionCommitteeMemberEntity { Id = 1, CommitteeCode = 5, EmployeeId = HostFixture.Manager });
+
+            var worker = _host.Controller<SuggestionComplaintController>("suggestion_complaint");
+            Assert.Equal(HttpStatusCode.Created, Assert.IsType<StatusCodeResult>(worker.Post(new SuggestionDTO { CategoryCode = 1, Name = "Quiet room", Suggestion = "A room without phones" })).StatusCode);
+            var mine = Ok<List<SuggestionDTO>>(worker.Get()).Single();
+            Assert.Equal(new object[] { HostFixture.Worker, "1", "Workplace", "New" }, new object[] { mine.EmployeeCode, mine.SituationCode, mine.Category.Name, mine.Situation.Name });
+            Assert.False(Ok<bool>(worker.GetIsInCommittee()));
+
+            var manager = _host.Controller<SuggestionComplaintController>("suggestion_complaint", "manager");
+            Assert.True(Ok<bool>(manager.GetIsInCommittee()));
+            manager.AddSuggestionAssignment(new SuggestionAssignmentDTO { SuggestionCode = mine.Code, EmployeeCode = HostFixture.Manager });
+            var assignment = Ok<List<SuggestionAssignmentDTO>>(manager.GetMyAssignments()).Single();
+            Assert.Equal("Quiet room", assignment.Suggestion.Name);
+
+            assignment.Comment = "Good idea";
+            assignment.SituationCode = 2;
+            manager.UpdateSuggestionAssignment(assignment);
+            Assert.Equal("Accepted", Ok<SuggestionDTO>(worker.GetSuggestion(mine.Code)).Situation.Name);
+            Assert.Equal("Good idea", Ok<IList<SuggestionAssignmentDTO>>(worker.GetMembersAssignments(mine.Code)).Single().Comment);
+
+            Assert.IsType<NegotiatedContentResult<string>>(worker.DeleteEducationRequest(mine.Code));
+            Assert.NotNull(Ok<SuggestionDTO>(worker.GetSuggestion(mine.Code)));
+        }
+
+        [Fact]
+        public void A_survey_is_answered_in_steps_completed_with_its_score_and_then_closed()
+        {
+            HostFixture.Save(new SurveyTestEntity { SurveyTestId = 3, Header = "Canteen" });
+            HostFixture.Save(new SurveyTestQuestionDTO { QuestionId = 31, SurveyTestId = 3, HtmlDesc = "Food?", QuestionOrder = 1, IsMandatory = true });
+            HostFixture.Save(new SurveyTestQuestionDTO { QuestionId = 32, SurveyTestId = 3, HtmlDesc = "Anything else?", QuestionOrder = 2 });
+            HostFixture.Save(new SurveyTestChoiceDTO { ChoiceId = 311, QuestionId = 31, HtmlDesc = "Good", Score = 5, ChoiceOrder = 1 });
+            HostFixture.Save(new SurveyTestChoiceDTO { ChoiceId = 312, QuestionId = 31, HtmlDesc = "Bad", Score = 1, ChoiceOrder = 2 });
+            HostFixture.Save(new SurveyTestAssignmentEntity { AssignmentId = 7, SurveyTestId = 3, EmployeeId = HostFixture.Worker });
+
+            var survey = _host.Controller<SurveyTestController>("survey_test/form");
+            var form = Ok<object>(survey.GetSurveyTestForm(3, 7)) as SurveyTestFormDTO;
+            Assert.Equal(new[] { 31L, 32L }, form.QuestionList.Select(q => q.QuestionId));
+            Assert.Equal(new[] { 311, 312 }, form.QuestionList[0].ChoiceList.Select(c => c.ChoiceId));
+
+            form.SurveyTestFormAnswerList = new List<SurveyTestFormAnswerDTO> { new SurveyTestFormAnswerDTO { QuestionId = 32, AssignmentId = 7, FreeTextArea = "More tea" } };
+            survey.SaveSurveyTestAnswers(form);
+            // The mandatory question is still open.
+            Assert.Throws<InvalidOperationException>(() => survey.CompleteSurveyTest(form));
+
+            form.SurveyTestFormAnswerList = new List<SurveyTestFormAnswerDTO>
+            {
+                new SurveyTestFormAnswerDTO { QuestionId = 31, ChoiceId = 312, IsSelected = true },
+                new SurveyTestFormAnswerDTO { QuestionId = 31, ChoiceId = 311, IsSelected = true },
+            };
+            survey.SaveSurveyTestAnswers(form);
+            form.SurveyTestFormAnswerList = new List<SurveyTestFormAnswerDTO> { new SurveyTestFormAnswerDTO { QuestionId = 31, ChoiceId = 311, IsSelected = true } };
+            survey.CompleteSurveyTest(form);
+
+            var done = Dorlevel.HR.DataAccess.HRSession.Run(s => s.Get<SurveyTestAssignmentEntity>(7));
+            Assert.Equal(5d, done.Score);
+            Assert.NotNull(done.CompleteDate);
+            var answers = (Ok<object>(survey.GetSurveyTestForm(3, 7)) as SurveyTestFormDTO).PreviousAnswerList;
+            Assert.Equal(new object[] { "More tea", 311 }, new object[] { answers.Single(a => a.QuestionId == 32).FreeTextArea, answers.Single(a => a.QuestionId == 31).ChoiceId });
+            Assert.Throws<InvalidOperationException>(() => survey.SaveSurveyTestAnswers(form));
+        }
+    }
+}
