@@ -74,6 +74,7 @@ namespace System.Data.SqlClient
             // opens a channel or a host, which a connection would join and roll back (no part uses TransactionScope).
             _inner = new SqliteConnection("Data Source=" + CatalogPath(Database) + ";Version=3;Enlist=False;");
             _inner.Open();
+            OnStateChange(new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open));
         }
 
         public override void Close()
@@ -82,6 +83,7 @@ namespace System.Data.SqlClient
             {
                 _inner.Dispose();
                 _inner = null;
+                OnStateChange(new StateChangeEventArgs(ConnectionState.Open, ConnectionState.Closed));
             }
         }
 

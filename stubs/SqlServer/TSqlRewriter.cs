@@ -2,7 +2,7 @@
 // leaving string literals untouched. Handled: GO batches, [dbo]./dbo. prefixes, DB..TABLE and
 // DB.dbo.TABLE (attaches DB), TOP n (LIMIT n), SCOPE_IDENTITY(), ISNULL, CONVERT(date, x),
 // WITH(NOLOCK), + next to a string literal (||), N'..' literals, the DATEADD/DATEDIFF date part,
-// INFORMATION_SCHEMA views, IF OBJECT_ID(..) IS [NOT] NULL CREATE TABLE / DROP VIEW, the database list and CREATE DATABASE (ServerCatalog), writes to a view (to its base table), and in CREATE TABLE: IDENTITY(1,1), bracketed type names, (max),
+// INFORMATION_SCHEMA views, IF OBJECT_ID(..) IS [NOT] NULL CREATE TABLE / DROP VIEW, INSERT/DELETE without INTO/FROM, the database list and CREATE DATABASE (ServerCatalog), writes to a view (to its base table), and in CREATE TABLE: IDENTITY(1,1), bracketed type names, (max),
 // ON [PRIMARY] and the PRIMARY KEY constraint an IDENTITY column replaces.
 using System.Collections.Generic;
 using System.Text;
@@ -28,7 +28,7 @@ namespace System.Data.SqlClient
         private static readonly Regex MaxSize = new Regex(@"\(\s*max\s*\)", Options);
         private static readonly Regex WriteTarget = new Regex(@"^(\s*(?:INSERT\s+INTO|UPDATE|DELETE\s+FROM)\s+)\[?(\w+)\]?", Options);
         private static readonly Regex InformationSchema = new Regex(@"\bINFORMATION_SCHEMA\s*\.\s*(\w+)", Options);
-        private static readonly Regex IfObjectId = new Regex(@"^\s*IF\s+OBJECT_ID\s*\(\s*N?'(?:\[?dbo\]?\.)?\[?(\w+)\]?'\s*(?:,\s*N?'\w+'\s*)?\)\s+IS\s+(NOT\s+)?NULL\s+(CREATE\s+TABLE|DROP\s+(?:VIEW|TABLE|TRIGGER))\s+(?:\[?dbo\]?\.)?\[?\1\]?", Options);
+        private static readonly Regex IfObjectId = new Regex(@"\bIF\s+OBJECT_ID\s*\(\s*N?'(?:\[?dbo\]?\.)?\[?(\w+)\]?'\s*(?:,\s*N?'\w+'\s*)?\)\s+IS\s+(NOT\s+)?NULL\s+(CREATE\s+TABLE|DROP\s+(?:VIEW|TABLE|TRIGGER))\s+(?:\[?dbo\]?\.)?\[?\1\]?", Options);
         private static readonly Regex DateTimeLiteral = new Regex(@"^('\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2})(\.\d+)'$", Options);
 
         private static readonly string[] InformationSchemaViews =
@@ -126,6 +126,8 @@ namespace System.Data.SqlClient
             statement = IfObjectId.Replace(statement, m => Regex.Replace(m.Groups[3].Value, @"\s+", " ") + (m.Groups[2].Success ? " IF EXISTS " : " IF NOT EXISTS ") + m.Groups[1].Value);
             var parts = Tokenize(statement);
             bool ddl = Regex.IsMatch(parts[0], @"^\s*(CREATE|ALTER)\s+TABLE\b", Options);
+            // INSERT t / DELETE t (INTO and FROM left out, as EF6 writes them).
+            parts[0] = Regex.Replace(parts[0], @"^(\s*)(INSERT|DELETE)\s+(?!INTO\b|FROM\b)(?=[\[\w])", m => m.Groups[1].Value + m.Groups[2].Value + (m.Groups[2].Value.ToUpperInvariant() == "INSERT" ? " INTO " : " FROM "), Options);
             parts[0] = WriteTarget.Replace(parts[0], m => m.Groups[1].Value + "[" + BaseTable(m.Groups[2].Value, connection) + "]");
             string limit = null;
             for (int i = 0; i < parts.Count; i += 2)
