@@ -26,6 +26,16 @@ namespace IntegrationService
         [DllImport("advapi32.dll", SetLastError = true)]
         private static extern bool SetServiceStatus(IntPtr handle, ref ServiceStatus serviceStatus);
 
+        /// <summary>
+        /// The service control manager (advapi32) is there on Windows only; elsewhere (Mono's
+        /// mono-service) the status is not reported and the start goes on.
+        /// </summary>
+        private void ReportServiceStatus(ref ServiceStatus serviceStatus)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                SetServiceStatus(this.ServiceHandle, ref serviceStatus);
+        }
+
         private Manager _manager = new Manager();
         private object mLock = new object();
 
@@ -46,7 +56,7 @@ namespace IntegrationService
             ServiceStatus serviceStatus = new ServiceStatus();
             serviceStatus.dwCurrentState = ServiceState.SERVICE_START_PENDING;
             serviceStatus.dwWaitHint = 100000;
-            SetServiceStatus(this.ServiceHandle, ref serviceStatus);
+            ReportServiceStatus(ref serviceStatus);
 
             int timerInterval = int.Parse(ConfigurationManager.AppSettings["TimerFrequency"]);
             System.Timers.Timer timer = new System.Timers.Timer();
@@ -56,7 +66,7 @@ namespace IntegrationService
             timer.Start();
 
             serviceStatus.dwCurrentState = ServiceState.SERVICE_RUNNING;
-            SetServiceStatus(this.ServiceHandle, ref serviceStatus);
+            ReportServiceStatus(ref serviceStatus);
         }
 
         /// <summary>

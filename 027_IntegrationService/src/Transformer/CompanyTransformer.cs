@@ -11,7 +11,7 @@ namespace IntegrationService.Transformer
         /// CompanyId is used for both CompanyId and Code, converted to strings. [Log] adds logging
         /// of entry and exit around this call.
         /// </summary>
-        public CompanyTemp HRToSH(CompanyHRDTO sourceDto)
+        public virtual CompanyTemp HRToSH(CompanyHRDTO sourceDto)
         {
             return new CompanyTemp()
             {

@@ -11,7 +11,7 @@ namespace IntegrationService.Transformer
         /// Copies the fields as they are, with no conversion, so any null or formatting rules must
         /// already hold in the HR DTO.
         /// </summary>
-        public DepartmentTemp HRToSH(DepartmentHRDTO sourceDto)
+        public virtual DepartmentTemp HRToSH(DepartmentHRDTO sourceDto)
         {
             return new DepartmentTemp()
             {

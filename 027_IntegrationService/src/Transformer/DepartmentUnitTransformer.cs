@@ -17,7 +17,7 @@ namespace IntegrationService.Transformer
         /// The aspect wraps this call; the body itself does no null check, so a null source throws.
         /// </summary>
         [TransformerAspect]
-        public SafetyHealthIntegration.DepartmentUnitTemp HRToSH(DepartmentUnitHRDTO sourceDto)
+        public virtual SafetyHealthIntegration.DepartmentUnitTemp HRToSH(DepartmentUnitHRDTO sourceDto)
         {
             var definition = new SafetyHealthIntegration.DepartmentUnitTemp();
             definition.DepartmentUnitId = sourceDto.DepartmentUnitId;

@@ -16,7 +16,7 @@ namespace IntegrationService.Transformer
         /// The aspect wraps this call; the body dereferences the source without a null check.
         /// </summary>
         [TransformerAspect]
-        public SafetyHealthIntegration.PersonelTemp HRToSH(EmployeeHRDTO sourceDto)
+        public virtual SafetyHealthIntegration.PersonelTemp HRToSH(EmployeeHRDTO sourceDto)
         {
             var definition = new SafetyHealthIntegration.PersonelTemp();
             definition.PersonelId = sourceDto.PersonelId;

@@ -13,7 +13,7 @@ namespace IntegrationService.Transformer
     public class LocationTransformer : ITransformer<LocationHRDTO, SafetyHealthIntegration.LocationTemp>
     {
         [TransformerAspect]
-        public SafetyHealthIntegration.LocationTemp HRToSH(LocationHRDTO sourceDto)
+        public virtual SafetyHealthIntegration.LocationTemp HRToSH(LocationHRDTO sourceDto)
         {
             var definition = new SafetyHealthIntegration.LocationTemp();
             definition.LocationId = sourceDto.LocationId;

@@ -16,7 +16,7 @@ namespace IntegrationService.Transformer
         /// The aspect wraps this call; the body has no null check of its own.
         /// </summary>
         [TransformerAspect]
-        public SafetyHealthIntegration.PersonelTitleTemp HRToSH(PositionHRDTO sourceDto)
+        public virtual SafetyHealthIntegration.PersonelTitleTemp HRToSH(PositionHRDTO sourceDto)
         {
             var definition = new SafetyHealthIntegration.PersonelTitleTemp();
             definition.PersonelTitleId = sourceDto.PersonelTitleId;

@@ -12,7 +12,7 @@ namespace IntegrationService.Transformer
     public class ProfessionTransformer : ITransformer<ProfessionHRDTO, SafetyHealthIntegration.PersonelJobTemp>
     {
         [TransformerAspect]
-        public SafetyHealthIntegration.PersonelJobTemp HRToSH(ProfessionHRDTO sourceDto)
+        public virtual SafetyHealthIntegration.PersonelJobTemp HRToSH(ProfessionHRDTO sourceDto)
         {
             var definition = new SafetyHealthIntegration.PersonelJobTemp();
             definition.PersonelJobId = sourceDto.PersonelJobId;

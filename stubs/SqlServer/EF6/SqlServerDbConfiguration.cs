@@ -31,7 +31,12 @@ namespace System.Data.SqlClient
 
         private sealed class StandInFactoryResolver : IDbProviderFactoryResolver
         {
-            public DbProviderFactory ResolveProviderFactory(DbConnection connection) => SqlClientFactory.Instance;
+            public DbProviderFactory ResolveProviderFactory(DbConnection connection)
+            {
+                if (connection is System.Data.Entity.Core.EntityClient.EntityConnection)
+                    return System.Data.Entity.Core.EntityClient.EntityProviderFactory.Instance;
+                return SqlClientFactory.Instance;
+            }
         }
 
         /// <summary>Answers every IDatabaseInitializer&lt;TContext&gt; with NullDatabaseInitializer.</summary>
