@@ -187,6 +187,7 @@ namespace Dorlevel.Common.Windows.Settings
 
             switch (settingAttribute.Type)
             {
+                case NSettingType.ConnectionString:
                 case NSettingType.OracleConnectionString:
                 case NSettingType.MsSqlConnectionString:
                     return new EditorAttribute(typeof(ConnectionStringEditor), typeof(System.Drawing.Design.UITypeEditor));
@@ -211,6 +212,7 @@ namespace Dorlevel.Common.Windows.Settings
                 return;
             switch (settingAttribute.Type)
             {
+                case NSettingType.ConnectionString:
                 case NSettingType.OracleConnectionString:
                 case NSettingType.MsSqlConnectionString:
                     attrList.Add(new TypeConverterAttribute(typeof(ConnectionStringTypeConverter)));

@@ -108,7 +108,7 @@ namespace Dorlevel.Common.Windows.Settings.Dialogs
 
 			// Known levels get Turkish-English display names; any other enum member shows its own
 			// name, so every level stays selectable.
-			var arr = Enum.GetValues(typeof(NTraceLevel)) as NTraceLevel[];
+			var arr = (Enum.GetValues(typeof(NTraceLevel)) as NTraceLevel[])?.Distinct().ToArray();
 			if (arr == null) return traceLevels;
 
 			foreach (NTraceLevel level in arr)

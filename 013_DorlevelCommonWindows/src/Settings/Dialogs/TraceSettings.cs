@@ -140,7 +140,7 @@ namespace Dorlevel.Common.Windows.Settings.Dialogs
         private List<TraceLevel> GetTraceLevels()
         {
             var traceLevels = new List<TraceLevel>(); 
-            var items = Enum.GetValues(typeof(NTraceLevel)) as NTraceLevel[];
+            var items = (Enum.GetValues(typeof(NTraceLevel)) as NTraceLevel[])?.Distinct().ToArray();
             if (items!=null)
             {
                 foreach (var t in items)
