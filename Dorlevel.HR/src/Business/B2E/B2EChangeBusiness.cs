@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using Dorlevel.HR.Business.Interfaces.Api.B2E;
 using Dorlevel.HR.DataAccess;
@@ -182,10 +181,8 @@ namespace Dorlevel.HR.Business.B2E
                 foreach (var temp in temps.OrderBy(t => t.Kind).ThenBy(t => t.Slot))
                 {
                     var requested = JsonConvert.DeserializeObject<Dictionary<string, object>>(temp.Data);
-                    var realRow = temp.Kind == B2EChangeStore.DriversLicense
-                        ? (temp.Slot == 0 ? null : s.Get<Entity.B2E.B2EChangeEntity>(temp.Slot))
-                        : B2EChangeStore.Find(s, employeeId, temp.Kind, temp.Slot, false);
-                    var real = realRow == null ? new Dictionary<string, object>() : JsonConvert.DeserializeObject<Dictionary<string, object>>(realRow.Data);
+                    var realData = B2EChangeStore.RealData(s, temp);
+                    var real = realData == null ? new Dictionary<string, object>() : JsonConvert.DeserializeObject<Dictionary<string, object>>(realData);
                     text.AppendLine(temp.Kind + (temp.Slot == 0 ? string.Empty : " " + temp.Slot) + ":");
                     foreach (var field in requested.Where(f => !(f.Value is Newtonsoft.Json.Linq.JContainer)))
                     {

@@ -136,6 +136,23 @@ namespace Dorlevel.HR.Business.B2E
             return row == null ? null : JsonConvert.DeserializeObject(row.Data, type);
         }
 
+        /// <summary>The real copy that a temp row stands beside, as JSON (null when there is none).</summary>
+        public static string RealData(ISession s, B2EChangeEntity temp)
+        {
+            if (temp.Kind == DriversLicense)
+            {
+                var real = temp.Slot == 0 ? null : s.Get<B2EChangeEntity>(temp.Slot);
+                return real == null ? null : real.Data;
+            }
+            if (temp.Kind == Identity || temp.Kind == ForeignLanguage)
+            {
+                var real = RealOf(s, temp.EmployeeId, temp.Kind, temp.Slot, null);
+                return real == null ? null : JsonConvert.SerializeObject(real);
+            }
+            var row = Find(s, temp.EmployeeId, temp.Kind, temp.Slot, false);
+            return row == null ? null : row.Data;
+        }
+
         // The real copy: the identity and languages from the employee's row, the others as kept here.
         private static object RealOf(ISession s, int employeeId, string kind, int slot, Type type)
         {
