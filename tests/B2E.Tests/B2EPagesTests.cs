@@ -238,5 +238,29 @@ namespace B2E.Tests
             Assert.Equal(3, (int)result["Total"]);
             Assert.Equal(new[] { "Zeynep Aydin", "Mehmet Ay" }, result["Data"].Select(d => (string)d["NameSurname"]).ToArray());
         }
+    
+        [Fact]
+        public async Task BankLookUp_FiltersTheApisBanksByText()
+        {
+            api.On("GET /api/v1/banks", "{\"Items\":[{\"Code\":\"1\",\"Name\":\"Ziraat Bankasi\"},{\"Code\":\"2\",\"Name\":\"Deniz Bank\"}],\"TotalCount\":2}");
+            await SignIn();
+
+            var answer = JArray.Parse(await (await ui.Client.GetAsync("/Common/BankLookUp?text=den")).Content.ReadAsStringAsync());
+
+            Assert.Equal(new[] { "Deniz Bank" }, answer.Select(b => (string)b["Name"]).ToArray());
+            Assert.Contains(api.Requests, r => r.PathAndQuery == "/api/v1/banks/?limit=1000");
+        }
+
+        [Fact]
+        public async Task SuggestionComplaint_ListAsksWhetherTheEmployeeIsInTheCommittee()
+        {
+            api.On("GET /api/v1/suggestion_complaint/is_in_committee", "true");
+            await SignIn();
+
+            var page = await ui.Client.GetAsync("/SuggestionComplaint/List");
+
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            Assert.Contains(api.Requests, r => r.PathAndQuery == "/api/v1/suggestion_complaint/is_in_committee" && r.Authorization == "Bearer T0K3N");
+        }
     }
 }
