@@ -6,12 +6,13 @@ using Dorlevel.HR.Entity.SurveyTest;
 using NHibernate.Mapping.ByCode;
 using NHibernate.Mapping.ByCode.Conformist;
 using ObreVio.Objects.Domain.Debit;
+using ObreVio.Objects.Domain.Performance;
 using ObreVio.Objects.Domain.SuggestionComplaint;
 using ObreVio.Objects.Domain.SurveyTest;
 
 namespace Dorlevel.HR.DataAccess.Mappings
 {
-    // The HR modules' records (see HRClassMapping): debit, advance requests, suggestions, surveys.
+    // The HR modules' records (see HRClassMapping): debit, advance requests, suggestions, surveys, performance.
     public class DebitFeatureValueMap : HRClassMapping<DebitFeatureValueDTO> { public DebitFeatureValueMap() : base("Code") { } }
     public class DebitMaterialMap : HRClassMapping<DebitMaterialDTO> { public DebitMaterialMap() : base("Code") { } }
     public class DebitMaterialValueMap : HRClassMapping<DebitMaterialValueDTO> { public DebitMaterialValueMap() : base("Code") { } }
@@ -31,6 +32,20 @@ namespace Dorlevel.HR.DataAccess.Mappings
     public class SurveyTestQuestionMap : HRClassMapping<SurveyTestQuestionDTO> { public SurveyTestQuestionMap() : base("QuestionId") { } }
     public class SurveyTestChoiceMap : HRClassMapping<SurveyTestChoiceDTO> { public SurveyTestChoiceMap() : base("ChoiceId") { } }
     public class SurveyTestAnswerMap : HRClassMapping<SurveyTestAnswerDTO> { public SurveyTestAnswerMap() : base("AnswerId") { } }
+    public class PerformanceMainPeriodMap : HRClassMapping<PerformanceMainPeriodAllDTO> { public PerformanceMainPeriodMap() : base("MainPeriodId") { } }
+    public class PerformanceMainPeriodScaleMap : HRClassMapping<PerformanceMainPeriodScaleDTO> { public PerformanceMainPeriodScaleMap() : base("Id") { } }
+    public class PerformanceInterimPeriodMap : HRClassMapping<PerformanceInterimPeriodDTO> { public PerformanceInterimPeriodMap() : base("InterimPeriodId") { } }
+    public class PerformanceEmployeeMap : HRClassMapping<PerformanceEmployeeDTO> { public PerformanceEmployeeMap() : base("InterimPeriodEmployeeId") { } }
+    public class PerformanceTargetGroupMap : HRClassMapping<PerformanceTargetGroupDTO> { public PerformanceTargetGroupMap() : base("Code") { } }
+    public class PerformanceEmployeeTargetGroupMap : HRClassMapping<PerformanceEmployeeTargetGroupDTO> { public PerformanceEmployeeTargetGroupMap() : base("EmployeeTargetGroupId") { } }
+    public class PerformanceEmployeeTargetGroupDetailMap : HRClassMapping<PerformanceEmployeeTargetGroupDetailDTO> { public PerformanceEmployeeTargetGroupDetailMap() : base("EmployeeTargetGroupDetId") { } }
+    public class PerformanceEmployeeTargetScaleMap : HRClassMapping<PerformanceEmployeeTargetScaleDTO> { public PerformanceEmployeeTargetScaleMap() : base("Id") { } }
+    public class PerformanceEmployeeTargetGroupDetailConditionMap : HRClassMapping<PerformanceEmployeeTargetGroupDetailConditionDTO> { public PerformanceEmployeeTargetGroupDetailConditionMap() : base("Id") { } }
+    // Order is a reserved word of SQL, so its column is quoted.
+    public class PerformanceEmployeeEvaluatorMap : HRClassMapping<PerformanceEmployeeEvaluatorDTO> { public PerformanceEmployeeEvaluatorMap() : base("EvaluatorId") { Property(x => x.Order, m => m.Column("`Order`")); } }
+    public class PerformanceEmpTargetGroupEvaluationMap : HRClassMapping<PerformanceEmpTargetGroupEvaluationDTO> { public PerformanceEmpTargetGroupEvaluationMap() : base("PerfEmpTargetGroupEvaNo") { } }
+    public class PerformanceEmpTargetDetailsEvaluationMap : HRClassMapping<PerformanceEmpTargetDetailsEvaluationDTO> { public PerformanceEmpTargetDetailsEvaluationMap() : base("PerfEmpTargetDetailEvaNo") { } }
+    public class PerformanceEmployeeEvaluationMap : HRClassMapping<PerformanceEmployeeEvaluationDTO> { public PerformanceEmployeeEvaluationMap() : base("PerfEmployeeEvaNo") { } }
     public class EmployeeDebitRequestMap : HRClassMapping<EmployeeDebitRequestDTO> { public EmployeeDebitRequestMap() : base("Code") { } }
 
     /// <summary>The advance request's accounting status, read and written on the request table.</summary>
