@@ -44,6 +44,15 @@ namespace HREmployee.Tests
             Assert.Null(accounts.BankAccount2.Real);
             Assert.Equal("12345", accounts.BankAccount2.Temp.AccountNo);
 
+            // The languages are real on the employee's row.
+            Assert.IsType<OkResult>(SignedIn.Controller<EmployeeLanguageController>(_host, "employees/500/language").Patch(SignedIn.EmployeeId, new Dorlevel.HR.DTO.Employee.EmployeeLanguageDTO { Language1Code = 1, Language1ReadingCode = 3 }));
+            SignedIn.Controller<B2EForeignLanguageController>(_host, "b2eforeignlanguage/root").SaveOrUpdate(new B2EForeignLanguagesRootDTO { EmployeeCode = SignedIn.EmployeeId, Language1 = new B2EForeignLanguageRootDTO { Temp = new B2EForeignLanguageDTO { LanguageCode = 1, ReadingLevelCode = 4 } } });
+            var languages = (B2EForeignLanguagesRootDTO)EmployeeTests.Content<object>(SignedIn.Controller<B2EForeignLanguageController>(_host, "b2eforeignlanguage/root").GetRoot());
+            Assert.Equal(3, languages.Language1.Real.ReadingLevelCode);
+            Assert.Equal(4, languages.Language1.Temp.ReadingLevelCode);
+            Assert.Null(languages.Language2.Real.LanguageCode);
+            Assert.Null(languages.Language2.Temp);
+
             // Driver licences: a new licence is a temp of its own, updated by its id.
             var licences = SignedIn.Controller<B2EDriversLicenseController>(_host, "b2edriverslicense/temps/save");
             Assert.IsType<OkResult>(licences.SaveTemp(new B2EDriversLicenseDTO { LicenseTypeCode = 2, DocumentNumber = "A-1" }));
@@ -60,6 +69,7 @@ namespace HREmployee.Tests
             Assert.Contains("To: hr@example.test", mail);
             Assert.Contains("FathersName: Ali -> Veli", mail);
             Assert.Contains("AccountNo:  -> 12345", mail);
+            Assert.Contains("ReadingLevelCode: 3 -> 4", mail);
             Assert.DoesNotContain("PlaceOfBirth", mail);
         }
     }

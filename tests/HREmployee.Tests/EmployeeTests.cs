@@ -64,6 +64,30 @@ namespace HREmployee.Tests
         }
 
         [Fact]
+        public void The_signed_in_employee_sees_only_the_team_under_them()
+        {
+            SignedIn.Controller<EmployeeController>(_host, "employees");
+            using (var persister = new NPersister())
+            {
+                var s = persister.Session;
+                s.SaveOrUpdate(new Dorlevel.HR.Entity.Employee.EmployeeAllEntity { EmployeeId = 510, Name = "Kaan", Surname = "Oz", SupervisorId = SignedIn.EmployeeId, Active = Dorlevel.HR.Entity.YesNoEnum.Yes });
+                s.SaveOrUpdate(new Dorlevel.HR.Entity.Employee.EmployeeAllEntity { EmployeeId = 511, Name = "Lale", Surname = "Su", SupervisorId = 510, Active = Dorlevel.HR.Entity.YesNoEnum.Yes });
+                s.SaveOrUpdate(new Dorlevel.HR.Entity.Employee.EmployeeAllEntity { EmployeeId = 512, Name = "Mert", Surname = "Ak", SupervisorId = 510, Active = Dorlevel.HR.Entity.YesNoEnum.No });
+                s.SaveOrUpdate(new Dorlevel.HR.Entity.Employee.EmployeeAllEntity { EmployeeId = 520, Name = "Nil", Surname = "Us", Active = Dorlevel.HR.Entity.YesNoEnum.Yes });
+                s.SaveOrUpdate(new Dorlevel.HR.Entity.Employee.EmployeeAllEntity { EmployeeId = 521, Name = "Oya", Surname = "Ta", SupervisorId = 520, Active = Dorlevel.HR.Entity.YesNoEnum.Yes });
+                persister.Commit();
+                s.Clear();
+            }
+            Func<int, string, string[]> team = (id, text) => Content<PagedResult<EmployeePositionHistoryDTO>>(SignedIn.Controller<EmployeeController>(_host, "employees/myteam_member_employee/" + id).GetMyTeamMember(id, text))
+                .Items.Select(e => e.EmployeeNameSurname).ToArray();
+
+            Assert.Equal(new[] { "Kaan Oz", "Lale Su" }, team(0, null));
+            Assert.Equal(new[] { "Lale Su" }, team(510, null));
+            Assert.Equal(new[] { "Kaan Oz" }, team(0, "kaa"));
+            Assert.Empty(team(520, null));
+        }
+
+        [Fact]
         public void The_signed_in_employee_uploads_a_photo_and_reads_records_through_id_0()
         {
             var image = new byte[] { 137, 80, 78, 71, 1, 2, 3 };
