@@ -5,6 +5,7 @@ using Dorlevel.HR.Business.Interfaces.Api.Employee;
 using Dorlevel.HR.DataAccess;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Entity.User;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Authorization.Entity;
 using ObreVio.Objects.Domain.Base;
@@ -39,12 +40,11 @@ namespace Dorlevel.HR.Business.Employee
         }
 
         /// <summary>
-        /// Adds a document, with its content, to the file of the signed-in employee; an empty text
+        /// Adds a document, with its content, to the file of the signed-in employee (LogonDetail); an empty text
         /// means it was added.
         /// </summary>
         public object AddEmployeeDocument(EmployeeDocumentDTO employeeDocument)
         {
-            var user = LogonDetail.Current.UserInfo as IUserInfo;
             var document = employeeDocument.Document ?? new DocumentDTO();
             HRSession.Write(s =>
             {
@@ -52,7 +52,7 @@ namespace Dorlevel.HR.Business.Employee
                 s.Save(new EmployeeDocumentEntity
                 {
                     Id = id,
-                    EmployeeId = user != null && user.EmployeeId.HasValue ? user.EmployeeId.Value : 0,
+                    EmployeeId = SignedInEmployeeId(s),
                     DocumentId = employeeDocument.DocumentId != 0 ? employeeDocument.DocumentId : id,
                     DocumentGroupId = document.DocumentGroupId,
                     FileName = document.FileName,
@@ -66,6 +66,15 @@ namespace Dorlevel.HR.Business.Employee
                 });
             });
             return string.Empty;
+        }
+
+        // The employee of the signed-in HR user (LogonDetail).
+        private static int SignedInEmployeeId(NHibernate.ISession s)
+        {
+            var user = LogonDetail.Current.UserInfo as IUserInfo;
+            if (user != null && user.EmployeeId.HasValue) return user.EmployeeId.Value;
+            var hrUser = s.Get<HRUserBaseEntity>(LogonDetail.Current.UserId);
+            return hrUser != null && hrUser.EmployeeId.HasValue ? hrUser.EmployeeId.Value : 0;
         }
     }
 }
