@@ -77,6 +77,18 @@ namespace HRLeave.Tests
             }
         }
 
+        public static void Update<T>(object id, Action<T> change)
+        {
+            using (var persister = new NPersister())
+            {
+                var record = persister.Session.Get<T>(id);
+                change(record);
+                persister.Session.Update(record);
+                persister.Commit();
+                persister.Session.Clear();
+            }
+        }
+
         public void Dispose() => _scope.Dispose();
     }
 }

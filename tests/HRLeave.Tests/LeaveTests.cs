@@ -195,6 +195,9 @@ namespace HRLeave.Tests
             Assert.Equal(2, Adapter.GetTeamLeaveList(800, new FilterDTO { Criteria = new NCriteria("DemandantName", NCrType.Contains, "Junior") }, 0).Items.Single().EmployeeId - 800);
             Assert.Equal(2, Adapter.GetMyTeamAbsenteeRequestFilterData(800).MaxLevel);
             Assert.Equal(0, Adapter.GetMyTeamAbsenteesFilterData(802).MaxLevel);
+            HostFixture.Update<Dorlevel.HR.DTO.Employee.EmployeeApiDTO>(802, e => e.DepartmentCode = "IT");
+            Assert.Equal(new[] { 802 }, Adapter.GetSchedulerDataByType(null, 800, "IT", null, false, "0", true, true, true).Select(b => b.EmployeeId));
+            Assert.Equal(2, Adapter.GetSchedulerDataByType(null, 800, null, null, false, "0", true, true, true).Count);
             Assert.True(Adapter.GetB2EViewData(800).MyTeamTab.Visible);
             Assert.False(Adapter.GetB2EViewData(802).MyTeamTab.Visible);
         }

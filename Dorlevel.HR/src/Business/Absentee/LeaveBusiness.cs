@@ -9,6 +9,7 @@ using Dorlevel.HR.Business.Interfaces.Api.Leave;
 using Dorlevel.HR.DataAccess;
 using Dorlevel.HR.DTO.Api.Leave;
 using Dorlevel.HR.DTO.B2E;
+using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Lib;
@@ -445,16 +446,19 @@ namespace Dorlevel.HR.Business.Absentee
         public IList<LeavePlanSchedulerDTO> GetSchedulerDataByType(int? employeeId, int authenticatedEmployeeId, string departmentCode, string positionCode, bool searchPassive, string level, bool plan, bool request, bool real)
         {
             int.TryParse(level, out var maxLevel);
-            return Scheduler(authenticatedEmployeeId, maxLevel, searchPassive, employeeId, plan, request, real);
+            return Scheduler(authenticatedEmployeeId, maxLevel, searchPassive, employeeId, plan, request, real, departmentCode, positionCode);
         }
 
         public IList<LeavePlanSchedulerDTO> GetSchedulerDataWithoutOrganizationManLicense(int employeeId)
         {
-            return Scheduler(employeeId, 1, false, null, true, true, true);
+            return Scheduler(employeeId, 1, false, null, true, true, true, null, null);
         }
 
-        /// <summary>The bars of the team's plans, open requests and used leaves (the manager's own too), by start.</summary>
-        private static IList<LeavePlanSchedulerDTO> Scheduler(int managerId, int maxLevel, bool withPassive, int? employeeId, bool plan, bool request, bool real)
+        /// <summary>
+        /// The bars of the team's plans, open requests and used leaves (the manager's own too), by
+        /// start; one employee, a department or a position when asked for.
+        /// </summary>
+        private static IList<LeavePlanSchedulerDTO> Scheduler(int managerId, int maxLevel, bool withPassive, int? employeeId, bool plan, bool request, bool real, string departmentCode, string positionCode)
         {
             return HRSession.Run(s =>
             {
@@ -462,6 +466,12 @@ namespace Dorlevel.HR.Business.Absentee
                 team.Add(managerId);
                 if (employeeId.HasValue && employeeId.Value > 0)
                     team = team.Where(id => id == employeeId.Value).ToList();
+                if (!string.IsNullOrEmpty(departmentCode) || !string.IsNullOrEmpty(positionCode))
+                    team = team.Where(id =>
+                    {
+                        var e = s.Get<EmployeeApiDTO>(id);
+                        return e != null && (string.IsNullOrEmpty(departmentCode) || e.DepartmentCode == departmentCode) && (string.IsNullOrEmpty(positionCode) || e.PositionCode == positionCode);
+                    }).ToList();
                 var result = new List<LeavePlanSchedulerDTO>();
                 if (plan)
                     result.AddRange(s.QueryOver<AbsenteePlanDTO>().List().Where(p => team.Contains(p.EmployeeId) && p.State == AbsenteePlanStateEnum.Planned).Select(p => new LeavePlanSchedulerDTO
