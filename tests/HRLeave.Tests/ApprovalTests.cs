@@ -10,7 +10,10 @@ using Dorlevel.HR.DTO.Api.Leave;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Lib;
+using HR.Rest.Core.Models.Common;
+using HR.Rest.WebApi.Controllers.v1.Approval;
 using HR.Rest.WebApi.Controllers.v1.B2E;
+using ObreVio.Objects.Domain.Approval;
 using ObreVio.Objects.Enums;
 using Xunit;
 
@@ -67,7 +70,10 @@ namespace HRLeave.Tests
             Assert.True(Approvals.HasApprovalProcess(302, (int)ApprovalProcessTypeEnum.Absence));
             Assert.True(Approvals.IsStepExists(first.AppInsStepId));
 
-            Approvals.Approve(first.AppInsStepId);
+            var approvals = _host.Controller<ApprovalController>("employees/301/approvals");
+            var listed = Assert.IsType<OkNegotiatedContentResult<PagedResult<ApprovalInsListDTO>>>(approvals.Get(301)).Content;
+            Assert.Contains(listed.Items, i => i.AppInsStepId == first.AppInsStepId);
+            Assert.IsType<OkResult>(_host.Controller<ApprovalController>("employees/301/approvals").Approve(301, first.AppInsStepId));
             Assert.Empty(Approvals.GetInProgresses(Of(301)).Items.Where(i => i.ProcessObjectId == leave));
             Assert.Equal(LeaveStateEnum.Requested, State(leave));
 
@@ -109,8 +115,7 @@ namespace HRLeave.Tests
             var type = LeaveTests.AbsenceType(_host, "A3");
             var leave = Request(21, type);
             var step = Approvals.GetInProgresses(Of(301)).Items.Single(i => i.ProcessObjectId == leave);
-            // The dashboard's other services play no part in the mail links.
-            var dashboard = new B2EDashboardController(null, null, null);
+            var dashboard = _host.Controller<B2EDashboardController>("b2edashboard");
 
             var key = Encryption.GetAes(step.AppInsStepId.ToString(), true);
             Assert.Equal(0, Answer(dashboard.GetMailOperationsWithApprovalProcess(key, 0)));
