@@ -6,7 +6,12 @@ using Dorlevel.Framework.Persister;
 using Dorlevel.HR.Business.B2E;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.Entity;
+using Dorlevel.HR.DTO.Api.B2E.Scheduler;
+using Dorlevel.HR.DTO.Enums.Approval;
 using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Entity.Recruit;
+using ObreVio.Objects.Domain.Absentee;
+using ObreVio.Objects.Enums;
 using HR.Rest.WebApi.Controllers.v1.B2E;
 using HR.Rest.WebApi.Controllers.v1.Main;
 using HRRest.Tests;
@@ -38,9 +43,9 @@ namespace HREmployee.Tests
             using (var persister = new NPersister())
             {
                 var s = persister.Session;
-                s.SaveOrUpdate(new EmployeeAllEntity { EmployeeId = 601, Name = "Bora", Surname = "Tan", Active = YesNoEnum.Yes });
-                s.SaveOrUpdate(new EmployeeAllEntity { EmployeeId = 602, Name = "Cem", Surname = "Er", Active = YesNoEnum.No });
-                s.SaveOrUpdate(new EmployeeAllEntity { EmployeeId = 603, Name = "Ece", Surname = "Ay", Active = YesNoEnum.Yes });
+                s.SaveOrUpdate(new EmployeeAllEntity { EmployeeId = 601, Name = "Bora", Surname = "Tan", Active = Dorlevel.HR.Entity.YesNoEnum.Yes });
+                s.SaveOrUpdate(new EmployeeAllEntity { EmployeeId = 602, Name = "Cem", Surname = "Er", Active = Dorlevel.HR.Entity.YesNoEnum.No });
+                s.SaveOrUpdate(new EmployeeAllEntity { EmployeeId = 603, Name = "Ece", Surname = "Ay", Active = Dorlevel.HR.Entity.YesNoEnum.Yes });
                 s.Flush();
                 s.Clear();
                 s.Get<EmployeeIdentityDTO>(601).DateOfBirth = today.AddYears(-30);
@@ -51,6 +56,12 @@ namespace HREmployee.Tests
                 s.Get<EmployeeApiDTO>(603).StructureEntranceDate = today.AddMonths(-2);
                 s.Get<EmployeeApiDTO>(602).QuitDate = today;
                 s.Save(new PhotoDTO { Id = 1, Name = "Picnic", UploadDate = today, Image = new byte[] { 1 } });
+                s.Save(new AbsenteeEntity { AbsenteeId = 9001, EmployeeId = 601, AbsenceTypeId = 1, AbsenteeBeginDate = today.AddDays(-1), BackToWorkDate = today.AddDays(2), RequestSupervisorConfirmation = ConfirmationEnum.Accepted });
+                s.Save(new AbsenteeEntity { AbsenteeId = 9002, EmployeeId = 603, AbsenceTypeId = 1, AbsenteeBeginDate = today, BackToWorkDate = today.AddDays(1), RequestSupervisorConfirmation = ConfirmationEnum.Rejected });
+                s.Save(new AbsenteeEntity { AbsenteeId = 9003, EmployeeId = 603, AbsenceTypeId = 1, AbsenteeBeginDate = today.AddDays(-5), BackToWorkDate = today, RequestSupervisorConfirmation = ConfirmationEnum.Accepted });
+                s.Save(new AdvertisementEntity { AdvertisementId = 1, AdvertisementCode = "ADV-1", PublishedType = (int)PublishedTypeEnum.SelfService, PublicationBeginDate = today.AddDays(-1), PublicationEndDate = today.AddDays(9) });
+                s.Save(new AdvertisementEntity { AdvertisementId = 2, AdvertisementCode = "ADV-2", PublishedType = (int)PublishedTypeEnum.SelfService, PublicationBeginDate = today.AddDays(-9), PublicationEndDate = today.AddDays(-1) });
+                s.Save(new AbsenteePlanDTO { EmployeePlanId = 9101, EmployeeId = SignedIn.EmployeeId, PlanBeginDate = today.AddDays(20), PlanEndDate = today.AddDays(25), PlannedDays = 4 });
                 persister.Commit();
                 s.Clear();
             }
@@ -61,6 +72,13 @@ namespace HREmployee.Tests
             Assert.DoesNotContain(603, Read<List<WhoStartDashboardDTO>>(dashboard.GetWhoStart(2)).Select(w => w.EmployeeId));
             Assert.Equal(new[] { 602 }, Read<List<WhoQuitDashboardDTO>>(dashboard.GetWhoQuit(1)).Select(w => w.EmployeeId));
             Assert.Equal("Picnic", Read<List<PhotoDTO>>(dashboard.GetPhoto()).Single().Name);
+
+            // Away today: accepted leaves that have not ended (the back-to-work day is a working day).
+            Assert.Equal(new[] { 601 }, Read<List<AbsentEmployeeDashboardDTO>>(dashboard.GetAbsentEmployee(0)).Select(a => a.EmployeeId));
+            Assert.Equal(new[] { "ADV-1" }, Read<List<AdvertisementDashboardDTO>>(dashboard.GetPublishedAdvertisement()).Select(a => a.AdvertisementCode));
+            var plan = Read<List<BaseSchedulerEventModel>>(SignedIn.Controller<B2ESchedulerController>(_host, "scheduler/mine").GetMine()).Single();
+            Assert.Equal("LeavePlanSchedulerEventModel", plan.TypeName);
+            Assert.Equal(today.AddDays(20), plan.Start);
         }
 
         [Fact]
