@@ -1,18 +1,20 @@
 using Dorlevel.HR.DTO.Debit;
 using Dorlevel.HR.DTO.EmpDebit;
 using Dorlevel.HR.Entity.EmpDebit;
+using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Entity.SuggestionComplaint;
 using Dorlevel.HR.Entity.SurveyTest;
 using NHibernate.Mapping.ByCode;
 using NHibernate.Mapping.ByCode.Conformist;
 using ObreVio.Objects.Domain.Debit;
+using ObreVio.Objects.Domain.Education;
 using ObreVio.Objects.Domain.Performance;
 using ObreVio.Objects.Domain.SuggestionComplaint;
 using ObreVio.Objects.Domain.SurveyTest;
 
 namespace Dorlevel.HR.DataAccess.Mappings
 {
-    // The HR modules' records (see HRClassMapping): debit, advance requests, suggestions, surveys, performance.
+    // The HR modules' records (see HRClassMapping): debit, advance requests, suggestions, surveys, performance, education.
     public class DebitFeatureValueMap : HRClassMapping<DebitFeatureValueDTO> { public DebitFeatureValueMap() : base("Code") { } }
     public class DebitMaterialMap : HRClassMapping<DebitMaterialDTO> { public DebitMaterialMap() : base("Code") { } }
     public class DebitMaterialValueMap : HRClassMapping<DebitMaterialValueDTO> { public DebitMaterialValueMap() : base("Code") { } }
@@ -46,6 +48,13 @@ namespace Dorlevel.HR.DataAccess.Mappings
     public class PerformanceEmpTargetGroupEvaluationMap : HRClassMapping<PerformanceEmpTargetGroupEvaluationDTO> { public PerformanceEmpTargetGroupEvaluationMap() : base("PerfEmpTargetGroupEvaNo") { } }
     public class PerformanceEmpTargetDetailsEvaluationMap : HRClassMapping<PerformanceEmpTargetDetailsEvaluationDTO> { public PerformanceEmpTargetDetailsEvaluationMap() : base("PerfEmpTargetDetailEvaNo") { } }
     public class PerformanceEmployeeEvaluationMap : HRClassMapping<PerformanceEmployeeEvaluationDTO> { public PerformanceEmployeeEvaluationMap() : base("PerfEmployeeEvaNo") { } }
+    public class EducationRequestMap : HRClassMapping<B2EEducationRequestDTO> { public EducationRequestMap() : base("Code") { } }
+    public class EducationDefinitionMap : HRClassMapping<EducationDefinitionDTO> { public EducationDefinitionMap() : base("Code") { } }
+    public class ExamDefinitionMap : HRClassMapping<ExamDefinitionDTO> { public ExamDefinitionMap() : base("Code") { } }
+    public class EducationPlanMap : HRClassMapping<EducationPlanDTO> { public EducationPlanMap() : base("Code") { } }
+    public class EducationPlanEmployeeEntityMap : HRClassMapping<EducationPlanEmployeeEntity> { public EducationPlanEmployeeEntityMap() : base("Id") { } }
+    public class EducationPlanRequestMap : HRClassMapping<EducationPlanRequestDTO> { public EducationPlanRequestMap() : base("Id") { } }
+    public class EmployeeEducationMap : HRClassMapping<EmployeeEducationDTO> { public EmployeeEducationMap() : base("EducationTraId") { } }
     public class EmployeeDebitRequestMap : HRClassMapping<EmployeeDebitRequestDTO> { public EmployeeDebitRequestMap() : base("Code") { } }
 
     /// <summary>The advance request's accounting status, read and written on the request table.</summary>
