@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net.Http;
+using System.Net.Http.Headers;
 using System.Web.Http;
 using System.Web.Http.Controllers;
 using System.Web.Http.Dependencies;
@@ -8,6 +9,8 @@ using System.Web.Http.Routing;
 using Dorlevel.Framework.Persister;
 using Dorlevel.HR.Entity.Approval;
 using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Entity.User;
+using HR.Rest.Core.Security.OAuth;
 using HR.Rest.WebApi;
 using ObreVio.Objects.Enums;
 using Xunit;
@@ -32,7 +35,7 @@ namespace HRLeave.Tests
             {
                 if (_configuration == null)
                 {
-                    Startup.ConfigureDatabase("Data Source=" + Path.Combine(Path.GetTempPath(), "hrleave-tests-" + Path.GetRandomFileName() + ".db"));
+                    Startup.ConfigureDatabase("Data Source=" + Path.Combine(Path.GetTempPath(), "hrleave-tests-" + Path.GetRandomFileName() + ".db") + ";Enlist=false");
                     var configuration = new HttpConfiguration();
                     WebApiConfig.Register(configuration);
                     configuration.EnsureInitialized();
@@ -53,6 +56,34 @@ namespace HRLeave.Tests
             controller.RequestContext = new HttpRequestContext { Configuration = _configuration, Url = new UrlHelper(request) };
             return controller;
         }
+
+        /// <summary>
+        /// A controller whose request carries the bearer token of employee 900, signed in as admin
+        /// through the SSO stand-in (behind the licence check).
+        /// </summary>
+        public T SignedIn<T>(string path) where T : ApiController
+        {
+            lock (Sync)
+            {
+                if (!_signedIn)
+                {
+                    HRRest.Tests.SsoStandIn.Ensure();
+                    Employee(900, "Signed", null);
+                    Save(new HRUserBaseEntity { UserId = 90, SsoUserId = 1, Company = "1RCNIK", EmployeeId = 900, UserName = "admin", IsAdmin = Dorlevel.Framework.Entity.Common.YesNoEnum.No });
+                    var login = new LoginInfo { UserName = "admin", Password = "admin", CompanyId = 1 };
+                    var auth = OAuthCache.Instance.LogIn(login);
+                    if (!auth.IsSuccessful) throw new InvalidOperationException(auth.ErrorDesc);
+                    OAuthCache.Instance.UpdateAuthInfo(login, Token, DateTime.Now, DateTime.Now.AddHours(1));
+                    _signedIn = true;
+                }
+            }
+            var controller = Controller<T>(path);
+            controller.Request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", Token);
+            return controller;
+        }
+
+        private const string Token = "hrleave-tests";
+        private static bool _signedIn;
 
         public static void Employee(int id, string name, int? supervisorId)
         {

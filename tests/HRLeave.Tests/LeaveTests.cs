@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Web.Http.Results;
@@ -8,6 +9,7 @@ using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.DTO.Api.Leave;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Lib.Exception;
+using HR.Rest.Core.Models.Common;
 using HR.Rest.WebApi.Controllers.v1.Absence;
 using ObreVio.Objects.Domain.Absentee;
 using ObreVio.Objects.Enums;
@@ -78,6 +80,24 @@ namespace HRLeave.Tests
             Assert.Equal(9, Adapter.GetEarnedLeaveSummaryList(101).Single().RemainingAbsence);
             Assert.Equal(5, Adapter.GetMyTeamRemainingLeaves(100, false).B2ECalculatedAbsentees.Single().UsedDays);
             Assert.Single(Adapter.GetUsedLeaves(101, annual, Monday.AddDays(-1), Monday.AddDays(1)));
+        }
+
+        [Fact]
+        public void The_signed_in_employees_routes_list_their_leaves_team_summary_and_scheduler()
+        {
+            var type = AbsenceType(_host, "R1");
+            var own = _host.SignedIn<LeavesController>("leaves");
+            Assert.Equal(HttpStatusCode.Created, Assert.IsType<StatusCodeResult>(own.Post(new LeaveApiDTO { AbsenceTypeId = type, BeginDate = Monday.AddDays(35), BackToWorkDate = Monday.AddDays(36) })).StatusCode);
+            HostFixture.Employee(901, "Reporter", 900);
+            Adapter.Insert(Request(901, type, Monday.AddDays(42), Monday.AddDays(44)));
+
+            var mine = Assert.IsType<OkNegotiatedContentResult<PagedResult<LeaveDetailDTO>>>(_host.SignedIn<LeavesController>("leaves/mine").Get((int?)null, (string)null)).Content;
+            Assert.Equal(Monday.AddDays(35), mine.Items.Single().AbsenteeBeginDate);
+            var team = Assert.IsType<OkNegotiatedContentResult<PagedResult<LeaveSubEmployeeDTO>>>(_host.SignedIn<LeavesController>("leaves/my_team/2/1").GetMyTeamByLeaveStateAndLevel((int)LeaveStateEnum.Requested, 1)).Content;
+            Assert.Equal(901, team.Items.Single().EmployeeId);
+            Assert.IsType<OkNegotiatedContentResult<LeaveSummaryDTO>>(_host.SignedIn<LeavesController>("leaves/summary").GetSummary());
+            var bars = Assert.IsType<OkNegotiatedContentResult<IList<LeavePlanSchedulerDTO>>>(_host.SignedIn<LeavesController>("leaves/myteam_scheduler_data").GetSchedulerData(null, false, true, true, true)).Content;
+            Assert.Equal(new[] { 900, 901 }, bars.Select(b => b.EmployeeId));
         }
 
         [Fact]
