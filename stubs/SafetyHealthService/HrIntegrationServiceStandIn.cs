@@ -1,13 +1,15 @@
 // Stand-in for the safety system's HrIntegrationService: checks the authentication data, then stores,
 // replaces or removes the record by its kind and HR id, and answers with the record's own id.
 using System;
-using System.Configuration;
 using SafetyHealthIntegration;
 
 namespace SafetyHealthService
 {
     public class HrIntegrationServiceStandIn : IHrIntegrationServiceHost
     {
+        /// <summary>The authentication data the callers must send.</summary>
+        public static string UserName, Password;
+
         public OperationResult InsertCompany(AuthenticationData a, CompanyTemp r) => Write(a, "Insert", "Company", r?.CompanyId, r);
         public OperationResult UpdateCompany(AuthenticationData a, CompanyTemp r) => Write(a, "Update", "Company", r?.CompanyId, r);
         public OperationResult DeleteCompany(AuthenticationData a, CompanyTemp r) => Write(a, "Delete", "Company", r?.CompanyId, r);
@@ -65,8 +67,8 @@ namespace SafetyHealthService
 
         private static bool Check(AuthenticationData authenticationData, OperationResult result)
         {
-            if (authenticationData != null && authenticationData.UserName == ConfigurationManager.AppSettings["UserName"]
-                && authenticationData.Password == ConfigurationManager.AppSettings["Password"])
+            if (authenticationData != null && authenticationData.UserName == UserName
+                && authenticationData.Password == Password)
                 return true;
             Fail(result, "401", "Authentication failed.");
             return false;

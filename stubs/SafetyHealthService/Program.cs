@@ -13,10 +13,12 @@ namespace SafetyHealthService
     {
         public const string Path = "/HrIntegrationService/HrIntegrationService.svc";
 
-        /// <summary>Opens the host on 127.0.0.1:port with the store in dataFile.</summary>
-        public static ServiceHost Start(int port, string dataFile)
+        /// <summary>Opens the host on 127.0.0.1:port with the store in dataFile; callers must sign in as userName/password.</summary>
+        public static ServiceHost Start(int port, string dataFile, string userName, string password)
         {
             RecordStore.Instance = new RecordStore(dataFile);
+            HrIntegrationServiceStandIn.UserName = userName;
+            HrIntegrationServiceStandIn.Password = password;
             var host = new ServiceHost(typeof(HrIntegrationServiceStandIn));
             var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
             host.AddServiceEndpoint(typeof(IHrIntegrationServiceHost), binding, new Uri("http://127.0.0.1:" + port + Path));
@@ -28,7 +30,7 @@ namespace SafetyHealthService
         {
             int port = int.Parse(args.Length > 0 ? args[0] : ConfigurationManager.AppSettings["Port"]);
             var dataFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["DataFile"]);
-            var host = Start(port, dataFile);
+            var host = Start(port, dataFile, ConfigurationManager.AppSettings["UserName"], ConfigurationManager.AppSettings["Password"]);
             Console.WriteLine("Safety system stand-in listening on http://127.0.0.1:" + port + Path);
             if (Console.IsInputRedirected)
                 Thread.Sleep(Timeout.Infinite);
