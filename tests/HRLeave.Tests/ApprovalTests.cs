@@ -106,6 +106,14 @@ namespace HRLeave.Tests
             Assert.Equal(LeaveStateEnum.Requested, State(byStep));
             Assert.Single(Approvals.GetInProgresses(Of(300)).Items.Where(i => i.ProcessObjectId == byStep));
             Assert.Equal(LeaveStateEnum.Approved, State(byLeave));
+
+            // A cancellation waits for the supervisor outside the approval engine: a "0_id" row of the supervisor's list.
+            Leaves.CancelAbsenteeRequest(Leaves.GetById(byLeave), false, true);
+            var waiting = Approvals.GetInProgressesByProcessType(Of(301), 100).Items.Single();
+            Assert.Equal(new object[] { 0, byLeave, "CancelAbsentee" }, new object[] { waiting.AppInsMasterId, waiting.AppInsStepId, waiting.Description });
+            Approvals.MultipleOperation(waiting.AppInsMasterId + "_" + waiting.AppInsStepId, 1, 100);
+            Assert.Equal(LeaveStateEnum.CancelledApproved, State(byLeave));
+            Assert.Empty(Approvals.GetInProgressesByProcessType(Of(301), 100).Items);
             Assert.Throws<IndexOutOfRangeException>(() => Approvals.MultipleOperation("15", 2, 1));
         }
 

@@ -235,7 +235,7 @@ namespace Dorlevel.HR.Business.Absentee
                 Require(a, LeaveStateEnum.Used, LeaveStateEnum.UsageApprovalProcess);
                 a.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
                 a.State = LeaveStateEnum.UsedApproved;
-            });
+            }, ApprovalProcessTypeEnum.EarnedLeaveUsage);
         }
 
         public void AcceptAsSupervisor(LeaveApiDTO model)
@@ -244,7 +244,7 @@ namespace Dorlevel.HR.Business.Absentee
             {
                 Require(a, LeaveStateEnum.Requested);
                 Leave.Accept(a);
-            });
+            }, ApprovalProcessTypeEnum.Absence);
         }
 
         public void RejectRequestAsSupervisor(LeaveApiDTO model)
@@ -253,7 +253,7 @@ namespace Dorlevel.HR.Business.Absentee
             {
                 Require(a, LeaveStateEnum.Requested);
                 Leave.Reject(a);
-            });
+            }, ApprovalProcessTypeEnum.Absence);
         }
 
         /// <summary>
@@ -429,13 +429,16 @@ namespace Dorlevel.HR.Business.Absentee
                 throw new HrValidationException(NLanguageResource.Translate(LangAbsence.LeaveStateDoesNotAllow));
         }
 
-        private static void Change(int leaveId, Action<AbsenteeEntity> change)
+        /// <summary>Changes the leave; a supervisor's direct answer ends the running approval process it answers (answeredProcess).</summary>
+        private static void Change(int leaveId, Action<AbsenteeEntity> change, ApprovalProcessTypeEnum? answeredProcess = null)
         {
             HRSession.Write(s =>
             {
                 var a = Leave.Load(s, leaveId);
                 change(a);
                 s.Update(a);
+                if (answeredProcess.HasValue)
+                    new ApprovalBusiness(answeredProcess.Value, leaveId).CancelProcess(s);
             });
         }
 

@@ -67,9 +67,62 @@ namespace Dorlevel.HR.Business.Approval
             return Page(filter, null);
         }
 
+        /// <summary>
+        /// The approver's steps of one process type. For the leave processes (requests 1, usages 2,
+        /// cancellations 100) the leaves waiting for the employee's supervisor outside the approval
+        /// engine come too, as rows without an instance (AppInsMasterId 0) whose step id is the
+        /// leave's id: the "0_id" items of the bulk answers.
+        /// </summary>
         public IPagedResult<ApprovalInsListDTO> GetApiInProgressStepsByProcessType(FilterDTO filter, int processTypeId)
         {
-            return Page(filter, Restrictions.Eq("ProcessTypeId", processTypeId));
+            LeaveStateEnum waiting;
+            switch ((WaitingOperationsTypeEnum)processTypeId)
+            {
+                case WaitingOperationsTypeEnum.ABS_REQ: waiting = LeaveStateEnum.Requested; break;
+                case WaitingOperationsTypeEnum.ABS_USG: waiting = LeaveStateEnum.Used; break;
+                case WaitingOperationsTypeEnum.ABS_CANCEL: waiting = LeaveStateEnum.CancelledApprovalProcess; break;
+                default: return Page(filter, Restrictions.Eq("ProcessTypeId", processTypeId));
+            }
+            return HRSession.Run(s =>
+            {
+                var steps = Query(s, new FilterDTO { Criteria = filter.Criteria, FilterDescriptor = filter.FilterDescriptor }, Restrictions.Eq("ProcessTypeId", processTypeId)).List<ApprovalInsStepEntity>();
+                var criteria = filter.Criteria & filter.FilterDescriptor;
+                var leaves = WaitingLeaves(s, processTypeId, waiting).Where(r => criteria == null || criteria.Matches(r));
+                var rows = NOrder.Sort(steps.Concat(leaves).ToList(), filter.OrderList ?? new List<NOrder>()).ToList();
+                int offset = filter.PageNo, size = filter.PageSize;
+                if (filter.First) { offset = 0; size = 1; }
+                else if (filter.Last) { offset = Math.Max(rows.Count - 1, 0); size = 1; }
+                var items = rows.Skip(Math.Max(offset, 0)).Take(Math.Max(size, 0)).Select(x => ToListItem(s, x)).ToList();
+                return (IPagedResult<ApprovalInsListDTO>)new PagedResultDto<ApprovalInsListDTO>(rows.Count, offset, size, items);
+            });
+        }
+
+        /// <summary>The leaves in the state that no running approval process holds, each as a waiting row of the employee's supervisor.</summary>
+        private static IEnumerable<ApprovalInsStepEntity> WaitingLeaves(ISession s, int processTypeId, LeaveStateEnum state)
+        {
+            var engine = processTypeId == (int)WaitingOperationsTypeEnum.ABS_USG ? ApprovalProcessTypeEnum.EarnedLeaveUsage : ApprovalProcessTypeEnum.Absence;
+            // A cancellation has no process of its own; a request or usage may be held by one.
+            var running = processTypeId == (int)WaitingOperationsTypeEnum.ABS_CANCEL ? new List<int>()
+                : s.QueryOver<ApprovalInsMasterDTO>().Where(m => m.ProcessTypeId == engine && m.Status == ApprovalStatusEnum.InProgress).List().Select(m => m.ProcessObjectId).ToList();
+            foreach (var a in s.QueryOver<AbsenteeEntity>().Where(a => a.State == state).List())
+            {
+                var supervisor = s.Get<EmployeeAllEntity>(a.EmployeeId)?.SupervisorId;
+                if (!supervisor.HasValue || running.Contains(a.AbsenteeId))
+                    continue;
+                yield return new ApprovalInsStepEntity
+                {
+                    Id = a.AbsenteeId,
+                    EmployeeId = supervisor.Value,
+                    StepStatus = ApprovalStatusEnum.InProgress,
+                    StepCreationDate = a.RequestDate ?? a.AbsenteeBeginDate,
+                    ProcessTypeId = processTypeId,
+                    ProcessTypeCode = ((WaitingOperationsTypeEnum)processTypeId).ToString(),
+                    ProcessObjectId = a.AbsenteeId,
+                    ProcessEmployeeId = a.EmployeeId,
+                    Description = state == LeaveStateEnum.CancelledApprovalProcess ? "CancelAbsentee" : null,
+                    Information = a.AbsenteeBeginDate.ToString("yyyy-MM-dd HH:mm") + " - " + a.BackToWorkDate.ToString("yyyy-MM-dd HH:mm")
+                };
+            }
         }
 
         public ApprovalInsDetailDTO GetApprovalProcessObject(int approvalInsStepId)
