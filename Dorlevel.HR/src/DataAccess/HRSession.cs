@@ -21,7 +21,8 @@ namespace Dorlevel.HR.DataAccess
         /// <summary>Runs work in the thread's session (joining a running transaction); written work is committed.</summary>
         public static T Run<T>(Func<ISession, T> work, bool write = false)
         {
-            _depth++;
+            var transaction = NPersister.CurrentSession.Transaction;
+            var outermost = transaction == null || !transaction.IsActive;
             try
             {
                 using (var persister = new NPersister())
@@ -37,13 +38,11 @@ namespace Dorlevel.HR.DataAccess
             }
             finally
             {
-                // The outermost unit leaves no record attached, so the next one reads fresh rows.
-                if (--_depth == 0) NPersister.CurrentSession.Clear();
+                // The unit that began the transaction leaves no record attached, so the next one
+                // reads fresh rows; a unit inside another's leaves that one's records alone.
+                if (outermost) NPersister.CurrentSession.Clear();
             }
         }
-
-        [ThreadStatic]
-        private static int _depth;
 
         public static void Write(Action<ISession> work)
         {
