@@ -2,11 +2,14 @@ using Dorlevel.HR.DTO.Debit;
 using Dorlevel.HR.DTO.EmpDebit;
 using Dorlevel.HR.Entity.EmpDebit;
 using Dorlevel.HR.Entity.Education;
+using Dorlevel.HR.Entity.Organisation;
 using Dorlevel.HR.Entity.SuggestionComplaint;
 using Dorlevel.HR.Entity.SurveyTest;
 using NHibernate.Mapping.ByCode;
 using NHibernate.Mapping.ByCode.Conformist;
 using ObreVio.Objects.Domain.Debit;
+using ObreVio.Objects.Domain.Base;
+using ObreVio.Objects.Domain.Common;
 using ObreVio.Objects.Domain.Education;
 using ObreVio.Objects.Domain.Performance;
 using ObreVio.Objects.Domain.SuggestionComplaint;
@@ -14,7 +17,7 @@ using ObreVio.Objects.Domain.SurveyTest;
 
 namespace Dorlevel.HR.DataAccess.Mappings
 {
-    // The HR modules' records (see HRClassMapping): debit, advance requests, suggestions, surveys, performance, education.
+    // The HR modules' records (see HRClassMapping): debit, advance requests, suggestions, surveys, performance, education, organisation and documents.
     public class DebitFeatureValueMap : HRClassMapping<DebitFeatureValueDTO> { public DebitFeatureValueMap() : base("Code") { } }
     public class DebitMaterialMap : HRClassMapping<DebitMaterialDTO> { public DebitMaterialMap() : base("Code") { } }
     public class DebitMaterialValueMap : HRClassMapping<DebitMaterialValueDTO> { public DebitMaterialValueMap() : base("Code") { } }
@@ -55,6 +58,14 @@ namespace Dorlevel.HR.DataAccess.Mappings
     public class EducationPlanEmployeeEntityMap : HRClassMapping<EducationPlanEmployeeEntity> { public EducationPlanEmployeeEntityMap() : base("Id") { } }
     public class EducationPlanRequestMap : HRClassMapping<EducationPlanRequestDTO> { public EducationPlanRequestMap() : base("Id") { } }
     public class EmployeeEducationMap : HRClassMapping<EmployeeEducationDTO> { public EmployeeEducationMap() : base("EducationTraId") { } }
+    public class OrgChartNodeEntityMap : HRClassMapping<OrgChartNodeEntity> { public OrgChartNodeEntityMap() : base("IncKeyNo") { } }
+    public class PositionCompetenceEntityMap : HRClassMapping<PositionCompetenceEntity> { public PositionCompetenceEntityMap() : base("Id") { } }
+    public class RecruitmentRequestEntityMap : HRClassMapping<RecruitmentRequestEntity> { public RecruitmentRequestEntityMap() : base("Id") { } }
+    public class PerRequestLanguageInfoMap : HRClassMapping<PerRequestLanguageInfoDTO> { public PerRequestLanguageInfoMap() : base("Id") { } }
+    public class WorkExperienceMap : HRClassMapping<WorkExperienceDTO> { public WorkExperienceMap() : base("Id") { } }
+    public class WorkExperienceTypeMap : HRClassMapping<WorkExperienceTypeDTO> { public WorkExperienceTypeMap() : base("Id") { } }
+    public class CompanyDocumentMap : HRClassMapping<CompanyDocumentDTO> { public CompanyDocumentMap() : base("Code") { } }
+    public class DocumentMap : HRClassMapping<DocumentDTO> { public DocumentMap() : base("Id") { } }
     public class EmployeeDebitRequestMap : HRClassMapping<EmployeeDebitRequestDTO> { public EmployeeDebitRequestMap() : base("Code") { } }
 
     /// <summary>The advance request's accounting status, read and written on the request table.</summary>

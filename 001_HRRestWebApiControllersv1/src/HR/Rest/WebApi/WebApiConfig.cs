@@ -64,6 +64,8 @@ namespace HR.Rest.WebApi
                 .Where(t => t.Namespace != null && t.Namespace.StartsWith("Dorlevel.HR.Business", StringComparison.Ordinal) && !t.IsAbstract)
                 .AsImplementedInterfaces();
 
+            // The position information controller takes its business class itself, not an interface.
+            builder.RegisterType<Dorlevel.HR.Business.B2E.PositionInformationBusiness>().AsSelf();
             builder.RegisterType<TigerHrSsoLicense>().As<IApiSsoLicense>();
             builder.RegisterType<ValidatorFactory>().As<IValidatorFactory>().SingleInstance();
 
