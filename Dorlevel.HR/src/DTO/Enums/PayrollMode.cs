@@ -9,6 +9,11 @@ namespace Dorlevel.HR.DTO.Enums
     /// </summary>
     public static class PayrollMode
     {
-        public static readonly Dictionary<PayrollModeEnum, string> BusineeClasses = new Dictionary<PayrollModeEnum, string>();
+        public static readonly Dictionary<PayrollModeEnum, string> BusineeClasses = new Dictionary<PayrollModeEnum, string>
+        {
+            // Both modes read the payslips that the payroll writes into the HR database.
+            { PayrollModeEnum.OLD, "Dorlevel.HR.Business.Payroll.PayslipPayrollIntegration, Dorlevel.HR" },
+            { PayrollModeEnum.NEW, "Dorlevel.HR.Business.Payroll.PayslipPayrollIntegration, Dorlevel.HR" }
+        };
     }
 }

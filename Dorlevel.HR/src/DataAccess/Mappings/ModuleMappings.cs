@@ -3,21 +3,24 @@ using Dorlevel.HR.DTO.EmpDebit;
 using Dorlevel.HR.Entity.EmpDebit;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Entity.Organisation;
+using Dorlevel.HR.Entity.Payroll;
 using Dorlevel.HR.Entity.SuggestionComplaint;
 using Dorlevel.HR.Entity.SurveyTest;
 using NHibernate.Mapping.ByCode;
 using NHibernate.Mapping.ByCode.Conformist;
 using ObreVio.Objects.Domain.Debit;
+using ObreVio.Objects.Domain;
 using ObreVio.Objects.Domain.Base;
 using ObreVio.Objects.Domain.Common;
 using ObreVio.Objects.Domain.Education;
+using ObreVio.Objects.Domain.Finance;
 using ObreVio.Objects.Domain.Performance;
 using ObreVio.Objects.Domain.SuggestionComplaint;
 using ObreVio.Objects.Domain.SurveyTest;
 
 namespace Dorlevel.HR.DataAccess.Mappings
 {
-    // The HR modules' records (see HRClassMapping): debit, advance requests, suggestions, surveys, performance, education, organisation and documents.
+    // The HR modules' records (see HRClassMapping): debit, advance requests, suggestions, surveys, performance, education, organisation and documents, payroll, settings.
     public class DebitFeatureValueMap : HRClassMapping<DebitFeatureValueDTO> { public DebitFeatureValueMap() : base("Code") { } }
     public class DebitMaterialMap : HRClassMapping<DebitMaterialDTO> { public DebitMaterialMap() : base("Code") { } }
     public class DebitMaterialValueMap : HRClassMapping<DebitMaterialValueDTO> { public DebitMaterialValueMap() : base("Code") { } }
@@ -66,6 +69,9 @@ namespace Dorlevel.HR.DataAccess.Mappings
     public class WorkExperienceTypeMap : HRClassMapping<WorkExperienceTypeDTO> { public WorkExperienceTypeMap() : base("Id") { } }
     public class CompanyDocumentMap : HRClassMapping<CompanyDocumentDTO> { public CompanyDocumentMap() : base("Code") { } }
     public class DocumentMap : HRClassMapping<DocumentDTO> { public DocumentMap() : base("Id") { } }
+    public class PayslipEntityMap : HRClassMapping<PayslipEntity> { public PayslipEntityMap() : base("Id") { } }
+    public class PayrollAgreementMap : HRClassMapping<PayrollAgreementDTO> { public PayrollAgreementMap() : base("Id") { } }
+    public class SettingsMap : HRClassMapping<SettingsDTO> { public SettingsMap() : base("Name") { } }
     public class EmployeeDebitRequestMap : HRClassMapping<EmployeeDebitRequestDTO> { public EmployeeDebitRequestMap() : base("Code") { } }
 
     /// <summary>The advance request's accounting status, read and written on the request table.</summary>
