@@ -44,6 +44,8 @@ namespace HRModules.Tests
             var mine = _education.GetEducationRequestList(HostFixture.Worker, new FilterDTO()).Items.Single(r => r.TypeId == 1);
             Assert.Equal(new object[] { HostFixture.Worker, 0, "Spreadsheets" }, new object[] { mine.RequestEmployeeId, mine.HrConfirmation, mine.Education.Name });
             Assert.Equal("Ece Arslan", _education.GetMyTeamEducationRequestList(HostFixture.Manager, new FilterDTO()).Items.First().DemandantEmployee.NameSurname);
+            _education.RequestEducationForMyTeam(new B2EEducationRequestDTO { TypeId = 1, EducationCode = "EXCEL", RequestEmployeeId = HostFixture.Manager }, "81, 80");
+            Assert.Equal(new int?[] { HostFixture.Manager }, _education.GetEducationRequestList(HostFixture.Manager, new FilterDTO()).Items.Select(r => r.RequestEmployeeId));
 
             Assert.Equal("P1", _education.GetMyEducationPlanList(HostFixture.Worker, new FilterDTO()).Items.Single().Code);
             Assert.Equal("Reports", _education.GetMyEducatorPlanList(HostFixture.Manager, new FilterDTO()).Items.Single().EducationPurpose);

@@ -81,6 +81,33 @@ namespace HRModules.Tests
         }
 
         [Fact]
+        public void Advance_checks_the_amount_in_use_the_currency_and_the_date_of_the_month()
+        {
+            var advances = new Dorlevel.HR.Business.Payroll.EmployeeDebtAdvanceBusiness();
+            var day = new DateTime(2031, 4, 10);
+            advances.AddRequest(new EmployeeDebitRequestDTO { EmployeeId = HostFixture.Manager, RequestedDate = day, RequestedAmount = 600m, RequestedCurrency = (int)CurrencyTypeEnum.TL, DebitType = 1 });
+            var next = new EmployeeDebitRequestDTO { EmployeeId = HostFixture.Manager, RequestedDate = day.AddDays(5), RequestedAmount = 500m, RequestedCurrency = (int)CurrencyTypeEnum.TL };
+            Dorlevel.HR.Lib.SettingsHelper.Instance.AdvanceMaxAmount = 1000m;
+            try
+            {
+                Assert.False(advances.CheckAdvancaMaxUsage(next));
+                next.RequestedAmount = 400m;
+                Assert.True(advances.CheckAdvancaMaxUsage(next));
+            }
+            finally { Dorlevel.HR.Lib.SettingsHelper.Instance.AdvanceMaxAmount = 0; }
+            Assert.False(advances.CheckAdvanceRequestMaxCount(next));
+            Assert.Equal("", advances.CheckCurrencyType(next));
+            Assert.Equal("", advances.CheckAdvanceRequestDate(next));
+            next.RequestedCurrency = (int)CurrencyTypeEnum.EUR;
+            next.RequestedDate = day;
+            Assert.NotEqual("", advances.CheckCurrencyType(next));
+            Assert.NotEqual("", advances.CheckAdvanceRequestDate(next));
+            // Another month is not counted.
+            next.RequestedDate = day.AddMonths(1);
+            Assert.True(advances.CheckAdvanceRequestMaxCount(next));
+        }
+
+        [Fact]
         public void An_advance_request_starts_its_approval_and_is_read_edited_and_deleted()
         {
             HostFixture.Save(new ApprovalDefEntity { Id = 900, ProcessTypeId = ApprovalProcessTypeEnum.NewWorkAdvance, BeginDate = DateTime.Today.AddDays(-1) });

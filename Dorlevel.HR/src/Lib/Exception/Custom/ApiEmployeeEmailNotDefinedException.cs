@@ -5,9 +5,9 @@ namespace Dorlevel.HR.Lib.Exception.Custom
     public class ApiEmployeeEmailNotDefinedException : System.Exception
     {
         public ApiEmployeeEmailNotDefinedException() { }
-        public ApiEmployeeEmailNotDefinedException(string message) : base(message) { }
+        public ApiEmployeeEmailNotDefinedException(string message) : base(message) { Message = message; }
     
-        public string Message { get; set; }
-        public void LogExceptionToElmah() { throw new System.NotImplementedException(); }
+        public new string Message { get; set; }
+        public void LogExceptionToElmah() { ElmahExtensions.LogExceptionToElmah(this); }
     }
 }
