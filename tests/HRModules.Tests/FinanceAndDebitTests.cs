@@ -132,6 +132,7 @@ namespace HRModules.Tests
 
             Assert.Equal(HttpStatusCode.OK, Assert.IsType<StatusCodeResult>(advance.DeleteAdvanceRequest(mine.Code)).StatusCode);
             Assert.IsType<NotFoundResult>(advance.GetAdvanceRequest(mine.Code));
+            Assert.Equal(ApprovalStatusEnum.Canceled, Dorlevel.HR.DataAccess.HRSession.Run(s => s.Get<Dorlevel.HR.DTO.Approval.ApprovalInsMasterDTO>(process.Id)).Status);
         }
     }
 }

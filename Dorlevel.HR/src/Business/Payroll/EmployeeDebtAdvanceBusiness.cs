@@ -96,6 +96,8 @@ namespace Dorlevel.HR.Business.Payroll
                 var current = s.Get<EmployeeDebitRequestDTO>(id);
                 if (current == null)
                     throw new KeyNotFoundException("Advance request " + id + " not found.");
+                // A request that goes away ends its running approval.
+                new Approval.ApprovalBusiness(ApprovalProcessTypeEnum.NewWorkAdvance, id).CancelProcess(s);
                 s.Delete(current);
             });
         }
