@@ -63,7 +63,7 @@ namespace HRModules.Tests
             HostFixture.Save(new SurveyTestQuestionDTO { QuestionId = 32, SurveyTestId = 3, HtmlDesc = "Anything else?", QuestionOrder = 2 });
             HostFixture.Save(new SurveyTestChoiceDTO { ChoiceId = 311, QuestionId = 31, HtmlDesc = "Good", Score = 5, ChoiceOrder = 1 });
             HostFixture.Save(new SurveyTestChoiceDTO { ChoiceId = 312, QuestionId = 31, HtmlDesc = "Bad", Score = 1, ChoiceOrder = 2 });
-            HostFixture.Save(new SurveyTestAssignmentEntity { AssignmentId = 7, SurveyTestId = 3, EmployeeId = HostFixture.Worker });
+            HostFixture.Save(new SurveyTestAssignmentEntity { AssignmentId = 7, SurveyTestId = 3, EmployeeId = HostFixture.Worker, EndDate = DateTime.Today.AddDays(7) });
 
             var survey = _host.Controller<SurveyTestController>("survey_test/form");
             var form = Ok<object>(survey.GetSurveyTestForm(3, 7)) as SurveyTestFormDTO;
@@ -72,6 +72,9 @@ namespace HRModules.Tests
 
             form.SurveyTestFormAnswerList = new List<SurveyTestFormAnswerDTO> { new SurveyTestFormAnswerDTO { QuestionId = 32, AssignmentId = 7, FreeTextArea = "More tea" } };
             survey.SaveSurveyTestAnswers(form);
+            var dashboard = _host.Controller<HR.Rest.WebApi.Controllers.v1.B2E.B2EDashboardController>("b2edashboard/survey");
+            var open = ((List<ObreVio.Objects.Domain.B2E.SurveyDashboardDTO>)Ok<object>(dashboard.GetSurvey())).Single();
+            Assert.Equal(new object[] { "Canteen", 50d, ObreVio.Objects.Enums.SurveyAnswerStatusEnum.HalfAnswered }, new object[] { open.Name, open.ProgressRate, open.AnswerStatus });
             // The mandatory question is still open.
             Assert.Throws<InvalidOperationException>(() => survey.CompleteSurveyTest(form));
 
@@ -90,6 +93,7 @@ namespace HRModules.Tests
             var answers = (Ok<object>(survey.GetSurveyTestForm(3, 7)) as SurveyTestFormDTO).PreviousAnswerList;
             Assert.Equal(new object[] { "More tea", 311 }, new object[] { answers.Single(a => a.QuestionId == 32).FreeTextArea, answers.Single(a => a.QuestionId == 31).ChoiceId });
             Assert.Throws<InvalidOperationException>(() => survey.SaveSurveyTestAnswers(form));
+            Assert.Empty((List<ObreVio.Objects.Domain.B2E.SurveyDashboardDTO>)Ok<object>(dashboard.GetSurvey()));
         }
     }
 }

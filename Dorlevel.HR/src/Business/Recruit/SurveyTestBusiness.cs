@@ -4,9 +4,12 @@ using System.Linq;
 using Dorlevel.HR.Business.Interfaces.Recruit;
 using Dorlevel.HR.DataAccess;
 using Dorlevel.HR.Entity.SurveyTest;
+using Dorlevel.HR.Lib;
 using NHibernate;
 using NHibernate.Criterion;
+using ObreVio.Objects.Domain.B2E;
 using ObreVio.Objects.Domain.SurveyTest;
+using ObreVio.Objects.Enums;
 using ObreVio.Objects.UI.ViewData;
 
 namespace Dorlevel.HR.Business.Recruit
@@ -71,16 +74,35 @@ namespace Dorlevel.HR.Business.Recruit
             return HRSession.Run(s => s.Get<SurveyTestAssignmentEntity>(p0)?.SurveyTestId ?? 0);
         }
 
-        /// <summary>The employee's assignments that are not completed yet.</summary>
+        /// <summary>The employee's assignments that are not completed yet, with how far they are answered (percent).</summary>
         public object GetAssignedSurveyList(int employeeId)
         {
             return HRSession.Run(s => s.CreateCriteria<SurveyTestAssignmentEntity>().Add(Restrictions.Eq("EmployeeId", employeeId))
-                .Add(Restrictions.IsNull("CompleteDate")).List<SurveyTestAssignmentEntity>().ToList());
+                .Add(Restrictions.IsNull("CompleteDate")).AddOrder(Order.Asc("EndDate")).List<SurveyTestAssignmentEntity>().Select(a =>
+                {
+                    var test = s.Get<SurveyTestEntity>(a.SurveyTestId);
+                    var total = s.CreateCriteria<SurveyTestQuestionDTO>().Add(Restrictions.Eq("SurveyTestId", a.SurveyTestId)).SetProjection(Projections.RowCount()).UniqueResult<int>();
+                    var answered = Answers(s, a.AssignmentId).Select(x => x.QuestionId).Distinct().Count();
+                    return new SurveyDashboardDTO
+                    {
+                        SurveyTestId = a.SurveyTestId,
+                        AssignmentId = a.AssignmentId,
+                        TotalQuestion = total,
+                        AnsweredQuestion = answered,
+                        ProgressRate = total == 0 ? 0 : Math.Round(100.0 * answered / total, 2),
+                        AnswerStatus = answered == 0 ? SurveyAnswerStatusEnum.NotAnswered : answered < total ? SurveyAnswerStatusEnum.HalfAnswered : SurveyAnswerStatusEnum.AnswerCompleted,
+                        Name = test?.Header,
+                        Description = test?.EvaluationDescription,
+                        EndDate = a.EndDate,
+                        EncryptedSurveyTestId = Encryption.GetAes(a.SurveyTestId.ToString(), true),
+                        EncryptedAssignmentId = Encryption.GetAes(a.AssignmentId.ToString(), true)
+                    };
+                }).ToList());
         }
 
         public B2ESurveyViewData GetB2EViewData(int employeeId)
         {
-            return new B2ESurveyViewData { WidgetVisible = ((List<SurveyTestAssignmentEntity>)GetAssignedSurveyList(employeeId)).Count > 0 };
+            return new B2ESurveyViewData { WidgetVisible = ((List<SurveyDashboardDTO>)GetAssignedSurveyList(employeeId)).Count > 0 };
         }
 
         private static SurveyTestAssignmentEntity Save(ISession s, SurveyTestFormDTO form)

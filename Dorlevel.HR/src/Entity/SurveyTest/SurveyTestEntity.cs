@@ -11,12 +11,13 @@ namespace Dorlevel.HR.Entity.SurveyTest
         public virtual string EvaluationDetail { get; set; }
     }
 
-    /// <summary>A survey or test given to an employee; completed once CompleteDate is set, with the score of the chosen choices.</summary>
+    /// <summary>A survey or test given to an employee to answer by EndDate; completed once CompleteDate is set, with the score of the chosen choices.</summary>
     public class SurveyTestAssignmentEntity
     {
         public virtual int AssignmentId { get; set; }
         public virtual int SurveyTestId { get; set; }
         public virtual int EmployeeId { get; set; }
+        public virtual DateTime EndDate { get; set; }
         public virtual DateTime? CompleteDate { get; set; }
         public virtual double? Score { get; set; }
     }
