@@ -9,9 +9,11 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using System.Text;
 using System.Xml;
 using WsSecurity;
@@ -28,7 +30,9 @@ namespace MedulaService
         public readonly List<string> Additions = new List<string>();
     }
 
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single, IncludeExceptionDetailInFaults = true)]
+    // One instance for all calls; the operations take turns (Synchronized). Mono's own ConcurrencyMode.Single now and
+    // then leaves a call waiting until the client's time-out.
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, IncludeExceptionDetailInFaults = true)]
     public class ReceteService : ISaglikTesisiReceteIslemleri
     {
         private readonly Dictionary<string, string> users;
@@ -47,6 +51,7 @@ namespace MedulaService
 
         public Dictionary<string, StoredPrescription> Prescriptions { get; } = new Dictionary<string, StoredPrescription>();
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public imzaliEreceteGirisResponse imzaliEreceteGiris(imzaliEreceteGirisRequest request)
         {
             CheckUser();
@@ -69,6 +74,7 @@ namespace MedulaService
             return new imzaliEreceteGirisResponse { imzaliEreceteGirisReturn = cevap };
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public CevapResponse imzaliEreceteSil(imzaliEreceteSilRequest request)
         {
             CheckUser();
@@ -82,6 +88,7 @@ namespace MedulaService
             return new CevapResponse { imzaliEreceteSilReturn = cevap };
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public imzaliEreceteSorguResponse imzaliEreceteSorgu(imzaliEreceteSorguRequest request)
         {
             CheckUser();
@@ -95,6 +102,7 @@ namespace MedulaService
             return new imzaliEreceteSorguResponse { imzaliEreceteSorguReturn = cevap };
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public ereceteSorgulaResponse ereceteSorgula(ereceteSorgulaRequest request)
         {
             CheckUser();
@@ -117,16 +125,19 @@ namespace MedulaService
             return new ereceteSorgulaResponse { ereceteSorgulaReturn = cevap };
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public imzaliEreceteTaniEkleResponse imzaliEreceteTaniEkle(imzaliEreceteTaniEkleRequest request)
         {
             return new imzaliEreceteTaniEkleResponse { imzaliEreceteTaniEkleReturn = Add(request.input, request.input.imzaliEreceteTani, "Tanı eklendi.") };
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public imzaliEreceteAciklamaEkleResponse imzaliEreceteAciklamaEkle(imzaliEreceteAciklamaEkleRequest request)
         {
             return new imzaliEreceteAciklamaEkleResponse { imzaliEreceteAciklamaEkleReturn = Add(request.input, request.input.imzaliEreceteAciklama, "Açıklama eklendi.") };
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public imzaliEreceteIlacAciklamaEkleResponse imzaliEreceteIlacAciklamaEkle(imzaliEreceteIlacAciklamaEkleRequest request)
         {
             return new imzaliEreceteIlacAciklamaEkleResponse { imzaliEreceteIlacAciklamaEkleReturn = Add(request.input, request.input.imzaliEreceteIlacAciklama, "İlaç açıklaması eklendi.") };
@@ -152,6 +163,10 @@ namespace MedulaService
             {
                 return;
             }
+            // Each reply closes its connection, so no call waits on a kept-alive one that Mono's listener dropped.
+            var reply = new HttpResponseMessageProperty();
+            reply.Headers[System.Net.HttpResponseHeader.Connection] = "close";
+            OperationContext.Current.OutgoingMessageProperties[HttpResponseMessageProperty.Name] = reply;
             if (!UserNameTokenHeader.TryRead(OperationContext.Current.IncomingMessageHeaders, out user, out password)
                 || !users.TryGetValue(user, out expected) || expected != password)
             {

@@ -23,6 +23,8 @@ namespace ERecete.Tests
 
         public World()
         {
+            // The service and the jobs' clients share this process's thread pool.
+            System.Threading.ThreadPool.SetMinThreads(32, 32);
             string bin = Path.GetDirectoryName(typeof(World).Assembly.Location);
             DataDir = Path.Combine(Path.GetTempPath(), "erecete-tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataDir);
