@@ -46,6 +46,43 @@ namespace ERecete.Tests
             }
         }
 
+        [Fact]
+        public void UnknownCodesPrintTheirDefaultLabels()
+        {
+            using (var world = new World())
+            {
+                var medicines = Table("BARKOD,ILACADI,ADET,KULLANIMSEKLI,DOZ1,DOZ2,PERIYOD,PERIYODBIRIMI",
+                    new object[] { "1", "ILAC A", "1", "99", "1", 2.3456m, "1", "2" }, new object[] { "2", "ILAC B", "1", "11", "1", 1m, "1", "6" });
+                var prescription = Table("ERECETENO,RECETETARIHI,PROVIZYONTIPI,PROTOKOLNO,TAKIPNO,RECETETURU,RECETEALTTURU",
+                    new object[] { "X000009", new DateTime(2024, 5, 6), "", "P", "T", "9", "3" });
+                DateTime before = DateTime.Now.AddSeconds(-1);
+
+                world.Jobs.ExportPdf(medicines, Table("TANIKODU,TANIADI"), prescription, Table("OZLUKTCKIMLIKNO,ADISOYADI,CINSIYET", new object[] { "1", "Deneme Hasta", "Kadın" }));
+
+                string text = Text(Directory.GetFiles(Path.Combine(Path.GetTempPath(), "PDFs"), "Deneme HastaX000009*.pdf").Single(f => File.GetLastWriteTime(f) >= before));
+                Assert.Contains("Provizyon Tipi : Normal", text);
+                Assert.Contains("Reçete Türü : Normal", text);
+                Assert.Contains("Reçete Alt Türü : Yatan Reçetesi", text);
+                // Unknown route 99 reads as oral, period units 2 and 6 as daily and yearly; doses are rounded to two places.
+                Assert.Contains("ILAC A 1 Ağızdan( 1 2.35 1 Günde Oral)", text.Replace(',', '.'));
+                Assert.Contains("ILAC B 1 Rektal 1 1 1 Yılda", text);
+            }
+        }
+
+        private static System.Data.DataTable Table(string columns, params object[][] rows)
+        {
+            var table = new System.Data.DataTable();
+            foreach (string column in columns.Split(','))
+            {
+                table.Columns.Add(column, column == "RECETETARIHI" ? typeof(DateTime) : column == "DOZ2" ? typeof(decimal) : typeof(string));
+            }
+            foreach (object[] row in rows)
+            {
+                table.Rows.Add(row);
+            }
+            return table;
+        }
+
         private static string Text(string pdf)
         {
             using (PdfDocument document = PdfDocument.Open(pdf))
