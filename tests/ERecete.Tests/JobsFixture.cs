@@ -63,6 +63,7 @@ namespace ERecete.Tests
         {
             AppDomain.Unload(domain);
             host.Close();
+            Directory.Delete(DataDir, true);
         }
     }
 }
