@@ -78,6 +78,9 @@ namespace Framework.Tests
                 Assert.Contains("failed: b", client.Run(p => p.Fail("b")));
                 Assert.Equal("echo c", client.Run(p => p.Echo("c")));
                 client.Disconnect();
+                // Mono's net.tcp host now and then misses a connection that comes in while it still ends the session just
+                // closed and starts its next accept: the client then waits for the preamble's answer for good.
+                System.Threading.Thread.Sleep(500);
                 Assert.Equal("echo d", client.Run(p => p.Echo("d")));
             }
             finally
