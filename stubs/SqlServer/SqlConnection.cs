@@ -73,9 +73,7 @@ namespace System.Data.SqlClient
             // Enlist=False: Mono's WCF leaves an ambient System.Transactions transaction on every thread that
             // opens a channel or a host, which a connection would join and roll back (no part uses TransactionScope).
             _inner = new SqliteConnection("Data Source=" + CatalogPath(Database) + ";Version=3;Enlist=False;");
-            // Such a transaction may also be left completed, and Mono.Data.Sqlite still reads Transaction.Current.
-            using (new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Suppress))
-                _inner.Open();
+            _inner.Open();
             OnStateChange(new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open));
         }
 
