@@ -73,6 +73,15 @@ namespace HRRest.Tests
         }
 
         [Fact]
+        public void A_wrong_password_is_a_failed_sign_in_with_the_sso_message()
+        {
+            var auth = OAuthCache.Instance.LogIn(new LoginInfo { UserName = "admin", Password = "wrong", CompanyId = 3 });
+
+            Assert.False(auth.IsSuccessful);
+            Assert.Equal("Şifre hatalı.", auth.ErrorDesc);
+        }
+
+        [Fact]
         public async Task Behind_the_licence_a_session_gets_tokens_refreshes_them_and_reads_me()
         {
             SeedEmployee();

@@ -65,10 +65,10 @@ namespace HR.Rest.Core.Security
             }
             else
             {
-                // Only UserNotFound is rejected here; any other non-success result code falls
-                // through to use r.SsoUserDTO as it is.
+                // Any non-success result (unknown user, wrong password) is refused with the SSO
+                // service's message.
                 var r = SsoWebApiManager.VerifyUser(loginInfo);
-                if (r.ResultCode == Dorlevel.Framework.SsoService.SsoContracts.Enums.ResultCodes.UserNotFound)
+                if (r.ResultCode != Dorlevel.Framework.SsoService.SsoContracts.Enums.ResultCodes.Success)
                     return new AuthResult()
                     {
                         ErrorCode = 404,
