@@ -51,17 +51,17 @@ namespace Dorlevel.HR.Business.Adapters.Finance
 
         public byte[] GetPayrollPayslipForMobile(int employeeId, string company, string code, int @year, int @month, int? yearEnd = 0, int? monthEnd = 0, string pw = null)
         {
-            // The ownership check runs on code as received, before it goes through GetAes, so it
-            // sees the same string the mobile client sent.
+            // Company and code arrive AES-encoded: they are decoded first, and the ownership check
+            // and the lookup see the decoded values.
+            company = Lib.Encryption.GetAes(company);
+            code = Lib.Encryption.GetAes(code);
             if (!_business.IsPayrollForLoggedUser(code))
             {
                 // An unauthorised request still gets PDF bytes, a page showing the translated
                 // message, not null or an exception.
                 return _business.GetPdfBytesByText(Framework.Resource.NLanguageResource.Translate(Resource.LangPayroll.PLL_0001));
             }
-            // Unlike the web path, company and code arrive AES-encoded and go through GetAes
-            // before the lookup.
-            return _business.GetPayrollPayslip(employeeId, Lib.Encryption.GetAes(company, true), Lib.Encryption.GetAes(code, true), @year, @month, yearEnd, monthEnd, pw);
+            return _business.GetPayrollPayslip(employeeId, company, code, @year, @month, yearEnd, monthEnd, pw);
         }
 
         public PayrollAgreementInfoDTO GetPayrollAgreementStatus(int employeeId, int firstYear, int firstMonth, int secondYear, int secondMonth)

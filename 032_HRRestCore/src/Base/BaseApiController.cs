@@ -21,6 +21,8 @@ namespace HR.Rest.Core.Base
                 var authInfo = string.IsNullOrEmpty(token) ? null : OAuthCache.Instance.GetAuthInfo(token);
                 if (authInfo == null)
                     throw new UnauthorizedAccessException("No signed-in session for this request.");
+                // The business layer reads the request's user from LogonDetail (the ownership checks).
+                Dorlevel.HR.Lib.LogonDetail.Current.UserId = authInfo.LoginInfo.UserId;
 
                 return authInfo;
             }
