@@ -50,5 +50,21 @@ namespace HREmployee.Tests
 
             Assert.Equal(HttpStatusCode.NotFound, Assert.IsType<NegotiatedContentResult<string>>(Certificates(9997).Get(9997)).StatusCode);
         }
+
+        [Fact]
+        public void A_bank_account_and_a_relative_written_through_the_api_read_back_with_their_values()
+        {
+            const int me = SignedIn.EmployeeId;
+            var bank = SignedIn.Controller<EmployeeBankAccountController>(_host, "employees/500/bank_account");
+            Assert.IsType<OkResult>(bank.Patch(me, new EmployeeBankAccountDTO { BankAccount2BankCode = "B7", BankAccount2AccountNo = "778899", BankAccount2Iban = "TR330006100519786457841326" }));
+            var account = EmployeeTests.Content<EmployeeBankAccountDTO>(bank.Get(me));
+            Assert.Equal(new[] { "B7", "778899", "TR330006100519786457841326" }, new[] { account.BankAccount2BankCode, account.BankAccount2AccountNo, account.BankAccount2Iban });
+
+            var relative = new EmployeeRelativeDTO { EmployeeId = me, RelativeType = 4, Name = "Deniz", Surname = "Acar", DateOfBirth = new System.DateTime(2015, 3, 9), Gender = ObreVio.Objects.Enums.GenderEnum.Female };
+            var id = Assert.IsType<CreatedNegotiatedContentResult<EmployeeRelativeDTO>>(Relatives(me).Post(me, relative)).Content.RelativeId;
+            Assert.IsType<OkResult>(Relatives(me).Patch(me, id, new EmployeeRelativeDTO { EmployeeId = me, GSM = "05321112233" }));
+            var read = EmployeeTests.Content<EmployeeRelativeDTO>(Relatives(me).Get(me, id));
+            Assert.Equal(new object[] { "Deniz", "Acar", new System.DateTime(2015, 3, 9), ObreVio.Objects.Enums.GenderEnum.Female, "05321112233" }, new object[] { read.Name, read.Surname, read.DateOfBirth, read.Gender, read.GSM });
+        }
     }
 }

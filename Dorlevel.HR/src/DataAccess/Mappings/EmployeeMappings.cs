@@ -36,7 +36,7 @@ namespace Dorlevel.HR.DataAccess.Mappings
     public class EmployeePersonalDetailMap : EmployeeViewMap<EmployeePersonalDetailDTO> { }
     public class EmployeeLanguageMap : EmployeeViewMap<EmployeeLanguageDTO> { }
     public class EmployeeBankAccountMap : EmployeeViewMap<EmployeeBankAccountDTO> { }
-    public class EmployeeBaseMap : EmployeeViewMap<EmployeeBaseDTO> { }
+    public class EmployeeBaseMap : EmployeeViewMap<EmployeeBaseDTO> { public EmployeeBaseMap() { Property("EmployeeCode", m => m.Column("EmployeeNo")); } }
     public class EmployeeBodySizeMap : EmployeeViewMap<EmployeeBodySizeDTO> { }
     public class EmployeeCommuncationMap : EmployeeViewMap<EmployeeCommuncationDTO> { }
     public class EmployeeSpecialFieldMap : EmployeeViewMap<EmployeeSpecialFieldDTO> { }
