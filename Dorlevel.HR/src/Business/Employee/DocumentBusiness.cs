@@ -10,6 +10,7 @@ using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Authorization.Entity;
 using ObreVio.Objects.Domain.Base;
 using ObreVio.Objects.Domain.Employee;
+using ObreVio.Objects.Enums;
 using ObreVio.Objects.UI;
 
 namespace Dorlevel.HR.Business.Employee
@@ -58,7 +59,8 @@ namespace Dorlevel.HR.Business.Employee
                     FileName = document.FileName,
                     FileType = document.FileType,
                     Description = document.Description,
-                    InternalStorageType = document.InternalStorageType,
+                    // The page chooses StorageType only: no internal storage chosen is the raw value of None.
+                    InternalStorageType = document.InternalStorageType != 0 ? document.InternalStorageType : unchecked((byte)DocStorageTypeEnum.None),
                     Content = document.Content,
                     InternalApprovalStatus = employeeDocument.InternalApprovalStatus,
                     ValidityDate = employeeDocument.ValidityDate,

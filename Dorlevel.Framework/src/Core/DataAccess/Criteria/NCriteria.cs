@@ -191,6 +191,7 @@ namespace Dorlevel.Framework.Core.DataAccess.Criteria
                 try
                 {
                     if (type.IsEnum) converted = expected is string ? Enum.Parse(type, (string)expected, true) : Enum.ToObject(type, expected);
+                    else if (expected is Enum && type.IsPrimitive) converted = Raw(Convert.ToInt64(expected), type);
                     else if (type == typeof(Guid)) converted = Guid.Parse(expected.ToString());
                     else if (type == typeof(bool) && expected is string) converted = bool.Parse((string)expected);
                     else converted = Convert.ChangeType(expected, type, CultureInfo.InvariantCulture);
@@ -206,6 +207,25 @@ namespace Dorlevel.Framework.Core.DataAccess.Criteria
             var c = actual as IComparable;
             if (c != null) return c.CompareTo(converted);
             return Equals(actual, converted) ? 0 : 1;
+        }
+
+        /// <summary>An enum's value as the raw number a field of this type holds (None = -1 is the byte 255).</summary>
+        private static object Raw(long value, Type type)
+        {
+            unchecked
+            {
+                switch (System.Type.GetTypeCode(type))
+                {
+                    case TypeCode.SByte: return (sbyte)value;
+                    case TypeCode.Byte: return (byte)value;
+                    case TypeCode.Int16: return (short)value;
+                    case TypeCode.UInt16: return (ushort)value;
+                    case TypeCode.Int32: return (int)value;
+                    case TypeCode.UInt32: return (uint)value;
+                    case TypeCode.UInt64: return (ulong)value;
+                    default: return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+                }
+            }
         }
 
         private static bool Like(string text, string pattern, bool ignoreCase)
