@@ -200,6 +200,13 @@ namespace Telerik.WinControls.UI
             }
         }
 
+        /// <summary>The date in the picker's format, or empty while no date is chosen (check box cleared).</summary>
+        public override string Text
+        {
+            get { return Checked ? base.Value.ToString(base.Format == DateTimePickerFormat.Custom ? base.CustomFormat : "D", Culture) : string.Empty; }
+            set { base.Text = value; }
+        }
+
         public void SetToNullValue() { NullableValue = null; }
 
         protected override void OnValueChanged(EventArgs eventargs)

@@ -18,6 +18,7 @@ using KVKK.Helpers;
 using KVKK.Lib.Constants;
 using KVKK.Lib.Exceptions;
 using KVKK.Objects.Domain;
+using KVKK.Objects.Domain.Employee;
 using KVKK.Objects.Domain.Permission;
 using KVKK.Objects.Domain.Settings;
 using KVKK.Objects.Enums;
@@ -119,6 +120,40 @@ namespace KVKK.Tests
             business.Delete(saved);
             Assert.Empty(business.GetByEmployeeId(employee.EmployeeId));
             Assert.Equal(new[] { "EKLEME", "GUNCELLEME", "SILME" }, BaseDAO.GetAll<PermissionLogEntity>().Select(l => l.Operation));
+        }
+
+        private static string Refusal(System.Windows.Forms.Form form)
+        {
+            var validate = form.GetType().GetMethod("ValidateForm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return Assert.IsType<ValidationException>(Assert.Throws<System.Reflection.TargetInvocationException>(() => validate.Invoke(form, null)).InnerException).Message;
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void ConsentForms_RefuseAStartOrEndDateWhoseCheckBoxIsCleared()
+        {
+            KvkkDatabase.Fresh();
+            using (var add = new KVKK.Forms.AddPermissionForm(new EmployeeLookupDTO { EmployeeId = "1", EmployeeNameSurname = "Ayşe Yılmaz" }))
+            {
+                add.Show();
+                Field<RadGridView>(add, "radGridPermissionRecord").Rows[0].Cells[0].Value = true;
+                Assert.Equal("İzin Başlangıç Tarihi boş olamaz.", Refusal(add));
+                Field<RadDateTimePicker>(add, "radDateTimePickerPermissionStartDate").NullableValue = DateTime.Today;
+                Assert.Equal("İzin Bitiş Tarihi boş olamaz.", Refusal(add));
+            }
+
+            var business = new PermissionBusiness();
+            business.Save(Consent("1", 2, DateTime.Today.AddYears(1)));
+            using (var update = new KVKK.Forms.UpdatePermissionForm(business.GetByEmployeeId("1").Single().Id))
+            {
+                update.Show();
+                Field<RadDateTimePicker>(update, "radDateTimePickerPermissionStartDate").Checked = false;
+                Assert.Equal("İzin Başlangıç Tarihi boş olamaz.", Refusal(update));
+            }
         }
 
         [Fact]
