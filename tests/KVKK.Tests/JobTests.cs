@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -17,6 +18,7 @@ using KVKK.Entity.Permission;
 using KVKK.Helpers;
 using KVKK.Lib.Constants;
 using KVKK.Lib.Exceptions;
+using KVKK.Objects.Catalog;
 using KVKK.Objects.Domain;
 using KVKK.Objects.Domain.Employee;
 using KVKK.Objects.Domain.Permission;
@@ -234,6 +236,29 @@ namespace KVKK.Tests
             Assert.Contains("ANONIMLESTIRME", BaseDAO.GetAll<PermissionLogEntity>().Select(l => l.Operation));
             Assert.Throws<Exception>(() => business.MakeAnonymous(row.Id));
             Assert.Single(business.GetPermissionAnonymGrid(new PermissionFilterDTO { IsAnonymous = true }));
+        }
+
+        [Fact]
+        public void Anonymisation_EveryBPCatalogField_RunsOnTheDemoDatabase()
+        {
+            KvkkDatabase.Fresh();
+            var business = new PermissionBusiness();
+            foreach (var model in ModelCatalogRepository.Model.GetAll())
+                business.Save(Consent("1", model.Id, DateTime.Today.AddDays(-1)));
+
+            var failed = new List<string>();
+            foreach (var row in business.GetPermissionAnonymGrid(new PermissionFilterDTO()))
+            {
+                try { business.MakeAnonymous(row.Id); }
+                catch (Exception ex) { failed.Add(row.ModelId + ": " + ex.Message); }
+            }
+
+            Assert.Empty(failed);
+            Assert.Equal(108, business.GetPermissionAnonymGrid(new PermissionFilterDTO { IsAnonymous = true }).Count);
+            Assert.Equal(new DateTime(1900, 1, 1), KvkkDatabase.Scalar<DateTime>("SELECT BIRTHDATE FROM LH_001_PERIDINF WHERE LREF = 1"));
+            Assert.Equal("***", KvkkDatabase.Scalar<string>("SELECT DADDY FROM LH_001_PERIDINF WHERE LREF = 4"));
+            Assert.Equal("***", KvkkDatabase.Scalar<string>("SELECT EXP1 FROM LH_001_CONTACT WHERE TYP = -1 AND LNNR = 10 AND CARDREF = 1"));
+            Assert.Equal("daddy 2", KvkkDatabase.Scalar<string>("SELECT DADDY FROM LH_001_PERIDINF WHERE LREF = 2"));
         }
 
         [Fact]
