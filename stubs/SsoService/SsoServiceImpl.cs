@@ -23,6 +23,7 @@ namespace Dorlevel.Services.SsoService
         private readonly object _sync = new object();
         private readonly Dictionary<string, LoginDTO> _logins = new Dictionary<string, LoginDTO>();
         private readonly Dictionary<string, DateTime> _lastSeen = new Dictionary<string, DateTime>();
+        private readonly Dictionary<string, int> _forgotPasswordTokens = new Dictionary<string, int>();
 
         public SsoServiceImpl(SsoStore store, string address)
         {
@@ -197,15 +198,34 @@ namespace Dorlevel.Services.SsoService
             return new ChangePasswordResponse { ResultCode = ResultCodes.Success };
         }
 
-        /// <summary>The stand-in issues no forgot-password tokens, so none is valid.</summary>
+        /// <summary>Forgot-password tokens are kept in memory, each for its user, until a password is changed with it.</summary>
+        public BaseResponse AddForgotPasswordToken(string token, int userId)
+        {
+            if (string.IsNullOrEmpty(token) || _store.FindUser(userId) == null) return Fail<BaseResponse>(ResultCodes.UserNotFound, Message(ResultCodes.UserNotFound));
+            lock (_sync) _forgotPasswordTokens[token] = userId;
+            return new BaseResponse { ResultCode = ResultCodes.Success };
+        }
+
         public BaseResponse ChangePasswordWithToken(ChangePasswordWithTokenRequest request)
         {
-            return Fail<BaseResponse>(ResultCodes.InvalidToken, "Geçersiz anahtar.");
+            int userId;
+            lock (_sync)
+            {
+                if (request.Token == null || !_forgotPasswordTokens.TryGetValue(request.Token, out userId))
+                    return Fail<BaseResponse>(ResultCodes.InvalidToken, "Geçersiz anahtar.");
+                if (string.IsNullOrEmpty(request.NewPassword)) return Fail<BaseResponse>(ResultCodes.Error, "Yeni şifre boş olamaz.");
+                _forgotPasswordTokens.Remove(request.Token);
+            }
+            _store.SetPassword(_store.FindUser(userId), request.NewPassword);
+            return new BaseResponse { ResultCode = ResultCodes.Success };
         }
 
         public BaseResponse ValidateForgotPasswordToken(string token)
         {
-            return Fail<BaseResponse>(ResultCodes.InvalidToken, "Geçersiz anahtar.");
+            lock (_sync)
+                return token != null && _forgotPasswordTokens.ContainsKey(token)
+                    ? new BaseResponse { ResultCode = ResultCodes.Success }
+                    : Fail<BaseResponse>(ResultCodes.InvalidToken, "Geçersiz anahtar.");
         }
 
         public GetLicenseResponse GetLicenseForWeb(int appId)

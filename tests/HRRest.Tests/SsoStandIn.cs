@@ -12,8 +12,8 @@ using Dorlevel.Services.SsoService;
 namespace HRRest.Tests
 {
     /// <summary>
-    /// The SSO stand-in, hosted in the test process on a free 127.0.0.1 port with one user
-    /// (admin/admin); the API's SsoServiceAddr setting points at it.
+    /// The SSO stand-in, hosted in the test process on a free 127.0.0.1 port with two users
+    /// (admin/admin, deniz/deniz); the API's SsoServiceAddr setting points at it.
     /// </summary>
     public static class SsoStandIn
     {
@@ -34,7 +34,8 @@ namespace HRRest.Tests
                 var folder = Path.Combine(Path.GetTempPath(), "hrrest-sso-" + Path.GetRandomFileName());
                 Directory.CreateDirectory(folder);
                 var users = Path.Combine(folder, "users.json");
-                File.WriteAllText(users, "[{ \"Id\": 1, \"Username\": \"admin\", \"Password\": \"admin\", \"NameSurname\": \"Admin\", \"IsAdmin\": true, \"IsEnabled\": true }]");
+                File.WriteAllText(users, "[{ \"Id\": 1, \"Username\": \"admin\", \"Password\": \"admin\", \"NameSurname\": \"Admin\", \"IsAdmin\": true, \"IsEnabled\": true }," +
+                    " { \"Id\": 2, \"Username\": \"deniz\", \"Password\": \"deniz\", \"NameSurname\": \"Deniz\", \"IsEnabled\": true }]");
                 var settings = Path.Combine(folder, "appsettings.json");
                 File.WriteAllText(settings, "[]");
 
@@ -42,11 +43,17 @@ namespace HRRest.Tests
                 _host.AddServiceEndpoint(typeof(ISsoServiceImpl), NWcfServiceUtils.InitNetTCPBinding(), "");
                 _host.Open();
 
-                // The runner's configuration is not the API's: Mono's loaded configuration takes the address.
-                var system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                var configuration = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
-                configuration.AppSettings.Settings.Add("SsoServiceAddr", address);
+                Setting("SsoServiceAddr", address);
             }
+        }
+
+        /// <summary>The runner's configuration is not the API's: Mono's loaded configuration takes the setting.</summary>
+        public static void Setting(string key, string value)
+        {
+            var system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var configuration = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
+            configuration.AppSettings.Settings.Remove(key);
+            configuration.AppSettings.Settings.Add(key, value);
         }
     }
 }

@@ -1,14 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Security.Claims;
 using System.Text;
 using System.Threading.Tasks;
 using Dorlevel.Framework.Persister;
+using Dorlevel.Framework.SsoService.SsoContracts.Enums;
+using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.User;
 using HR.Rest.Core.Security.OAuth;
+using HR.Rest.Core.Security.SSO;
 using HR.Rest.WebApi;
 using Microsoft.Owin;
 using Microsoft.Owin.Security;
@@ -26,21 +31,23 @@ namespace HRRest.Tests
     /// </summary>
     public class TokenFlowTests : IClassFixture<HostFixture>
     {
-        private readonly AppBuilder _app = new AppBuilder();
+        private static AppBuilder _app;
 
         public TokenFlowTests(HostFixture host)
         {
             SsoStandIn.Ensure();
+            if (_app != null) return;
+            _app = new AppBuilder();
             Startup.ConfigurePipeline(_app, host.Configuration);
         }
 
-        private async Task<(int Status, string Body)> Send(string method, string path, string form = null, string bearer = null)
+        private async Task<(int Status, string Body)> Send(string method, string path, string form = null, string bearer = null, string type = "application/x-www-form-urlencoded")
         {
             var request = new OwinRequest { Method = method, Uri = new Uri("http://127.0.0.1:9000" + path), RemoteIpAddress = "127.0.0.1" };
             if (form != null)
             {
                 request.Body = new MemoryStream(Encoding.UTF8.GetBytes(form));
-                request.Headers["Content-Type"] = new[] { "application/x-www-form-urlencoded" };
+                request.Headers["Content-Type"] = new[] { type };
             }
             if (bearer != null) request.Headers["Authorization"] = new[] { "Bearer " + bearer };
             var response = new OwinResponse();
@@ -79,6 +86,37 @@ namespace HRRest.Tests
 
             Assert.False(auth.IsSuccessful);
             Assert.Equal("Şifre hatalı.", auth.ErrorDesc);
+        }
+
+        [Fact]
+        public async Task A_forgotten_password_is_changed_with_the_mailed_one_time_token_and_the_new_one_signs_in()
+        {
+            var mail = Path.Combine(Path.GetTempPath(), "hrrest-mail-" + Path.GetRandomFileName());
+            SsoStandIn.Setting("MailPickupDirectory", mail);
+            using (var persister = new NPersister())
+            {
+                persister.Session.SaveOrUpdate(new HRUserBaseEntity { UserId = 8, SsoUserId = 2, Company = "1RCNIK", EmployeeId = 80, UserName = "deniz" });
+                persister.Session.SaveOrUpdate(new EmployeeAllEntity { EmployeeId = 80, EmployeeNo = "E080", Name = "Deniz", Surname = "Ak", Active = YesNoEnum.Yes, EntityId = 1 });
+                persister.Commit();
+            }
+            using (var persister = new NPersister())
+            {
+                persister.Session.Get<EmployeeCommuncationDTO>(80).WorkEmail = "deniz@example.test";
+                persister.Commit();
+            }
+            Func<string, string, Task<(int Status, string Body)>> post = (path, json) => Send("POST", "/api/v1/user/" + path, json, type: "application/json");
+            Func<string, string, Task<int>> code = async (path, json) => (int)JObject.Parse((await post(path, json)).Body)["ResultCode"];
+
+            Assert.Equal(500, (await post("send_forgot_password_email", "{\"EmailAddress\":\"nobody@example.test\"}")).Status);
+            Assert.Equal(200, (await post("send_forgot_password_email", "{\"EmailAddress\":\"Deniz@example.test\"}")).Status);
+            var token = Regex.Match(File.ReadAllText(Directory.GetFiles(mail, "*.eml").Single()), "ValidateForgotPasswordToken\\?forgotPasswordToken=(\\w+)").Groups[1].Value;
+
+            Assert.Equal(0, await code("validate_forgot_password_token", "\"" + token + "\""));
+            Assert.Equal(7, await code("validate_forgot_password_token", "\"made-up\""));
+            var change = "{\"Token\":\"" + token + "\",\"NewPassword\":\"n3w-pass\",\"NewPasswordAgain\":\"n3w-pass\"}";
+            Assert.Equal(0, await code("change_password_with_token", change));
+            Assert.Equal(7, await code("change_password_with_token", change));
+            Assert.Equal(ResultCodes.Success, SsoWebApiManager.VerifyUser(new LoginInfo { UserName = "deniz", Password = "n3w-pass" }).ResultCode);
         }
 
         [Fact]

@@ -46,6 +46,11 @@ namespace Dorlevel.Framework.SsoService.SsoClient
                 () => new VerifyUserResponse());
         }
 
+        public BaseResponse AddForgotPasswordToken(string token, int userId)
+        {
+            return Run(p => p.AddForgotPasswordToken(token, userId), () => new BaseResponse());
+        }
+
         private TResponse Run<TResponse>(Func<ISsoServiceImpl, TResponse> operation, Func<TResponse> failed) where TResponse : BaseResponse
         {
             TResponse result = null;

@@ -28,6 +28,8 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Interfaces
         [OperationContract] ChangePasswordResponse ChangeUserPassword(ChangeUserPasswordRequest request, object[] authParams);
         [OperationContract] BaseResponse ChangePasswordWithToken(ChangePasswordWithTokenRequest request);
         [OperationContract] BaseResponse ValidateForgotPasswordToken(string token);
+        /// <summary>A one-time forgot-password token issued for the user (HR's forgot password mail).</summary>
+        [OperationContract] BaseResponse AddForgotPasswordToken(string token, int userId);
         [OperationContract] GetLicenseResponse GetLicenseForWeb(int appId);
         [OperationContract] GetLicensesResponse GetLicences(string package);
         [OperationContract] GetLogoLicenseValueResponse GetLogoLicenseValue(GetLogoLicenseValueRequest request);
