@@ -31,9 +31,13 @@ namespace UIBoilerplate.Semantic
             Displays.IfPropertyIs<DateTime?>().ModifyWith(m => m.CurrentTag.Text(!m.Value<DateTime?>().HasValue ? null : m.Value<DateTime?>().Value.ToShortDateString()));
 
             // Editor modifiers run in this order. UIDefaultsModifier goes before
-            // AddNumericModifier, and AddNumericModifier skips tags that already carry a
-            // data-inputmask.
+            // AddDataTypeModifier and AddNumericModifier, which skip tags that already carry a
+            // data-inputmask, so a UIDefaults mask wins over a DataType one and a DataType mask
+            // (Currency) over the numeric one. AddLengthModifier follows AddDataTypeModifier, so
+            // a MultilineText textarea gets the maxlength too.
             Editors.Modifier<UIDefaultsModifier>();
+            Editors.Modifier<AddDataTypeModifier>();
+            Editors.Modifier<AddLengthModifier>();
             Editors.Modifier<AddNumericModifier>();
             Editors.Modifier<SemanticCalendarModifier>();
             Editors.Modifier<SemanticEnumModifier>();

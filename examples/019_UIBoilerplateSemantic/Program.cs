@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
 using System.IO;
 using System.Web;
 using System.Web.Mvc;
@@ -45,8 +46,11 @@ namespace UIBoilerplate.Example
 
         public decimal Salary { get; set; }
 
-        [UIDefaults(Mask = InputMask.Phone)]
+        [DataType(DataType.PhoneNumber)]
         public string Phone { get; set; }
+
+        [StringLength(8), DisplayName("Registry number")]
+        public string RegistryNumber { get; set; }
 
         public bool IsActive { get; set; }
     }
@@ -71,7 +75,7 @@ namespace UIBoilerplate.Example
             var model = new EmployeeForm
             {
                 FullName = "Ayşe Yılmaz", BirthDate = new DateTime(1990, 5, 17), Gender = Example.Gender.Female,
-                MaritalStatus = MaritalStatus.Married, Salary = 12500.5m, Phone = "5551234567", IsActive = true
+                MaritalStatus = MaritalStatus.Married, Salary = 12500.5m, Phone = "5551234567", RegistryNumber = "A1234567", IsActive = true
             };
             var html = HtmlFor(model, Console.Out);
             html.ViewData.ModelState.AddModelError("Phone", "Phone is not valid.");
@@ -84,6 +88,7 @@ namespace UIBoilerplate.Example
                 .Append(html.Field(x => x.MaritalStatus))
                 .Append(html.Field(x => x.Salary))
                 .Append(html.Field(x => x.Phone))
+                .Append(html.Field(x => x.RegistryNumber))
                 .Append(html.Field(x => x.IsActive))
                 .Append(html.Submit("Save"));
             Console.WriteLine(form.ToHtmlString().Replace("><div class=\"field", ">\n<div class=\"field"));

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
 using System.IO;
 using System.Web.Mvc;
 using UIBoilerplate.Attributes;
@@ -54,6 +55,12 @@ namespace UIBoilerplate.Tests
         public string Secret { get; set; }
         [NotCustomizable]
         public string Fixed { get; set; }
+        [DataType(DataType.PhoneNumber), StringLength(8)]
+        public string Mobile { get; set; }
+        [DataType(DataType.Currency)]
+        public decimal Price { get; set; }
+        [UIDefaults(Mask = InputMask.Url), DataType(DataType.EmailAddress)]
+        public string Site { get; set; }
     }
 
     /// <summary>One class: the conventions read their services from the static MVC DependencyResolver.</summary>
@@ -165,6 +172,16 @@ namespace UIBoilerplate.Tests
             var secret = _html.Input(x => x.Secret).ToHtmlString();
             Assert.Contains("type=\"password\"", secret);
             Assert.DoesNotContain("data-inputmask", secret);
+        }
+
+        [Fact]
+        public void DataTypeAndLength_GiveMaskAndMaxlength_AnEarlierMaskWins()
+        {
+            var mobile = _html.Input(x => x.Mobile).ToHtmlString();
+            Assert.Contains("data-inputmask=\"'alias': 'phone'\"", mobile);
+            Assert.Contains("maxlength=\"8\"", mobile);
+            Assert.Contains("data-inputmask=\"'alias': 'currency'\"", _html.Input(x => x.Price).ToHtmlString());
+            Assert.Contains("data-inputmask=\"'alias': 'url'\"", _html.Input(x => x.Site).ToHtmlString());
         }
 
         [Fact]

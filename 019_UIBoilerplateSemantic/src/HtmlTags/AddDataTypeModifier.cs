@@ -22,8 +22,9 @@ namespace UIBoilerplate.Semantic.HtmlTags
         {
             var tag = request.CurrentTag;
 
-            // Stops only when the tag is not an input and also has no existing mask.
-            if(!tag.IsInputElement() && !tag.HasAttr("data-inputmask"))
+            // Only inputs are changed, and an existing mask is kept, so a mask set by an earlier
+            // modifier wins.
+            if(!tag.IsInputElement() || tag.HasAttr("data-inputmask"))
                 return;
 
             var attribute = request.Accessor.GetAttribute<DataTypeAttribute>();
