@@ -42,7 +42,7 @@ namespace Dorlevel.HR.RestAdapter.LFLow
             request.JsonSerializer.ContentType = "application/json; charset=utf-8";
             request.AddJsonBody(securityInfoParentDTO);
             var response = client.Execute<SecurityInfoResultDTO>(request);
-            return new SecurityInfoResultDTO();
+            return response.Data;
         }
 
         public LFlowAccessTokenResultDTO Login(LFlowRestLoginRequestDTO loginRequest, string url)

@@ -1,6 +1,7 @@
 using System;
 using Dorlevel.HR.DTO.LFlow;
 using Dorlevel.HR.RestAdapter.LFLow;
+using LFlowServer;
 using Newtonsoft.Json;
 
 namespace LFlowClientExample
@@ -17,7 +18,7 @@ namespace LFlowClientExample
                 var client = new LFlowClient();
                 var url = server.Url;
 
-                client.GetSecurityInfo(url);
+                Console.WriteLine("security info: " + JsonConvert.SerializeObject(client.GetSecurityInfo(url)));
                 var token = client.Login(new LFlowRestLoginRequestDTO(), url);
                 Console.WriteLine("login: " + JsonConvert.SerializeObject(token));
                 Console.WriteLine("user: " + JsonConvert.SerializeObject(client.GetLFlowUserInfo(token.AccessToken, url)));

@@ -20,18 +20,21 @@ using Dorlevel.HR.Web.Configuration;
 using Dorlevel.HR.Web.Controllers;
 using Dorlevel.HR.Web.Extensions;
 using Dorlevel.Services.SsoService;
+using LFlowServer;
 using Telerik.Web.Mvc.UI;
 using Xunit;
 
 namespace UIBoilerplate.Tests
 {
     /// <summary>
-    /// The SSO stand-in (it refuses every licence) on a free local port, and an ASP.NET application domain whose
-    /// Web.config points the licence checks at it; the menu is rendered in that domain.
+    /// The SSO stand-in (it refuses every licence) and the workflow server stand-in on free local ports, and an
+    /// ASP.NET application domain whose Web.config points the licence checks and the session start at them; the
+    /// menu is rendered in that domain.
     /// </summary>
     public class MenuFixture : IDisposable
     {
         readonly ServiceHost _sso;
+        readonly LFlowServerStandIn _lflow = new LFlowServerStandIn();
         readonly string _dir;
 
         public MenuFixture()
@@ -48,7 +51,9 @@ namespace UIBoilerplate.Tests
             _sso.Open();
 
             File.WriteAllText(Path.Combine(dir, "Web.config"), "<?xml version=\"1.0\"?><configuration><appSettings><add key=\"SsoServiceAddr\" value=\""
-                + address + "\" /></appSettings><system.web><compilation debug=\"false\" targetFramework=\"4.5\" /></system.web></configuration>");
+                + address + "\" /><add key=\"LFlowServerAddr\" value=\"" + _lflow.Url + "\" /><add key=\"LFlowMenuPass\" value=\"IKWEB\" /></appSettings>"
+                + "<system.web><compilation debug=\"false\" targetFramework=\"4.5\" /><httpModules><add name=\"HrSession\" type=\"Dorlevel.HR.Web.HrSessionModule, Dorlevel.HR.Web\" />"
+                + "</httpModules></system.web></configuration>");
             var bin = Directory.CreateDirectory(Path.Combine(dir, "bin")).FullName;
             foreach (var file in Directory.GetFiles(Path.GetDirectoryName(typeof(MenuRenderer).Assembly.Location)))
                 if (file.EndsWith(".dll") || file.EndsWith(".exe")) File.Copy(file, Path.Combine(bin, Path.GetFileName(file)));
@@ -60,6 +65,7 @@ namespace UIBoilerplate.Tests
         public void Dispose()
         {
             _sso.Close();
+            _lflow.Dispose();
             Directory.Delete(_dir, true);
         }
     }
@@ -72,11 +78,7 @@ namespace UIBoilerplate.Tests
         /// <summary>forms: "text|storageId" (an empty id for none); a null array leaves the session entry unset.</summary>
         public string Render(string rights, bool admin, bool lflow, string[] forms, bool wrongSessionType = false)
         {
-            if (!_started)
-            {
-                HrWebApplication.Start(typeof(HrWebApplication).Assembly, typeof(AsmLoader).Assembly);
-                _started = true;
-            }
+            Start();
             HRWebConfiguration.UserRights = rights;
             HRWebConfiguration.LFlow = lflow;
             LogonDetail.Current = new LogonDetail { IsAdmin = admin };
@@ -98,6 +100,25 @@ namespace UIBoilerplate.Tests
             var view = ViewEngines.Engines.FindPartialView(controllerContext, "_MenuHR").View;
             view.Render(new ViewContext(controllerContext, view, new ViewDataDictionary(), new TempDataDictionary(), writer), writer);
             return writer.ToString();
+        }
+
+        /// <summary>The page of Home/Index through the whole request pipeline, whose session start asks the workflow server.</summary>
+        public string Page(bool lflow)
+        {
+            Start();
+            HRWebConfiguration.LFlow = lflow;
+            var output = new StringWriter();
+            HttpRuntime.ProcessRequest(new SimpleWorkerRequest("Home/Index", "", output));
+            return output.ToString();
+        }
+
+        static void Start()
+        {
+            if (!_started)
+            {
+                HrWebApplication.Start(typeof(HrWebApplication).Assembly, typeof(AsmLoader).Assembly);
+                _started = true;
+            }
         }
 
         /// <summary>The employee folder's entries (the o callback, reached behind its licence check).</summary>
@@ -176,6 +197,15 @@ namespace UIBoilerplate.Tests
             Assert.DoesNotContain("Özel Formlar", _menu.Render("", false, true, null));
             Assert.DoesNotContain("Özel Formlar", _menu.Render("", false, true, new string[0]));
             Assert.Throws<InvalidCastException>(() => _menu.Render("", false, true, null, wrongSessionType: true));
+        }
+
+        [Fact]
+        public void Page_ListsTheWorkflowServersForms_WhenLFlowIsOn()
+        {
+            var page = _menu.Page(true);
+            Assert.Contains("href=\"/HRMain/LFlow?formName=Leave%20request&amp;initialStorageId=100\">Leave request</a>", page);
+            Assert.Contains(">Expense claim</a>", page);
+            Assert.DoesNotContain("Özel Formlar", _menu.Page(false));
         }
 
         [Fact]

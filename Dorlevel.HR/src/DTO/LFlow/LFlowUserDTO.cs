@@ -4,6 +4,7 @@ namespace Dorlevel.HR.DTO.LFlow
 {
     public class LFlowUserDTO : IHRDTO
     {
-
+        /// <summary>The client the token was issued to.</summary>
+        public string ClientId { get; set; }
     }
 }

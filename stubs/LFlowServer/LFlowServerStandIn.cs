@@ -1,7 +1,8 @@
 // Stand-in for the LFlow workflow server (not in the repo, not to be had here): the routes that
 // 005's LFlowClient calls, over HttpListener on 127.0.0.1. It registers the caller's security
 // info, signs clients in with it, keeps the issued tokens, lists its workflow forms as the menu
-// and numbers the workflows it starts.
+// and numbers the workflows it starts. Run as its own program (Program.cs) for the HR web host, or
+// created in-process by the 005 example and the tests.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -15,7 +16,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-namespace LFlowClientExample
+namespace LFlowServer
 {
     public class LFlowServerStandIn : IDisposable
     {
@@ -39,14 +40,19 @@ namespace LFlowClientExample
 
         public int TokenCount => _tokens.Count;
 
-        public LFlowServerStandIn()
+        /// <summary>Listens on url (e.g. http://127.0.0.1:2005/), or on a free 127.0.0.1 port when none is given.</summary>
+        public LFlowServerStandIn(string url = null)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            if (url == null)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                url = $"http://127.0.0.1:{port}/";
+            }
 
-            Url = $"http://127.0.0.1:{port}/";
+            Url = url;
             _listener.Prefixes.Add(Url);
             _listener.Start();
             Task.Run(Serve);
