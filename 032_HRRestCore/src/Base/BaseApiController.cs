@@ -1,5 +1,6 @@
 using System;
 using System.Web.Http;
+using System.Web.Http.Controllers;
 using HR.Rest.Core.Security.OAuth;
 
 namespace HR.Rest.Core.Base
@@ -17,15 +18,31 @@ namespace HR.Rest.Core.Base
         {
             get
             {
-                var token = Request?.Headers.Authorization?.Parameter;
-                var authInfo = string.IsNullOrEmpty(token) ? null : OAuthCache.Instance.GetAuthInfo(token);
+                var authInfo = SessionOfRequest();
                 if (authInfo == null)
                     throw new UnauthorizedAccessException("No signed-in session for this request.");
-                // The business layer reads the request's user from LogonDetail (the ownership checks).
-                Dorlevel.HR.Lib.LogonDetail.Current.UserId = authInfo.LoginInfo.UserId;
 
                 return authInfo;
             }
+        }
+
+        /// <summary>
+        /// Every request of a signed-in session names its user to the business layer before the action runs.
+        /// </summary>
+        protected override void Initialize(HttpControllerContext controllerContext)
+        {
+            base.Initialize(controllerContext);
+            SessionOfRequest();
+        }
+
+        private AuthInfo SessionOfRequest()
+        {
+            var token = Request?.Headers.Authorization?.Parameter;
+            var authInfo = string.IsNullOrEmpty(token) ? null : OAuthCache.Instance.GetAuthInfo(token);
+            // The business layer reads the request's user from LogonDetail (the ownership checks).
+            if (authInfo != null)
+                Dorlevel.HR.Lib.LogonDetail.Current.UserId = authInfo.LoginInfo.UserId;
+            return authInfo;
         }
 
         protected IHttpActionResult InvalidResponse()
