@@ -60,6 +60,7 @@ namespace DotNetCoreVersion
                 var dict = base.TranslatableStrings;
                 dict["DotnetCore_AlreadyInstalled"] = "{0} is already installed on this computer.";
                 dict["Min_DotnetCore_Version"] = "Minumun required .Net Core Version ({0})";
+                dict["Min_Required_Version"] = "This program requires at least {0}.";
                 // Add throws on a duplicate key, so the base dictionary must not already contain
                 // these "dotnetCore_" keys.
                 foreach (var version in _versionNames) {
@@ -97,8 +98,6 @@ namespace DotNetCoreVersion
                         // fails; "3.0.100" also passes.
                         if (versionInstalled < new Version(2, 1, 503)) {
                             status.Type = PrerequisiteStatusType.Error;
-                            // "Min_Required_Version" is not added in TranslatableStrings, so its
-                            // text comes from GetTranslationOrDefault or the base dictionary.
                             status.Description = string.Format(Configuration.GetTranslationOrDefault("Min_Required_Version"), Configuration.GetTranslationOrDefault("dotnetCore_" + VersionRequired)) + Environment.NewLine + _downloadUrls[DotNetCoreVersion.Net215];
                         }
                         else {

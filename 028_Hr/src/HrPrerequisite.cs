@@ -120,7 +120,7 @@ namespace Hr
                         if (!versionsFound.Contains("5.0") && !versionsFound.Contains("7.0") && !versionsFound.Contains("8.0") && !versionsFound.Contains("9.0"))
                         {
                             status.Type = PrerequisiteStatusType.Required;
-                            status.Description = string.Format(Configuration.GetTranslationOrDefault("Min_Hr_Version"), Configuration.GetTranslationOrDefault("hr_" + VersionRequired.ToString()));
+                            status.Description = string.Format(Configuration.GetTranslationOrDefault("Min_Required_Version"), Configuration.GetTranslationOrDefault("hr_" + VersionRequired.ToString()));
                         }
                         else
                         {

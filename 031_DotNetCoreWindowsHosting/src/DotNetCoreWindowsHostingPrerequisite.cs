@@ -78,6 +78,7 @@ namespace DotNetCoreWindowsHosting
 
                 retval["DotnetCoreWindowsHosting_AlreadyInstalled"] = "{0} is already installed on this computer.";
                 retval["Min_DotnetCore_WindowsHosting"] = "Minimum required .Net Core Windows Hosting ({0})";
+                retval["Min_Required_Version"] = "This program requires at least {0}.";
                 foreach (var ver in _versionNames)
                 {
                     // Add throws on a duplicate key, so each read of this property needs a

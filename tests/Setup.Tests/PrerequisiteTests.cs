@@ -84,7 +84,7 @@ namespace Setup.Tests
                 Environment.SetEnvironmentVariable("PATH", cmd);
                 var absent = check.Status;
                 Assert.Equal(PrerequisiteStatusType.Error, absent.Type);
-                Assert.StartsWith("Min_Required_Version" + Environment.NewLine + "https://dotnet.microsoft.com/download/thank-you/dotnet-sdk-2.1.503-windows-x", absent.Description);
+                Assert.StartsWith("This program requires at least Microsoft .Net Core 2.1.503." + Environment.NewLine + "https://dotnet.microsoft.com/download/thank-you/dotnet-sdk-2.1.503-windows-x", absent.Description);
 
                 Environment.SetEnvironmentVariable("PATH", cmd + ":" + fake);
                 FakeDotnet(fake, "2.1.502");
@@ -131,8 +131,7 @@ namespace Setup.Tests
             var absent = check.Status;
             Assert.Equal(PrerequisiteStatusType.Required, absent.Type);
             Assert.Equal("This program requires at least Dorlevel Personel 8.0.", absent.Description);
-            // Hr50 words its failure with its name text.
-            Assert.Equal("Minumun required Dorlevel Personel Version (Dorlevel Personel 5.0)", Configure(new HrPrerequisite { VersionRequired = HrVersion.Hr50 }).Status.Description);
+            Assert.Equal("This program requires at least Dorlevel Personel 5.0.", Configure(new HrPrerequisite { VersionRequired = HrVersion.Hr50 }).Status.Description);
 
             TestRegistry.Set(key + @"\7.0\Personel", "ProgramDizini", @"C:\HR7");
             TestRegistry.Set(key + @"\9.0\Personel", "ProgramDizini", "");
@@ -153,7 +152,7 @@ namespace Setup.Tests
             TestRegistry.Clear(updates);
             var absent = check.Status;
             Assert.Equal(PrerequisiteStatusType.NotInstalled, absent.Type);
-            Assert.Equal("Min_Required_Version" + Environment.NewLine + "https://aka.ms/dotnetcore-2-windowshosting", absent.Description);
+            Assert.Equal("This program requires at least Microsoft .Net Core Windows Hosting 2.0.8." + Environment.NewLine + "https://aka.ms/dotnetcore-2-windowshosting", absent.Description);
 
             TestRegistry.Set(updates + @"\Microsoft .NET Core 2.0.7 - Windows Server Hosting", null, null);
             Assert.Equal(PrerequisiteStatusType.NotInstalled, check.Status.Type);
