@@ -298,7 +298,6 @@ namespace Gui
             if (temelsetInfoResult != null)
             {
                 _registryInfo = temelsetInfoResult.RegistryInfo;
-                _registryInfo.EFaturaRegistryInfos = new List<NEFaturaRegistryInfo>();
             }
 
             LoadProviderDlls();

@@ -48,6 +48,26 @@ namespace Setup.Tests
         }
 
         [Fact]
+        public void ADeviceRegisteredUnderTemelsetIsOffered()
+        {
+            Globals.SetVariable("SealUsage", true);
+            TestRegistry.Set(NRegistry.TemelsetKey + @"\EFatura\Seal", "LibraryPath", Token);
+            TestRegistry.Set(NRegistry.TemelsetKey + @"\EFatura\Seal", "Password", "1234");
+            try
+            {
+                var step = new CertificateInstallerStep();
+                var wizard = StepHarness.Wizard(step, new ModuleActivationReadyStep());
+                Assert.Equal(new[] { Token }, StepHarness.Field<ComboBox>(step, "cmbProviderDlls").Items.Cast<ProviderDll>().Select(p => p.Path));
+                Assert.Equal("1234", StepHarness.Field<TextBox>(step, "txtPassword").Text);
+                wizard.Close();
+            }
+            finally
+            {
+                TestRegistry.Clear(NRegistry.TemelsetKey);
+            }
+        }
+
+        [Fact]
         public void TheChosenCertificateChainGoesToTheRootStoreAndTheSealRowIsFilled()
         {
             Globals.SetVariable("SealUsage", true);
