@@ -147,7 +147,7 @@ using ObreVio.B2E.UI.CustomLocalizationServices;
             BeginContext(143, 99, true);
             // Bootstrap's script must load before the ready handler below, which calls popover()
             // on every data-toggle="popover" element.
-            WriteLiteral("\r\n<script src=\"https://maxcdn.bootstrapcdn.com/bootstrap/4.0.0/js/bootstrap.min.js\"></script>\r\n\r\n\r\n");
+            WriteLiteral("\r\n<script src=\"/lib/bootstrap/dist/js/bootstrap.bundle.min.js\"></script>\r\n\r\n\r\n");
             EndContext();
             BeginContext(242, 6764, false);
             // The form body runs as this lambda when the form tag helpers ask for child content.

@@ -28,7 +28,7 @@ namespace AspNetCore
             await MenuItem("List", "Finance", Inner_31_497);
             await MenuItem("List", "Performance", Inner_39_497);
             await MenuItem("List", "Education", Inner_47_497);
-            await MenuItem("List", "PersonalInformation", Inner_51_497);
+            await MenuItem("EditPersonalInfo", "PersonalInformation", Inner_51_497);
             WriteLiteral("<a class=\"menu-item\" href=\"");
             Write(Url.Action("Logout", "Authentication"));
             WriteLiteral("\"><span>");

@@ -53,7 +53,12 @@ namespace Kendo.Mvc.UI
                 var read = new Dictionary<string, object> { { "url", ReadUrl }, { "type", "POST" } };
                 if (ReadData != null) read["data"] = ReadData;
                 json["transport"] = new Dictionary<string, object> { { "read", read } };
-                json["schema"] = new Dictionary<string, object> { { "data", "Data" }, { "total", "Total" } };
+                // A grid's read answers a DataSourceResult (Data, Total), a list widget's read the list itself.
+                json["schema"] = new Dictionary<string, object>
+                {
+                    { "data", new Newtonsoft.Json.Linq.JRaw("function(d){return d&&d.Data!==undefined?d.Data:d;}") },
+                    { "total", new Newtonsoft.Json.Linq.JRaw("function(d){return d&&d.Total!==undefined?d.Total:(d||[]).length;}") }
+                };
                 json["serverPaging"] = json["serverSorting"] = json["serverFiltering"] = json["serverGrouping"] = ServerOperation;
             }
             if (ServerFiltering.HasValue) json["serverFiltering"] = ServerFiltering.Value;

@@ -82,7 +82,7 @@ namespace Kendo.Mvc.UI
                 var item = visible[i];
                 var selected = item.Selected || Items.IndexOf(item) == SelectedIndex;
                 var attributes = string.Join("", item.HtmlAttributes.Select(a => " " + a.Key + "=\"" + WebUtility.HtmlEncode(Convert.ToString(a.Value)) + "\""));
-                writer.Write("<li" + attributes + (selected ? " class=\"k-state-active\"" : "") + ">");
+                writer.Write("<li" + attributes + (selected ? " class=\"k-active\"" : "") + ">");
                 if (item.SpriteCssClasses != null) writer.Write("<span class=\"k-sprite " + item.SpriteCssClasses + "\"></span>");
                 writer.Write(WebUtility.HtmlEncode(item.Text) + "</li>");
             }
@@ -176,7 +176,7 @@ namespace Kendo.Mvc.UI.Fluent
     public class ButtonBuilder : WidgetBuilderBase<Widget, ButtonBuilder>
     {
         public ButtonBuilder(Widget component) : base(component) { component.HtmlAttributes["type"] = "button"; }
-        public ButtonBuilder Content(string content) { Component.InnerHtml = WebUtility.HtmlEncode(content); return this; }
+        public ButtonBuilder Content(string content) { Component.InnerHtml = content; return this; }
         public ButtonBuilder Tag(string tag) => this;
         public ButtonBuilder Icon(string icon) => Set("icon", icon);
         public ButtonBuilder Enable(bool enable) => Set("enable", enable);

@@ -17,7 +17,27 @@
         this.pageSize = ds.pageSize || 0;
         this.items = [];
         this.total = 0;
+        var self = this;
+        // What the pages call on the widget's data source: read again, the rows read.
+        this.dataSource = {
+            read: function () { self.refresh(); },
+            data: function () { return self.items; }
+        };
     }
+
+    DataView.prototype.refresh = function () {
+        var self = this;
+        this.read(function () { self.render(); self.bound(); });
+    };
+    DataView.prototype.bound = function () {
+        if (typeof this.options.dataBound === "function") { this.options.dataBound.call(this, { sender: this }); }
+    };
+    // A data source made on the page (kendo.data.DataSource with its data) takes the place of the read.
+    DataView.prototype.setDataSource = function (dataSource) {
+        this.options.dataSource = { data: (dataSource && dataSource.options ? dataSource.options.data : dataSource) || [], pageSize: this.pageSize };
+        this.page = 1;
+        this.refresh();
+    };
 
     DataView.prototype.read = function (done) {
         var self = this, ds = this.options.dataSource || {}, read = readOptions(ds);
@@ -42,17 +62,13 @@
         this.refresh();
     }
     Grid.prototype = Object.create(DataView.prototype);
-    Grid.prototype.refresh = function () {
-        var self = this;
-        this.read(function () { self.render(); });
-    };
-    Grid.prototype.dataSource = null;
     Grid.prototype.render = function () {
         var self = this, columns = this.options.columns || [], table = $("<table class='k-grid-table'/>");
         var head = $("<tr/>").appendTo($("<thead/>").appendTo(table));
         $.each(columns, function (i, c) {
             if (c.hidden) { return; }
-            var th = $("<th/>").text(c.title || c.field || "").appendTo(head);
+            // A column's title is markup, as the grid writes it (no encoding).
+            var th = (c.title !== undefined ? $("<th/>").html(c.title) : $("<th/>").text(c.field || "")).appendTo(head);
             if (c.field && self.options.sortable !== false) {
                 th.css("cursor", "pointer").on("click", function () {
                     var dir = self.sort.length && self.sort[0].field === c.field && self.sort[0].dir === "asc" ? "desc" : "asc";
@@ -69,7 +85,7 @@
                 var td = $("<td/>").appendTo(tr);
                 if (c.attributes) { td.attr(c.attributes); }
                 if (c.template) { td.html(kendo.template(c.template)(item)); }
-                else if (c.field) { var v = kendo.getter(c.field, true)(item); td.text(c.format ? kendo.format(c.format, v) : (v === null || v === undefined ? "" : v)); }
+                else if (c.field) { var v = kendo.getter(c.field, true)(item); if (typeof v === "string" && /^\d{4}-\d\d-\d\dT/.test(v)) { v = kendo.parseDate(v); } td.text(c.format ? kendo.format(c.format, v) : (v === null || v === undefined ? "" : v)); }
             });
         });
         if (!this.items.length && this.options.noRecords) {
@@ -77,7 +93,6 @@
         }
         this.element.empty().addClass("k-grid").append(table);
         if (this.options.pageable && this.pageSize) { this.renderPager(); }
-        if (typeof this.options.dataBound === "function") { this.options.dataBound.call(this, { sender: this }); }
     };
     Grid.prototype.renderPager = function () {
         var self = this, pages = Math.max(1, Math.ceil(this.total / this.pageSize)), pager = $("<div class='k-pager-wrap'/>");
@@ -88,31 +103,40 @@
         this.element.append(pager);
     };
     Grid.prototype.dataItem = function (row) { return this.items[$(row).closest("tr").index()]; };
+    // A column by its index or field; the rows are drawn again without reading.
+    Grid.prototype.showHideColumn = function (column, hidden) {
+        var columns = this.options.columns || [];
+        var c = typeof column === "number" ? columns[column] : $.grep(columns, function (x) { return x === column || x.field === column; })[0];
+        if (c && !!c.hidden !== hidden) { c.hidden = hidden; this.render(); }
+    };
+    Grid.prototype.showColumn = function (column) { this.showHideColumn(column, false); };
+    Grid.prototype.hideColumn = function (column) { this.showHideColumn(column, true); };
 
     function ListView(element, options) {
         DataView.call(this, element, options);
-        var self = this;
-        this.read(function () {
-            var template = options.template || function (item) { return ""; };
-            self.element.empty();
-            $.each(self.items, function (i, item) { self.element.append(template(item)); });
-            if (typeof options.dataBound === "function") { options.dataBound.call(self, { sender: self }); }
-        });
+        this.refresh();
     }
     ListView.prototype = Object.create(DataView.prototype);
+    ListView.prototype.render = function () {
+        var self = this, template = this.options.template || function (item) { return ""; };
+        self.element.empty();
+        $.each(self.items, function (i, item) { self.element.append(template(item)); });
+    };
 
     function Scheduler(element, options) {
         DataView.call(this, element, options);
-        var self = this;
-        this.read(function () {
-            var list = $("<ul class='k-scheduler-agenda'/>");
-            $.each(self.items, function (i, e) {
-                $("<li/>").text(kendo.toString(kendo.parseDate(e.Start), "d") + " - " + kendo.toString(kendo.parseDate(e.End), "d") + " " + (e.Title || e.Description || "")).appendTo(list);
-            });
-            self.element.empty().addClass("k-scheduler").append(list);
-        });
+        this.refresh();
     }
     Scheduler.prototype = Object.create(DataView.prototype);
+    Scheduler.prototype.render = function () {
+        var list = $("<ul class='k-scheduler-agenda'/>");
+        $.each(this.items, function (i, e) {
+            $("<li/>").text(kendo.toString(kendo.parseDate(e.Start), "d") + " - " + kendo.toString(kendo.parseDate(e.End), "d") + " " + (e.Title || e.Description || "")).appendTo(list);
+        });
+        this.element.empty().addClass("k-scheduler").append(list);
+    };
+    // The scheduler's data source that pages make for setDataSource.
+    kendo.data.SchedulerDataSource = kendo.data.SchedulerDataSource || kendo.data.DataSource;
 
     function plugin(name, Type) {
         if ($.fn[name]) { return; }
