@@ -76,6 +76,34 @@ namespace B2E.Tests
         }
 
         [Fact]
+        public async Task Login_WithAnEmptyUserNameAnswersTheFormsMessage()
+        {
+            await ui.Client.GetAsync("/Authentication/Login");
+
+            var answer = JObject.Parse(await (await ui.PostForm("/Authentication/Login", new Dictionary<string, string> { { "B2ELogin.Password", "secret" } })).Content.ReadAsStringAsync());
+
+            Assert.False((bool)answer["IsSuccessful"]);
+            Assert.Equal("Required", (string)answer["Message"]);
+            Assert.NotNull(answer["CustomInfoModel"]["Code"]);
+            Assert.DoesNotContain(api.Requests, r => r.PathAndQuery == "/token");
+        }
+
+        [Fact]
+        public async Task TabContent_AskedByTheTabStripComesWithoutTheLayout()
+        {
+            api.On("GET /api/v1/payroll/me/payroll_info", "{}");
+            await SignIn();
+            var request = new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Get, "/Finance/MyPayroll");
+            request.Headers.Add("X-Requested-With", "XMLHttpRequest");
+
+            var part = await (await ui.Client.SendAsync(request)).Content.ReadAsStringAsync();
+            var page = await (await ui.Client.GetAsync("/Finance/MyPayroll")).Content.ReadAsStringAsync();
+
+            Assert.DoesNotContain("main-menu", part);
+            Assert.Contains("main-menu", page);
+        }
+
+        [Fact]
         public async Task Dashboard_ShowsTheApisAnnouncementsAndRemainingLeave()
         {
             api.On("GET /api/v1/announcement", "[{\"AnnouncementText\":\"Kermes on Friday\"}]");
@@ -113,8 +141,34 @@ namespace B2E.Tests
             Assert.Equal("Annual leave", (string)result["Data"][0]["AbsenceTypeName"]);
             var query = api.Requests.Last(r => r.PathAndQuery.StartsWith("/api/v1/leaves/mine")).PathAndQuery;
             Assert.Contains("limit=10", query);
-            Assert.Contains("offset=2", query);
+            Assert.Contains("offset=10", query);
             Assert.Contains("desc=AbsenceTypeName", query);
+        }
+
+        [Fact]
+        public async Task LeaveMyTeam_OffersTheTeamsLevelsEmployeesDepartmentsAndPositions()
+        {
+            api.On("GET /api/v1/configuration/b2e_view_data", "{\"Leave\":{\"B2EAbsenceInfo\":{},\"MyTeamCalenderFilterVisible\":true}}");
+            api.On("GET /api/v1/leaves/myteam_absentees_filter_data", "{\"EmployeeId\":42,\"MaxLevel\":2,\"Level\":1}");
+            api.On("GET /api/v1/leaves/myteam_scheduler_filter_data", "{\"EmployeeId\":42,\"Level\":\"3\",\"ShowRequested\":true}");
+            api.On("GET /api/v1/employees/myteam_member_with_organizational_info", "{\"Items\":[" +
+                "{\"EmployeeId\":7,\"NameSurname\":\"Levent Kaya\",\"DepartmentCode\":\"D1\",\"DepartmentName\":\"Payroll\",\"PositionCode\":\"P1\",\"PositionName\":\"Specialist\"}," +
+                "{\"EmployeeId\":8,\"NameSurname\":\"Zeynep Ay\",\"DepartmentCode\":\"D1\",\"DepartmentName\":\"Payroll\",\"PositionCode\":\"P2\",\"PositionName\":\"Clerk\"}],\"TotalCount\":2}");
+            await SignIn();
+
+            var team = await ui.Client.GetAsync("/Leave/MyTeam");
+            var scheduler = await ui.Client.GetAsync("/Leave/MyTeamScheduler");
+            var teamHtml = await team.Content.ReadAsStringAsync();
+            var schedulerHtml = await scheduler.Content.ReadAsStringAsync();
+
+            Assert.Equal(HttpStatusCode.OK, team.StatusCode);
+            Assert.Contains("{\"Text\":\"2\",\"Value\":\"2\"}", teamHtml);
+            Assert.DoesNotContain("\"Value\":\"3\"", teamHtml);
+            Assert.Equal(HttpStatusCode.OK, scheduler.StatusCode);
+            Assert.Contains("\"Value\":\"3\"", schedulerHtml);
+            Assert.Contains("\"Text\":\"Zeynep Ay\",\"Value\":\"8\"", schedulerHtml);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(schedulerHtml, "\"Text\":\"Payroll\",\"Value\":\"D1\""));
+            Assert.Contains("\"Text\":\"Clerk\",\"Value\":\"P2\"", schedulerHtml);
         }
 
         [Fact]

@@ -241,6 +241,16 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                     };
                 }
             }
+            else
+            {
+                // The form's own messages (e.g. an empty user name), one a line.
+                ajaxResponseModel.IsSuccessful = false;
+                ajaxResponseModel.Message = string.Join("\n", ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage));
+                ajaxResponseModel.CustomInfoModel = new CustomInfoModel
+                {
+                    Code = (int)CustomInfoModelCode.ExceptionOccured
+                };
+            }
             return Json(ajaxResponseModel);
         }
 

@@ -168,14 +168,14 @@ namespace ObreVio.B2E.UI.Controllers.HRController
         }
         /// <summary>
         /// Builds the web api query from a grid request: limit is the page size and offset is the
-        /// grid's one-based page number, not a row count, so page 3 of 20 sends limit=20 and
-        /// offset=3.
+        /// number of rows to skip before the grid's one-based page, so page 3 of 20 sends limit=20
+        /// and offset=40.
         /// </summary>
         public Dictionary<string, List<string>> SetParametersWithPaging(Kendo.Mvc.UI.DataSourceRequest request, Dictionary<string, List<string>> parameters = null, string filter = null)
         {
             var webApiParameter = new Dictionary<string, List<string>>();
             webApiParameter.Add("limit", new List<string> { request.PageSize.ToString() });
-            webApiParameter.Add("offset", new List<string> { request.Page.ToString() });
+            webApiParameter.Add("offset", new List<string> { ((request.Page - 1) * request.PageSize).ToString() });
             webApiParameter.Add("withcount", new List<string> { true.ToString() }); //Web api returns total data with count.
             if (!String.IsNullOrEmpty(filter))
             {

@@ -8,6 +8,7 @@ using ObreVio.B2E.UI.Models;
 using ObreVio.Objects;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Absentee;
+using ObreVio.Objects.Domain.Education;
 using ObreVio.Objects.Domain.Employee;
 using ObreVio.Objects.Domain.Organization;
 using ObreVio.Objects.Enums;
@@ -271,8 +272,17 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             var authenticationHeaderParams = client.GetAuthenticationHeaderParams(this.HttpContext.Session);
             var restRequestParameter = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/myteam_absentees_filter_data", HttpMethod.Get, null, null, "message", authenticationHeaderParams);
             var result = await client.CallRestServiceAsync<MyTeamAbsenteesFilterModel>(restRequestParameter);
+            var model = (MyTeamAbsenteesFilterModel)result.ResultObject;
+            model.Levels = TeamLevels(model.MaxLevel);
 
-            return View(result.ResultObject);
+            return View(model);
+        }
+
+        /// <summary>The team levels to choose from: every level (0), then 1 to the deepest level.</summary>
+        private Microsoft.AspNetCore.Mvc.Rendering.SelectList TeamLevels(int maxLevel)
+        {
+            var levels = Enumerable.Range(0, maxLevel + 1).Select(l => new Microsoft.AspNetCore.Mvc.Rendering.SelectListItem(l == 0 ? (string)_localizer.Get("All") : l.ToString(CultureInfo.InvariantCulture), l.ToString(CultureInfo.InvariantCulture)));
+            return new Microsoft.AspNetCore.Mvc.Rendering.SelectList(levels.ToList(), "Value", "Text");
         }
 
         /// <summary>
@@ -449,9 +459,26 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             var authenticationHeaderParams = client.GetAuthenticationHeaderParams(this.HttpContext.Session);
 
             var restRequestParameter = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/myteam_scheduler_filter_data", HttpMethod.Get, null, null, "message", authenticationHeaderParams);
-            var result = await client.CallRestServiceAsync<SchedulerFilterModel>(restRequestParameter);
+            var result = await client.CallRestServiceAsync<SchedulerFilterDTO>(restRequestParameter);
+            var filter = (SchedulerFilterDTO)result.ResultObject;
 
-            return View(result.ResultObject);
+            // The team with its departments and positions, for the filter's lists.
+            var content = new StringContent(JsonConvert.SerializeObject(new EducationSubRequestFilterDTO()), Encoding.UTF8, "application/json");
+            var teamParameter = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/employees/myteam_member_with_organizational_info", HttpMethod.Get, null, content, "message", authenticationHeaderParams);
+            var team = ((IPagedResult<EmployeeDepartmentPositionDTO>)(await client.CallRestServiceAsync<PagedResultDto<EmployeeDepartmentPositionDTO>>(teamParameter)).ResultObject).Items;
+
+            int.TryParse(filter.Level, out var maxLevel);
+            var model = new SchedulerFilterModel
+            {
+                EmployeeId = filter.EmployeeId,
+                MaxLevel = maxLevel,
+                Levels = TeamLevels(maxLevel),
+                Employees = team.Select(e => new Microsoft.AspNetCore.Mvc.Rendering.SelectListItem(e.NameSurname, e.EmployeeId.ToString(CultureInfo.InvariantCulture))).ToList(),
+                Departments = team.Where(e => !string.IsNullOrEmpty(e.DepartmentCode)).GroupBy(e => e.DepartmentCode).Select(g => new Microsoft.AspNetCore.Mvc.Rendering.SelectListItem(g.First().DepartmentName, g.Key)).ToList(),
+                Positions = team.Where(e => !string.IsNullOrEmpty(e.PositionCode)).GroupBy(e => e.PositionCode).Select(g => new Microsoft.AspNetCore.Mvc.Rendering.SelectListItem(g.First().PositionName, g.Key)).ToList()
+            };
+
+            return View(model);
         }
 
         public async Task<IActionResult> _GetSchedulerData([DataSourceRequest]DataSourceRequest request, bool searchPassive, int level, bool showPlanned, bool showRequested, bool showRealized, int employeeId = 0)
