@@ -6,6 +6,7 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc;
     using Microsoft.AspNetCore.Mvc.Razor.Internal;
     using Microsoft.AspNetCore.Mvc.Rendering;
+    using ObreVio.B2E.UI.Extensions;
 
     public partial class Views_Shared__Layout
     {
@@ -38,11 +39,25 @@ namespace AspNetCore
             WriteLiteral("\"></i> ");
             Write(ViewData["PageTitle"]);
             WriteLiteral("</h1>\r\n");
+            // The add buttons that a page's controller switches on, when the session's view data shows them.
+            var viewData = Context.Session.GetViewDataHelper().ViewData;
+            if (ViewData["IsAddLeaveButtonEnable"] is true && viewData?.Leave.LayoutButtonVisible == true)
+                AddButton("Leave", Url.Action("Add", "Leave"), Localizer.Get("AddNewLeave"), 750);
+            if (ViewData["IsAddSuggestionButtonEnable"] is true && viewData?.SuggestionComplaint.LayoutButtonVisible == true)
+                AddButton("add", Url.Action("Add", "SuggestionComplaint"), Localizer.Get("AddNewSuggestionFeedback"), 670);
             Write(ObreVio.B2E.UI.LayoutAssets.Notifications(ViewContext));
             Write(RenderBody());
             WriteLiteral("\r\n</div>\r\n");
             Write(RenderSection("scripts", false));
             WriteLiteral("</body>\r\n</html>\r\n");
+        }
+
+        /// <summary>A button that opens the add form at url in a pop-up titled with its text.</summary>
+        void AddButton(string popupName, string url, object text, int width)
+        {
+            WriteLiteral("<button type=\"button\" class=\"k-button k-dark layout-add-button\" onclick=\"HRPopup.Show('" + popupName + "', '" + url + "', this.textContent, " + width + ", '4%')\">");
+            Write(text);
+            WriteLiteral("</button>\r\n");
         }
 
         async Task MenuItem(string action, string controller, System.Func<Task> inner)

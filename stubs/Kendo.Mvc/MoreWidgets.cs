@@ -191,7 +191,9 @@ namespace Kendo.Mvc.UI.Fluent
         {
             var items = new List<IDictionary<string, object>>();
             configurator(new ButtonGroupItemFactory(items));
-            Component.InnerHtml = string.Concat(items.Select(i => "<li" + ((bool)i["selected"] ? " class=\"k-state-active\"" : "") + ">" + WebUtility.HtmlEncode((string)i["text"]) + "</li>"));
+            Component.InnerHtml = string.Concat(items.Select(i => "<li" + ((bool)i["selected"] ? " class=\"k-state-active\"" : "")
+                + (i.TryGetValue("attributes", out var a) ? string.Concat(((IDictionary<string, object>)a).Select(x => " " + x.Key + "=\"" + WebUtility.HtmlEncode(Convert.ToString(x.Value)) + "\"")) : "")
+                + ">" + WebUtility.HtmlEncode((string)i["text"]) + "</li>"));
             var selected = items.FindIndex(i => (bool)i["selected"]);
             if (selected >= 0) Set("index", selected);
             return this;
@@ -216,7 +218,7 @@ namespace Kendo.Mvc.UI.Fluent
         public ButtonGroupItemBuilder(IDictionary<string, object> item) { this.item = item; }
         public ButtonGroupItemBuilder Text(string text) { item["text"] = text; return this; }
         public ButtonGroupItemBuilder Selected(bool selected = true) { item["selected"] = selected; return this; }
-        public ButtonGroupItemBuilder HtmlAttributes(object attributes) => this;
+        public ButtonGroupItemBuilder HtmlAttributes(object attributes) { item["attributes"] = HtmlHelper.AnonymousObjectToHtmlAttributes(attributes); return this; }
     }
 
     public class TabStripBuilder : WidgetBuilderBase<TabStrip, TabStripBuilder>

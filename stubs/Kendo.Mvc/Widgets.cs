@@ -80,7 +80,8 @@ namespace Kendo.Mvc.UI
 
         protected virtual string FormatValue(object value)
         {
-            if (value is DateTime d) return d.ToString(Options.TryGetValue("format", out var f) && f is string fs && fs.Length > 0 ? fs : "dd.MM.yyyy");
+            // A date as the widget shows it: its format, else the culture's short date (kendo's culture is the request's).
+            if (value is DateTime d) return d.ToString(Options.TryGetValue("format", out var f) && f is string fs && fs.Length > 0 ? fs : "d", System.Globalization.CultureInfo.CurrentCulture);
             if (value is bool b) return b ? "true" : "false";
             return Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture);
         }

@@ -146,6 +146,28 @@ namespace B2E.Tests
         }
 
         [Fact]
+        public async Task NewLeaveRequest_OpensFromTheLeavePageWithItsDurationAndPostsTheDates()
+        {
+            api.On("GET /api/v1/configuration/b2e_view_data", "{\"Leave\":{\"B2EAbsenceInfo\":{},\"LayoutButtonVisible\":true}}");
+            api.On("GET /api/v1/leaves/calculate_duration", "2.0");
+            api.On("POST /api/v1/leaves/add_request_or_plan", _ => (201, "77"));
+            await SignIn();
+
+            var page = await (await ui.Client.GetAsync("/Leave/List")).Content.ReadAsStringAsync();
+            var duration = JObject.Parse(await (await ui.PostForm("/Leave/GetDuration", new Dictionary<string, string>
+                { { "absenceTypeId", "1" }, { "beginDate", "13.01.2027" }, { "backToWorkDate", "15.01.2027" } })).Content.ReadAsStringAsync());
+            var saved = await ui.PostForm("/Leave/AddAbsenteeAll", new Dictionary<string, string>
+                { { "TypeId", "1" }, { "LeaveDTO.AbsenceTypeId", "1" }, { "LeaveDTO.BeginDate", "13.01.2027" }, { "LeaveDTO.BackToWorkDate", "15.01.2027" }, { "LeaveDTO.Duration", "2" } });
+
+            Assert.Contains("HRPopup.Show('Leave', '/Leave/Add'", page);
+            Assert.Equal(2.0, (double)duration["Duration"]);
+            Assert.Equal(HttpStatusCode.Redirect, saved.StatusCode);
+            var body = JObject.Parse(api.Requests.Single(r => r.PathAndQuery == "/api/v1/leaves/add_request_or_plan").Body);
+            Assert.Equal(new DateTime(2027, 1, 13), (DateTime)body["LeaveDTO"]["BeginDate"]);
+            Assert.Equal(new DateTime(2027, 1, 15), (DateTime)body["LeaveDTO"]["BackToWorkDate"]);
+        }
+
+        [Fact]
         public async Task LeaveMyTeam_OffersTheTeamsLevelsEmployeesDepartmentsAndPositions()
         {
             api.On("GET /api/v1/configuration/b2e_view_data", "{\"Leave\":{\"B2EAbsenceInfo\":{},\"MyTeamCalenderFilterVisible\":true}}");

@@ -51,7 +51,11 @@
         var payload = { page: self.page, pageSize: self.pageSize, sort: $.map(self.sort, function (s) { return s.field + "-" + s.dir; }).join("~"), filter: "", group: "" };
         if (typeof read.data === "function") { $.extend(payload, read.data()); }
         $.ajax({ url: read.url, type: read.type || "POST", data: payload, dataType: "json" }).done(function (result) {
-            self.items = (result && result.Data) || result || [];
+            // The server's dates come as text; the rows hold them as dates, as the data source's model makes them.
+            self.items = $.map((result && result.Data) || result || [], function (item) {
+                $.each(item, function (key, value) { if (typeof value === "string" && /^\d{4}-\d\d-\d\dT\d\d:\d\d/.test(value)) { item[key] = kendo.parseDate(value); } });
+                return item;
+            });
             self.total = (result && result.Total) || self.items.length;
             done();
         });
@@ -85,7 +89,7 @@
                 var td = $("<td/>").appendTo(tr);
                 if (c.attributes) { td.attr(c.attributes); }
                 if (c.template) { td.html(kendo.template(c.template)(item)); }
-                else if (c.field) { var v = kendo.getter(c.field, true)(item); if (typeof v === "string" && /^\d{4}-\d\d-\d\dT/.test(v)) { v = kendo.parseDate(v); } td.text(c.format ? kendo.format(c.format, v) : (v === null || v === undefined ? "" : v)); }
+                else if (c.field) { var v = kendo.getter(c.field, true)(item); td.text(c.format ? kendo.format(c.format, v) : (v === null || v === undefined ? "" : v)); }
             });
         });
         if (!this.items.length && this.options.noRecords) {

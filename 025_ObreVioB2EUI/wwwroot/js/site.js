@@ -21,19 +21,59 @@
         if (e && e.sender && e.sender.selectedIndex === -1 && e.sender.value() && e.sender.dataItem() === undefined) { e.sender.value(""); }
     };
 
-    // Opens a page in a pop-up window (kendo-ui-core's window); the page is loaded from url.
+    // Opens a page in a pop-up: Bootstrap's modal, which the pop-up pages are written for (their
+    // modal-dialog markup, data-dismiss="modal" buttons, the hidden.bs.modal event of #HrModal); the page
+    // is loaded from url. A page without its own modal-dialog gets one, with the title. A pop-up opened
+    // from a pop-up stands over it; Close closes the topmost.
+    var popups = [];
     window.HRPopup = {
         Show: function (name, url, title, width, height) {
-            var host = $("<div/>").appendTo("body");
-            host.kendoWindow({
-                title: title || "", width: width || 600, modal: true, content: url,
-                close: function () { setTimeout(function () { host.data("kendoWindow").destroy(); host.remove(); }); }
-            }).data("kendoWindow").center().open();
-            window.HRPopup.Current = host.data("kendoWindow");
+            var modal = $("<div class='modal' tabindex='-1' role='dialog'/>").attr("id", popups.length ? "HrModal" + (popups.length + 1) : "HrModal").appendTo("body");
+            popups.push(modal);
+            modal.one("hidden.bs.modal", function () {
+                popups.splice(popups.indexOf(modal), 1);
+                setTimeout(function () { modal.remove(); });
+            });
+            $.get(url).done(function (html) {
+                modal.html(html);
+                if (!modal.children(".modal-dialog").length) {
+                    modal.wrapInner("<div class='modal-dialog' role='document'><div class='modal-content'><div class='modal-body'></div></div></div>");
+                    modal.find(".modal-content").prepend("<div class='modal-header'><h5 class='modal-title'></h5><button type='button' class='close' data-dismiss='modal'>&times;</button></div>");
+                }
+                modal.children(".modal-dialog").css("max-width", (width || 600) + "px");
+                if (title) { modal.find(".modal-title").first().text(title); }
+                modal.modal("show");
+            });
         },
-        Close: function () { if (window.HRPopup.Current) { window.HRPopup.Current.close(); } }
+        Close: function () { if (popups.length) { popups[popups.length - 1].modal("hide"); } }
     };
     window.closeWindow = function () { window.HRPopup.Close(); };
+
+    // Checks a form with its kendo validator (fields marked data-validate="false" are left out by it).
+    window.isFormValid = function (formId) {
+        var form = $("#" + formId);
+        return (form.data("kendoValidator") || form.kendoValidator().data("kendoValidator")).validate();
+    };
+
+    // A combo box's data bound handler for a fault of Internet Explorer's: other browsers need nothing.
+    window.cbHandleIEBug = function (e) { };
+
+    // Fills a kendo list widget with the items that url answers for the parameters, then goes on.
+    function setKendoComponentDataSourceWithAjax(component, url, parameters, then) {
+        $.ajax({ url: url, data: parameters || {}, dataType: "json", cache: false }).done(function (items) {
+            component.setDataSource(new kendo.data.DataSource({ data: items || [] }));
+            then();
+        });
+    }
+    window.setKendoComponentDataSourceWithAjaxAndSetValue = function (component, url, parameters, value) {
+        setKendoComponentDataSourceWithAjax(component, url, parameters, function () { component.value(value); });
+    };
+    window.setKendoComponentDataSourceWithAjaxAndTriggerChangeEvent = function (component, url, parameters) {
+        setKendoComponentDataSourceWithAjax(component, url, parameters, function () { component.trigger("change"); });
+    };
+    window.setKendoComponentDataSourceWithAjaxAndTriggerChangeEventWithValue = function (component, url, parameters, value) {
+        setKendoComponentDataSourceWithAjax(component, url, parameters, function () { component.value(value); component.trigger("change"); });
+    };
 
     // Shows and hides page parts by selector.
     window.show = function (selector) { $(selector).show(); };

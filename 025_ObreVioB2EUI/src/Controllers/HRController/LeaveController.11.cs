@@ -63,15 +63,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
         public async Task<IActionResult> Scheduler()
         {
-            WebApiTestUtils webApiTestUtils = new WebApiTestUtils();
-            Dictionary<string, List<string>> authenticationHeaderParams = webApiTestUtils.GetAuthenticationHeaderParams(HttpContext.Session);
-            RestRequestParameter restRequestParameter = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/myteam_scheduler_filter_data", HttpMethod.Get, null, null, "message",
-                authenticationHeaderParams);
-            RestServiceCallResponse response = await client.CallRestServiceAsync<SchedulerFilterModel>(restRequestParameter);
-            // As in Plans, the filter data is passed to the view without checking whether the call
-            // succeeded.
-            SchedulerFilterModel result = (SchedulerFilterModel)response.ResultObject;
-            return View(result);
+            // The same filter data as the leave page's team calendar tab, filled from the API's answers.
+            return View(await TeamSchedulerFilter());
         }
 
 

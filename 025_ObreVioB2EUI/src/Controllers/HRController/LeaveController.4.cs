@@ -194,8 +194,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             var restRequestParameter = new RestRequestParameter(url, HttpMethod.Get, null, null, "message", authenticationHeaderParams);
             var result = await client.CallRestServiceAsync<double>(restRequestParameter);
 
-            // The service value is returned unchanged under the "duration" key.
-            return Json(new { duration = result.ResultObject });
+            // The service value is returned unchanged under the "Duration" key, which the leave forms read.
+            return Json(new { Duration = result.ResultObject });
         }
 
         /// <summary>
@@ -455,6 +455,12 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
         public async Task<IActionResult> MyTeamScheduler()
         {
+            return View(await TeamSchedulerFilter());
+        }
+
+        /// <summary>The team calendar's filter: levels up to the deepest one, the team's employees, departments and positions.</summary>
+        private async Task<SchedulerFilterModel> TeamSchedulerFilter()
+        {
             var client = new WebApiTestUtils();
             var authenticationHeaderParams = client.GetAuthenticationHeaderParams(this.HttpContext.Session);
 
@@ -478,7 +484,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                 Positions = team.Where(e => !string.IsNullOrEmpty(e.PositionCode)).GroupBy(e => e.PositionCode).Select(g => new Microsoft.AspNetCore.Mvc.Rendering.SelectListItem(g.First().PositionName, g.Key)).ToList()
             };
 
-            return View(model);
+            return model;
         }
 
         public async Task<IActionResult> _GetSchedulerData([DataSourceRequest]DataSourceRequest request, bool searchPassive, int level, bool showPlanned, bool showRequested, bool showRealized, int employeeId = 0)
