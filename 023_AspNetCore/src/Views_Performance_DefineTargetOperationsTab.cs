@@ -137,7 +137,7 @@ namespace AspNetCore
                                                                             // query values as written, because normal encoding
                                                                             // would emit it as '&amp;' inside this script
                                                                             // string.
-                                                                            Write(Html.Raw(Url.Action("DefineTargetOperationsButtonTab", "Performance", new { performanceTabId = (int)PerformanceTabEnum.DefineTargetOperation, performanceRoleId = (int)PerformanceRoleEnum.Employee })));
+                                                                            Write(Html.Raw(Url.Action("DefineTargetOperationsButtonTab", "Performance", new { performanceTab = (int)PerformanceTabEnum.DefineTargetOperation, performanceRole = (int)PerformanceRoleEnum.Employee })));
 
 #line default
 #line hidden
@@ -146,13 +146,13 @@ namespace AspNetCore
                                                                             // Index 1 maps to Team. It stays valid when the team
                                                                             // button is hidden, because hidden items still hold
                                                                             // their position in the group.
-                                                                            Write(Html.Raw(Url.Action("DefineTargetOperationsButtonTab", "Performance", new { performanceTabId = (int)PerformanceTabEnum.DefineTargetOperation, performanceRoleId = (int)PerformanceRoleEnum.Team })));
+                                                                            Write(Html.Raw(Url.Action("DefineTargetOperationsButtonTab", "Performance", new { performanceTab = (int)PerformanceTabEnum.DefineTargetOperation, performanceRole = (int)PerformanceRoleEnum.Team })));
 
 #line default
 #line hidden
             WriteLiteral("\');\r\n        }\r\n        else if (e.indices == 2) {\r\n            $(\'#define-target-operations-button-tab\').load(\'");
 #line 16 "/Views/Performance/DefineTargetOperationsTab.cshtml"
-                                                                            Write(Html.Raw(Url.Action("DefineTargetOperationsButtonTab", "Performance", new { performanceTabId = (int)PerformanceTabEnum.DefineTargetOperation, performanceRoleId = (int)PerformanceRoleEnum.Colleagues })));
+                                                                            Write(Html.Raw(Url.Action("DefineTargetOperationsButtonTab", "Performance", new { performanceTab = (int)PerformanceTabEnum.DefineTargetOperation, performanceRole = (int)PerformanceRoleEnum.Colleagues })));
 
 #line default
 #line hidden
@@ -243,6 +243,10 @@ namespace AspNetCore
 
 <script>
     $(document).ready(function () {
+        // The selected button's list first, then the period, whose change reads that list.
+        $('#define-target-operations-button-tab').load('");
+            Write(Html.Raw(Url.Action("DefineTargetOperationsButtonTab", "Performance", new { performanceTab = (int)PerformanceTabEnum.DefineTargetOperation, performanceRole = Model.SelectedButtonTabIndex + 1 })));
+            WriteLiteral(@"', function () {
         if (");
 #line 81 "/Views/Performance/DefineTargetOperationsTab.cshtml"
       // Model.PerformanceInterimPeriod must be non-null, or rendering throws here. An id of 0
@@ -274,6 +278,7 @@ namespace AspNetCore
 #line hidden
             WriteLiteral(@");
         }
+        });
     })
 </script>
 

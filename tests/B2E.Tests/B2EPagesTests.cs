@@ -328,6 +328,23 @@ namespace B2E.Tests
         }
 
         [Fact]
+        public async Task OrganisationChart_GivesTheNodesAsTheChartPageReadsThem()
+        {
+            api.On("GET /api/v1/scenario", "{\"IsMultipleResult\":true,\"ScenarioList\":[{\"Id\":1,\"PId\":null,\"FullName\":\"Ayse Yilmaz\",\"Title\":\"Manager\"}," +
+                "{\"Id\":2,\"PId\":1,\"FullName\":\"Levent Kaya\",\"Title\":\"Specialist\",\"IsAssistant\":true}]}");
+            await SignIn();
+
+            var answer = JObject.Parse(await (await ui.Client.PostAsync("/Organisation/GetChartData",
+                new System.Net.Http.StringContent("{}", System.Text.Encoding.UTF8, "application/json"))).Content.ReadAsStringAsync());
+
+            Assert.True((bool)answer["IsMultipleResult"]);
+            var assistant = answer["Nodes"][1];
+            Assert.Equal(1, (int)assistant["pid"]);
+            Assert.Equal("Levent Kaya", (string)assistant["FullName"]);
+            Assert.Equal("assistant", (string)assistant["tags"][0]);
+        }
+
+        [Fact]
         public async Task SuggestionComplaint_ListAsksWhetherTheEmployeeIsInTheCommittee()
         {
             api.On("GET /api/v1/suggestion_complaint/is_in_committee", "true");

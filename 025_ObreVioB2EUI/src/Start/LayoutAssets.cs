@@ -30,7 +30,8 @@ namespace ObreVio.B2E.UI
             "<script src=\"/lib/jquery/dist/jquery.min.js\"></script>\r\n" +
             "<script src=\"/lib/bootstrap/dist/js/bootstrap.bundle.min.js\"></script>\r\n" +
             string.Concat(KendoModules.Select(m => "<script src=\"/lib/kendo-ui-core/js/kendo." + m + ".min.js\"></script>\r\n")) +
-            "<script src=\"/js/kendo-standin.js\"></script>\r\n";
+            "<script src=\"/js/kendo-standin.js\"></script>\r\n" +
+            "<script src=\"/js/orgchart-standin.js\"></script>\r\n";
 
         /// <summary>The libraries, kendo's culture of the request (dates and numbers as the server binds them) and the site script.</summary>
         public static string Head => Libraries +

@@ -142,20 +142,20 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             foreach (var node in orgChartListParent.ScenarioList)
             {
-                // Each node is turned into the shape the chart widget expects: id, parentId,
-                // selector, name, title and url. Each anonymous object is serialized separately
-                // and deserialized again below, so the client gets plain JSON objects in list
-                // order.
+                // Each node is turned into the shape the chart page reads (the chart's id, pid and
+                // tags, and the fields its nodeBinding names: FullName, Title, EmployeeId, IncKeyNo,
+                // Image). Each anonymous object is serialized separately and deserialized again
+                // below, so the client gets plain JSON objects in list order.
                 orgChart.Add(i, JsonConvert.SerializeObject(new
                 {
                     id = node.Id,
-                    parentId = (i == 1 && node.PId > 0) ? null : node.PId,
-                    selector = new string[] { !node.IsAssistant ? "normal" : "assistant" },
-                    name = node.FullName != null ? node.FullName : null,
-                    title = node.Title != null ? node.Title : null,
-                    url = node.Image,
-                    employeeId = node.EmployeeId,
-                    incKeyNo = node.IncKeyNo
+                    pid = (i == 1 && node.PId > 0) ? null : node.PId,
+                    tags = new string[] { !node.IsAssistant ? "normal" : "assistant" },
+                    node.FullName,
+                    node.Title,
+                    node.Image,
+                    node.EmployeeId,
+                    node.IncKeyNo
                 }));
 
                 i++;
@@ -164,8 +164,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             return Json(new
             {
-                data = orgChart.Select(p => JsonConvert.DeserializeObject(p.Value)),
-                multipleResult = orgChartListParent.IsMultipleResult
+                Nodes = orgChart.Select(p => JsonConvert.DeserializeObject(p.Value)),
+                orgChartListParent.IsMultipleResult
             }); ;
         }
 
