@@ -30,9 +30,12 @@ namespace AspNetCore
             await MenuItem("List", "Performance", Inner_39_497);
             await MenuItem("List", "Education", Inner_47_497);
             await MenuItem("EditPersonalInfo", "PersonalInformation", Inner_51_497);
-            WriteLiteral("<a class=\"menu-item\" href=\"");
+            // Logging out is a post that answers whether the API let the session go; then the login page.
+            WriteLiteral("<a class=\"menu-item\" href=\"javascript:\" data-url=\"");
             Write(Url.Action("Logout", "Authentication"));
-            WriteLiteral("\"><span>");
+            WriteLiteral("\" onclick=\"$.post(this.getAttribute('data-url')).done(function (r) { if (r.IsSuccessful) { window.location = '");
+            Write(Url.Action("Login", "Authentication"));
+            WriteLiteral("'; } else { notification.show(r.Message || '', 'error'); } })\"><span>");
             Write(Localizer.Get("Logout"));
             WriteLiteral("</span></a>\r\n</nav>\r\n<div id=\"main-container\" class=\"main-container\">\r\n<h1 class=\"page-title\"><i class=\"");
             Write(ViewData["IconClass"]);

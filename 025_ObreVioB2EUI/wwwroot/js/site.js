@@ -75,6 +75,21 @@
         setKendoComponentDataSourceWithAjax(component, url, parameters, function () { component.value(value); component.trigger("change"); });
     };
 
+    // Shows the elements (cards) that meet every criterion and hides the others. A criterion is
+    // { propertyName, type: "contains" (any case) or "equals", matchValue }; the part of an element that a
+    // property names is found with the selector that the dictionary gives for it.
+    window.filterElements = function (elementSelector, propertySelectors, criterias) {
+        $(elementSelector).each(function () {
+            var element = $(this);
+            var met = $.grep(criterias || [], function (c) {
+                var text = $.trim(element.find(propertySelectors[c.propertyName]).text());
+                var value = c.matchValue === null || c.matchValue === undefined ? "" : String(c.matchValue);
+                return c.type === "equals" ? text === value : text.toLocaleLowerCase().indexOf(value.toLocaleLowerCase()) >= 0;
+            });
+            element.toggle(met.length === (criterias || []).length);
+        });
+    };
+
     // Shows and hides page parts by selector.
     window.show = function (selector) { $(selector).show(); };
     window.hide = function (selector) { $(selector).hide(); };
