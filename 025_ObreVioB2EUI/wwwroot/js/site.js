@@ -43,6 +43,9 @@
                 modal.children(".modal-dialog").css("max-width", (width || 600) + "px");
                 if (title) { modal.find(".modal-title").first().text(title); }
                 modal.modal("show");
+            }).fail(function () {
+                popups.splice(popups.indexOf(modal), 1);
+                modal.remove();
             });
         },
         Close: function () { if (popups.length) { popups[popups.length - 1].modal("hide"); } }
