@@ -250,6 +250,19 @@ namespace B2E.Tests
         }
 
         [Fact]
+        public async Task Performance_GridRowsCarryTheirActionsUnderTheNamesTheListPageReads()
+        {
+            await SignIn();
+            api.On("GET /api/v1/performance/performance_grids", "{\"Items\":[{\"InterimPeriodEmployeeId\":7,\"GridActions\":{\"CONFIRM_EVALUATION_FORM\":{\"Enabled\":true}}}],\"TotalCount\":1}");
+
+            var page = await (await ui.Client.GetAsync("/Performance/List?returnTabIndex=0&returnButtonTabIndex=1")).Content.ReadAsStringAsync();
+            var rows = JObject.Parse(await (await ui.Client.GetAsync("/Performance/_GetPerformanceGrids?interimPeriodId=1&performanceTab=0&performanceRole=1")).Content.ReadAsStringAsync());
+
+            var name = ((JObject)rows["Data"][0]["GridActions"]).Properties().Single().Name;
+            Assert.Contains("gridActions['" + name + "'].Enabled", page);
+        }
+
+        [Fact]
         public async Task Scheduler_ReadsTheEmployeesEvents()
         {
             await SignIn();

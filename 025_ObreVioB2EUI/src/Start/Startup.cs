@@ -64,7 +64,7 @@ namespace ObreVio.B2E.UI
             services.AddSingleton<ViewLocalizerService>();
 
             var mvc = services.AddMvc(options => options.ModelBinderProviders.Insert(0, new CustomModelBinderProvider()))
-                .AddJsonOptions(options => options.SerializerSettings.ContractResolver = new DefaultContractResolver())
+                .AddJsonOptions(options => options.SerializerSettings.ContractResolver = new ViewNameContractResolver())
                 .AddRazorOptions(options => options.ViewLocationExpanders.Add(new PlainPageLocationExpander()))
                 .AddSessionStateTempDataProvider();
             var viewsPath = Path.Combine(Path.GetDirectoryName(typeof(Startup).Assembly.Location), ViewsAssemblyName + ".dll");
