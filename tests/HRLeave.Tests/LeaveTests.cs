@@ -219,6 +219,7 @@ namespace HRLeave.Tests
             Assert.Equal(new[] { 802 }, Adapter.GetSchedulerDataByType(null, 800, "IT", null, false, "0", true, true, true).Select(b => b.EmployeeId));
             Assert.Equal(2, Adapter.GetSchedulerDataByType(null, 800, null, null, false, "0", true, true, true).Count);
             Assert.True(Adapter.GetB2EViewData(800).MyTeamTab.Visible);
+            Assert.True(Adapter.GetB2EViewData(802).LayoutButtonVisible);
             Assert.False(Adapter.GetB2EViewData(802).MyTeamTab.Visible);
         }
 

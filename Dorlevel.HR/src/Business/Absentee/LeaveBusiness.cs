@@ -527,13 +527,14 @@ namespace Dorlevel.HR.Business.Absentee
             return new MyTeamAbsenteeRequestFilterDTO { EmployeeId = employeeId, MaxLevel = max, Levels = new SelectList(levels, "Value", "Text") };
         }
 
-        /// <summary>The leave pages' tabs and actions: the team's tabs only for an employee with a team, plans by the setting.</summary>
+        /// <summary>The leave pages' tabs and actions (the layout's new leave button among them): the team's tabs only for an employee with a team, plans by the setting.</summary>
         public B2ELeaveViewData GetB2EViewData(int employeeId)
         {
             var hasTeam = new AbsenceBusiness().GetDropdownMaxLevelByEmployee(employeeId) > 0;
             var data = new B2ELeaveViewData
             {
                 AddActionVisible = true,
+                LayoutButtonVisible = true,
                 AddForMyTeamActionVisible = hasTeam,
                 RemainingAbsencesWidgetVisible = true,
                 AbsentEmployeesWidgetVisible = hasTeam,
