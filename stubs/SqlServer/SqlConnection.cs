@@ -70,10 +70,14 @@ namespace System.Data.SqlClient
             Directory.CreateDirectory(DataFolder);
             _attached.Clear();
             TSqlFunctions.Register();
-            // Enlist=False: Mono's WCF leaves an ambient System.Transactions transaction on every thread that
-            // opens a channel or a host, which a connection would join and roll back (no part uses TransactionScope).
+            // Mono's net.tcp binding always holds a TransactionFlowBindingElement: opening its channel factory or
+            // listener puts a TransactionScope on the opening thread that is never disposed, and closing it
+            // completes that scope. Enlist=False keeps a connection out of that transaction (no part uses
+            // TransactionScope); Mono.Data.Sqlite's Open still reads Transaction.Current, which throws once the
+            // scope is complete ("already complete"), so it opens with the ambient transaction suppressed.
             _inner = new SqliteConnection("Data Source=" + CatalogPath(Database) + ";Version=3;Enlist=False;");
-            _inner.Open();
+            using (new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Suppress))
+                _inner.Open();
             OnStateChange(new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open));
         }
 
