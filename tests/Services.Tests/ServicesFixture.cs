@@ -30,6 +30,7 @@ namespace Services.Tests
         public const string ConnectionString = "Data Source=.;Initial Catalog=SERVICESTEST;User ID=sa;Password=sa";
         private readonly ServiceHost _sso, _documents;
         private readonly Process _report;
+        private IReportService _channel;
         public readonly string Dir, ReportAddress;
 
         public ServicesFixture()
@@ -80,22 +81,40 @@ namespace Services.Tests
             _report.ErrorDataReceived += (s, e) => { };
             _report.BeginOutputReadLine();
             _report.BeginErrorReadLine();
-            var port = new Uri("net.tcp:" + ReportAddress).Port;
-            for (var i = 0; i < 100 && !Listening(port); i++) Thread.Sleep(200);
+            for (var i = 0; _channel == null; i++)
+            {
+                try
+                {
+                    _channel = Connect();
+                }
+                catch (Exception) when (i < 100)
+                {
+                    Thread.Sleep(200);
+                }
+            }
         }
 
-        /// <summary>An operation on a new channel to the report service (a failed operation ends its channel).</summary>
+        /// <summary>
+        /// An operation on the run's channel to the report service; a channel that failed is replaced (a fault answer
+        /// leaves it open). One channel, as the product's clients keep theirs: Mono's net.tcp listener loses a
+        /// connection that it accepts while it still ends another session (a closed channel's, or a bare TCP probe's),
+        /// and the client then waits for the preamble's answer for good.
+        /// </summary>
         public T Report<T>(Func<IReportService, T> operation)
         {
-            var factory = new ChannelFactory<IReportService>(NWcfServiceUtils.InitNetTCPBinding(), new EndpointAddress("net.tcp:" + ReportAddress));
-            try
+            if (((ICommunicationObject)_channel).State != CommunicationState.Opened)
             {
-                return operation(factory.CreateChannel());
+                ((ICommunicationObject)_channel).Abort();
+                _channel = Connect();
             }
-            finally
-            {
-                factory.Abort();
-            }
+            return operation(_channel);
+        }
+
+        private IReportService Connect()
+        {
+            var channel = new ChannelFactory<IReportService>(NWcfServiceUtils.InitNetTCPBinding(), new EndpointAddress("net.tcp:" + ReportAddress)).CreateChannel();
+            ((ICommunicationObject)channel).Open();
+            return channel;
         }
 
         private static ServiceHost Host(object service, Type contract, string address)
@@ -114,19 +133,6 @@ namespace Services.Tests
             var port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             return port;
-        }
-
-        private static bool Listening(int port)
-        {
-            try
-            {
-                using (var client = new TcpClient()) client.Connect(IPAddress.Loopback, port);
-                return true;
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
         }
 
         public void Dispose()
