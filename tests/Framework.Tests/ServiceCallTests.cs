@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
+using System.Threading;
 using Dorlevel.Framework.Service;
 using Dorlevel.Framework.Service.Client;
 using Dorlevel.Framework.SsoService.SsoClient;
@@ -17,8 +18,11 @@ namespace Framework.Tests
         [OperationContract] string Fail(string text);
     }
 
-    public class EchoService : IEcho
+    /// <summary>One instance a session (the default); the service disposes it once the session has ended.</summary>
+    public class EchoService : IEcho, IDisposable
     {
+        public static readonly ManualResetEvent SessionEnded = new ManualResetEvent(false);
+        public void Dispose() { SessionEnded.Set(); }
         public string Echo(string text) { return "echo " + text; }
         public string Fail(string text) { throw new InvalidOperationException("failed: " + text); }
     }
@@ -77,10 +81,11 @@ namespace Framework.Tests
                 Assert.Equal("echo a", client.Run(p => p.Echo("a")));
                 Assert.Contains("failed: b", client.Run(p => p.Fail("b")));
                 Assert.Equal("echo c", client.Run(p => p.Echo("c")));
+                EchoService.SessionEnded.Reset();
                 client.Disconnect();
-                // Mono's net.tcp host now and then misses a connection that comes in while it still ends the session just
-                // closed and starts its next accept: the client then waits for the preamble's answer for good.
-                System.Threading.Thread.Sleep(500);
+                // Mono's net.tcp listener loses a connection that it accepts while it still ends the session just closed
+                // (the client then waits for the preamble's answer for good): the next call waits until that session ended.
+                Assert.True(EchoService.SessionEnded.WaitOne(TimeSpan.FromSeconds(30)));
                 Assert.Equal("echo d", client.Run(p => p.Echo("d")));
             }
             finally
