@@ -20,7 +20,17 @@ namespace Framework.Tests
             Assert.NotEqual(a, b);
             Assert.Equal("şifre-Ğİ 123", CipherUtility.Decrypt<AesManaged>(a));
             Assert.Equal("şifre-Ğİ 123", CipherUtility.Decrypt<AesManaged>(b));
-            Assert.ThrowsAny<CryptographicException>(() => CipherUtility.Decrypt<AesManaged>(CipherUtility.Encrypt<AesManaged>("x", "other key")));
+            // Another key fails the padding check, save about one time in 256 when the padding holds and other text comes out.
+            string other;
+            try
+            {
+                other = CipherUtility.Decrypt<AesManaged>(CipherUtility.Encrypt<AesManaged>("x", "other key"));
+            }
+            catch (CryptographicException)
+            {
+                other = null;
+            }
+            Assert.NotEqual("x", other);
         }
 
         public class ServiceSettings : NSettingsBase
