@@ -142,7 +142,8 @@ namespace Integration.Tests
             // Logo payroll for firm 7: its views and its initial load.
             using (var run = new ServiceRun(Settings(payrollMode: "1", loadType: "INITIAL_LOAD"), dataDir: dataDir).Start())
             {
-                run.WaitFor(() => run.Query("SELECT ID FROM TRANSFORMCHANGEHISTORY").Count == 2);
+                // A change's history row is written before its queue row is deleted: both tables are read once both are done.
+                run.WaitFor(() => run.Query("SELECT ID FROM TRANSFORMCHANGEHISTORY").Count == 2 && run.Query("SELECT ID FROM TRANSFORMCHANGE").Count == 0);
 
                 Assert.Equal(new object[] { "10" }, run.Query("SELECT LOCATIONID FROM IS_FIRM").Select(r => r[0]));
                 Assert.Equal(new object[] { "60" }, run.Query("SELECT PERSONELID FROM IS_EMPLOYEE").Select(r => r[0]));
