@@ -42,7 +42,7 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Security
             }
         }
 
-        /// <summary>Throws CryptographicException when the text was not encrypted with this key.</summary>
+        /// <summary>Text encrypted with another key mostly fails its padding check (CryptographicException); now and then it decrypts to other bytes.</summary>
         public static string Decrypt<T>(string value, string password) where T : SymmetricAlgorithm, new()
         {
             if (value == null) return null;
