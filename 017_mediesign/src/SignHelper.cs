@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using tr.gov.tubitak.uekae.esya.api.asn.x509;
 using tr.gov.tubitak.uekae.esya.api.common.crypto;
+using tr.gov.tubitak.uekae.esya.api.common.util;
 using tr.gov.tubitak.uekae.esya.api.common.util.bag;
 using tr.gov.tubitak.uekae.esya.api.crypto.alg;
 using tr.gov.tubitak.uekae.esya.api.smartcard.pkcs11;
@@ -13,15 +14,28 @@ namespace mediesign
 {
     /// <summary>
     /// Signs a prescription file with the smart card: the card type comes from settings.txt and the PIN from
-    /// eimza.txt. The signature (XAdES, the document embedded) is written to temp\erecete.xsig, whose path is
-    /// returned. Every failure throws, with the reason in the message.
+    /// eimza.txt. The e-signature library's licence (lisans\lisans.xml) is loaded first. The signature (XAdES, the
+    /// document embedded) is written to temp\erecete.xsig, whose path is returned. Every failure throws, with the
+    /// reason in the message.
     /// </summary>
     class SignHelper
     {
+        private static bool licenseLoaded;
         private readonly ESignHelper es = new ESignHelper();
+
+        private static void loadLicense()
+        {
+            if (licenseLoaded)
+            {
+                return;
+            }
+            LicenseUtil.setLicenseXml(new FileStream(Path.Combine(Constants.LISANS, "lisans.xml"), FileMode.Open, FileAccess.Read));
+            licenseLoaded = true;
+        }
 
         public string eReceteImzala(string eReceteSourceFilePath)
         {
+            loadLicense();
             CardType cardType = es.getCType(es.getCT());
             es.WriteLog("Kart tipi: " + cardType);
 

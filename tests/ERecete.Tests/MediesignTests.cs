@@ -103,6 +103,19 @@ namespace ERecete.Tests
         }
 
         [Fact]
+        public void SigningStopsAtTheESignatureLicenceWhenNoneIsLoaded()
+        {
+            using (var world = new World())
+            {
+                string result = world.Jobs.Run017(Command("EKLE"), Prescription, licenceLoaded: false);
+
+                Assert.StartsWith("İmzalama fonksiyonunda hata oluştu. Hata Mesajı: ", result);
+                Assert.Contains("lisans.xml", result);
+                Assert.Empty(world.Service.Prescriptions);
+            }
+        }
+
+        [Fact]
         public void AWrongPinStopsTheRunBeforeAnyCall()
         {
             using (var world = new World())
