@@ -35,7 +35,6 @@ namespace UIBoilerplate.Tests
     {
         readonly ServiceHost _sso;
         readonly LFlowServerStandIn _lflow = new LFlowServerStandIn();
-        readonly string _dir;
 
         public MenuFixture()
         {
@@ -44,7 +43,11 @@ namespace UIBoilerplate.Tests
             var port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             var address = "net.tcp://127.0.0.1:" + port + "/DorlevelSsoService";
-            var dir = _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "menu-tests-" + Guid.NewGuid().ToString("N"))).FullName;
+            // The site folder of the last run goes now, not at the end: deleting it under the live application domain
+            // made Mono's ASP.NET unload that domain while the runner exited, which now and then crashed the runtime.
+            var dir = Path.Combine(Path.GetDirectoryName(typeof(MenuRenderer).Assembly.Location), "menu-site");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
 
             _sso = new ServiceHost(new SsoServiceImpl(new SsoStore(Path.Combine(dir, "users.json"), Path.Combine(dir, "appsettings.json")), address), new Uri(address));
             _sso.AddServiceEndpoint(typeof(ISsoServiceImpl), NWcfServiceUtils.InitNetTCPBinding(), "");
@@ -66,7 +69,6 @@ namespace UIBoilerplate.Tests
         {
             _sso.Close();
             _lflow.Dispose();
-            Directory.Delete(_dir, true);
         }
     }
 
