@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Web.Http.Results;
 using HR.Rest.WebApi.Controllers.v1.B2E;
@@ -37,13 +36,6 @@ namespace HREmployee.Tests
             Assert.Equal("Veli", identity.Temp.FathersName);
             Assert.Equal("Ali", ((EmployeeIdentityDTO)EmployeeTests.Content<object>(SignedIn.Controller<EmployeeIdentityController>(_host, "employees/0/identity").Get(0))).FathersName);
 
-            var bank = new B2EBankAccountsRootDTO { EmployeeCode = SignedIn.EmployeeId, BankAccount2 = new B2EBankAccountRootDTO { Temp = new B2EBankAccountDTO { BankCode = "B1", AccountNo = "12345", Iban = "TR000000000000000000012345" } } };
-            Assert.IsType<OkNegotiatedContentResult<B2EBankAccountsRootDTO>>(SignedIn.Controller<B2EBankAccountController>(_host, "b2ebankaccount/root").SaveOrUpdate(bank));
-            var accounts = (B2EBankAccountsRootDTO)EmployeeTests.Content<object>(SignedIn.Controller<B2EBankAccountController>(_host, "b2ebankaccount/root").GetRoot());
-            Assert.Null(accounts.BankAccount1.Temp);
-            Assert.Null(accounts.BankAccount2.Real);
-            Assert.Equal("12345", accounts.BankAccount2.Temp.AccountNo);
-
             // The languages are real on the employee's row.
             Assert.IsType<OkResult>(SignedIn.Controller<EmployeeLanguageController>(_host, "employees/500/language").Patch(SignedIn.EmployeeId, new Dorlevel.HR.DTO.Employee.EmployeeLanguageDTO { Language1Code = 1, Language1ReadingCode = 3 }));
             SignedIn.Controller<B2EForeignLanguageController>(_host, "b2eforeignlanguage/root").SaveOrUpdate(new B2EForeignLanguagesRootDTO { EmployeeCode = SignedIn.EmployeeId, Language1 = new B2EForeignLanguageRootDTO { Temp = new B2EForeignLanguageDTO { LanguageCode = 1, ReadingLevelCode = 4 } } });
@@ -57,20 +49,51 @@ namespace HREmployee.Tests
             var licences = SignedIn.Controller<B2EDriversLicenseController>(_host, "b2edriverslicense/temps/save");
             Assert.IsType<OkResult>(licences.SaveTemp(new B2EDriversLicenseDTO { LicenseTypeCode = 2, DocumentNumber = "A-1" }));
             var roots = (System.Collections.Generic.List<B2EDriversLicenseRootDTO>)EmployeeTests.Content<object>(SignedIn.Controller<B2EDriversLicenseController>(_host, "b2edriverslicense/roots").GetRoots());
-            var temp = roots.Single().Temp;
-            Assert.Null(roots.Single().Real);
+            var temp = roots.Single(r => r.Real == null).Temp;
             temp.DocumentNumber = "A-2";
             SignedIn.Controller<B2EDriversLicenseController>(_host, "b2edriverslicense/temps/update").UpdateTemp(temp);
             Assert.Equal("A-2", ((B2EDriversLicenseDTO)EmployeeTests.Content<object>(SignedIn.Controller<B2EDriversLicenseController>(_host, "b2edriverslicense/temps/" + temp.Id).GetTemp(temp.Id))).DocumentNumber);
-            Assert.Null(EmployeeTests.Content<object>(SignedIn.Controller<B2EDriversLicenseController>(_host, "b2edriverslicense/reals/" + temp.Id).GetReal(temp.Id)));
 
-            Assert.IsType<OkResult>(SignedIn.Controller<B2EPersonalInformationController>(_host, "b2epersonalinformation/send-change-mail").SendChangeMail());
-            var mail = File.ReadAllText(Directory.GetFiles(SignedIn.MailFolder, "*.eml").Single());
+            var mail = SignedIn.ChangeMail(_host, SignedIn.EmployeeId);
             Assert.Contains("To: hr@example.test", mail);
             Assert.Contains("FathersName: Ali -> Veli", mail);
-            Assert.Contains("AccountNo:  -> 12345", mail);
             Assert.Contains("ReadingLevelCode: 3 -> 4", mail);
             Assert.DoesNotContain("PlaceOfBirth", mail);
+        }
+
+        [Fact]
+        public void Records_written_through_the_employee_routes_are_the_real_copies_beside_the_requested_ones()
+        {
+            foreach (var e in new[] { SignedIn.EmployeeId, SignedIn.OtherEmployeeId })
+            {
+                var records = "employees/" + e;
+                Assert.IsType<OkResult>(SignedIn.Controller<EmployeeBankAccountController>(_host, records + "/bank_account").Patch(e, new Dorlevel.HR.DTO.Employee.EmployeeBankAccountDTO { BankAccount1BankCode = "B1", BankAccount1AccountNo = "1" + e, BankAccount1Iban = "TR" + e }));
+                Assert.IsType<OkResult>(SignedIn.Controller<EmployeeBodySizeController>(_host, records + "/body_size").Patch(e, new Dorlevel.HR.DTO.Employee.EmployeeBodySizeDTO { Height = "170", Weight = "W" + e }));
+                Assert.IsType<OkResult>(SignedIn.Controller<EmployeeCommunicationController>(_host, records + "/communication").Patch(e, new Dorlevel.HR.DTO.Employee.EmployeeCommuncationDTO { WorkEmail = e + "@example.test", WorkGSM = "0532" + e }));
+                var licence = Assert.IsType<CreatedNegotiatedContentResult<Dorlevel.HR.DTO.Employee.EmployeeDriverLicenseDTO>>(SignedIn.Controller<EmployeeDriverLicenseController>(_host, records + "/driver_licenses")
+                    .Post(e, new Dorlevel.HR.DTO.Employee.EmployeeDriverLicenseDTO { EmployeeId = e, LicenseTypeCode = 2, DocumentNumber = "D" + e })).Content.Id;
+
+                SignedIn.Controller<B2EBankAccountController>(_host, "b2ebankaccount/root", e).SaveOrUpdate(new B2EBankAccountsRootDTO { EmployeeCode = e, BankAccount1 = new B2EBankAccountRootDTO { Temp = new B2EBankAccountDTO { BankCode = "B1", AccountNo = "2" + e, Iban = "TR" + e } } });
+                SignedIn.Controller<B2EBodySizesController>(_host, "b2ebodysizes/root", e).SaveOrUpdate(new B2EBodySizesRootDTO { EmployeeCode = e, Temp = new B2EBodySizesDTO { EmployeeId = e, Height = "170", Weight = "V" + e } });
+                SignedIn.Controller<B2ECommunicationController>(_host, "b2ecommunication", e).Post(new B2ECommunicationDTO { EmployeeCode = e, WorkEmail = e + "@example.test", WorkGSM = "0555" + e });
+                SignedIn.Controller<B2EDriversLicenseController>(_host, "b2edriverslicense/temps/save_from_real", e).SaveTempFromReal(new B2EDriversLicenseDTO { Id = licence, LicenseTypeCode = 2, DocumentNumber = "E" + e });
+
+                var accounts = (B2EBankAccountsRootDTO)EmployeeTests.Content<object>(SignedIn.Controller<B2EBankAccountController>(_host, "b2ebankaccount/root", e).GetRoot());
+                var sizes = (B2EBodySizesRootDTO)EmployeeTests.Content<object>(SignedIn.Controller<B2EBodySizesController>(_host, "b2ebodysizes/root", e).GetRoot());
+                var communication = (B2ECommunicationRootDTO)EmployeeTests.Content<object>(SignedIn.Controller<B2ECommunicationController>(_host, "b2ecommunication/root", e).GetRoot());
+                var licences = ((System.Collections.Generic.List<B2EDriversLicenseRootDTO>)EmployeeTests.Content<object>(SignedIn.Controller<B2EDriversLicenseController>(_host, "b2edriverslicense/roots", e).GetRoots())).Single(r => r.Real != null);
+                Assert.Equal(new[] { "1" + e, "2" + e, "W" + e, "V" + e, "0532" + e, "0555" + e, "D" + e, "E" + e }, new[] { accounts.BankAccount1.Real.AccountNo, accounts.BankAccount1.Temp.AccountNo,
+                    sizes.Real.Weight, sizes.Temp.Weight, communication.Real.WorkGSM, communication.Temp.WorkGSM, licences.Real.DocumentNumber, licences.Temp.DocumentNumber });
+                Assert.Equal(licence, licences.Real.Id);
+
+                // Only the fields that differ from the real copy are listed.
+                var lines = SignedIn.ChangeMail(_host, e).Split('\n').Select(l => l.TrimEnd('\r')).ToList();
+                System.Func<string, string[]> changes = kind => lines.SkipWhile(l => l != kind + ":").Skip(1).TakeWhile(l => l.StartsWith("  ")).ToArray();
+                Assert.Equal(new[] { "  AccountNo: 1" + e + " -> 2" + e }, changes("BankAccount 1"));
+                Assert.Equal(new[] { "  Weight: W" + e + " -> V" + e }, changes("BodySizes"));
+                Assert.Equal(new[] { "  WorkGSM: 0532" + e + " -> 0555" + e }, changes("Communication"));
+                Assert.Equal(new[] { "  DocumentNumber: D" + e + " -> E" + e }, changes("DriversLicense " + licence));
+            }
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Reflection;
@@ -17,12 +18,14 @@ using HRRest.Tests;
 namespace HREmployee.Tests
 {
     /// <summary>
-    /// The signed-in employee of the tests (admin through the SSO stand-in, behind the licence
-    /// check), and controllers from the host's container that carry its bearer token.
+    /// The signed-in employees of the tests (admin, and deniz as the other employee, through the SSO
+    /// stand-in, behind the licence check), and controllers from the host's container that carry
+    /// the bearer token of one of them.
     /// </summary>
     public static class SignedIn
     {
         public const int EmployeeId = 500;
+        public const int OtherEmployeeId = 530;
         private const string Token = "hremployee-tests";
         private static readonly object Sync = new object();
         private static bool _done;
@@ -30,15 +33,24 @@ namespace HREmployee.Tests
         /// <summary>The folder the mail sender writes into (setting MailPickupDirectory).</summary>
         public static readonly string MailFolder = Path.Combine(Path.GetTempPath(), "hremployee-mail-" + Path.GetRandomFileName());
 
-        public static T Controller<T>(HostFixture host, string path) where T : ApiController
+        public static T Controller<T>(HostFixture host, string path, int employeeId = EmployeeId) where T : ApiController
         {
             Ensure();
             var controller = host.Resolve<T>();
             var request = new HttpRequestMessage(HttpMethod.Get, "http://127.0.0.1:9000/api/v1/" + path);
-            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", Token);
+            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", Token + employeeId);
             controller.Request = request;
             controller.RequestContext = new HttpRequestContext { Configuration = host.Configuration, Url = new UrlHelper(request) };
             return controller;
+        }
+
+        /// <summary>The change mail that self-service sends for the signed-in employee (the file it adds to the mail folder).</summary>
+        public static string ChangeMail(HostFixture host, int employeeId)
+        {
+            var controller = Controller<HR.Rest.WebApi.Controllers.v1.B2E.B2EPersonalInformationController>(host, "b2epersonalinformation/send-change-mail", employeeId);
+            var before = Directory.Exists(MailFolder) ? Directory.GetFiles(MailFolder) : new string[0];
+            controller.SendChangeMail();
+            return File.ReadAllText(Directory.GetFiles(MailFolder).Except(before).Single());
         }
 
         private static void Ensure()
@@ -52,13 +64,18 @@ namespace HREmployee.Tests
                     var s = persister.Session;
                     s.SaveOrUpdate(new HRUserBaseEntity { UserId = 50, SsoUserId = 1, Company = "1RCNIK", EmployeeId = EmployeeId, UserName = "admin", IsAdmin = Dorlevel.Framework.Entity.Common.YesNoEnum.No });
                     s.SaveOrUpdate(new EmployeeAllEntity { EmployeeId = EmployeeId, EmployeeNo = "E500", Name = "Selin", Surname = "Acar", Active = YesNoEnum.Yes, EntityId = 1 });
+                    s.SaveOrUpdate(new HRUserBaseEntity { UserId = 53, SsoUserId = 2, Company = "1RCNIK", EmployeeId = OtherEmployeeId, UserName = "deniz", IsAdmin = Dorlevel.Framework.Entity.Common.YesNoEnum.No });
+                    s.SaveOrUpdate(new EmployeeAllEntity { EmployeeId = OtherEmployeeId, EmployeeNo = "E530", Name = "Umut", Surname = "Ekin", Active = YesNoEnum.Yes, EntityId = 1 });
                     persister.Commit();
                     s.Clear();
                 }
-                var login = new LoginInfo { UserName = "admin", Password = "admin", CompanyId = 1 };
-                var auth = OAuthCache.Instance.LogIn(login);
-                if (!auth.IsSuccessful) throw new InvalidOperationException(auth.ErrorDesc);
-                OAuthCache.Instance.UpdateAuthInfo(login, Token, DateTime.Now, DateTime.Now.AddHours(1));
+                foreach (var user in new[] { Tuple.Create("admin", EmployeeId), Tuple.Create("deniz", OtherEmployeeId) })
+                {
+                    var login = new LoginInfo { UserName = user.Item1, Password = user.Item1, CompanyId = 1 };
+                    var auth = OAuthCache.Instance.LogIn(login);
+                    if (!auth.IsSuccessful) throw new InvalidOperationException(auth.ErrorDesc);
+                    OAuthCache.Instance.UpdateAuthInfo(login, Token + user.Item2, DateTime.Now, DateTime.Now.AddHours(1));
+                }
 
                 // The runner's configuration is not the API's: the mail settings go into the loaded one.
                 var system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);

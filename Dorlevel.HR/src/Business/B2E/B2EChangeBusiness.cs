@@ -95,9 +95,9 @@ namespace Dorlevel.HR.Business.B2E
     }
 
     /// <summary>
-    /// Driver licences: real licences and temp ones, each with its own id. A temp made from a real
-    /// licence keeps that licence's id as its slot, so the two are shown as one pair; a new
-    /// licence's temp has slot 0.
+    /// Driver licences: the employee's licence records (real) and temp ones, each with its own id. A
+    /// temp made from a real licence keeps that licence's id as its slot, so the two are shown as one
+    /// pair; a new licence's temp has slot 0.
     /// </summary>
     public class B2EDriversLicenseBusiness : IB2EDriversLicenseBusiness
     {
@@ -105,12 +105,11 @@ namespace Dorlevel.HR.Business.B2E
         {
             return HRSession.Run(s =>
             {
-                var rows = s.QueryOver<Entity.B2E.B2EChangeEntity>().Where(x => x.EmployeeId == employeeId && x.Kind == B2EChangeStore.DriversLicense).List().OrderBy(x => x.Id).ToList();
-                var temps = rows.Where(x => x.IsTemp).ToList();
-                var roots = rows.Where(x => !x.IsTemp).Select(real =>
+                var temps = s.QueryOver<Entity.B2E.B2EChangeEntity>().Where(x => x.EmployeeId == employeeId && x.Kind == B2EChangeStore.DriversLicense && x.IsTemp).List().OrderBy(x => x.Id).ToList();
+                var roots = s.QueryOver<DTO.Employee.EmployeeDriverLicenseDTO>().Where(x => x.EmployeeId == employeeId).List().OrderBy(x => x.Id).Select(real =>
                 {
                     var temp = temps.FirstOrDefault(t => t.Slot == real.Id);
-                    return new B2EDriversLicenseRootDTO { EmployeeCode = employeeId, FromReal = temp == null, Real = Licence(real), Temp = Licence(temp) };
+                    return new B2EDriversLicenseRootDTO { EmployeeCode = employeeId, FromReal = temp == null, Real = B2EChangeStore.Real<B2EDriversLicenseDTO>(s, employeeId, B2EChangeStore.DriversLicense, real.Id), Temp = Licence(temp) };
                 }).ToList();
                 roots.AddRange(temps.Where(t => t.Slot == 0).Select(t => new B2EDriversLicenseRootDTO { EmployeeCode = employeeId, Temp = Licence(t) }));
                 return roots;
@@ -124,7 +123,7 @@ namespace Dorlevel.HR.Business.B2E
 
         public object GetRealById(int id)
         {
-            return HRSession.Run(s => Licence(Row(s, id, false)));
+            return HRSession.Run(s => B2EChangeStore.Real<B2EDriversLicenseDTO>(s, 0, B2EChangeStore.DriversLicense, id));
         }
 
         public void SaveTemp(B2EDriversLicenseDTO temp)

@@ -13,11 +13,11 @@ using ObreVio.Objects.Domain.Employee;
 namespace Dorlevel.HR.Business.B2E
 {
     /// <summary>
-    /// The real and requested (temp) copies of the self-service records (B2EChangeEntity), and the
-    /// roots that show them side by side. A root holds one Real/Temp pair or several (bank accounts
-    /// 1–5, languages 1–3, study sections), numbered from 1 in the order they are declared. The
-    /// identity and the foreign languages are real on the employee's own row; the other records'
-    /// real copies are kept here.
+    /// The requested (temp) copies of the self-service records (B2EChangeEntity) beside the real
+    /// ones, and the roots that show them side by side. A root holds one Real/Temp pair or several
+    /// (bank accounts 1–5, languages 1–3, study sections), numbered from 1 in the order they are
+    /// declared. The real copies are the employee's own records (a driver licence's slot is its
+    /// record's id); only schooling's real copies are kept here.
     /// </summary>
     public static class B2EChangeStore
     {
@@ -31,7 +31,7 @@ namespace Dorlevel.HR.Business.B2E
 
         public static T Real<T>(ISession s, int employeeId, string kind, int slot) where T : class
         {
-            return Read<T>(Find(s, employeeId, kind, slot, false));
+            return (T)RealOf(s, employeeId, kind, slot, typeof(T));
         }
 
         public static T Temp<T>(ISession s, int employeeId, string kind, int slot) where T : class
@@ -139,21 +139,11 @@ namespace Dorlevel.HR.Business.B2E
         /// <summary>The real copy that a temp row stands beside, as JSON (null when there is none).</summary>
         public static string RealData(ISession s, B2EChangeEntity temp)
         {
-            if (temp.Kind == DriversLicense)
-            {
-                var real = temp.Slot == 0 ? null : s.Get<B2EChangeEntity>(temp.Slot);
-                return real == null ? null : real.Data;
-            }
-            if (temp.Kind == Identity || temp.Kind == ForeignLanguage)
-            {
-                var real = RealOf(s, temp.EmployeeId, temp.Kind, temp.Slot, null);
-                return real == null ? null : JsonConvert.SerializeObject(real);
-            }
-            var row = Find(s, temp.EmployeeId, temp.Kind, temp.Slot, false);
-            return row == null ? null : row.Data;
+            var real = RealOf(s, temp.EmployeeId, temp.Kind, temp.Slot, null);
+            return real == null ? null : JsonConvert.SerializeObject(real);
         }
 
-        // The real copy: the identity and languages from the employee's row, the others as kept here.
+        // The real copy from the employee's records; schooling's as kept here.
         private static object RealOf(ISession s, int employeeId, string kind, int slot, Type type)
         {
             if (kind == Identity)
@@ -179,6 +169,31 @@ namespace Dorlevel.HR.Business.B2E
                     SpeakingLevelCode = (int?)field("SpeakingCode"),
                     GeneralLevelCode = (int?)field("GeneralCode")
                 };
+            }
+            if (kind == BankAccount)
+            {
+                var e = s.Get<EmployeeBankAccountDTO>(employeeId);
+                if (e == null) return null;
+                Func<string, string> field = name => (string)typeof(EmployeeBankAccountDTO).GetProperty("BankAccount" + slot + name).GetValue(e);
+                return new B2EBankAccountDTO { BankCode = field("BankCode"), AgencyCode = field("AgencyCode"), AccountNo = field("AccountNo"), Iban = field("Iban") };
+            }
+            if (kind == BodySizes)
+            {
+                var sizes = s.Get<EmployeeBodySizeDTO>(employeeId);
+                return sizes == null ? null : new B2EBodySizesDTO().InjectFrom<B2EBodySizesDTO>(sizes, true);
+            }
+            if (kind == Communication)
+            {
+                var communication = s.Get<EmployeeCommuncationDTO>(employeeId);
+                if (communication == null) return null;
+                var real = new B2ECommunicationDTO().InjectFrom<B2ECommunicationDTO>(communication, true);
+                real.EmployeeCode = employeeId;
+                return real;
+            }
+            if (kind == DriversLicense)
+            {
+                var licence = s.Get<EmployeeDriverLicenseDTO>(slot);
+                return licence == null ? null : new B2EDriversLicenseDTO().InjectFrom<B2EDriversLicenseDTO>(licence, true);
             }
             return Read(Find(s, employeeId, kind, slot, false), type);
         }
