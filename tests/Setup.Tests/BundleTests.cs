@@ -36,5 +36,18 @@ namespace Setup.Tests
             var package = bundle.Descendants(XName.Get("MsiPackage", "http://schemas.microsoft.com/wix/2006/wi")).Single();
             Assert.Equal("yes", (string)package.Attribute("EnableFeatureSelection"));
         }
+
+        [Fact]
+        public void TheBootstrapperUiPayloadsCarryEveryLibraryTheirAssembliesReference()
+        {
+            var bundle = XDocument.Load(Path.Combine(PrerequisiteTests.RepoRoot(), "041_DorlevelServicesSetupBA", "Bundle.wxs"));
+            var dlls = bundle.Descendants(XName.Get("Payload", "http://schemas.microsoft.com/wix/2006/wi"))
+                .Select(p => ((string)p.Attribute("SourceFile")).Split('\\').Last()).Where(f => f.EndsWith(".dll")).ToList();
+            // The build copies beside these tests every referenced assembly that the .NET Framework doesn't hold; Burn's managed host brings BootstrapperCore.
+            var here = Path.GetDirectoryName(typeof(BundleTests).Assembly.Location);
+            var missing = dlls.SelectMany(dll => Assembly.LoadFrom(Path.Combine(here, dll)).GetReferencedAssemblies())
+                .Select(r => r.Name + ".dll").Where(f => f != "BootstrapperCore.dll" && File.Exists(Path.Combine(here, f)));
+            Assert.Empty(missing.Except(dlls));
+        }
     }
 }

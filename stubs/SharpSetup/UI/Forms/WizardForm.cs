@@ -25,6 +25,8 @@ namespace SharpSetup.UI.Forms
             BackButton = new Button { Text = "< Back", Location = new Point(225, 325), Size = new Size(80, 25) };
             NextButton = new Button { Text = "Next >", Location = new Point(310, 325), Size = new Size(80, 25) };
             CancelButton = new Button { Text = "Cancel", Location = new Point(405, 325), Size = new Size(80, 25), DialogResult = DialogResult.Cancel };
+            // Cancel and Esc (the form's CancelButton) end the wizard: it runs as the application's main window, which a DialogResult alone doesn't close.
+            ((Button)CancelButton).Click += (s, e) => Close();
             BackButton.Click += (s, e) => PreviousStep();
             NextButton.Click += (s, e) => NextStep();
             Controls.AddRange(new Control[] { _content, BackButton, NextButton, (Button)CancelButton });
