@@ -259,8 +259,8 @@ WriteAttributeValue("", 4803, document.Document.Description, 4803, 26, false);
             WriteAttributeValue("", 4952, "window.location=\'", 4952, 17, true);
 #line 117 "/Users/builduser/Desktop/b2e.ui/Views/CompanyDocument/CompanyDocuments.cshtml"
 // Navigation happens in onclick, while href="#" only keeps the anchor clickable. The URL carries
-// DocumentId under the route value name documentFileCode.
-WriteAttributeValue("", 4969, Url.Action("Download", "CompanyDocument", new { documentFileCode = document.DocumentId }), 4969, 74, false);
+// DocumentId under the route value name id, which Download reads.
+WriteAttributeValue("", 4969, Url.Action("Download", "CompanyDocument", new { id = document.DocumentId }), 4969, 74, false);
 
 #line default
 #line hidden

@@ -192,7 +192,7 @@ namespace AspNetCore
     #line hidden
     [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"ef71998112d8285fd5741575d17c640118d8daf24aff9dbc676aca45e22955d4", @"/Views/Leave/EditRequested.cshtml")]
     [Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"f0443cbd4eaaa4d0e30da3a57e3eac320940ae5ccb93c88ab0a68e2e800e3dfb", @"/Views/_ViewImports.cshtml")]
-    public class Views_Leave_EditRequested : global::Microsoft.AspNetCore.Mvc.Razor.RazorPage<ObreVio.Objects.Domain.Absentee.LeaveDTO>
+    public partial class Views_Leave_EditRequested : global::Microsoft.AspNetCore.Mvc.Razor.RazorPage<ObreVio.Objects.Domain.Absentee.LeaveDTO>
     {
         /// <summary>
         /// The id LeaveForm is what the script uses for serialize() and submit(). Renaming it

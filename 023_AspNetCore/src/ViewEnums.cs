@@ -1,12 +1,22 @@
 // Codes the views write into their pages' scripts and compare there (names the views use and no
-// other file holds; numbered in the order the views list them).
+// other file holds; numbered in the order the views list them, but for the leave forms' codes below).
 namespace AspNetCore
 {
     using ObreVio.Service.Client;
+    using Kind = ObreVio.Objects.Enums.DailyOrHourlyEnum;
 
-    public enum DailyHourly { None = 0, Daily = 1, Hourly = 2, Minutely = 3, FullDay = 4, DailyBetweenDays = 5, HourBetweenDays = 6, WorkHour = 7, Weekly = 8, Monthly = 9, Freelanced = 10 }
-    public enum RequestDurationTypeEnum { Undefined = 0, None = 1, Day = 2, Hour = 3, Minute = 4, FullDay = 5, Month = 6 }
-    public enum Leaveprocess { WithHour = 1, WithOutHour = 2, WithOutHourToMinute = 3, HourInDay = 4, HourInMinute = 5, MinuteInHour = 6, DailyPayment = 7 }
+    // The leave forms compare these codes with the selected absence type's DailyOrHourly: each form
+    // names the type's seven kinds in words of its own, so each code has the value of the kind it
+    // stands for (whole days, hours or minutes within a day, and their mixes).
+    public enum DailyHourly { None = (int)Kind.DailyHourly, FullDay = (int)Kind.Daily, Hourly = (int)Kind.Hourly, Daily = (int)Kind.Minute, DailyBetweenDays = (int)Kind.DailyHourlyMinute, WorkHour = (int)Kind.DailyMinute, HourBetweenDays = (int)Kind.HourlyMinute }
+    public enum RequestDurationTypeEnum { None = (int)Kind.DailyHourly, FullDay = (int)Kind.Daily, Hour = (int)Kind.Hourly, Day = (int)Kind.Minute, Undefined = (int)Kind.DailyHourlyMinute, Month = (int)Kind.DailyMinute, Minute = (int)Kind.HourlyMinute }
+    public enum Leaveprocess { WithHour = (int)Kind.DailyHourly, WithOutHour = (int)Kind.Daily, DailyPayment = (int)Kind.Hourly, HourInDay = (int)Kind.Minute, WithOutHourToMinute = (int)Kind.DailyHourlyMinute, HourInMinute = (int)Kind.DailyMinute, MinuteInHour = (int)Kind.HourlyMinute }
+
+    public partial class Views_Leave_EditRequested
+    {
+        // The request edit form's own words for the same kinds.
+        public enum DailyHourly { None = (int)Kind.DailyHourly, Daily = (int)Kind.Daily, Monthly = (int)Kind.Hourly, Weekly = (int)Kind.Minute, Minutely = (int)Kind.DailyHourlyMinute, Hourly = (int)Kind.DailyMinute, Freelanced = (int)Kind.HourlyMinute }
+    }
     public enum AbsenteeDailyHourlyEnum { None = 0, Daily = 1, Hourly = 2, Fixed = 3, FixedDaily = 4, FixedHourly = 5, FixedMinute = 6 }
     public enum QuestionType { SingleSelect = 1, MultiSelect = 2, FreeText = 3, Date = 4 }
     public enum ProcessTypeEnum { LeaveRequest = 1, LeaveUsed = 2, LeaveCancellation = 3, AbsenceType = 4, CashAdvance = 5, DrivingLicense = 6, Performance = 7, Training = 8, WorkPerform = 9 }

@@ -50,13 +50,19 @@ namespace ObreVio.Services.Client
         public string ErrorKey { get; set; }
         public Dictionary<string, List<string>> Headers { get; set; }
 
-        /// <summary>The address with the query string values appended (each value of a key repeats the key).</summary>
+        /// <summary>
+        /// The address with the query string values appended (each value of a key repeats the key); a
+        /// key that names a {placeholder} of the address fills it instead (a URL segment).
+        /// </summary>
         public string GetUri()
         {
             if (QueryParameters == null || QueryParameters.Count == 0) return RequestURL;
-            var query = string.Join("&", QueryParameters.SelectMany(p => (p.Value ?? new List<string>())
+            var url = RequestURL;
+            foreach (var p in QueryParameters.Where(p => RequestURL.Contains("{" + p.Key + "}")))
+                url = url.Replace("{" + p.Key + "}", Uri.EscapeDataString(p.Value?.FirstOrDefault() ?? ""));
+            var query = string.Join("&", QueryParameters.Where(p => !RequestURL.Contains("{" + p.Key + "}")).SelectMany(p => (p.Value ?? new List<string>())
                 .Select(v => Uri.EscapeDataString(p.Key) + "=" + Uri.EscapeDataString(v ?? ""))));
-            return RequestURL + (RequestURL.Contains("?") ? "&" : "?") + query;
+            return url + (url.Contains("?") ? "&" : "?") + query;
         }
     }
 
@@ -195,9 +201,20 @@ namespace ObreVio.Services.Client.Api
 {
     /// <summary>
     /// API addresses of the generic look-ups, one constant a look-up object (the field name is the
-    /// object's name). No look-up object is named by the UI's pages, so none is listed.
+    /// object's name): the ones the personal information page's look-up editors name.
     /// </summary>
     public static class V1
     {
+        public const string City = "api/v1/cities";
+        public const string Country = "api/v1/countries";
+        public const string EducationLevel = "api/v1/education_levels";
+        public const string HighSchoolSection = "api/v1/high_school_sections";
+        public const string HighSchoolType = "api/v1/high_school_types";
+        public const string University = "api/v1/universities";
+        public const string UniversityEducationType = "api/v1/university_education_types";
+        public const string UniversityFaculty = "api/v1/university_faculties";
+        public const string UniversityInstitute = "api/v1/university_institutes";
+        public const string UniversitySection = "api/v1/university_sections";
+        public const string UniversityType = "api/v1/university_types";
     }
 }

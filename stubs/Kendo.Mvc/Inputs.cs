@@ -55,7 +55,7 @@ namespace Kendo.Mvc.UI.Fluent
     public class TextBoxBuilder<T> : WidgetBuilderBase<TextBox<T>, TextBoxBuilder<T>>
     {
         public TextBoxBuilder(TextBox<T> component) : base(component) { }
-        public TextBoxBuilder<T> Expression(string expression) { Component.Name = expression; return this; }
+        public TextBoxBuilder<T> Expression(string expression) { Component.Name = Component.ViewContext.ViewData.TemplateInfo.GetFullHtmlFieldName(expression); return this; }
         public TextBoxBuilder<T> Value(T value) { Component.Value = value; return this; }
         public TextBoxBuilder<T> Enable(bool enable) { if (!enable) Component.HtmlAttributes["disabled"] = "disabled"; return this; }
         public TextBoxBuilder<T> Placeholder(string text) { Component.HtmlAttributes["placeholder"] = text; return this; }
@@ -64,7 +64,7 @@ namespace Kendo.Mvc.UI.Fluent
     public class DatePickerBuilder : WidgetBuilderBase<DatePicker, DatePickerBuilder>
     {
         public DatePickerBuilder(DatePicker component) : base(component) { }
-        public DatePickerBuilder Expression(string expression) { Component.Name = expression; return this; }
+        public DatePickerBuilder Expression(string expression) { Component.Name = Component.ViewContext.ViewData.TemplateInfo.GetFullHtmlFieldName(expression); return this; }
         public DatePickerBuilder Value(DateTime? value) { Component.Value = value; return this; }
         public DatePickerBuilder Value(string value) { Component.Value = value; return this; }
         public DatePickerBuilder Format(string format) => string.IsNullOrEmpty(format) ? this : Set("format", format);

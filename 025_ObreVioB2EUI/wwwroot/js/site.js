@@ -93,6 +93,19 @@
         });
     };
 
+    // Lets a text box (a selector or element) take only a positive number (decimal point or comma) up to
+    // max; any other input is undone.
+    window.setPositiveDoubleWithMaxValueInputFilter = function (textbox, max) {
+        $(textbox).each(function () {
+            var box = this, last = box.value;
+            $(box).on("input", function () {
+                var value = box.value.replace(",", ".");
+                if (value === "" || (/^\d*\.?\d*$/.test(value) && !(parseFloat(value) > max))) last = box.value;
+                else box.value = last;
+            });
+        });
+    };
+
     // Shows and hides page parts by selector.
     window.show = function (selector) { $(selector).show(); };
     window.hide = function (selector) { $(selector).hide(); };
