@@ -168,6 +168,24 @@ namespace B2E.Tests
         }
 
         [Fact]
+        public async Task LeaveForm_MovesAWholeDayTypesBackToWorkDateOnAndHoldsAnHourlyTypeToItsDay()
+        {
+            api.On("GET /api/v1/absence_types/absence_type_list", "[{\"AbsenceTypeId\":1,\"Name\":\"Annual leave\",\"DailyOrHourly\":1},{\"AbsenceTypeId\":2,\"Name\":\"Hourly permission\",\"DailyOrHourly\":2}]");
+            await SignIn();
+
+            // The form's script compares the picked type's DailyOrHourly with the codes it writes.
+            var types = JArray.Parse(await (await ui.Client.GetAsync("/Leave/AbsenceTypeLookUp")).Content.ReadAsStringAsync());
+            var script = await (await ui.Client.GetAsync("/Leave/Add")).Content.ReadAsStringAsync();
+            var nextDay = System.Text.RegularExpressions.Regex.Match(script, @"if \(dailyHourly == (\d+) && beginDate == backToWorkDate\)").Groups[1].Value;
+            var sameDay = System.Text.RegularExpressions.Regex.Match(script, @"if \(\(dailyHourly == (\d+)\s*\|\| dailyHourly == (\d+)\s*\|\| dailyHourly == (\d+)\)\s*&& beginDate != backToWorkDate\)")
+                .Groups.Cast<System.Text.RegularExpressions.Group>().Skip(1).Select(g => g.Value).ToList();
+
+            Assert.Equal((string)types[0]["DailyOrHourly"], nextDay);
+            Assert.DoesNotContain((string)types[0]["DailyOrHourly"], sameDay);
+            Assert.Contains((string)types[1]["DailyOrHourly"], sameDay);
+        }
+
+        [Fact]
         public async Task LeaveMyTeam_OffersTheTeamsLevelsEmployeesDepartmentsAndPositions()
         {
             api.On("GET /api/v1/configuration/b2e_view_data", "{\"Leave\":{\"B2EAbsenceInfo\":{},\"MyTeamCalenderFilterVisible\":true}}");
@@ -194,21 +212,39 @@ namespace B2E.Tests
         }
 
         [Fact]
-        public async Task PersonalInformation_ShowsTheEmployeesCard()
+        public async Task PersonalInformation_ShowsTheCardAndALanguageAndSavesTheLanguageToItsRoute()
         {
-            api.On("GET /api/v1/employees/employee_profile_card", "{\"FullName\":\"Ayse Yilmaz\",\"PositionName\":\"Payroll specialist\"}");
+            api.On("GET /api/v1/setting_service/all", "[{\"Name\":\"ShowPersonalInfoOnB2E\",\"Value\":\"true\"},{\"Name\":\"ShowForeignLanguageOnB2E\",\"Value\":\"true\"}]");
+            api.On("GET /api/v1/employees/employee_profile_card", "{\"Photo\":\"iVBORw0KGgo=\",\"FullName\":\"Ayse Yilmaz\",\"PositionName\":\"Payroll specialist\"}");
             const string realTemp = "{\"Real\":{},\"Temp\":{}}";
-            foreach (var root in new[] { "b2eidentity", "b2ecommunication", "b2ebodysizes", "b2estudy" })
+            foreach (var root in new[] { "b2eidentity", "b2ecommunication", "b2ebodysizes" })
                 api.On("GET /api/v1/" + root + "/root", realTemp);
-            api.On("GET /api/v1/b2eforeignlanguage/root", "{\"Language1\":" + realTemp + ",\"Language2\":" + realTemp + ",\"Language3\":" + realTemp + "}");
+            api.On("GET /api/v1/b2estudy/root", "{" + string.Join(",", new[] { "Common", "HighSchool", "FirstUniversity", "Master", "Doctorate", "Additional" }.Select(p => "\"" + p + "\":" + realTemp)) + "}");
+            api.On("GET /api/v1/b2eforeignlanguage/root", "{\"EmployeeCode\":42,\"Language1\":{\"Real\":{\"LearnedPlace\":\"School\"},\"Temp\":{\"LanguageCode\":1,\"LearnedPlace\":\"School\"}}," +
+                "\"Language2\":" + realTemp + ",\"Language3\":" + realTemp + "}");
             api.On("GET /api/v1/b2ebankaccount/root", "{" + string.Join(",", Enumerable.Range(1, 5).Select(i => "\"BankAccount" + i + "\":" + realTemp)) + "}");
+            foreach (var save in new[] { "b2eidentity", "b2ecommunication", "b2eforeignlanguage/root", "b2epersonalinformation/send-change-mail" })
+                api.On("POST /api/v1/" + save, _ => (200, ""));
             await SignIn();
 
-            var page = await ui.Client.GetAsync("/PersonalInformation/EditPersonalInfo");
-            var html = await page.Content.ReadAsStringAsync();
+            var html = await (await ui.Client.GetAsync("/PersonalInformation/EditPersonalInfo")).Content.ReadAsStringAsync();
+            // The page's fields as the browser posts them back, with the first language's place changed.
+            var form = System.Text.RegularExpressions.Regex.Matches(html, "<input [^>]*>").Select(i => i.Value)
+                .Where(i => i.Contains(" name=\"") && !i.Contains("type=\"radio\""))
+                .GroupBy(i => System.Text.RegularExpressions.Regex.Match(i, " name=\"([^\"]*)\"").Groups[1].Value)
+                .ToDictionary(g => g.Key, g => System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(g.First(), " value=\"([^\"]*)\"").Groups[1].Value));
+            var shown = form["ForeignLanguagesRoot.Language1.Temp.LearnedPlace"];
+            form["ForeignLanguagesRoot.Language1.Temp.LearnedPlace"] = "Evening course";
+            var saved = await ui.PostForm("/PersonalInformation/EditPersonalInfo", form);
 
-            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
             Assert.Contains("Ayse Yilmaz", html);
+            Assert.Contains("<img class=\"employee-photo\" src=\"data:image/png;base64,iVBORw0KGgo=\"", html);
+            Assert.Equal("School", shown);
+            Assert.Equal(HttpStatusCode.Redirect, saved.StatusCode);
+            var language = JObject.Parse(api.Requests.Single(r => r.Method == "POST" && r.PathAndQuery == "/api/v1/b2eforeignlanguage/root").Body);
+            Assert.Equal(42, (int)language["EmployeeCode"]);
+            Assert.Equal(1, (int)language["Language1"]["Temp"]["LanguageCode"]);
+            Assert.Equal("Evening course", (string)language["Language1"]["Temp"]["LearnedPlace"]);
         }
     
         [Fact]
@@ -235,6 +271,22 @@ namespace B2E.Tests
 
             Assert.Equal(HttpStatusCode.OK, page.StatusCode);
             Assert.Contains("Holiday calendar", html);
+        }
+
+        [Fact]
+        public async Task CompanyDocuments_DownloadLinkFetchesItsDocument()
+        {
+            api.On("GET /api/v1/common_documents/documents", "[{\"Id\":5,\"DocumentId\":9,\"Document\":{\"Description\":\"Holiday calendar\",\"FileName\":\"holidays.pdf\",\"FileType\":\"pdf\"}}]");
+            api.On("GET /api/v1/common_documents/document", "{\"FileName\":\"holidays.pdf\",\"FileType\":\"pdf\",\"Content\":\"" + Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("%PDF-1.4")) + "\"}");
+            await SignIn();
+
+            var html = await (await ui.Client.GetAsync("/CompanyDocument/List")).Content.ReadAsStringAsync();
+            var link = System.Text.RegularExpressions.Regex.Match(html, "window.location='([^']*)'").Groups[1].Value;
+            var file = await ui.Client.GetAsync(link);
+
+            Assert.Equal(HttpStatusCode.OK, file.StatusCode);
+            Assert.Equal("%PDF-1.4", await file.Content.ReadAsStringAsync());
+            Assert.Contains(api.Requests, r => r.PathAndQuery == "/api/v1/common_documents/document?documentId=9");
         }
 
         [Fact]
