@@ -83,7 +83,7 @@ namespace AspNetCore
                 Write(Html.HiddenFor(i => i.ReturnUrl));
                 EndContext();
                 BeginContext(628, 58, true);
-                WriteLiteral(";\r\n\r\n            <div class=\"login-box\">\r\n                ");
+                WriteLiteral("\r\n\r\n            <div class=\"login-box\">\r\n                ");
                 EndContext();
                 BeginContext(687, 20, false);
                 Write(Html.HrProductLogo());

@@ -178,7 +178,8 @@ namespace Kendo.Mvc
         static object ParseValue(string token)
         {
             if (token.StartsWith("'")) return token.Substring(1);
-            if (token.StartsWith("datetime'")) return DateTime.Parse(token.Substring(9).TrimEnd('\''), CultureInfo.InvariantCulture);
+            // kendo.aspnetmvc writes a date as datetime'2027-01-11T00-00-00'.
+            if (token.StartsWith("datetime'")) return DateTime.ParseExact(token.Substring(9).TrimEnd('\''), "yyyy-MM-ddTHH-mm-ss", CultureInfo.InvariantCulture);
             if (token == "true" || token == "false") return token == "true";
             if (token == "null") return null;
             if (decimal.TryParse(token, NumberStyles.Any, CultureInfo.InvariantCulture, out var d)) return d;

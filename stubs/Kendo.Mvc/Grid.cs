@@ -1,7 +1,8 @@
 // Stand-in for Kendo.Mvc (Telerik UI for ASP.NET Core): the grid, its columns and the data source
-// builder. The grid renders its element and a start-up script for the plain grid stand-in script
-// (kendo-ui-core has no grid); the data source sends page, pageSize, sort and filter the way
-// DataSourceRequestAttribute reads them.
+// builder. The grid renders its element and a start-up script for Kendo UI's grid; an Ajax() data
+// source is kendo.aspnetmvc's "aspnetmvc-ajax", which sends page, pageSize, sort, group and filter the
+// way DataSourceRequestAttribute reads them and reads the DataSourceResult (Data, Total, Errors) with
+// the schema model's field types (dates as dates).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -44,6 +45,15 @@ namespace Kendo.Mvc.UI
         public IDictionary<string, object> Events { get; } = new Dictionary<string, object>();
         public List<object> Sort { get; } = new List<object>();
         public List<object> Group { get; } = new List<object>();
+        /// <summary>"aspnetmvc-ajax" after Ajax(); null for a list widget's read, which answers the list itself.</summary>
+        public string Type { get; set; }
+        /// <summary>The items' type: its properties are the schema model's fields, with their types.</summary>
+        public Type ModelType { get; set; }
+        public string ModelId { get; set; }
+        /// <summary>What Model(m => m.Field(...)) sets on a field, by property name.</summary>
+        public IDictionary<string, IDictionary<string, object>> ModelFields { get; } = new Dictionary<string, IDictionary<string, object>>();
+        /// <summary>Properties the widget reads under its own field names (the scheduler's id, start, end, title...).</summary>
+        public IDictionary<string, string> FieldNames { get; } = new Dictionary<string, string>();
 
         public IDictionary<string, object> ToJson(ViewContext context)
         {
@@ -52,13 +62,21 @@ namespace Kendo.Mvc.UI
             {
                 var read = new Dictionary<string, object> { { "url", ReadUrl }, { "type", "POST" } };
                 if (ReadData != null) read["data"] = ReadData;
-                json["transport"] = new Dictionary<string, object> { { "read", read } };
-                // A grid's read answers a DataSourceResult (Data, Total), a list widget's read the list itself.
-                json["schema"] = new Dictionary<string, object>
+                json["transport"] = new Dictionary<string, object> { { "read", read }, { "prefix", "" } };
+                if (Type != null)
                 {
-                    { "data", new Newtonsoft.Json.Linq.JRaw("function(d){return d&&d.Data!==undefined?d.Data:d;}") },
-                    { "total", new Newtonsoft.Json.Linq.JRaw("function(d){return d&&d.Total!==undefined?d.Total:(d||[]).length;}") }
-                };
+                    json["type"] = Type;
+                    json["schema"] = new Dictionary<string, object> { { "data", "Data" }, { "total", "Total" }, { "errors", "Errors" }, { "model", Model() } };
+                }
+                else
+                {
+                    // A list widget's read answers the list itself.
+                    json["schema"] = new Dictionary<string, object>
+                    {
+                        { "data", new Newtonsoft.Json.Linq.JRaw("function(d){return d&&d.Data!==undefined?d.Data:d;}") },
+                        { "total", new Newtonsoft.Json.Linq.JRaw("function(d){return d&&d.Total!==undefined?d.Total:(d||[]).length;}") }
+                    };
+                }
                 json["serverPaging"] = json["serverSorting"] = json["serverFiltering"] = json["serverGrouping"] = ServerOperation;
             }
             if (ServerFiltering.HasValue) json["serverFiltering"] = ServerFiltering.Value;
@@ -68,6 +86,42 @@ namespace Kendo.Mvc.UI
             if (Group.Count > 0) json["group"] = Group;
             foreach (var e in Events) json[e.Key] = e.Value;
             return json;
+        }
+
+        string FieldName(string member) => FieldNames.TryGetValue(member, out var name) ? name : member;
+
+        IDictionary<string, object> Model()
+        {
+            var fields = new Dictionary<string, object>();
+            foreach (var property in ModelType?.GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance) ?? new System.Reflection.PropertyInfo[0])
+            {
+                if (property.GetIndexParameters().Length > 0) continue;
+                var field = new Dictionary<string, object>();
+                var type = JavaScriptType(property.PropertyType);
+                if (type != null) field["type"] = type;
+                if (FieldName(property.Name) != property.Name) field["from"] = property.Name;
+                fields[FieldName(property.Name)] = field;
+            }
+            foreach (var set in ModelFields)
+            {
+                if (!(fields.TryGetValue(FieldName(set.Key), out var field) && field is IDictionary<string, object> known))
+                    fields[FieldName(set.Key)] = known = new Dictionary<string, object>();
+                foreach (var option in set.Value) known[option.Key] = option.Value;
+            }
+            var model = new Dictionary<string, object> { { "fields", fields } };
+            if (ModelId != null) model["id"] = FieldName(ModelId);
+            return model;
+        }
+
+        /// <summary>The field type kendo parses a value of the property as; enums and objects are taken as they come.</summary>
+        static string JavaScriptType(Type type)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            if (type == typeof(DateTime) || type == typeof(DateTimeOffset)) return "date";
+            if (type == typeof(bool)) return "boolean";
+            if (type == typeof(string) || type == typeof(char) || type == typeof(Guid)) return "string";
+            if (type.IsEnum) return null;
+            return type.IsPrimitive || type == typeof(decimal) ? "number" : null;
         }
     }
 }
@@ -322,9 +376,13 @@ namespace Kendo.Mvc.UI.Fluent
     {
         readonly DataSource dataSource;
         readonly ViewContext viewContext;
-        public DataSourceBuilder(DataSource dataSource, ViewContext viewContext) { this.dataSource = dataSource; this.viewContext = viewContext; }
+        public DataSourceBuilder(DataSource dataSource, ViewContext viewContext)
+        {
+            this.dataSource = dataSource; this.viewContext = viewContext;
+            dataSource.ModelType = typeof(T);
+        }
 
-        public DataSourceBuilder<T> Ajax() => this;
+        public DataSourceBuilder<T> Ajax() { dataSource.Type = "aspnetmvc-ajax"; return this; }
         public DataSourceBuilder<T> Custom() => this;
         public DataSourceBuilder<T> Read(Action<CrudOperationBuilder> configurator)
         {
@@ -339,7 +397,7 @@ namespace Kendo.Mvc.UI.Fluent
         public DataSourceBuilder<T> PageSize(int pageSize) { dataSource.PageSize = pageSize; return this; }
         public DataSourceBuilder<T> ServerOperation(bool serverOperation) { dataSource.ServerOperation = serverOperation; return this; }
         public DataSourceBuilder<T> ServerFiltering(bool serverFiltering) { dataSource.ServerFiltering = serverFiltering; return this; }
-        public DataSourceBuilder<T> Model(Action<DataSourceModelDescriptorFactory<T>> configurator) { configurator(new DataSourceModelDescriptorFactory<T>()); return this; }
+        public DataSourceBuilder<T> Model(Action<DataSourceModelDescriptorFactory<T>> configurator) { configurator(new DataSourceModelDescriptorFactory<T>(dataSource)); return this; }
         public DataSourceBuilder<T> Events(Action<WidgetEventBuilder> configurator) { configurator(new WidgetEventBuilder(dataSource.Events)); return this; }
         public DataSourceBuilder<T> Sort(Action<DataSourceSortDescriptorFactory<T>> configurator) { configurator(new DataSourceSortDescriptorFactory<T>(dataSource.Sort)); return this; }
         public DataSourceBuilder<T> Group(Action<DataSourceSortDescriptorFactory<T>> configurator) { configurator(new DataSourceSortDescriptorFactory<T>(dataSource.Group)); return this; }
@@ -347,14 +405,23 @@ namespace Kendo.Mvc.UI.Fluent
 
     public class DataSourceModelDescriptorFactory<T>
     {
-        public DataSourceModelDescriptorFactory<T> Id<TValue>(Expression<Func<T, TValue>> expression) => this;
-        public DataSourceModelDescriptorFactory<T> Id(string fieldName) => this;
-        public DataSourceModelFieldBuilder Field<TValue>(Expression<Func<T, TValue>> expression) => new DataSourceModelFieldBuilder();
+        readonly DataSource dataSource;
+        public DataSourceModelDescriptorFactory(DataSource dataSource) { this.dataSource = dataSource; }
+        public DataSourceModelDescriptorFactory<T> Id<TValue>(Expression<Func<T, TValue>> expression) => Id(ExpressionHelper.GetExpressionText(expression));
+        public DataSourceModelDescriptorFactory<T> Id(string fieldName) { dataSource.ModelId = fieldName; return this; }
+        public DataSourceModelFieldBuilder Field<TValue>(Expression<Func<T, TValue>> expression)
+        {
+            var name = ExpressionHelper.GetExpressionText(expression);
+            if (!dataSource.ModelFields.TryGetValue(name, out var field)) dataSource.ModelFields[name] = field = new Dictionary<string, object>();
+            return new DataSourceModelFieldBuilder(field);
+        }
     }
 
     public class DataSourceModelFieldBuilder
     {
-        public DataSourceModelFieldBuilder DefaultValue(object value) => this;
+        readonly IDictionary<string, object> field;
+        public DataSourceModelFieldBuilder(IDictionary<string, object> field) { this.field = field; }
+        public DataSourceModelFieldBuilder DefaultValue(object value) { field["defaultValue"] = value; return this; }
     }
 
     public class DataSourceSortDescriptorFactory<T>

@@ -1,6 +1,5 @@
 // Stand-in for Kendo.Mvc (Telerik UI for ASP.NET Core): the other widgets the B2E views use, each
-// with the fluent members the views call. kendo-ui-core runs the browser side of those it has; the
-// list view, scheduler and editor render for the plain stand-in script.
+// with the fluent members the views call; Kendo UI runs their browser side.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,13 +19,15 @@ namespace Kendo.Mvc.UI
     /// <summary>A widget whose element, input type and browser plugin are given when it is made.</summary>
     public class Widget : WidgetBase
     {
-        readonly string plugin, tag, inputType;
+        readonly string plugin, inputType;
         public Widget(ViewContext viewContext, string plugin, string tag = "input", string inputType = null) : base(viewContext)
         {
-            this.plugin = plugin; this.tag = tag; this.inputType = inputType;
+            this.plugin = plugin; Tag = tag; this.inputType = inputType;
         }
         protected override string PluginName => plugin;
-        protected override string TagName => tag;
+        /// <summary>The element (the list view's TagName, e.g. a tbody in the view's table).</summary>
+        public string Tag { get; set; }
+        protected override string TagName => Tag;
         protected override string InputType => inputType;
         public string InnerHtml { get; set; }
         public string Label { get; set; }
@@ -351,7 +352,7 @@ namespace Kendo.Mvc.UI.Fluent
     public class ListViewBuilder<T> : WidgetBuilderBase<Widget, ListViewBuilder<T>> where T : class
     {
         public ListViewBuilder(Widget component) : base(component) { }
-        public ListViewBuilder<T> TagName(string tagName) => Set("tagName", tagName);
+        public ListViewBuilder<T> TagName(string tagName) { Component.Tag = tagName; return this; }
         public ListViewBuilder<T> ClientTemplateId(string id) => Set("template", WidgetBase.Handler("kendo.template(jQuery('#" + id + "').html())"));
         public ListViewBuilder<T> Pageable() => Set("pageable", true);
         public ListViewBuilder<T> DataSource(Action<DataSourceBuilder<T>> configurator)

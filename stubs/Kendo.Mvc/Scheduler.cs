@@ -1,5 +1,6 @@
 // Stand-in for Kendo.Mvc (Telerik UI for ASP.NET Core): the scheduler with the views, messages,
-// resources and data source the B2E views configure; rendered for the plain scheduler stand-in script.
+// resources and data source the B2E views configure, for Kendo UI's scheduler: its events' model reads
+// the items' Id, Title, Start, End... under the scheduler's own field names (id, title, start, end...).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,7 +13,14 @@ namespace Kendo.Mvc.UI
 {
     public class Scheduler<T> : WidgetBase where T : class
     {
-        public Scheduler(ViewContext viewContext) : base(viewContext) { }
+        public Scheduler(ViewContext viewContext) : base(viewContext)
+        {
+            // The scheduler reads all the events and shows those of its view (no server operations).
+            DataSource.ServerOperation = false;
+            DataSource.ModelId = "Id";
+            foreach (var name in new[] { "Id", "Title", "Description", "Start", "End", "IsAllDay", "StartTimezone", "EndTimezone", "RecurrenceRule", "RecurrenceException" })
+                DataSource.FieldNames[name] = char.ToLowerInvariant(name[0]) + name.Substring(1);
+        }
         protected override string PluginName => "kendoScheduler";
         protected override string TagName => "div";
         public DataSource DataSource { get; } = new DataSource();

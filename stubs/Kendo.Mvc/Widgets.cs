@@ -1,6 +1,6 @@
 // Stand-in for Kendo.Mvc (Telerik UI for ASP.NET Core), not served by any registry here:
 // the widget factory and the builder base. Each widget renders its element and a start-up script
-// that calls the browser widget (kendo-ui-core, or the plain grid/scheduler stand-in script).
+// that calls the browser widget of Kendo UI.
 using System;
 using System.Collections.Generic;
 using System.IO;

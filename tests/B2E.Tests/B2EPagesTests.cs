@@ -132,6 +132,10 @@ namespace B2E.Tests
             Assert.Contains("kendoTabStrip", await list.Content.ReadAsStringAsync());
             var mine = await ui.Client.GetAsync("/Leave/Mine");
             Assert.Equal(HttpStatusCode.OK, mine.StatusCode);
+            // The grid reads through kendo.aspnetmvc (page, pageSize and sort as posted below), its dates as dates.
+            var grid = await mine.Content.ReadAsStringAsync();
+            Assert.Contains("\"type\":\"aspnetmvc-ajax\",\"schema\":{\"data\":\"Data\",\"total\":\"Total\",\"errors\":\"Errors\"", grid);
+            Assert.Contains("\"RequestDate\":{\"type\":\"date\"}", grid);
 
             // The grid's read: page 2 of 10, sorted by type descending, goes to the API as limit/offset/desc.
             var read = await ui.PostForm("/Leave/_GetMine", new Dictionary<string, string> { { "page", "2" }, { "pageSize", "10" }, { "sort", "AbsenceTypeName-desc" } });
@@ -209,6 +213,65 @@ namespace B2E.Tests
             Assert.Contains("\"Text\":\"Zeynep Ay\",\"Value\":\"8\"", schedulerHtml);
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(schedulerHtml, "\"Text\":\"Payroll\",\"Value\":\"D1\""));
             Assert.Contains("\"Text\":\"Clerk\",\"Value\":\"P2\"", schedulerHtml);
+        }
+
+        [Fact]
+        public async Task TeamScheduler_ReadsTheTeamsEventsUnderTheSchedulersFieldNames()
+        {
+            api.On("GET /api/v1/leaves/myteam_scheduler_filter_data", "{\"EmployeeId\":42,\"Level\":\"1\"}");
+            api.On("GET /api/v1/employees/myteam_member_with_organizational_info", "{\"Items\":[],\"TotalCount\":0}");
+            api.On("GET /api/v1/leaves/myteam_scheduler_data", "[{\"Id\":5,\"Title\":\"Levent Kaya\",\"Start\":\"2027-01-11T00:00:00\",\"End\":\"2027-01-15T00:00:00\",\"IsAllDay\":true}]");
+            await SignIn();
+
+            var page = await (await ui.Client.GetAsync("/Leave/MyTeamScheduler")).Content.ReadAsStringAsync();
+            var read = JObject.Parse(await (await ui.PostForm("/Leave/_GetSchedulerData", new Dictionary<string, string> { { "sort", "" }, { "filter", "" } })).Content.ReadAsStringAsync());
+
+            Assert.Contains("\"id\":{\"type\":\"number\",\"from\":\"Id\"}", page);
+            Assert.Contains("\"title\":{\"type\":\"string\",\"from\":\"Title\"}", page);
+            Assert.Contains("\"start\":{\"type\":\"date\",\"from\":\"Start\"}", page);
+            Assert.Contains("\"end\":{\"type\":\"date\",\"from\":\"End\"}", page);
+            Assert.Contains("\"schema\":{\"data\":\"Data\"", page);
+            Assert.Equal(5, (int)read["Data"][0]["Id"]);
+            Assert.Equal(new DateTime(2027, 1, 11), (DateTime)read["Data"][0]["Start"]);
+        }
+
+        [Fact]
+        public async Task Dashboard_ListsTheSuggestionFeedbackInItsListView()
+        {
+            api.On("GET /api/v1/suggestion_complaint/me/suggestions", "[{\"Name\":\"Canteen menu\",\"Suggestion\":\"More vegetables\"}]");
+            await SignIn();
+
+            var page = await (await ui.Client.GetAsync("/Home/Default")).Content.ReadAsStringAsync();
+            var read = JObject.Parse(await (await ui.PostForm("/Home/_GetSuggestionFeedbackList", new Dictionary<string, string> { { "sort", "" } })).Content.ReadAsStringAsync());
+
+            // The list view's rows go into the view's table.
+            Assert.Contains("<tbody id=\"listViewSuggestion\"></tbody><script>jQuery(function(){jQuery(\"#listViewSuggestion\").kendoListView(", page);
+            Assert.Equal("Canteen menu", (string)read["Data"][0]["Name"]);
+            Assert.Equal(1, (int)read["Total"]);
+        }
+
+        [Fact]
+        public async Task Pages_LoadTheServedBrowserLibrariesAndTheArtTheyLink()
+        {
+            var login = await (await ui.Client.GetAsync("/Authentication/Login")).Content.ReadAsStringAsync();
+            await SignIn();
+            var dashboard = await (await ui.Client.GetAsync("/Home/Default")).Content.ReadAsStringAsync();
+            var css = await (await ui.Client.GetAsync("/css/site.css")).Content.ReadAsStringAsync();
+
+            Assert.Contains("<script src=\"/lib/kendo-ui/js/kendo.all.min.js\"></script>", login);
+            Assert.Contains("<script src=\"/lib/kendo-ui/js/kendo.aspnetmvc.min.js\"></script>", login);
+            Assert.Contains("<script src=\"/lib/orgchart/orgchart.js\"></script>", login);
+            // The script, style, image and vector art links of both pages (the dashboard's no-data art too), and the favicon.
+            var links = System.Text.RegularExpressions.Regex.Matches(login + dashboard, "(?:src|href|data)=(?:\\\\?\"|')(?:\\.\\.)?(/[^\"'\\\\?]+\\.(?:js|css|png|svg))")
+                .Select(m => m.Groups[1].Value).Append("/favicon.ico").Distinct().ToList();
+            Assert.Contains("/images/vector/multiple-actions-flag.svg", links);
+            Assert.Contains(links, l => l.StartsWith("/IKB2E/images/loginLogo/"));
+            foreach (var link in links)
+                Assert.True((await ui.Client.GetAsync(link)).StatusCode == HttpStatusCode.OK, link);
+            // No stray text between the login form's hidden field and its box.
+            Assert.Matches("name=\"ReturnUrl\"[^>]*>\\s*<div class=\"login-box\">", login);
+            // The views' icon-only actions (logo-*) get a size and a mark.
+            Assert.Contains("[class^=\"logo-\"], [class*=\" logo-\"] { display: inline-block; width: 18px; height: 18px;", css);
         }
 
         [Fact]

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
 using System.Net;
 using Microsoft.AspNetCore.Html;
 using Microsoft.AspNetCore.Mvc.Rendering;
@@ -12,30 +11,19 @@ namespace ObreVio.B2E.UI
     /// <summary>What the layouts put on every page: the styles and scripts, and the notices of the last action.</summary>
     public static class LayoutAssets
     {
-        /// <summary>kendo-ui-core's own files of the widgets the views use, each after those it needs
-        /// (its all-in-one bundle also wants the drawing library, which is not free).</summary>
-        static readonly string[] KendoModules =
-        {
-            "core", "popup", "floatinglabel", "label", "html.base", "html.icon", "icons", "dateinput", "html.button",
-            "userevents", "selectable", "calendar", "datepicker", "data.odata", "data.xml", "data", "actionsheet",
-            "list", "fx", "draganddrop", "mobile.scroller", "virtuallist", "combobox", "timepicker", "dropdownlist",
-            "sortable", "tabstrip", "autocomplete", "validator", "window", "badge", "button", "togglebutton",
-            "buttongroup", "tooltip", "numerictextbox", "notification", "maskedtextbox", "datetimepicker"
-        };
-
         static readonly string Libraries =
             "<link rel=\"stylesheet\" href=\"/lib/bootstrap/dist/css/bootstrap.min.css\" />\r\n" +
             "<link rel=\"stylesheet\" href=\"/lib/kendo-theme-default/dist/all.css\" />\r\n" +
             "<link rel=\"stylesheet\" href=\"/css/site.css\" />\r\n" +
             "<script src=\"/lib/jquery/dist/jquery.min.js\"></script>\r\n" +
             "<script src=\"/lib/bootstrap/dist/js/bootstrap.bundle.min.js\"></script>\r\n" +
-            string.Concat(KendoModules.Select(m => "<script src=\"/lib/kendo-ui-core/js/kendo." + m + ".min.js\"></script>\r\n")) +
-            "<script src=\"/js/kendo-standin.js\"></script>\r\n" +
-            "<script src=\"/js/orgchart-standin.js\"></script>\r\n";
+            "<script src=\"/lib/kendo-ui/js/kendo.all.min.js\"></script>\r\n" +
+            "<script src=\"/lib/kendo-ui/js/kendo.aspnetmvc.min.js\"></script>\r\n" +
+            "<script src=\"/lib/orgchart/orgchart.js\"></script>\r\n";
 
         /// <summary>The libraries, kendo's culture of the request (dates and numbers as the server binds them) and the site script.</summary>
         public static string Head => Libraries +
-            "<script src=\"/lib/kendo-ui-core/js/cultures/kendo.culture." + CultureInfo.CurrentCulture.Name + ".min.js\"></script>\r\n" +
+            "<script src=\"/lib/kendo-ui/js/cultures/kendo.culture." + CultureInfo.CurrentCulture.Name + ".min.js\"></script>\r\n" +
             "<script>kendo.culture(\"" + CultureInfo.CurrentCulture.Name + "\");</script>\r\n" +
             "<script src=\"/js/site.js\"></script>\r\n";
 

@@ -110,19 +110,26 @@
     window.show = function (selector) { $(selector).show(); };
     window.hide = function (selector) { $(selector).hide(); };
 
-    // The data a grid's read sends besides paging: its filter text (the plain grid has no filter row).
+    // The data a grid's read sends besides its paging, sorting and filter (which kendo.aspnetmvc sends): none.
     window.mapFilter = function (gridName) { return function () { return { filter: "" }; }; };
 
-    // Loads a page part from url into a container, with the loading veil meanwhile.
+    // Loads a page part from url into a container, with kendo's progress over it meanwhile (not the
+    // showLoading of the page, which a page may write for its own tab strip's events).
     window.loadWithProgress = function (container, url) {
-        showLoading();
-        $(container).load(url, function () { hideLoading(); });
+        kendo.ui.progress($(container), true);
+        $(container).load(url, function () { kendo.ui.progress($(container), false); });
     };
+
+    // Hides the open tooltips (Bootstrap's) before a row action loads its form.
+    window.hideAllTooltips = function () { $('[data-toggle="tooltip"]').tooltip("hide"); };
 
     // Tab badges: a tab's notices count as read once it is opened; the badge is cleared.
     window.markAsReadByTab = function (tabSelector) { $(tabSelector).find(".badge").text(""); };
 
-    // The page's notice box (kendo-ui-core's notification): notification.show({ message: ... }, "success").
+    // The chart page's template of an assistant's node (its tag "assistant"), as the chart library's "ula".
+    if (window.OrgChart) { OrgChart.templates.ulassistant = $.extend({}, OrgChart.templates.ula); }
+
+    // The page's notice box (Kendo's notification): notification.show({ message: ... }, "success").
     $(function () {
         window.notification = $("<span/>").appendTo("body").kendoNotification().data("kendoNotification");
     });
