@@ -43,7 +43,7 @@ namespace HREmployee.Tests
             Assert.Equal(3, languages.Language1.Real.ReadingLevelCode);
             Assert.Equal(4, languages.Language1.Temp.ReadingLevelCode);
             Assert.Null(languages.Language2.Real.LanguageCode);
-            Assert.Null(languages.Language2.Temp);
+            Assert.Same(languages.Language2.Real, languages.Language2.Temp);
 
             // Driver licences: a new licence is a temp of its own, updated by its id.
             var licences = SignedIn.Controller<B2EDriversLicenseController>(_host, "b2edriverslicense/temps/save");

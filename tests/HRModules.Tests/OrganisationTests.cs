@@ -96,7 +96,7 @@ namespace HRModules.Tests
             var documents = _host.Controller<CompanyDocumentController>("common_documents");
             var listed = ((List<CompanyDocumentDTO>)Ok<object>(documents.Get())).Single();
             Assert.Equal(new object[] { "handbook.pdf", "Handbooks", null }, new object[] { listed.Document.FileName, listed.Document.DocumentGroup.Name, listed.Document.Content });
-            Assert.Equal(new byte[] { 1, 2, 3 }, ((CompanyDocumentDTO)Ok<object>(documents.GetDocument(50))).Document.Content);
+            Assert.Equal(new byte[] { 1, 2, 3 }, ((DocumentDTO)Ok<object>(documents.GetDocument(50))).Content);
 
             HostFixture.Save(new PositionDTO { Code = "QA", Name = "Tester" });
             HostFixture.Save(new CompetenceDTO { Code = 1, Name = "Care" });

@@ -73,7 +73,7 @@ namespace Dorlevel.HR.Business.B2E
             return row.Id;
         }
 
-        /// <summary>The root of a record with its real and temp copies filled in; FromReal when no change is pending.</summary>
+        /// <summary>The root of a record with its real and temp copies filled in; FromReal when no change is pending (the temp is then the real copy, which the form edits).</summary>
         public static TRoot Root<TRoot>(ISession s, int employeeId, string kind) where TRoot : new()
         {
             var root = new TRoot();
@@ -83,9 +83,10 @@ namespace Dorlevel.HR.Business.B2E
             foreach (var pair in Pairs(root, true))
             {
                 var type = pair.Item2.GetProperty("Real").PropertyType;
-                pair.Item2.GetProperty("Real").SetValue(pair.Item3, RealOf(s, employeeId, kind, pair.Item1, type));
+                var real = RealOf(s, employeeId, kind, pair.Item1, type);
+                pair.Item2.GetProperty("Real").SetValue(pair.Item3, real);
                 var temp = Read(Find(s, employeeId, kind, pair.Item1, true), type);
-                pair.Item2.GetProperty("Temp").SetValue(pair.Item3, temp);
+                pair.Item2.GetProperty("Temp").SetValue(pair.Item3, temp ?? real);
                 fromReal &= temp == null;
             }
             typeof(TRoot).GetProperty("FromReal").SetValue(root, fromReal);

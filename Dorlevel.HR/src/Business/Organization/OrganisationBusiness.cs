@@ -374,9 +374,10 @@ namespace Dorlevel.HR.Business.Organization
                 .Select(d => Fill(s, d, false)).ToList());
         }
 
+        /// <summary>A company document's file with its content (the download).</summary>
         public object GetCompanyDocument(int documentId)
         {
-            return HRSession.Run(s => Fill(s, s.QueryOver<CompanyDocumentDTO>().List().FirstOrDefault(d => d.DocumentId == documentId), true));
+            return HRSession.Run(s => Fill(s, s.QueryOver<CompanyDocumentDTO>().List().FirstOrDefault(d => d.DocumentId == documentId), true)?.Document);
         }
 
         private static CompanyDocumentDTO Fill(ISession s, CompanyDocumentDTO d, bool content)
