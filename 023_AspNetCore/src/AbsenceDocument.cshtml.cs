@@ -201,7 +201,7 @@ WriteAttributeValue("", 2228, Url.Action("PrintReport", "AbsenceDocument", new {
                              // The read request is scoped to this absence by Model.Id, and one
                              // page shows up to 50 documents.
                              dataSource.Ajax()
-                             .Read(read => { read.Action("_GetAbsenceDocument", "AbsenceDocument", new { id = Model.Id }); }).PageSize(50);
+                             .Read(read => { read.Action("_GetAbsenceDocument", "AbsenceDocument", new { absenceId = Model.Id }); }).PageSize(50);
                          })
                             .Pageable(pageable => pageable
                                 .Refresh(true)

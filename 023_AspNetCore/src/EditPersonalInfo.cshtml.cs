@@ -191,6 +191,7 @@ using ObreVio.B2E.UI.CustomLocalizationServices;
                 EndContext();
                 BeginContext(629, 57, false);
                 Write(Html.HiddenFor(m => m.BodySizesRoot.EmployeeCode));
+                Write(Html.HiddenFor(m => m.BodySizesRoot.Temp.EmployeeId));
                 EndContext();
                 BeginContext(686, 6, true);
                 WriteLiteral("\r\n    ");

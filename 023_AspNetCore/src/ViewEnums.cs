@@ -17,6 +17,16 @@ namespace AspNetCore
         // The request edit form's own words for the same kinds.
         public enum DailyHourly { None = (int)Kind.DailyHourly, Daily = (int)Kind.Daily, Monthly = (int)Kind.Hourly, Weekly = (int)Kind.Minute, Minutely = (int)Kind.DailyHourlyMinute, Hourly = (int)Kind.DailyMinute, Freelanced = (int)Kind.HourlyMinute }
     }
+    public partial class Views_Leave_EditUsed
+    {
+        // The used leave form's own words for the same kinds (in the names of the type's enum).
+        public enum DailyOrHourlyEnum { None = (int)Kind.DailyHourly, Daily = (int)Kind.Daily, Hourly = (int)Kind.Hourly, Weekly = (int)Kind.Minute, Hourly1 = (int)Kind.DailyHourlyMinute, MultipleHourly1 = (int)Kind.DailyMinute, Multiplehourly = (int)Kind.HourlyMinute }
+    }
+    public partial class Views_Leave_EditCanceled
+    {
+        // The canceled leave form's own words for the same kinds.
+        public enum DailyOrHourlyEnum { None = (int)Kind.DailyHourly, Daily = (int)Kind.Daily, Hourly = (int)Kind.Hourly, Timely = (int)Kind.Minute, HourlyAndMinutely = (int)Kind.DailyHourlyMinute, Weekly = (int)Kind.DailyMinute, Unpaid = (int)Kind.HourlyMinute }
+    }
     public enum AbsenteeDailyHourlyEnum { None = 0, Daily = 1, Hourly = 2, Fixed = 3, FixedDaily = 4, FixedHourly = 5, FixedMinute = 6 }
     public enum QuestionType { SingleSelect = 1, MultiSelect = 2, FreeText = 3, Date = 4 }
     public enum ProcessTypeEnum { LeaveRequest = 1, LeaveUsed = 2, LeaveCancellation = 3, AbsenceType = 4, CashAdvance = 5, DrivingLicense = 6, Performance = 7, Training = 8, WorkPerform = 9 }

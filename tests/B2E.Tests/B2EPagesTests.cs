@@ -274,6 +274,25 @@ namespace B2E.Tests
             Assert.Contains("[class^=\"logo-\"], [class*=\" logo-\"] { display: inline-block; width: 18px; height: 18px;", css);
         }
 
+        /// <summary>A page's input fields (but radio buttons) as the browser posts them back.</summary>
+        static Dictionary<string, string> PostedInputs(string html) => System.Text.RegularExpressions.Regex.Matches(html, "<input [^>]*>").Select(i => i.Value)
+            .Where(i => i.Contains(" name=\"") && !i.Contains("type=\"radio\""))
+            .GroupBy(i => System.Text.RegularExpressions.Regex.Match(i, " name=\"([^\"]*)\"").Groups[1].Value)
+            .ToDictionary(g => g.Key, g => System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(g.First(), " value=\"([^\"]*)\"").Groups[1].Value));
+
+        /// <summary>The API's answers the personal information page reads: each section's real and requested copies, empty but those given.</summary>
+        void AnswerPersonalInformation(string bodySizes = "{\"Real\":{},\"Temp\":{}}")
+        {
+            const string realTemp = "{\"Real\":{},\"Temp\":{}}";
+            api.On("GET /api/v1/employees/employee_profile_card", "{\"Photo\":\"iVBORw0KGgo=\",\"FullName\":\"Ayse Yilmaz\"}");
+            foreach (var root in new[] { "b2eidentity", "b2ecommunication" })
+                api.On("GET /api/v1/" + root + "/root", realTemp);
+            api.On("GET /api/v1/b2ebodysizes/root", bodySizes);
+            api.On("GET /api/v1/b2estudy/root", "{" + string.Join(",", new[] { "Common", "HighSchool", "FirstUniversity", "Master", "Doctorate", "Additional" }.Select(p => "\"" + p + "\":" + realTemp)) + "}");
+            api.On("GET /api/v1/b2eforeignlanguage/root", "{" + string.Join(",", Enumerable.Range(1, 3).Select(i => "\"Language" + i + "\":" + realTemp)) + "}");
+            api.On("GET /api/v1/b2ebankaccount/root", "{" + string.Join(",", Enumerable.Range(1, 5).Select(i => "\"BankAccount" + i + "\":" + realTemp)) + "}");
+        }
+
         [Fact]
         public async Task PersonalInformation_ShowsTheCardAndALanguageAndSavesTheLanguageToItsRoute()
         {
@@ -292,10 +311,7 @@ namespace B2E.Tests
 
             var html = await (await ui.Client.GetAsync("/PersonalInformation/EditPersonalInfo")).Content.ReadAsStringAsync();
             // The page's fields as the browser posts them back, with the first language's place changed.
-            var form = System.Text.RegularExpressions.Regex.Matches(html, "<input [^>]*>").Select(i => i.Value)
-                .Where(i => i.Contains(" name=\"") && !i.Contains("type=\"radio\""))
-                .GroupBy(i => System.Text.RegularExpressions.Regex.Match(i, " name=\"([^\"]*)\"").Groups[1].Value)
-                .ToDictionary(g => g.Key, g => System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(g.First(), " value=\"([^\"]*)\"").Groups[1].Value));
+            var form = PostedInputs(html);
             var shown = form["ForeignLanguagesRoot.Language1.Temp.LearnedPlace"];
             form["ForeignLanguagesRoot.Language1.Temp.LearnedPlace"] = "Evening course";
             var saved = await ui.PostForm("/PersonalInformation/EditPersonalInfo", form);
@@ -482,6 +498,113 @@ namespace B2E.Tests
 
             Assert.Equal(HttpStatusCode.OK, page.StatusCode);
             Assert.Contains(api.Requests, r => r.PathAndQuery == "/api/v1/suggestion_complaint/is_in_committee" && r.Authorization == "Bearer T0K3N");
+        }
+
+        [Fact]
+        public async Task NewLeavesDocumentPopUp_ListsTheDocumentsOfThatLeave()
+        {
+            api.On("GET /api/v1/leaves/77", "{\"LeaveId\":77}");
+            api.On("GET /api/v1/absencedocument/absence_documents", "{\"Items\":[{\"Id\":1,\"DocumentId\":31,\"Document\":{\"FileName\":\"report.pdf\",\"FileType\":\"pdf\"}}],\"TotalCount\":1}");
+            await SignIn();
+
+            var page = await (await ui.Client.GetAsync("/AbsenceDocument/AbsenceDocument?leaveId=77")).Content.ReadAsStringAsync();
+            var read = System.Text.RegularExpressions.Regex.Match(page, "\"read\":\\{\"url\":\"([^\"]*)\"").Groups[1].Value;
+            var rows = JObject.Parse(await (await ui.PostForm(read, new Dictionary<string, string>())).Content.ReadAsStringAsync());
+
+            Assert.Equal("report.pdf", (string)rows["Data"][0]["Document"]["FileName"]);
+            Assert.Contains(api.Requests, r => r.PathAndQuery == "/api/v1/absencedocument/absence_documents?absenceId=77");
+        }
+
+        [Fact]
+        public async Task Performance_ViewShowsTheEvaluationFormsTargetGroups()
+        {
+            api.On("GET /api/v1/employees/employee_profile_card/7", "{\"FullName\":\"Levent Kaya\"}");
+            api.On("GET /api/v1/performance/performance_evaluation_form_for_display/7", "{\"PerformanceEmployee\":{\"InterimPeriodEmployeeId\":7}," +
+                "\"EmployeeEvaluator\":{},\"EvaluationFormTargetGroupList\":[{\"EmployeeTargetGroupId\":11,\"TargetGroup\":{\"TargetGroup\":{\"Name\":\"Sales targets\"}}," +
+                "\"EvaluationFormTargetGroupDetailList\":[{\"EmployeeTargetGroupDetId\":21,\"Explanation\":\"Reach 1M revenue\"}]}]," +
+                "\"EvaluationFormTargetGroupEvaluationList\":[{\"TargetGroupEvaluation\":{},\"TargetDetailEvaluationList\":[{}]}],\"EvaluatorEvaluationList\":[],\"ScaleList\":[]}");
+            await SignIn();
+
+            var page = await (await ui.Client.GetAsync("/Performance/EvaluationDisplayForm?interimPeriodEmployeeId=7&evaluatedEmployeeId=7&mode=1&evaluatorGroupType=1&formEdit=true&returnTabIndex=0&returnButtonTabIndex=1&selectedInterimPeriodId=1")).Content.ReadAsStringAsync();
+
+            Assert.Contains("id=\"evaluation-display-form\"", page);
+            Assert.Contains("Levent Kaya", page);
+            Assert.Contains("Sales targets", page);
+            Assert.Contains("Reach 1M revenue", page);
+            Assert.Matches(@"'/Performance/WaitingEvaluationOperationsTab'\s*\+ '\?selectedButtonTabIndex=1&selectedInterimPeriodId=1'", page);
+        }
+
+        [Fact]
+        public async Task PersonalInformation_PhotoPopUpSavesTheChosenPhotoToItsRoute()
+        {
+            AnswerPersonalInformation();
+            api.On("GET /api/v1/employees/b2e_photo", "{\"EmployeeId\":42,\"ProfilePhoto\":\"iVBORw0KGgo=\"}");
+            api.On("POST /api/v1/employees/b2e_photo", _ => (200, ""));
+            await SignIn();
+
+            var html = await (await ui.Client.GetAsync("/PersonalInformation/EditPersonalInfo")).Content.ReadAsStringAsync();
+            var popUp = System.Text.RegularExpressions.Regex.Match(html, "HRPopup.Show\\('EditPhoto', '([^']*)'").Groups[1].Value;
+            var form = PostedInputs(await (await ui.Client.GetAsync(popUp)).Content.ReadAsStringAsync());
+            var saved = JObject.Parse(await (await ui.Client.PostAsync(popUp, new System.Net.Http.StringContent(
+                "{\"EmployeeId\":\"" + form["EmployeeId"] + "\",\"ProfilePhoto\":\"iVBORw0KGgoAAAA=\"}", System.Text.Encoding.UTF8, "application/json"))).Content.ReadAsStringAsync());
+
+            Assert.True((bool)saved["IsSuccessful"], saved.ToString());
+            var photo = JObject.Parse(api.Requests.Single(r => r.Method == "POST" && r.PathAndQuery == "/api/v1/employees/b2e_photo").Body);
+            Assert.Equal(42, (int)photo["EmployeeId"]);
+            Assert.Equal("iVBORw0KGgoAAAA=", (string)photo["ProfilePhoto"]);
+        }
+
+        [Fact]
+        public async Task PersonalInformation_BodySizesSaveCarriesTheEmployeeOfTheRealCopy()
+        {
+            api.On("GET /api/v1/setting_service/all", "[{\"Name\":\"ShowPersonalInfoOnB2E\",\"Value\":\"true\"},{\"Name\":\"ShowBodySizesOnB2E\",\"Value\":\"true\"}]");
+            AnswerPersonalInformation("{\"EmployeeCode\":42,\"Real\":{\"EmployeeId\":42,\"ShoeSize\":\"38\"},\"Temp\":{\"EmployeeId\":42,\"ShoeSize\":\"38\"}}");
+            foreach (var save in new[] { "b2eidentity", "b2ecommunication", "b2ebodysizes/root", "b2epersonalinformation/send-change-mail" })
+                api.On("POST /api/v1/" + save, _ => (200, ""));
+            await SignIn();
+
+            var form = PostedInputs(await (await ui.Client.GetAsync("/PersonalInformation/EditPersonalInfo")).Content.ReadAsStringAsync());
+            form["BodySizesRoot.Temp.ShoeSize"] = "39";
+            await ui.PostForm("/PersonalInformation/EditPersonalInfo", form);
+
+            var sizes = JObject.Parse(api.Requests.Single(r => r.Method == "POST" && r.PathAndQuery == "/api/v1/b2ebodysizes/root").Body);
+            Assert.Equal(42, (int)sizes["Temp"]["EmployeeId"]);
+            Assert.Equal("39", (string)sizes["Temp"]["ShoeSize"]);
+        }
+
+        [Fact]
+        public async Task PersonalInformation_AddedDocumentReachesItsRouteWithTheUploadedFile()
+        {
+            api.On("POST /api/v1/employeeDocument", _ => (201, ""));
+            await SignIn();
+
+            var upload = new System.Net.Http.MultipartFormDataContent { { new System.Net.Http.StringContent("[]"), "tempFiles" },
+                { new System.Net.Http.ByteArrayContent(System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 diploma")), "files", "diploma-" + GetHashCode() + ".pdf" } };
+            // The page keeps each upload's answer as { fileName, index } in its tempFiles field.
+            var kept = JObject.Parse(await (await ui.Client.PostAsync("/PersonalInformation/SaveTemp", upload)).Content.ReadAsStringAsync());
+            var tempFiles = new JArray(new JObject { ["fileName"] = kept["fileName"], ["index"] = kept["index"] }).ToString();
+            await ui.PostForm("/PersonalInformation/UploadDocument", new Dictionary<string, string>
+                { { "tempFiles", tempFiles }, { "documentGroupId", "1" }, { "Document.Description", "Diploma copy" } });
+
+            var document = JObject.Parse(api.Requests.Single(r => r.Method == "POST" && r.PathAndQuery == "/api/v1/employeeDocument").Body)["Document"];
+            Assert.Equal(1, (int)document["DocumentGroupId"]);
+            Assert.Equal("%PDF-1.4 diploma", System.Text.Encoding.ASCII.GetString(Convert.FromBase64String((string)document["Content"])));
+        }
+
+        [Theory]
+        [InlineData(5)]   // a used leave: EditUsed
+        [InlineData(7)]   // a canceled leave: EditCanceled
+        public async Task LeaveEditForms_HoldAMinuteTypesBackToWorkDateToItsDay(int state)
+        {
+            api.On("GET /api/v1/leaves/88", "{\"LeaveId\":88,\"AbsenceTypeId\":3,\"AbsenceType\":{\"AbsenceTypeId\":3,\"DailyOrHourly\":3},\"BeginDate\":\"2027-02-03T00:00:00\",\"BackToWorkDate\":\"2027-02-03T00:00:00\"}");
+            await SignIn();
+
+            var script = await (await ui.Client.GetAsync("/Leave/Edit?leaveId=88&state=" + state)).Content.ReadAsStringAsync();
+            var sameDay = System.Text.RegularExpressions.Regex.Match(script, @"if \(\(dailyHourly == (\d+)\s*\|\| dailyHourly == (\d+)\s*\|\| dailyHourly == (\d+)\)\s*&& beginDate != backToWorkDate\)")
+                .Groups.Cast<System.Text.RegularExpressions.Group>().Skip(1).Select(g => g.Value).ToList();
+
+            Assert.Contains("$('#DailyHourly').val(3);", script);
+            Assert.Contains("3", sameDay);
         }
     }
 }

@@ -19,7 +19,8 @@ namespace ObreVio.B2E.UI
             "<script src=\"/lib/bootstrap/dist/js/bootstrap.bundle.min.js\"></script>\r\n" +
             "<script src=\"/lib/kendo-ui/js/kendo.all.min.js\"></script>\r\n" +
             "<script src=\"/lib/kendo-ui/js/kendo.aspnetmvc.min.js\"></script>\r\n" +
-            "<script src=\"/lib/orgchart/orgchart.js\"></script>\r\n";
+            "<script src=\"/lib/orgchart/orgchart.js\"></script>\r\n" +
+            "<script src=\"/lib/cropit/dist/jquery.cropit.js\"></script>\r\n";
 
         /// <summary>The libraries, kendo's culture of the request (dates and numbers as the server binds them) and the site script.</summary>
         public static string Head => Libraries +

@@ -123,6 +123,12 @@
     // Hides the open tooltips (Bootstrap's) before a row action loads its form.
     window.hideAllTooltips = function () { $('[data-toggle="tooltip"]').tooltip("hide"); };
 
+    // Reads the page's leave summary grid again (the leave form calls it after a save); none, nothing.
+    window.refreshGrid = function () {
+        var grid = $("#MyEarnedLeaveSummaryGrid").data("kendoGrid");
+        if (grid) { grid.dataSource.read(); }
+    };
+
     // Tab badges: a tab's notices count as read once it is opened; the badge is cleared.
     window.markAsReadByTab = function (tabSelector) { $(tabSelector).find(".badge").text(""); };
 

@@ -19,14 +19,7 @@ namespace ObreVio.Objects.Enums
         DailyMinute = 5,
 
         HourlyMinute = 6,
-        // Names the web UI's leave pages use: the matching kinds, then kinds of their own.
-        HourlyAndMinutely = HourlyMinute,
-        None = 7,
-        Weekly = 8,
-        Timely = 9,
-        Unpaid = 10,
-        Multiplehourly = 11,
-        Hourly1 = 12,
-        MultipleHourly1 = 13
+        // A kind that the HR rules count in whole days, as Daily.
+        Weekly = 8
     }
 }

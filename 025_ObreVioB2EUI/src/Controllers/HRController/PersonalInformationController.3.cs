@@ -379,7 +379,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                     string tempFile = Path.GetTempFileName();
                     var fileName = Path.GetFileName(file.FileName);
                     string tempDir = Path.GetTempPath();
-                    saveFilePath = $"{tempDir}\\{fileName}";
+                    saveFilePath = Path.Combine(tempDir, fileName);
 
                     using (var fileStream = new FileStream(saveFilePath, FileMode.Create))
                     {
@@ -388,9 +388,9 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
                     return Json(new
                     {
-                        filePath = fileName,
+                        fileName = fileName,
                         tempFile = Path.GetFileName(tempFile),
-                        id = JArray.Parse(tempFiles).Count
+                        index = JArray.Parse(tempFiles).Count
                     }); // Response
                 }
             }
