@@ -585,6 +585,7 @@ namespace B2E.Tests
             var tempFiles = new JArray(new JObject { ["fileName"] = kept["fileName"], ["index"] = kept["index"] }).ToString();
             await ui.PostForm("/PersonalInformation/UploadDocument", new Dictionary<string, string>
                 { { "tempFiles", tempFiles }, { "documentGroupId", "1" }, { "Document.Description", "Diploma copy" } });
+            System.IO.File.Delete(System.IO.Path.Combine(System.IO.Path.GetTempPath(), (string)kept["fileName"]));
 
             var document = JObject.Parse(api.Requests.Single(r => r.Method == "POST" && r.PathAndQuery == "/api/v1/employeeDocument").Body)["Document"];
             Assert.Equal(1, (int)document["DocumentGroupId"]);
