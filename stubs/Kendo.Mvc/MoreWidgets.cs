@@ -39,9 +39,15 @@ namespace Kendo.Mvc.UI
             if (InnerHtml != null) writer.Write(InnerHtml);
         }
 
+        /// <summary>The lists for which kendo.aspnetmvc defines requestData (the typed text as "text").</summary>
+        static readonly string[] RequestDataPlugins = { "kendoComboBox", "kendoDropDownList", "kendoMultiSelect" };
+
         protected override IDictionary<string, object> ScriptOptions()
         {
             var options = base.ScriptOptions();
+            // A list filtering on the server sends its typed text as "text" unless the view gives its own Data(...).
+            if (DataSource.ReadUrl != null && DataSource.ReadData == null && (DataSource.ServerFiltering ?? DataSource.ServerOperation) && RequestDataPlugins.Contains(plugin))
+                DataSource.ReadData = Handler("function(){return kendo.ui." + plugin.Substring(5) + ".requestData(jQuery(\"#" + Id + "\"));}");
             var ds = DataSource.ToJson(ViewContext);
             if (ds.Count > 0) options["dataSource"] = ds;
             return options;

@@ -28,5 +28,7 @@ namespace ObreVio.B2E.UI
         public int State { get; set; }
         /// <summary>The kind of entry the scheduler colours by: 1 planned, 2 requested, 3 realised.</summary>
         public int InternalAbsenteeEntryType { get; set; }
+        /// <summary>The name of the leave's absence type, as the scheduler's tooltip shows it.</summary>
+        public string AbsenceTypeName { get; set; }
     }
 }

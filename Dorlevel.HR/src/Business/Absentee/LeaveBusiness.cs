@@ -488,6 +488,7 @@ namespace Dorlevel.HR.Business.Absentee
                     var used = Leave.UsedStates.Contains(a.State);
                     if (used ? !real : !request)
                         continue;
+                    var type = s.Get<AbsenceTypeDTO>(a.AbsenceTypeId);
                     result.Add(new LeavePlanSchedulerDTO
                     {
                         Id = a.AbsenteeId, EmployeeId = a.EmployeeId, Title = HRSession.NameOf(s, a.EmployeeId),
@@ -495,7 +496,7 @@ namespace Dorlevel.HR.Business.Absentee
                         Start = used ? a.RealisationBeginDate ?? a.AbsenteeBeginDate : a.AbsenteeBeginDate,
                         End = used ? a.RealisationBackToWorkDate ?? a.BackToWorkDate : a.BackToWorkDate,
                         IsAllDay = a.AbsenteeBeginDate.TimeOfDay == TimeSpan.Zero && a.BackToWorkDate.TimeOfDay == TimeSpan.Zero,
-                        AbsenceTypeId = a.AbsenceTypeId, Description = a.AbsenteeReason, State = (int)a.State
+                        AbsenceTypeId = a.AbsenceTypeId, AbsenceTypeName = type == null ? null : type.Name, Description = a.AbsenteeReason, State = (int)a.State
                     });
                 }
                 return (IList<LeavePlanSchedulerDTO>)result.OrderBy(r => r.Start).ThenBy(r => r.EmployeeId).ToList();

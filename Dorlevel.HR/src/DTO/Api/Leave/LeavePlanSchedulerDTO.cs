@@ -23,5 +23,7 @@ namespace Dorlevel.HR.DTO.Api.Leave
         /// <summary>Planned, requested or realized (AbsenteeEntryTypeEnum).</summary>
         public int InternalAbsenteeEntryType { get; set; }
         public int AbsenceTypeId { get; set; }
+        /// <summary>The name of the leave's absence type (the scheduler's tooltip shows it).</summary>
+        public string AbsenceTypeName { get; set; }
     }
 }

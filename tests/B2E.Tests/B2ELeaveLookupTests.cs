@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace B2E.Tests
+{
+    /// <summary>
+    /// The leave forms' absence type combo box narrowing by the typed text, and the team scheduler's
+    /// events carrying their absence type's name, through the started web UI against a fake API.
+    /// </summary>
+    public class B2ELeaveLookupTests : IDisposable
+    {
+        readonly FakeHrApi api = new FakeHrApi();
+        readonly B2EUi ui;
+
+        public B2ELeaveLookupTests()
+        {
+            api.On("GET /api/v1/configuration/web_api_product_conf", "{}");
+            api.On("POST /api/v1/culture/change_language/tr-TR", "true");
+            api.On("GET /api/v1/setting_service/b2e_initial_language", "{\"Key\":\"B2EInitialLanguage\",\"Value\":\"tr\"}");
+            api.On("GET /api/v1/setting_service/all", "[]");
+            api.On("GET /api/v1/configuration/b2e_view_data", "{\"Leave\":{\"B2EAbsenceInfo\":{}}}");
+            api.On("GET /api/v1/b2enotification/unread_count_by_tab", "0");
+            api.On("POST /token", body => (200, "{\"access_token\":\"T0K3N\",\"token_type\":\"bearer\",\"expires_in\":1199,\"username\":\"ayse\"," +
+                "\"name_surname\":\"Ayse Yilmaz\",\"employee_id\":\"42\",\"company\":\"1\",\"is_hradmin\":\"False\",\"is_supervisor\":\"True\",\"expire_time\":\"00:20:00\"}"));
+            ui = new B2EUi(api.Url);
+            ui.PostForm("/Authentication/Login", new Dictionary<string, string> { { "B2ELogin.UserName", "ayse" }, { "B2ELogin.Password", "secret" } }).GetAwaiter().GetResult();
+        }
+
+        public void Dispose()
+        {
+            ui.Dispose();
+            api.Dispose();
+        }
+
+        [Fact]
+        public async Task LeaveTypeCombo_SendsTheTypedTextToTheLookUpWhichNarrowsTheList()
+        {
+            api.On("GET /api/v1/absence_types/absence_type_list", "[{\"AbsenceTypeId\":1,\"Name\":\"Annual leave\"},{\"AbsenceTypeId\":2,\"Name\":\"Sick leave\"},{\"AbsenceTypeId\":3,\"Name\":\"Marriage\"}]");
+
+            var form = await (await ui.Client.GetAsync("/Leave/Add")).Content.ReadAsStringAsync();
+            // What kendo posts while "an" is typed: its filter, and the text that requestData adds.
+            var types = JArray.Parse(await (await ui.PostForm("/Leave/AbsenceTypeLookUp", new Dictionary<string, string>
+                { { "text", "an" }, { "filter[logic]", "and" }, { "filter[filters][0][value]", "an" }, { "filter[filters][0][operator]", "contains" } })).Content.ReadAsStringAsync());
+
+            Assert.Contains("\"url\":\"/Leave/AbsenceTypeLookUp\",\"type\":\"POST\",\"data\":function(){return kendo.ui.ComboBox.requestData(jQuery(\"#LeaveDTO_AbsenceTypeId\"));}", form);
+            Assert.Equal(new[] { "Annual leave" }, types.Select(t => (string)t["Name"]));
+        }
+
+        [Fact]
+        public async Task TeamScheduler_EventsCarryTheirAbsenceTypesNameForTheTooltip()
+        {
+            api.On("GET /api/v1/leaves/myteam_scheduler_filter_data", "{\"EmployeeId\":42,\"Level\":\"1\"}");
+            api.On("GET /api/v1/employees/myteam_member_with_organizational_info", "{\"Items\":[],\"TotalCount\":0}");
+            api.On("GET /api/v1/leaves/myteam_scheduler_data", "[{\"Id\":5,\"Title\":\"Levent Kaya\",\"Start\":\"2027-01-11T00:00:00\",\"End\":\"2027-01-15T00:00:00\",\"IsAllDay\":true,\"AbsenceTypeName\":\"Annual leave\"}]");
+
+            var page = await (await ui.Client.GetAsync("/Leave/MyTeamScheduler")).Content.ReadAsStringAsync();
+            var read = JObject.Parse(await (await ui.PostForm("/Leave/_GetSchedulerData", new Dictionary<string, string> { { "sort", "" }, { "filter", "" } })).Content.ReadAsStringAsync());
+
+            Assert.Contains("#=model.AbsenceTypeName#", page);
+            Assert.Contains("\"AbsenceTypeName\":{\"type\":\"string\"}", page);
+            Assert.Equal("Annual leave", (string)read["Data"][0]["AbsenceTypeName"]);
+        }
+    }
+}
