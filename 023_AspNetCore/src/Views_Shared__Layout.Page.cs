@@ -7,6 +7,8 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.Razor.Internal;
     using Microsoft.AspNetCore.Mvc.Rendering;
     using ObreVio.B2E.UI.Extensions;
+    using ObreVio.Objects.UI.ViewData;
+    using ObreVio.Resources;
 
     public partial class Views_Shared__Layout
     {
@@ -24,12 +26,19 @@ namespace AspNetCore
             WriteLiteral("</title>\r\n");
             WriteLiteral(ObreVio.B2E.UI.LayoutAssets.Head);
             WriteLiteral("</head>\r\n<body>\r\n<nav class=\"main-menu\">\r\n");
-            await MenuItem("Default", "Home", Inner_3_497);
-            await MenuItem("List", "Leave", Inner_21_497);
-            await MenuItem("List", "Finance", Inner_31_497);
-            await MenuItem("List", "Performance", Inner_39_497);
-            await MenuItem("List", "Education", Inner_47_497);
-            await MenuItem("EditPersonalInfo", "PersonalInformation", Inner_51_497);
+            // The menu's entries under the ids the product tour's steps name; the sections after personal
+            // information appear when the session's view data puts them in the menu.
+            var viewData = Context.Session.GetViewDataHelper().ViewData;
+            await MenuItem("homeL", "Default", "Home", Inner_3_497);
+            await MenuItem("leaveL", "List", "Leave", Inner_21_497);
+            await MenuItem("financeL", "List", "Finance", Inner_31_497);
+            await MenuItem("performanceL", "List", "Performance", Inner_39_497);
+            await MenuItem("educationL", "List", "Education", Inner_47_497);
+            await MenuItem("personalInfoL", "EditPersonalInfo", "PersonalInformation", Inner_51_497);
+            await SectionItem(viewData?.Scheduler.MenuItem, "schedulerInfoL", "Scheduler", "teltevex-calendar", LangView.Scheduler);
+            await SectionItem(viewData?.Organisation.MenuItem, "organisationL", "Organisation", "logo-human-resources-hierarchy", LangView.Organisation);
+            await SectionItem(viewData?.SuggestionComplaint.MenuItem, "suggestionComplaintL", "SuggestionComplaint", "teltevex-quill-circle", LangView.SuggestionComplaint);
+            await SectionItem(viewData?.Debit.MenuItem, "debitL", "Debit", "teltevex-tool-box", LangView.Debit);
             // Logging out is a post that answers whether the API let the session go; then the login page.
             WriteLiteral("<a class=\"menu-item\" href=\"javascript:\" data-url=\"");
             Write(Url.Action("Logout", "Authentication"));
@@ -43,7 +52,6 @@ namespace AspNetCore
             Write(ViewData["PageTitle"]);
             WriteLiteral("</h1>\r\n");
             // The add buttons that a page's controller switches on, when the session's view data shows them.
-            var viewData = Context.Session.GetViewDataHelper().ViewData;
             if (ViewData["IsAddLeaveButtonEnable"] is true && viewData?.Leave.LayoutButtonVisible == true)
                 AddButton("Leave", Url.Action("Add", "Leave"), Localizer.Get("AddNewLeave"), 750);
             if (ViewData["IsAddSuggestionButtonEnable"] is true && viewData?.SuggestionComplaint.LayoutButtonVisible == true)
@@ -63,13 +71,25 @@ namespace AspNetCore
             WriteLiteral("</button>\r\n");
         }
 
-        async Task MenuItem(string action, string controller, System.Func<Task> inner)
+        async Task MenuItem(string id, string action, string controller, System.Func<Task> inner)
         {
-            WriteLiteral("<a class=\"menu-item\" href=\"");
+            WriteLiteral("<a id=\"" + id + "\" class=\"menu-item\" href=\"");
             Write(Url.Action(action, controller));
             WriteLiteral("\">");
             await inner();
             WriteLiteral("</a>\r\n");
         }
+
+        /// <summary>A section's entry to its List, as the entries above: its icon and its text.</summary>
+        Task SectionItem(MenuItemModel menuItem, string id, string controller, string icon, string key) =>
+            menuItem?.Visible != true ? Task.CompletedTask : MenuItem(id, "List", controller, () =>
+            {
+                WriteLiteral("\r\n<i class=\"" + icon + "\" data-toggle=\"tooltip\" data-container=\"body\" data-placement=\"right\" title-holder=\"");
+                Write(Localizer.Get(key));
+                WriteLiteral("\"></i> <span>");
+                Write(Localizer.Get(key));
+                WriteLiteral("</span>\r\n");
+                return Task.CompletedTask;
+            });
     }
 }

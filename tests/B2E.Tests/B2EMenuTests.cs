@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace B2E.Tests
+{
+    /// <summary>
+    /// The web UI started as a program against the fake API, signed in: the layout's menu as the view data
+    /// switches its sections, and the personal information page's position section.
+    /// </summary>
+    public class B2EMenuTests : IDisposable
+    {
+        readonly FakeHrApi api = new FakeHrApi();
+        readonly B2EUi ui;
+
+        public B2EMenuTests()
+        {
+            api.On("GET /api/v1/configuration/web_api_product_conf", "{}");
+            api.On("POST /api/v1/culture/change_language/tr-TR", "true");
+            api.On("GET /api/v1/setting_service/b2e_initial_language", "{\"Key\":\"B2EInitialLanguage\",\"Value\":\"tr\"}");
+            api.On("GET /api/v1/setting_service/all", "[]");
+            api.On("GET /api/v1/b2enotification/unread_count_by_tab", "0");
+            api.On("POST /token", body => (200, "{\"access_token\":\"T0K3N\",\"token_type\":\"bearer\",\"expires_in\":1199," +
+                "\"username\":\"ayse\",\"name_surname\":\"Ayse Yilmaz\",\"employee_id\":\"42\",\"company\":\"1\"," +
+                "\"is_hradmin\":\"False\",\"is_supervisor\":\"True\",\"expire_time\":\"00:20:00\"}"));
+            ui = new B2EUi(api.Url);
+        }
+
+        public void Dispose()
+        {
+            ui.Dispose();
+            api.Dispose();
+        }
+
+        /// <summary>Signs in with the view data the API answers (read at login and kept in the session).</summary>
+        async Task SignIn(string viewData)
+        {
+            api.On("GET /api/v1/configuration/b2e_view_data", viewData);
+            var answer = JObject.Parse(await (await ui.PostForm("/Authentication/Login", new Dictionary<string, string>
+            {
+                { "B2ELogin.UserName", "ayse" },
+                { "B2ELogin.Password", "secret" }
+            })).Content.ReadAsStringAsync());
+            Assert.True((bool)answer["IsSuccessful"], answer.ToString());
+        }
+
+        [Fact]
+        public async Task Menu_ListsTheSectionsTheViewDataShowsUnderTheToursIds()
+        {
+            await SignIn("{\"Leave\":{\"B2EAbsenceInfo\":{}},\"Organisation\":{\"MenuItem\":{\"Visible\":true}},\"Debit\":{\"MenuItem\":{\"Visible\":true}}," +
+                "\"Scheduler\":{\"MenuItem\":{\"Visible\":false}}}");
+
+            var menu = Regex.Match(await (await ui.Client.GetAsync("/Home/Default")).Content.ReadAsStringAsync(), "<nav class=\"main-menu\">.*?</nav>", RegexOptions.Singleline).Value;
+
+            Assert.Contains("<a id=\"homeL\" class=\"menu-item\" href=\"/\">", menu);
+            Assert.Contains("<a id=\"personalInfoL\" class=\"menu-item\" href=\"/PersonalInformation/EditPersonalInfo\">", menu);
+            Assert.Contains("<a id=\"organisationL\" class=\"menu-item\" href=\"/Organisation/List\">", menu);
+            Assert.Contains("<a id=\"debitL\" class=\"menu-item\" href=\"/Debit/List\">", menu);
+            Assert.Contains("<span>Debits</span>", menu);
+            Assert.DoesNotContain("schedulerInfoL", menu);
+            Assert.DoesNotContain("suggestionComplaintL", menu);
+        }
+
+        [Fact]
+        public async Task PersonalInformation_ShowsThePositionsCodeNameAndJobDescription()
+        {
+            // The page's other sections, their real and requested copies empty.
+            const string realTemp = "{\"Real\":{},\"Temp\":{}}";
+            foreach (var root in new[] { "b2eidentity", "b2ecommunication", "b2ebodysizes" })
+                api.On("GET /api/v1/" + root + "/root", realTemp);
+            api.On("GET /api/v1/b2estudy/root", "{" + string.Join(",", new[] { "Common", "HighSchool", "FirstUniversity", "Master", "Doctorate", "Additional" }.Select(p => "\"" + p + "\":" + realTemp)) + "}");
+            api.On("GET /api/v1/b2eforeignlanguage/root", "{" + string.Join(",", Enumerable.Range(1, 3).Select(i => "\"Language" + i + "\":" + realTemp)) + "}");
+            api.On("GET /api/v1/b2ebankaccount/root", "{" + string.Join(",", Enumerable.Range(1, 5).Select(i => "\"BankAccount" + i + "\":" + realTemp)) + "}");
+            api.On("GET /api/v1/employees/employee_position", "{\"EmployeeId\":42,\"Position\":{\"Code\":\"P-017\",\"Name\":\"Payroll specialist\",\"JobDescription\":\"Prepares the payroll\"}}");
+            await SignIn("{\"Leave\":{\"B2EAbsenceInfo\":{}}}");
+
+            var html = await (await ui.Client.GetAsync("/PersonalInformation/EditPersonalInfo")).Content.ReadAsStringAsync();
+            var section = Regex.Match(html, "<div id=\"position-info-section\".*?</div>\\s*</div>", RegexOptions.Singleline).Value;
+
+            Assert.Contains("P-017", section);
+            Assert.Contains("Payroll specialist", section);
+            Assert.Contains("Prepares the payroll", section);
+        }
+    }
+}
