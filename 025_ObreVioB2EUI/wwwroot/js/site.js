@@ -53,9 +53,24 @@
     window.closeWindow = function () { window.HRPopup.Close(); };
 
     // Checks a form with its kendo validator (fields marked data-validate="false" are left out by it).
-    window.isFormValid = function (formId) {
+    function formValidator(formId) {
         var form = $("#" + formId);
-        return (form.data("kendoValidator") || form.kendoValidator().data("kendoValidator")).validate();
+        return form.data("kendoValidator") || form.kendoValidator().data("kendoValidator");
+    }
+    window.isFormValid = function (formId) { return formValidator(formId).validate(); };
+
+    // Checks one field (by name) of a form with the form's kendo validator, which shows its message.
+    window.isInputValid = function (formId, fieldName) {
+        return formValidator(formId).validateInput($("#" + formId).find("[name='" + fieldName + "']"));
+    };
+
+    // The leave forms' durations: the minutes from begin to end (10:00 to 12:15 is 135), and a number
+    // rounded up to the given decimals (1.231 to 1.24; 1.1 stays 1.1: the float error of 1.1 * 100 is
+    // dropped first).
+    window.getDateDiff = function (end, begin) { return Math.round((end - begin) / 60000); };
+    window.roundUp = function (value, decimals) {
+        var factor = Math.pow(10, decimals);
+        return Math.ceil(+(value * factor).toFixed(8)) / factor;
     };
 
     // A combo box's data bound handler for a fault of Internet Explorer's: other browsers need nothing.
@@ -127,6 +142,32 @@
     window.refreshGrid = function () {
         var grid = $("#MyEarnedLeaveSummaryGrid").data("kendoGrid");
         if (grid) { grid.dataSource.read(); }
+    };
+
+    // A grid whose list was empty: its no-data content goes and the grid shows (after a new record).
+    window.deleteNoDataContentForGridAndShowGrid = function (noDataId, gridName) {
+        $("#" + noDataId).remove();
+        $("#" + gridName).show();
+    };
+
+    // A grid column's filter (its filterable UI) as a drop-down list of the items (Value, Text) that
+    // dataSourceUrl answers; the chosen Value is the filter's value.
+    window.initCustomGridColumnFilterDropDownList = function (element, dataSourceUrl, optionLabel) {
+        element.kendoDropDownList({
+            dataTextField: "Text", dataValueField: "Value", valuePrimitive: true, optionLabel: optionLabel,
+            dataSource: { transport: { read: { url: dataSourceUrl, dataType: "json" } } }
+        });
+    };
+
+    // A combo box whose item is chosen from its list only: its text can't be typed (a form without
+    // that combo box, as the certificate target's has no subcondition, passes none).
+    window.makeComponentInputReadOnly = function (widget) { if (widget) { widget.input.attr("readonly", true); } };
+
+    window.scrollWindowToTop = function () { window.scrollTo(0, 0); };
+
+    // An employee's summary (photo, communication, education, duties) in a pop-up.
+    window.showEmployeeSummaryWindow = function (employeeId) {
+        window.HRPopup.Show("EmployeeSummary", "/Employee/EmployeeSummaryDisplay?employeeId=" + employeeId, "", 600);
     };
 
     // Tab badges: a tab's notices count as read once it is opened; the badge is cleared.
