@@ -26,14 +26,14 @@ namespace AspNetCore
             WriteLiteral("</title>\r\n");
             WriteLiteral(ObreVio.B2E.UI.LayoutAssets.Head);
             WriteLiteral("</head>\r\n<body>\r\n<nav class=\"main-menu\">\r\n");
-            // The menu's entries under the ids the product tour's steps name; the sections after personal
-            // information appear when the session's view data puts them in the menu.
+            // The menu's entries under the ids the product tour's steps name; home and personal information
+            // always, each section when the session's view data puts it in the menu.
             var viewData = Context.Session.GetViewDataHelper().ViewData;
             await MenuItem("homeL", "Default", "Home", Inner_3_497);
-            await MenuItem("leaveL", "List", "Leave", Inner_21_497);
-            await MenuItem("financeL", "List", "Finance", Inner_31_497);
-            await MenuItem("performanceL", "List", "Performance", Inner_39_497);
-            await MenuItem("educationL", "List", "Education", Inner_47_497);
+            if (viewData?.Leave.MenuItem?.Visible == true) await MenuItem("leaveL", "List", "Leave", Inner_21_497);
+            if (viewData?.Finance.MenuItem?.Visible == true) await MenuItem("financeL", "List", "Finance", Inner_31_497);
+            if (viewData?.Performance.MenuItem?.Visible == true) await MenuItem("performanceL", "List", "Performance", Inner_39_497);
+            if (viewData?.Education.MenuItem?.Visible == true) await MenuItem("educationL", "List", "Education", Inner_47_497);
             await MenuItem("personalInfoL", "EditPersonalInfo", "PersonalInformation", Inner_51_497);
             await SectionItem(viewData?.Scheduler.MenuItem, "schedulerInfoL", "Scheduler", "teltevex-calendar", LangView.Scheduler);
             await SectionItem(viewData?.Organisation.MenuItem, "organisationL", "Organisation", "logo-human-resources-hierarchy", LangView.Organisation);

@@ -51,7 +51,7 @@ namespace B2E.Tests
         [Fact]
         public async Task Menu_ListsTheSectionsTheViewDataShowsUnderTheToursIds()
         {
-            await SignIn("{\"Leave\":{\"B2EAbsenceInfo\":{}},\"Organisation\":{\"MenuItem\":{\"Visible\":true}},\"Debit\":{\"MenuItem\":{\"Visible\":true}}," +
+            await SignIn("{\"Leave\":{\"B2EAbsenceInfo\":{}},\"Finance\":{\"MenuItem\":{\"Visible\":true}},\"Organisation\":{\"MenuItem\":{\"Visible\":true}},\"Debit\":{\"MenuItem\":{\"Visible\":true}}," +
                 "\"Scheduler\":{\"MenuItem\":{\"Visible\":false}}}");
 
             var menu = Regex.Match(await (await ui.Client.GetAsync("/Home/Default")).Content.ReadAsStringAsync(), "<nav class=\"main-menu\">.*?</nav>", RegexOptions.Singleline).Value;
@@ -61,6 +61,8 @@ namespace B2E.Tests
             Assert.Contains("<a id=\"organisationL\" class=\"menu-item\" href=\"/Organisation/List\">", menu);
             Assert.Contains("<a id=\"debitL\" class=\"menu-item\" href=\"/Debit/List\">", menu);
             Assert.Contains("<span>Debits</span>", menu);
+            Assert.Contains("<a id=\"financeL\" class=\"menu-item\" href=\"/Finance/List\">", menu);
+            Assert.DoesNotContain("leaveL", menu);
             Assert.DoesNotContain("schedulerInfoL", menu);
             Assert.DoesNotContain("suggestionComplaintL", menu);
         }

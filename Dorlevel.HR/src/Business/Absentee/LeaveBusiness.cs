@@ -14,6 +14,7 @@ using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Exception;
+using Dorlevel.HR.Lib.Helpers.B2E;
 using Dorlevel.HR.Resource;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using NHibernate;
@@ -547,6 +548,7 @@ namespace Dorlevel.HR.Business.Absentee
             data.MyTeamRemainingLeaveTab.Visible = hasTeam;
             data.MyTeamSchedulerTab.Visible = hasTeam;
             data.InitTabsByIndex();
+            data.MenuItem.Visible = B2EViewDataHelper.HasVisibleTabs(data);
             return data;
         }
 
