@@ -14,13 +14,15 @@ namespace ObreVio.B2E.UI
         static readonly string Libraries =
             "<link rel=\"stylesheet\" href=\"/lib/bootstrap/dist/css/bootstrap.min.css\" />\r\n" +
             "<link rel=\"stylesheet\" href=\"/lib/kendo-theme-default/dist/all.css\" />\r\n" +
+            "<link rel=\"stylesheet\" href=\"/lib/slider-pro/dist/css/slider-pro.min.css\" />\r\n" +
             "<link rel=\"stylesheet\" href=\"/css/site.css\" />\r\n" +
             "<script src=\"/lib/jquery/dist/jquery.min.js\"></script>\r\n" +
             "<script src=\"/lib/bootstrap/dist/js/bootstrap.bundle.min.js\"></script>\r\n" +
             "<script src=\"/lib/kendo-ui/js/kendo.all.min.js\"></script>\r\n" +
             "<script src=\"/lib/kendo-ui/js/kendo.aspnetmvc.min.js\"></script>\r\n" +
             "<script src=\"/lib/orgchart/orgchart.js\"></script>\r\n" +
-            "<script src=\"/lib/cropit/dist/jquery.cropit.js\"></script>\r\n";
+            "<script src=\"/lib/cropit/dist/jquery.cropit.js\"></script>\r\n" +
+            "<script src=\"/lib/slider-pro/dist/js/jquery.sliderPro.min.js\"></script>\r\n";
 
         /// <summary>The libraries, kendo's culture of the request (dates and numbers as the server binds them) and the site script.</summary>
         public static string Head => Libraries +

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace B2E.Tests
+{
+    /// <summary>
+    /// The target definition form's pop-ups of a target group's detail: each answers the form of the
+    /// detail's object type, and the fields it carries, as the user fills them, reach the API on save.
+    /// </summary>
+    public class B2EPerformanceTargetTests : IDisposable
+    {
+        readonly FakeHrApi api = new FakeHrApi();
+        readonly B2EUi ui;
+
+        public B2EPerformanceTargetTests()
+        {
+            api.On("GET /api/v1/configuration/web_api_product_conf", "{}");
+            api.On("POST /api/v1/culture/change_language/tr-TR", "true");
+            api.On("GET /api/v1/setting_service/b2e_initial_language", "{\"Key\":\"B2EInitialLanguage\",\"Value\":\"tr\"}");
+            api.On("GET /api/v1/setting_service/all", "[]");
+            api.On("GET /api/v1/configuration/b2e_view_data", "{\"Leave\":{\"B2EAbsenceInfo\":{}}}");
+            api.On("POST /token", body => (200, "{\"access_token\":\"T0K3N\",\"token_type\":\"bearer\",\"expires_in\":1199," +
+                "\"username\":\"ayse\",\"name_surname\":\"Ayse Yilmaz\",\"employee_id\":\"42\",\"company\":\"1\"," +
+                "\"is_hradmin\":\"False\",\"is_supervisor\":\"True\",\"expire_time\":\"00:20:00\"}"));
+            api.On("GET /api/v1/performance/is_condition_operations_allowed_by_employee_target_group_id/11", "false");
+            ui = new B2EUi(api.Url);
+        }
+
+        public void Dispose()
+        {
+            ui.Dispose();
+            api.Dispose();
+        }
+
+        async Task SignIn() => Assert.True((bool)JObject.Parse(await (await ui.PostForm("/Authentication/Login",
+            new Dictionary<string, string> { { "B2ELogin.UserName", "ayse" }, { "B2ELogin.Password", "secret" } })).Content.ReadAsStringAsync())["IsSuccessful"]);
+
+        /// <summary>The pop-up's form fields (name and value) as the page carries them.</summary>
+        static Dictionary<string, string> Fields(string html) => Regex.Matches(html, "<input [^>]*>").Cast<Match>()
+            .Select(m => (Name: Regex.Match(m.Value, "\\sname=\"([^\"]+)\"").Groups[1].Value, Value: Regex.Match(m.Value, "\\svalue=\"([^\"]*)\"").Groups[1].Value))
+            .Where(f => f.Name.StartsWith("Performance")).ToDictionary(f => WebUtility.HtmlDecode(f.Name), f => WebUtility.HtmlDecode(f.Value));
+
+        [Fact]
+        public async Task AddDetail_TheTargetFormOfThePopUpSavesTheTargetWithItsValues()
+        {
+            api.On("GET /api/v1/performance_employee_target_scale/default_list", "[{\"ScaleValue\":1,\"MainExplanation\":\"Poor\"},{\"ScaleValue\":5,\"MainExplanation\":\"Excellent\"}]");
+            api.On("GET /api/v1/performance/validate_performance_employee_target_group_weight", "\"\"");
+            api.On("POST /api/v1/performance_employee_target_group_detail/add_and_get_id", _ => (201, "5"));
+            api.On("POST /api/v1/performance_employee_target_scale/save_list", _ => (200, ""));
+            await SignIn();
+
+            var page = await ui.Client.GetAsync("/Performance/AddPerformanceEmployeeTargetGroupDetailPopUp?employeeTargetGroupCode=11&returnTabIndex=1");
+            var form = Fields(await page.Content.ReadAsStringAsync());
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            form["PerformanceEmployeeTargetGroupDetail.ObjectValue"] = "Cut costs by 10%";
+            form["PerformanceEmployeeTargetGroupDetail.Weight"] = "40";
+            form["PerformanceEmployeeTargetScaleList[1].Explanation"] = "Ten percent or more";
+            var answer = JObject.Parse(await (await ui.PostForm("/Performance/AddPerformanceEmployeeTargetGroupDetail", form)).Content.ReadAsStringAsync());
+
+            Assert.True((bool)answer["IsSuccessful"], answer.ToString());
+            var detail = JObject.Parse(api.Requests.Single(r => r.PathAndQuery.EndsWith("/add_and_get_id")).Body);
+            Assert.Equal(12, (int)detail["ObjectType"]);
+            Assert.Equal(11, (int)detail["EmployeeTargetGroupCode"]);
+            Assert.Equal("Cut costs by 10%", (string)detail["ObjectValue"]);
+            Assert.Equal(40, (double)detail["Weight"]);
+            var scales = JArray.Parse(api.Requests.Single(r => r.PathAndQuery.StartsWith("/api/v1/performance_employee_target_scale/save_list")).Body);
+            Assert.Equal("Ten percent or more", (string)scales.Single(s => (int)s["ScaleValue"] == 5)["Explanation"]);
+        }
+
+        [Fact]
+        public async Task EditDetail_ThePopUpShowsTheRecordedTargetAndSavesItsChanges()
+        {
+            api.On("GET /api/v1/performance_employee_target_group_detail/21", "{\"EmployeeTargetGroupDetId\":21,\"EmployeeTargetGroupCode\":11,\"InternalObjectType\":12," +
+                "\"ObjectValue\":\"Cut costs by 10%\",\"Explanation\":\"Travel\",\"SequenceNo\":1,\"Weight\":40,\"DisplayOption\":3}");
+            api.On("GET /api/v1/performance_employee_target_scale", "[]");
+            api.On("GET /api/v1/performance/validate_performance_employee_target_group_weight", "\"\"");
+            api.On("POST /api/v1/performance_employee_target_group_detail/update", _ => (200, ""));
+            await SignIn();
+
+            var html = await (await ui.Client.GetAsync("/Performance/EditPerformanceEmployeeTargetGroupDetailPopUp?employeeTargetGroupDetId=21&employeeTargetGroupCode=11&returnTabIndex=1")).Content.ReadAsStringAsync();
+            var form = Fields(html);
+            Assert.Contains("var mode = \"edit\"", html);
+            Assert.Equal("Cut costs by 10%", form["PerformanceEmployeeTargetGroupDetail.ObjectValue"]);
+            form["PerformanceEmployeeTargetGroupDetail.Weight"] = "60";
+            var answer = JObject.Parse(await (await ui.PostForm("/Performance/EditPerformanceEmployeeTargetGroupDetail", form)).Content.ReadAsStringAsync());
+
+            Assert.True((bool)answer["IsSuccessful"], answer.ToString());
+            var detail = JObject.Parse(api.Requests.Single(r => r.PathAndQuery.EndsWith("/update")).Body);
+            Assert.Equal(21, (int)detail["EmployeeTargetGroupDetId"]);
+            Assert.Equal(12, (int)detail["ObjectType"]);
+            Assert.Equal("Cut costs by 10%", (string)detail["ObjectValue"]);
+            Assert.Equal(60, (double)detail["Weight"]);
+        }
+    }
+}
