@@ -11,29 +11,11 @@ namespace B2E.Tests
     /// The leave forms' absence type combo box narrowing by the typed text, and the team scheduler's
     /// events carrying their absence type's name, through the started web UI against a fake API.
     /// </summary>
-    public class B2ELeaveLookupTests : IDisposable
+    public class B2ELeaveLookupTests : B2EUiTests
     {
-        readonly FakeHrApi api = new FakeHrApi();
-        readonly B2EUi ui;
-
         public B2ELeaveLookupTests()
         {
-            api.On("GET /api/v1/configuration/web_api_product_conf", "{}");
-            api.On("POST /api/v1/culture/change_language/tr-TR", "true");
-            api.On("GET /api/v1/setting_service/b2e_initial_language", "{\"Key\":\"B2EInitialLanguage\",\"Value\":\"tr\"}");
-            api.On("GET /api/v1/setting_service/all", "[]");
-            api.On("GET /api/v1/configuration/b2e_view_data", "{\"Leave\":{\"B2EAbsenceInfo\":{}}}");
-            api.On("GET /api/v1/b2enotification/unread_count_by_tab", "0");
-            api.On("POST /token", body => (200, "{\"access_token\":\"T0K3N\",\"token_type\":\"bearer\",\"expires_in\":1199,\"username\":\"ayse\"," +
-                "\"name_surname\":\"Ayse Yilmaz\",\"employee_id\":\"42\",\"company\":\"1\",\"is_hradmin\":\"False\",\"is_supervisor\":\"True\",\"expire_time\":\"00:20:00\"}"));
-            ui = new B2EUi(api.Url);
-            ui.PostForm("/Authentication/Login", new Dictionary<string, string> { { "B2ELogin.UserName", "ayse" }, { "B2ELogin.Password", "secret" } }).GetAwaiter().GetResult();
-        }
-
-        public void Dispose()
-        {
-            ui.Dispose();
-            api.Dispose();
+            SignIn().GetAwaiter().GetResult();
         }
 
         [Fact]

@@ -12,42 +12,8 @@ namespace B2E.Tests
     /// The web UI started as a program against the fake API, signed in: the layout's menu as the view data
     /// switches its sections, and the personal information page's position section.
     /// </summary>
-    public class B2EMenuTests : IDisposable
+    public class B2EMenuTests : B2EUiTests
     {
-        readonly FakeHrApi api = new FakeHrApi();
-        readonly B2EUi ui;
-
-        public B2EMenuTests()
-        {
-            api.On("GET /api/v1/configuration/web_api_product_conf", "{}");
-            api.On("POST /api/v1/culture/change_language/tr-TR", "true");
-            api.On("GET /api/v1/setting_service/b2e_initial_language", "{\"Key\":\"B2EInitialLanguage\",\"Value\":\"tr\"}");
-            api.On("GET /api/v1/setting_service/all", "[]");
-            api.On("GET /api/v1/b2enotification/unread_count_by_tab", "0");
-            api.On("POST /token", body => (200, "{\"access_token\":\"T0K3N\",\"token_type\":\"bearer\",\"expires_in\":1199," +
-                "\"username\":\"ayse\",\"name_surname\":\"Ayse Yilmaz\",\"employee_id\":\"42\",\"company\":\"1\"," +
-                "\"is_hradmin\":\"False\",\"is_supervisor\":\"True\",\"expire_time\":\"00:20:00\"}"));
-            ui = new B2EUi(api.Url);
-        }
-
-        public void Dispose()
-        {
-            ui.Dispose();
-            api.Dispose();
-        }
-
-        /// <summary>Signs in with the view data the API answers (read at login and kept in the session).</summary>
-        async Task SignIn(string viewData)
-        {
-            api.On("GET /api/v1/configuration/b2e_view_data", viewData);
-            var answer = JObject.Parse(await (await ui.PostForm("/Authentication/Login", new Dictionary<string, string>
-            {
-                { "B2ELogin.UserName", "ayse" },
-                { "B2ELogin.Password", "secret" }
-            })).Content.ReadAsStringAsync());
-            Assert.True((bool)answer["IsSuccessful"], answer.ToString());
-        }
-
         [Fact]
         public async Task Menu_ListsTheSectionsTheViewDataShowsUnderTheToursIds()
         {

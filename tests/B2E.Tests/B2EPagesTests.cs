@@ -13,44 +13,12 @@ namespace B2E.Tests
     /// (the API's licence refusal, and a login the API accepts), then the pages behind it through the
     /// real controllers, views and REST client.
     /// </summary>
-    public class B2EPagesTests : IDisposable
+    public class B2EPagesTests : B2EUiTests
     {
-        readonly FakeHrApi api = new FakeHrApi();
-        readonly B2EUi ui;
-
-
-        public B2EPagesTests()
-        {
-            api.On("GET /api/v1/configuration/web_api_product_conf", "{}");
-            api.On("POST /api/v1/culture/change_language/tr-TR", "true");
-            api.On("GET /api/v1/setting_service/b2e_initial_language", "{\"Key\":\"B2EInitialLanguage\",\"Value\":\"tr\"}");
-            api.On("GET /api/v1/setting_service/all", "[]");
-            api.On("GET /api/v1/configuration/b2e_view_data", "{\"Leave\":{\"B2EAbsenceInfo\":{}}}");
-            api.On("GET /api/v1/b2enotification/unread_count_by_tab", "0");
-            ui = new B2EUi(api.Url);
-        }
-
-        public void Dispose()
+        public override void Dispose()
         {
             System.IO.File.WriteAllText(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "b2e-ui-" + GetHashCode() + ".log"), ui.Log.ToString());
-            ui.Dispose();
-            api.Dispose();
-        }
-
-        Task<System.Net.Http.HttpResponseMessage> PostLogin() => ui.PostForm("/Authentication/Login", new Dictionary<string, string>
-        {
-            { "B2ELogin.UserName", "ayse" },
-            { "B2ELogin.Password", "secret" }
-        });
-
-        /// <summary>The API accepts the login: its token answer as the OAuth password grant gives it.</summary>
-        async Task SignIn()
-        {
-            api.On("POST /token", body => (200, "{\"access_token\":\"T0K3N\",\"token_type\":\"bearer\",\"expires_in\":1199," +
-                "\"username\":\"ayse\",\"name_surname\":\"Ayse Yilmaz\",\"employee_id\":\"42\",\"company\":\"1\"," +
-                "\"is_hradmin\":\"False\",\"is_supervisor\":\"True\",\"expire_time\":\"00:20:00\"}"));
-            var answer = JObject.Parse(await (await PostLogin()).Content.ReadAsStringAsync());
-            Assert.True((bool)answer["IsSuccessful"], answer.ToString());
+            base.Dispose();
         }
 
         [Fact]

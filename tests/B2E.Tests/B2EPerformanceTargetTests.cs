@@ -13,33 +13,12 @@ namespace B2E.Tests
     /// The target definition form's pop-ups of a target group's detail: each answers the form of the
     /// detail's object type, and the fields it carries, as the user fills them, reach the API on save.
     /// </summary>
-    public class B2EPerformanceTargetTests : IDisposable
+    public class B2EPerformanceTargetTests : B2EUiTests
     {
-        readonly FakeHrApi api = new FakeHrApi();
-        readonly B2EUi ui;
-
         public B2EPerformanceTargetTests()
         {
-            api.On("GET /api/v1/configuration/web_api_product_conf", "{}");
-            api.On("POST /api/v1/culture/change_language/tr-TR", "true");
-            api.On("GET /api/v1/setting_service/b2e_initial_language", "{\"Key\":\"B2EInitialLanguage\",\"Value\":\"tr\"}");
-            api.On("GET /api/v1/setting_service/all", "[]");
-            api.On("GET /api/v1/configuration/b2e_view_data", "{\"Leave\":{\"B2EAbsenceInfo\":{}}}");
-            api.On("POST /token", body => (200, "{\"access_token\":\"T0K3N\",\"token_type\":\"bearer\",\"expires_in\":1199," +
-                "\"username\":\"ayse\",\"name_surname\":\"Ayse Yilmaz\",\"employee_id\":\"42\",\"company\":\"1\"," +
-                "\"is_hradmin\":\"False\",\"is_supervisor\":\"True\",\"expire_time\":\"00:20:00\"}"));
             api.On("GET /api/v1/performance/is_condition_operations_allowed_by_employee_target_group_id/11", "false");
-            ui = new B2EUi(api.Url);
         }
-
-        public void Dispose()
-        {
-            ui.Dispose();
-            api.Dispose();
-        }
-
-        async Task SignIn() => Assert.True((bool)JObject.Parse(await (await ui.PostForm("/Authentication/Login",
-            new Dictionary<string, string> { { "B2ELogin.UserName", "ayse" }, { "B2ELogin.Password", "secret" } })).Content.ReadAsStringAsync())["IsSuccessful"]);
 
         /// <summary>The pop-up's form fields (name and value) as the page carries them.</summary>
         static Dictionary<string, string> Fields(string html) => Regex.Matches(html, "<input [^>]*>").Cast<Match>()
