@@ -76,5 +76,36 @@ namespace B2E.Tests
             Assert.Equal("Cut costs by 10%", (string)detail["ObjectValue"]);
             Assert.Equal(60, (double)detail["Weight"]);
         }
+
+        [Fact]
+        public async Task AddDetail_AConditionAddedInThePopUpReachesTheApiWithTheDetail()
+        {
+            api.On("GET /api/v1/performance/is_condition_operations_allowed_by_employee_target_group_id/11", "true");
+            api.On("GET /api/v1/performance_employee_target_scale/default_list", "[]");
+            api.On("GET /api/v1/performance/validate_performance_employee_target_group_weight", "\"\"");
+            api.On("POST /api/v1/performance_employee_target_group_detail_condition/validate/11", _ => (200, ""));
+            api.On("POST /api/v1/performance_employee_target_group_detail/add_and_get_id", _ => (201, "5"));
+            api.On("POST /api/v1/performance_employee_target_group_detail_condition/save_or_update_list", _ => (200, ""));
+            await SignIn();
+
+            var html = await (await ui.Client.GetAsync("/Performance/AddPerformanceEmployeeTargetGroupDetailPopUp?employeeTargetGroupCode=11&returnTabIndex=1")).Content.ReadAsStringAsync();
+            Assert.Contains("let conditions = [];", html);
+            Assert.Contains("<div id=\"condition-rows\"></div>", html);
+            Assert.Contains("onclick=\"appendDefaultCondition()\"", html);
+            var form = Fields(html);
+            form["PerformanceEmployeeTargetGroupDetail.ObjectValue"] = "Cut costs by 10%";
+            form["RealizationConditionList[0].Id"] = "0";
+            form["RealizationConditionList[0].Operator"] = "2";
+            form["RealizationConditionList[0].RealizationValue"] = "10";
+            form["RealizationConditionList[0].EvaluationScore"] = "4";
+            var answer = JObject.Parse(await (await ui.PostForm("/Performance/AddPerformanceEmployeeTargetGroupDetail", form)).Content.ReadAsStringAsync());
+
+            Assert.True((bool)answer["IsSuccessful"], answer.ToString());
+            var condition = JArray.Parse(api.Requests.Single(r => r.PathAndQuery.EndsWith("/save_or_update_list")).Body).Single();
+            Assert.Equal(5, (int)condition["TargetGroupDetailId"]);
+            Assert.Equal(2, (int)condition["Operator"]);
+            Assert.Equal(10, (double)condition["RealizationValue"]);
+            Assert.Equal(4, (double)condition["EvaluationScore"]);
+        }
     }
 }

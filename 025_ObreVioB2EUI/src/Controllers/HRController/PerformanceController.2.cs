@@ -328,6 +328,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                             .PerformanceEmployeeTargetScaleList = await GetDefaultPerformanceEmployeeTargetScaleList(employeeTargetGroupCode);
                     popUpDto.InitialPerformanceEmployeeTargetGroupDetailForm.IsConditionOperationsAllowed =
                         await IsConditionOperationsAllowedByTargetGroupCode(employeeTargetGroupCode);
+                    popUpDto.InitialPerformanceEmployeeTargetGroupDetailForm.RealizationConditionList = new List<PerformanceEmployeeTargetGroupDetailConditionDTO>();
                 }
                 popUpDto.EmployeeTargetGroupCode = employeeTargetGroupCode;
                 popUpDto.ReturnTabIndex = returnTabIndex;
