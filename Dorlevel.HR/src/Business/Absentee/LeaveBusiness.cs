@@ -19,6 +19,7 @@ using Dorlevel.HR.Resource;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using NHibernate;
 using ObreVio.Objects.Domain.Absentee;
+using ObreVio.Objects.Domain.B2E;
 using ObreVio.Objects.Enums;
 using ObreVio.Objects.UI;
 using ObreVio.Objects.UI.ViewData;
@@ -541,7 +542,8 @@ namespace Dorlevel.HR.Business.Absentee
                 RemainingAbsencesWidgetVisible = true,
                 AbsentEmployeesWidgetVisible = hasTeam,
                 MyTeamCalenderFilterVisible = hasTeam,
-                MyTeamAbsenteeRequestFilterVisible = hasTeam
+                MyTeamAbsenteeRequestFilterVisible = hasTeam,
+                B2EAbsenceInfo = HRSession.Run(s => Configuration.SettingsBusiness.Stored<AbsenceInfoTab>(s, new AbsenceInfoTab().GetKey()))
             };
             data.MineTab.Visible = true;
             data.MyTeamTab.Visible = hasTeam;

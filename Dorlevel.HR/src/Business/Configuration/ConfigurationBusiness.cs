@@ -41,6 +41,13 @@ namespace Dorlevel.HR.Business.Configuration
             return HRSession.Run(s => s.Get<SettingsDTO>(key)?.Value);
         }
 
+        /// <summary>The settings of a page's part stored as JSON under its key (GetKey()); all hidden while none is stored.</summary>
+        public static T Stored<T>(NHibernate.ISession s, string key) where T : new()
+        {
+            var value = s.Get<SettingsDTO>(key)?.Value;
+            return string.IsNullOrEmpty(value) ? new T() : Newtonsoft.Json.JsonConvert.DeserializeObject<T>(value);
+        }
+
         public object GetAll()
         {
             return HRSession.Run(s => s.QueryOver<SettingsDTO>().List().OrderBy(x => x.Name).ToList());

@@ -170,7 +170,12 @@ namespace Dorlevel.HR.Business.Employee
             return HRSession.Run(s =>
             {
                 var e = s.Get<EmployeeApiDTO>(employeeId);
-                return e == null ? null : new B2EEmployeeSummaryRootDTO { Summary = Summary(s, e), Settings = new B2EEmployeeSummarySettingsDTO() };
+                return e == null ? null : new B2EEmployeeSummaryRootDTO { Summary = Summary(s, e), Settings = new B2EEmployeeSummarySettingsDTO
+                {
+                    GeneralInfoTab = Configuration.SettingsBusiness.Stored<GeneralInfoTab>(s, new GeneralInfoTab().GetKey()),
+                    EducationalInfoTab = Configuration.SettingsBusiness.Stored<EducationalInfoTab>(s, new EducationalInfoTab().GetKey()),
+                    DutyInfoTab = Configuration.SettingsBusiness.Stored<DutyInfoTab>(s, new DutyInfoTab().GetKey())
+                } };
             });
         }
 
