@@ -112,7 +112,7 @@ namespace AspNetCore
             BeginContext(1027, 35, false);
 #line 21 "/Views/SuggestionComplaint/MySuggestionAssignments.cshtml"
                        // The enums are cast to int so the script receives numbers. The arguments
-                       // are tab first, then subtab.
+                       // are the module first, then its tab.
                        Write((int)TabVisibility.SuggestionComplaint);
 
 #line default

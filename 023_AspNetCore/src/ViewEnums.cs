@@ -1,9 +1,11 @@
 // Codes the views write into their pages' scripts and compare there (names the views use and no
-// other file holds; numbered in the order the views list them, but for the leave forms' codes below).
+// other file holds; numbered in the order the views list them, but for the leave forms' codes and the
+// tabs' notification codes below).
 namespace AspNetCore
 {
     using ObreVio.Service.Client;
     using Kind = ObreVio.Objects.Enums.DailyOrHourlyEnum;
+    using NotificationModule = ObreVio.Objects.Enums.Notification.ModuleEnum;
 
     // The leave forms compare these codes with the selected absence type's DailyOrHourly: each form
     // names the type's seven kinds in words of its own, so each code has the value of the kind it
@@ -33,15 +35,17 @@ namespace AspNetCore
     public enum PerformanceProcess { DefineTargetSet = 1, SetEvaluationResultPeople = 2, Evaluation = 3, EvaluationCompleted = 4, Approve = 5 }
     public enum RequestStatus { Approved = 1, Rejected = 2, Finalized = 3 }
     public enum AnswerStatus { Incomplete = 0, Complete = 1, ReachedMaxSubmissionCount = 2 }
-    public enum TabVisibility { SuggestionComplaint = 1 }
-    public enum TabViewNotificationType { Notification = 1 }
-    public enum TabViewItemType { Approve = 1 }
+    // A tab's markAsReadByTab(module, tab): the module and tab its page's unread count is read with
+    // (GetUnreadNotificationCountByTab in the page's controller).
+    public enum TabVisibility { SuggestionComplaint = (int)NotificationModule.SuggestionComplaint }
+    public enum TabViewNotificationType { Notification = (int)ObreVio.Objects.Enums.EducationTabEnum.MyEducationRequests }
+    public enum TabViewItemType { Approve = (int)NotificationModule.Education }
     public enum SuggestionComplaintSubtab { SuggestionAssignments = 1 }
     public enum SubTabMarkers { TwoTab_Finance_MyAdvanceRequests_TwoTab = 1 }
-    public enum RealizationConditionEnum { OneOfSubconditions = 1 }
+    public enum MenuMarkers { SubTab2 = (int)NotificationModule.Finance }
     public enum NotificationsType { Comment = 1 }
-    public enum NotificationTab { Mine = 0 }
-    public enum MenuMarkers { SubTab2 = 2 }
+    public enum NotificationTab { Mine = (int)NotificationModule.LHR }
+    public enum RealizationConditionEnum { OneOfSubconditions = 1 }
 
     /// <summary>The login answer codes the login page checks: the same codes the login action sends.</summary>
     public enum LoginResultCode

@@ -39,6 +39,12 @@ namespace AspNetCore
             await SectionItem(viewData?.Organisation.MenuItem, "organisationL", "Organisation", "logo-human-resources-hierarchy", LangView.Organisation);
             await SectionItem(viewData?.SuggestionComplaint.MenuItem, "suggestionComplaintL", "SuggestionComplaint", "teltevex-quill-circle", LangView.SuggestionComplaint);
             await SectionItem(viewData?.Debit.MenuItem, "debitL", "Debit", "teltevex-tool-box", LangView.Debit);
+            // The notifications page.
+            WriteLiteral("<a class=\"menu-item\" href=\"");
+            Write(Url.Action("Activities", "Notification"));
+            WriteLiteral("\"><span>");
+            Write(Localizer.Get(LangView.Activities));
+            WriteLiteral("</span></a>\r\n");
             // Logging out is a post that answers whether the API let the session go; then the login page.
             WriteLiteral("<a class=\"menu-item\" href=\"javascript:\" data-url=\"");
             Write(Url.Action("Logout", "Authentication"));

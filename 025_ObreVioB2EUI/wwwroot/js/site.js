@@ -170,8 +170,13 @@
         window.HRPopup.Show("EmployeeSummary", "/Employee/EmployeeSummaryDisplay?employeeId=" + employeeId, "", 600);
     };
 
-    // Tab badges: a tab's notices count as read once it is opened; the badge is cleared.
-    window.markAsReadByTab = function (tabSelector) { $(tabSelector).find(".badge").text(""); };
+    // A tab with unread notifications marks them read once it is opened: the types of its module and tab.
+    window.markAsReadByTab = function (module, tabId) { $.post("/Notification/MarkAsReadByTab", { module: module, tabId: tabId }); };
+
+    // A notification's row: marks it read, then goes to its address.
+    window.markAsReadAndRedirect = function (id, redirectUrl) {
+        $.post("/Notification/MarkAsRead", { id: id }).done(function () { window.location = redirectUrl; });
+    };
 
     // The chart page's template of an assistant's node (its tag "assistant"), as the chart library's "ula".
     if (window.OrgChart) { OrgChart.templates.ulassistant = $.extend({}, OrgChart.templates.ula); }
