@@ -6,6 +6,7 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc;
     using Microsoft.AspNetCore.Mvc.Razor.Internal;
     using Microsoft.AspNetCore.Mvc.Rendering;
+    using ObreVio.B2E.UI;
     using ObreVio.B2E.UI.Extensions;
     using ObreVio.Objects.UI.ViewData;
     using ObreVio.Resources;
@@ -27,7 +28,8 @@ namespace AspNetCore
             WriteLiteral(ObreVio.B2E.UI.LayoutAssets.Head);
             WriteLiteral("</head>\r\n<body>\r\n<nav class=\"main-menu\">\r\n");
             // The menu's entries under the ids the product tour's steps name; home and personal information
-            // always, each section when the session's view data puts it in the menu.
+            // always, each section when the session's view data puts it in the menu, the shared documents and
+            // photos when their settings show them.
             var viewData = Context.Session.GetViewDataHelper().ViewData;
             await MenuItem("homeL", "Default", "Home", Inner_3_497);
             if (viewData?.Leave.MenuItem?.Visible == true) await MenuItem("leaveL", "List", "Leave", Inner_21_497);
@@ -37,8 +39,20 @@ namespace AspNetCore
             await MenuItem("personalInfoL", "EditPersonalInfo", "PersonalInformation", Inner_51_497);
             await SectionItem(viewData?.Scheduler.MenuItem, "schedulerInfoL", "Scheduler", "teltevex-calendar", LangView.Scheduler);
             await SectionItem(viewData?.Organisation.MenuItem, "organisationL", "Organisation", "logo-human-resources-hierarchy", LangView.Organisation);
+            await SectionItem(SettingsHelper.Instance.ShowDocumentsOnB2E, "sharedDocsL", "CompanyDocument", "logo-common-file-double", LangView.SharedDocuments);
             await SectionItem(viewData?.SuggestionComplaint.MenuItem, "suggestionComplaintL", "SuggestionComplaint", "teltevex-quill-circle", LangView.SuggestionComplaint);
             await SectionItem(viewData?.Debit.MenuItem, "debitL", "Debit", "teltevex-tool-box", LangView.Debit);
+            await SectionItem(SettingsHelper.Instance.ShowPhotosOnB2E, "photoL", "Photo", "logo-picture-landscape", LangView.Photos);
+            // The search box: the typed text goes to SearchLookUp, which answers the employees and the menu's
+            // pages; a page opens its list, an employee (no redirect target) the summary pop-up.
+            if (SettingsHelper.Instance.ShowFindEmployeeOnB2e)
+            {
+                WriteLiteral("<input id=\"searchboxL\" placeholder=\"");
+                Write(Localizer.Get(LangView.EnterThePersonOrActionYouWantToSearch));
+                WriteLiteral("\" />\r\n<script>$('#searchboxL').kendoAutoComplete({ dataTextField: 'TitleDisplay', minLength: 2,\r\n" +
+                    "dataSource: { serverFiltering: true, transport: { read: { url: '" + Url.Action("SearchLookUp", "Search") + "', data: function () { return { text: $('#searchboxL').val() }; } } } },\r\n" +
+                    "select: function (e) { var hit = e.dataItem; if (hit.RedirectController) { window.location = '/' + hit.RedirectController + '/' + hit.RedirectAction; } else { showEmployeeSummaryWindow(hit.Id); } } });</script>\r\n");
+            }
             // The notifications page.
             WriteLiteral("<a class=\"menu-item\" href=\"");
             Write(Url.Action("Activities", "Notification"));
@@ -88,7 +102,10 @@ namespace AspNetCore
 
         /// <summary>A section's entry to its List, as the entries above: its icon and its text.</summary>
         Task SectionItem(MenuItemModel menuItem, string id, string controller, string icon, string key) =>
-            menuItem?.Visible != true ? Task.CompletedTask : MenuItem(id, "List", controller, () =>
+            SectionItem(menuItem?.Visible == true, id, controller, icon, key);
+
+        Task SectionItem(bool visible, string id, string controller, string icon, string key) =>
+            !visible ? Task.CompletedTask : MenuItem(id, "List", controller, () =>
             {
                 WriteLiteral("\r\n<i class=\"" + icon + "\" data-toggle=\"tooltip\" data-container=\"body\" data-placement=\"right\" title-holder=\"");
                 Write(Localizer.Get(key));

@@ -10,8 +10,9 @@ namespace ObreVio.Objects.Enums
         False = 1,
 
         AfterLogin = 2,
-        // The names the web UI uses.
-        Show = True,
-        DoNotShow = False
+        // The names the web UI uses and the settings hold (SettingsHelper compares a setting with the member's
+        // name): members of their own, as an alias of True/False would give that name instead.
+        Show = 3,
+        DoNotShow = 4
     }
 }
