@@ -1,6 +1,6 @@
 // Codes the views write into their pages' scripts and compare there (names the views use and no
-// other file holds; numbered in the order the views list them, but for the leave forms' codes and the
-// tabs' notification codes below).
+// other file holds; numbered in the order the views list them, but for the leave forms' codes, the survey
+// list's codes and the tabs' notification codes below).
 namespace AspNetCore
 {
     using ObreVio.Service.Client;
@@ -34,7 +34,9 @@ namespace AspNetCore
     public enum ProcessTypeEnum { LeaveRequest = 1, LeaveUsed = 2, LeaveCancellation = 3, AbsenceType = 4, CashAdvance = 5, DrivingLicense = 6, Performance = 7, Training = 8, WorkPerform = 9 }
     public enum PerformanceProcess { DefineTargetSet = 1, SetEvaluationResultPeople = 2, Evaluation = 3, EvaluationCompleted = 4, Approve = 5 }
     public enum RequestStatus { Approved = 1, Rejected = 2, Finalized = 3 }
-    public enum AnswerStatus { Incomplete = 0, Complete = 1, ReachedMaxSubmissionCount = 2 }
+    // The dashboard's survey list compares these with a survey's AnswerStatus, the API's SurveyAnswerStatusEnum:
+    // a half answered one shows its progress, an answered one the done mark (the API sends no reached-max code).
+    public enum AnswerStatus { Incomplete = (int)ObreVio.Objects.Enums.SurveyAnswerStatusEnum.HalfAnswered, Complete = (int)ObreVio.Objects.Enums.SurveyAnswerStatusEnum.AnswerCompleted, ReachedMaxSubmissionCount = 3 }
     // A tab's markAsReadByTab(module, tab): the module and tab its page's unread count is read with
     // (GetUnreadNotificationCountByTab in the page's controller).
     public enum TabVisibility { SuggestionComplaint = (int)NotificationModule.SuggestionComplaint }

@@ -77,7 +77,7 @@ namespace B2E.Tests
             api.On("GET /api/v1/announcement", "[{\"AnnouncementText\":\"Kermes on Friday\"}]");
             api.On("GET /api/v1/leaves/summary", "{\"RemainingDays\":12.5}");
             api.On("GET /api/v1/b2edashboard/photo", "[]");
-            await SignIn();
+            await SignIn("{\"Leave\":{\"B2EAbsenceInfo\":{},\"RemainingAbsencesWidgetVisible\":true}}");
 
             var page = await ui.Client.GetAsync("/Home/Default");
             var html = await page.Content.ReadAsStringAsync();
@@ -207,7 +207,7 @@ namespace B2E.Tests
         public async Task Dashboard_ListsTheSuggestionFeedbackInItsListView()
         {
             api.On("GET /api/v1/suggestion_complaint/me/suggestions", "[{\"Name\":\"Canteen menu\",\"Suggestion\":\"More vegetables\"}]");
-            await SignIn();
+            await SignIn("{\"Leave\":{\"B2EAbsenceInfo\":{}},\"SuggestionComplaint\":{\"WidgetVisible\":true}}");
 
             var page = await (await ui.Client.GetAsync("/Home/Default")).Content.ReadAsStringAsync();
             var read = JObject.Parse(await (await ui.PostForm("/Home/_GetSuggestionFeedbackList", new Dictionary<string, string> { { "sort", "" } })).Content.ReadAsStringAsync());

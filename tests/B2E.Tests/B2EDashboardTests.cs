@@ -1,0 +1,40 @@
+using System.Threading.Tasks;
+using ObreVio.Objects.Enums;
+using Xunit;
+
+namespace B2E.Tests
+{
+    /// <summary>
+    /// The web UI started as a program against the fake API, signed in: the dashboard's parts as the
+    /// settings and the session's view data switch them.
+    /// </summary>
+    public class B2EDashboardTests : B2EUiTests
+    {
+        [Fact]
+        public async Task Dashboard_ShowsAbsencesHappyDaysAdvertisementsAndSurveysAsTheirSwitchesSay()
+        {
+            // The program reads the settings at its first login and keeps them: the happy days' setting says DoNotShow
+            // (its name as the settings helper reads it), the surveys' says Show.
+            api.On("GET /api/v1/setting_service/all", "[{\"Name\":\"ShowHappyDaysOnB2e\",\"Value\":\"" + B2EViewOptionEnum.DoNotShow + "\"}," +
+                "{\"Name\":\"ShowAssignedSurveysOnB2e\",\"Value\":\"" + B2EViewOptionEnum.Show + "\"}]");
+            const string on = "{\"Leave\":{\"B2EAbsenceInfo\":{},\"AbsentEmployeesWidgetVisible\":true},\"Advertisement\":{\"WidgetVisible\":true},\"Survey\":{\"WidgetVisible\":true}}";
+            await SignIn(on);
+
+            var page = await (await ui.Client.GetAsync("/Home/Default")).Content.ReadAsStringAsync();
+
+            foreach (var part in new[] { "listViewAbsentEmployee", "listViewAdversitement", "listViewSurvey" })
+                Assert.Contains("<tbody id=\"" + part + "\"></tbody>", page);
+            Assert.DoesNotContain("listViewBirthday", page);
+            // A survey the API reports half answered shows its progress and the link to its form; an answered one the done mark.
+            Assert.Contains("# if (AnswerStatus != " + (int)SurveyAnswerStatusEnum.AnswerCompleted + ") { #", page);
+            Assert.Contains("# if (AnswerStatus == " + (int)SurveyAnswerStatusEnum.HalfAnswered + ") { #", page);
+
+            // With the view data's flags off the parts they switch are gone.
+            await SignIn(on.Replace("true", "false"));
+            page = await (await ui.Client.GetAsync("/Home/Default")).Content.ReadAsStringAsync();
+
+            foreach (var part in new[] { "listViewAbsentEmployee", "listViewAdversitement", "listViewSurvey" })
+                Assert.DoesNotContain(part, page);
+        }
+    }
+}
