@@ -29,10 +29,12 @@ namespace AspNetCore
         {
             Layout = string.Empty;
             BeginContext(152, 2483, true);
+            // The colours are var, not const: the form is loaded into its tab again after a target is
+            // added, edited or deleted, and a second const of a name in the page's scope throws.
             WriteLiteral(@"
 <script>
-    const RED_WEIGHT_COLOR_HEX = ""#BF2600"";
-    const GREEN_WEIGHT_COLOR_HEX = ""#00875A"";
+    var RED_WEIGHT_COLOR_HEX = ""#BF2600"";
+    var GREEN_WEIGHT_COLOR_HEX = ""#00875A"";
 
     function updateWeightDisplays() {
         updateTargetGroupWeightDisplays();

@@ -238,8 +238,8 @@ namespace B2E.Tests
                 Assert.True((await ui.Client.GetAsync(link)).StatusCode == HttpStatusCode.OK, link);
             // No stray text between the login form's hidden field and its box.
             Assert.Matches("name=\"ReturnUrl\"[^>]*>\\s*<div class=\"login-box\">", login);
-            // The views' icon-only actions (logo-*) get a size and a mark.
-            Assert.Contains("[class^=\"logo-\"], [class*=\" logo-\"] { display: inline-block; width: 18px; height: 18px;", css);
+            // The views' icon-only actions (logo-*) get a size and a mark, on their ::before.
+            Assert.Matches("\\[class\\*=\" logo-\"\\]::before \\{ content: \"\\\\25CF\";\\s*display: inline-block; width: 18px; height: 18px;", css);
         }
 
         /// <summary>A page's input fields (but radio buttons) as the browser posts them back.</summary>

@@ -107,5 +107,37 @@ namespace B2E.Tests
             Assert.Equal(10, (double)condition["RealizationValue"]);
             Assert.Equal(4, (double)condition["EvaluationScore"]);
         }
+
+        [Fact]
+        public async Task DeleteDetail_ThePopUpsDeleteRunsItsDoDeleteWhichDeletesTheTargetOnTheApi()
+        {
+            api.On("DELETE /api/v1/performance_employee_target_group_detail/22", _ => (200, ""));
+            await SignIn();
+
+            var html = await (await ui.Client.GetAsync("/Performance/DeletePerformanceEmployeeTargetGroupDetailPopUp?employeeTargetGroupDetId=22&returnTabIndex=1")).Content.ReadAsStringAsync();
+            Assert.Matches("<button [^>]*confirm-delete-yes[^>]* onclick=\"doDelete\\(\\)\">", html);
+            Assert.Contains("function doDelete()", html);
+            Assert.Contains("data: { employeeTargetGroupDetId: 22}", html);
+            var answer = JObject.Parse(await (await ui.PostForm("/Performance/DeletePerformanceEmployeeTargetGroupDetail", new Dictionary<string, string> { { "employeeTargetGroupDetId", "22" } })).Content.ReadAsStringAsync());
+
+            Assert.True((bool)answer["IsSuccessful"], answer.ToString());
+            Assert.Contains(api.Requests, r => r.Method == "DELETE" && r.PathAndQuery == "/api/v1/performance_employee_target_group_detail/22");
+        }
+
+        /// <summary>
+        /// The views write icons as &lt;i class="logo-…" /&gt;, which HTML leaves open, so the target groups
+        /// after the first AddNew lie inside an icon element: the served stylesheet sizes an icon's
+        /// ::before only, never the element.
+        /// </summary>
+        [Fact]
+        public async Task DefineTargetForm_TheStylesheetSizesAnIconsMarkNotTheIconThatHoldsWhatFollows()
+        {
+            var css = Regex.Replace(await (await ui.Client.GetAsync("/css/site.css")).Content.ReadAsStringAsync(), @"/\*.*?\*/", "", RegexOptions.Singleline);
+            var sized = Regex.Matches(css, @"([^{}]+)\{([^}]*)\}").Cast<Match>()
+                .Where(r => Regex.IsMatch(r.Groups[1].Value, "logo-|teltevex-") && Regex.IsMatch(r.Groups[2].Value, @"(^|[\s;])(width|height)\s*:")).ToList();
+
+            Assert.NotEmpty(sized);
+            Assert.All(sized.SelectMany(r => r.Groups[1].Value.Split(',')), selector => Assert.EndsWith("::before", selector.Trim()));
+        }
     }
 }

@@ -185,4 +185,16 @@
     $(function () {
         window.notification = $("<span/>").appendTo("body").kendoNotification().data("kendoNotification");
     });
+
+    // The evaluation forms' score boxes, on keypress or keyup: a score takes digits only (with dec, one
+    // decimal point or comma too) and goes no higher than max. A key that breaks that is refused on
+    // keypress; on keyup, where it is already in, the box goes back to the last score it kept. The
+    // evaluation form's target group score box passes dec by that name: its score may have decimals.
+    window.dec = true;
+    window.numbersOnly = function (box, e, max, dec) {
+        var value = e.type === "keypress" ? box.value.slice(0, box.selectionStart) + e.key + box.value.slice(box.selectionEnd) : box.value;
+        var kept = (dec ? /^\d*[.,]?\d*$/ : /^\d*$/).test(value) && !(parseFloat(value.replace(",", ".")) > max);
+        if (kept) { $(box).data("score", value); } else if (e.type !== "keypress") { box.value = $(box).data("score") ?? box.defaultValue; }
+        return kept;
+    };
 })(jQuery);
