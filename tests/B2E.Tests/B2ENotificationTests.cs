@@ -37,15 +37,18 @@ namespace B2E.Tests
             Assert.Contains(api.Requests, r => r.Method == "POST" && r.PathAndQuery == "/api/v1/b2enotification/mark_as_read/101");
         }
 
-        [Fact]
-        public async Task AdvanceRequestsTab_WithUnreadNotificationsMarksTheTypesItsCountIsReadWith()
+        // The advance requests tab's types, and the recruitment tab's: those of the recruitment requests (PerRequest, PerApproval, PerRejection).
+        [Theory]
+        [InlineData("/Finance/List", "/Finance/MyAdvanceRequests", "[21,22]")]
+        [InlineData("/Organisation/List", "/Organisation/Recruitment", "[31,32,33]")]
+        public async Task Tab_WithUnreadNotificationsMarksTheTypesItsCountIsReadWith(string page, string tabPage, string types)
         {
             api.On("GET /api/v1/b2enotification/unread_count_by_tab", "2");
             api.On("POST /api/v1/b2enotification/mark_as_read_by_tab", _ => (200, ""));
             await SignIn();
 
-            await ui.Client.GetAsync("/Finance/List");
-            var tab = await (await ui.Client.GetAsync("/Finance/MyAdvanceRequests")).Content.ReadAsStringAsync();
+            await ui.Client.GetAsync(page);
+            var tab = await (await ui.Client.GetAsync(tabPage)).Content.ReadAsStringAsync();
             var call = Regex.Match(tab, @"markAsReadByTab\((\d+),(\d+)\)");
             Assert.True(call.Success, tab);
             var script = await (await ui.Client.GetAsync("/js/site.js")).Content.ReadAsStringAsync();
@@ -55,7 +58,7 @@ namespace B2E.Tests
                 { { "module", call.Groups[1].Value }, { "tabId", call.Groups[2].Value } })).Content.ReadAsStringAsync());
             Assert.True((bool)answer["IsSuccessful"]);
             var counted = api.Requests.Last(r => r.PathAndQuery == "/api/v1/b2enotification/unread_count_by_tab").Body;
-            Assert.Equal("[21,22]", counted);
+            Assert.Equal(types, counted);
             Assert.Equal(counted, api.Requests.Single(r => r.Method == "POST" && r.PathAndQuery == "/api/v1/b2enotification/mark_as_read_by_tab").Body);
         }
     }

@@ -110,6 +110,20 @@ namespace HREmployee.Tests
         }
 
         [Fact]
+        public void A_tab_that_names_no_notification_type_counts_and_marks_none()
+        {
+            using (var business = new B2ENotificationBusiness())
+                foreach (var type in new[] { 21, 61, 31, 32, 33 })
+                    business.Save(new B2ENotificationDTO { ActorId = SignedIn.OtherEmployeeId, NotificationTypeId = type, Message = "type " + type });
+            var notifications = SignedIn.Controller<B2ENotificationController>(_host, "b2enotification/unread_count_by_tab", SignedIn.OtherEmployeeId);
+
+            // The Education page's default tab (my education requests) sends an empty type list.
+            Assert.Equal(0, Read<int>(notifications.GetUnreadNotificationCountByTab(new List<int>())));
+            notifications.MarkAsReadByTab(new List<int>());
+            Assert.Equal(5, Read<int>(notifications.GetUnreadNotificationCount()));
+        }
+
+        [Fact]
         public void Announcements_that_have_begun_are_listed_newest_first()
         {
             using (var persister = new NPersister())

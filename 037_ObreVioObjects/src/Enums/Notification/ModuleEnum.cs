@@ -18,6 +18,6 @@ namespace ObreVio.Objects.Enums.Notification
         Employee = 10,
         // The names the web UI uses.
         HrLeaveModule = Leave,
-        LHR = Organisation
+        LHR = Recruit
     }
 }

@@ -58,7 +58,7 @@ namespace Dorlevel.HR.Business.B2E
             });
         }
 
-        /// <summary>The unread ones of the given types (all types when none is given).</summary>
+        /// <summary>The unread ones of the given types (none when none is given).</summary>
         public object GetUnreadNotificationCountByTab(object currentUserId, List<int> notificationTypes)
         {
             return Of(currentUserId).Count(n => !n.IsRead && OfTab(n, notificationTypes));
@@ -96,7 +96,7 @@ namespace Dorlevel.HR.Business.B2E
 
         private static bool OfTab(B2ENotificationDTO n, List<int> types)
         {
-            return types == null || types.Count == 0 || types.Contains(n.NotificationTypeId);
+            return types != null && types.Contains(n.NotificationTypeId);
         }
     }
 }
