@@ -308,7 +308,7 @@ __Kendo_Mvc_TagHelpers_ValidatorTagHelper.IsEnabled = true;
             BeginContext(3752, 687, true);
             WriteLiteral(@"',
             type: 'POST',
-            data: $('#evaluation-evaluate-form').serialize(),
+            data: $('#evaluation-form').serialize(),
             cache: false,
             success: function (result) {
                 if (result.IsSuccessful) {
@@ -358,7 +358,7 @@ __Kendo_Mvc_TagHelpers_ValidatorTagHelper.IsEnabled = true;
             BeginContext(4749, 800, true);
             WriteLiteral(@"',
                 type: 'POST',
-                data: $('#evaluation-evaluate-form').serialize(),
+                data: $('#evaluation-form').serialize(),
                 cache: false,
                 success: function (result) {
                     if (result.IsSuccessful) {

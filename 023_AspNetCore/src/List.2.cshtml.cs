@@ -80,7 +80,7 @@ Write(Html.Kendo().TabStrip()
     .Items(tabstrip =>
     {
             ((Kendo.Mvc.UI.Fluent.NavigationItemBuilder<Kendo.Mvc.UI.TabStripItem, Kendo.Mvc.UI.Fluent.TabStripItemBuilder>)((Kendo.Mvc.UI.Fluent.ContentNavigationItemBuilder<Kendo.Mvc.UI.TabStripItem, Kendo.Mvc.UI.Fluent.TabStripItemBuilder>)((Kendo.Mvc.UI.Fluent.NavigationItemBuilder<Kendo.Mvc.UI.TabStripItem, Kendo.Mvc.UI.Fluent.TabStripItemBuilder>)tabstrip.Add()).Text((string)Localizer.Get("Payslip"))).LoadContentFrom("MyPayroll", "Finance")).Visible(Context.Session.GetViewDataHelper().ViewData.Finance.MyPayrollTab.Visible);
-            ((Kendo.Mvc.UI.Fluent.NavigationItemBuilder<Kendo.Mvc.UI.TabStripItem, Kendo.Mvc.UI.Fluent.TabStripItemBuilder>)((Kendo.Mvc.UI.Fluent.ContentNavigationItemBuilder<Kendo.Mvc.UI.TabStripItem, Kendo.Mvc.UI.Fluent.TabStripItemBuilder>)((Kendo.Mvc.UI.Fluent.NavigationItemBuilder<Kendo.Mvc.UI.TabStripItem, Kendo.Mvc.UI.Fluent.TabStripItemBuilder>)((Kendo.Mvc.UI.Fluent.NavigationItemBuilder<Kendo.Mvc.UI.TabStripItem, Kendo.Mvc.UI.Fluent.TabStripItemBuilder>)((Kendo.Mvc.UI.Fluent.NavigationItemBuilder<Kendo.Mvc.UI.TabStripItem, Kendo.Mvc.UI.Fluent.TabStripItemBuilder>)tabstrip.Add()).Text((string)Localizer.Get("Advance"))).SpriteCssClasses(new[] {"badge badge-danger"})).HtmlAttributes((object)new { tabindex = "tabindex" + Context.Session.GetViewDataHelper().ViewData.Finance.MyAdvanceRequestsTab.Index })).LoadContentFrom("MyAdvanceRequests", "Finance")).Visible(Context.Session.GetViewDataHelper().ViewData.Finance.MyAdvanceRequestsTab.Visible);
+            ((Kendo.Mvc.UI.Fluent.NavigationItemBuilder<Kendo.Mvc.UI.TabStripItem, Kendo.Mvc.UI.Fluent.TabStripItemBuilder>)((Kendo.Mvc.UI.Fluent.ContentNavigationItemBuilder<Kendo.Mvc.UI.TabStripItem, Kendo.Mvc.UI.Fluent.TabStripItemBuilder>)((Kendo.Mvc.UI.Fluent.NavigationItemBuilder<Kendo.Mvc.UI.TabStripItem, Kendo.Mvc.UI.Fluent.TabStripItemBuilder>)((Kendo.Mvc.UI.Fluent.NavigationItemBuilder<Kendo.Mvc.UI.TabStripItem, Kendo.Mvc.UI.Fluent.TabStripItemBuilder>)((Kendo.Mvc.UI.Fluent.NavigationItemBuilder<Kendo.Mvc.UI.TabStripItem, Kendo.Mvc.UI.Fluent.TabStripItemBuilder>)tabstrip.Add()).Text((string)Localizer.Get("Advance"))).SpriteCssClasses(new[] {"badge badge-danger"})).HtmlAttributes((object)new { id = "tabindex" + Context.Session.GetViewDataHelper().ViewData.Finance.MyAdvanceRequestsTab.Index })).LoadContentFrom("MyAdvanceRequests", "Finance")).Visible(Context.Session.GetViewDataHelper().ViewData.Finance.MyAdvanceRequestsTab.Visible);
     })
     .SelectedIndex(Model.SelectedTabIndex));
 
@@ -107,7 +107,7 @@ Write(Html.Kendo().TabStrip()
             BeginContext(1247, 79, false);
 #line 41 "Areas\Finance\Views\Finance\List.cshtml"
                           // Index is joined to the string in the browser, so an Index of 2 gives
-                          // the selector "#tabindex2". The tabindex attribute on the advance tab
+                          // the selector "#tabindex2". The id of the advance tab
                           // is built from the same Index, so both must use one value.
                           Write(Context.Session.GetViewDataHelper().ViewData.Finance.MyAdvanceRequestsTab.Index);
 

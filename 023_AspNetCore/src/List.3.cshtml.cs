@@ -30,7 +30,7 @@ Write(Html.Kendo().TabStrip()
         // The "badge badge-danger" sprite class gives the span that the ready script fills with
         // the pending count.
         tabstrip.Add().Text(Localizer.Get("MyEvaluations")).SpriteCssClasses("badge badge-danger")
-        .HtmlAttributes(new { tabindex = "tabindex" + Context.Session.GetViewDataHelper().ViewData.SuggestionComplaint.MySuggestionAssignmentsTab.Index })
+        .HtmlAttributes(new { id = "tabindex" + Context.Session.GetViewDataHelper().ViewData.SuggestionComplaint.MySuggestionAssignmentsTab.Index })
         .LoadContentFrom("MySuggestionAssignments", "SuggestionComplaint")
         .Visible(Context.Session.GetViewDataHelper().ViewData.SuggestionComplaint.MySuggestionAssignmentsTab.Visible);
     })
@@ -87,7 +87,7 @@ Write(Context.Session.GetViewDataHelper().ViewData.SuggestionComplaint.MySuggest
             WriteLiteral(" != 0) {\r\n            $(\"#tabindex\" + ");
 #nullable restore
 #line (40,30)-(40,102) 3 "/Views/SuggestionComplaint/List.cshtml"
-// The selector is built from the same Index as the tab's tabindex attribute, so both must use the
+// The selector is built from the same Index as the tab's id, so both must use the
 // same value. With Index 1 and count 3 the script runs $("#tabindex" +
 // 1).find('.badge-danger').text(3).
 Write(Context.Session.GetViewDataHelper().ViewData.SuggestionComplaint.MySuggestionAssignmentsTab.Index);

@@ -117,7 +117,7 @@ Write(Html.Kendo().TabStrip()
     .Animation(false)
     .Items(tabstrip =>
         {
-            tabstrip.Add().Text(Localizer.Get("WaitingEvaluationOperations")).SpriteCssClasses("badge badge-danger").HtmlAttributes(new { tabindex = "tabindex" + SessionExtensions.GetViewDataHelper(Context.Session).ViewData.Performance.WaitingEvaluationOperationsTab.Index.ToString() }).LoadContentFrom("WaitingEvaluationOperationsTab", "Performance", new { SelectedButtonTabIndex =Model.SelectedButtonTabIndex  }).Visible(SessionExtensions.GetViewDataHelper(Context.Session).ViewData.Performance.WaitingEvaluationOperationsTab.Visible);
+            tabstrip.Add().Text(Localizer.Get("WaitingEvaluationOperations")).SpriteCssClasses("badge badge-danger").HtmlAttributes(new { id = "tabindex" + SessionExtensions.GetViewDataHelper(Context.Session).ViewData.Performance.WaitingEvaluationOperationsTab.Index.ToString() }).LoadContentFrom("WaitingEvaluationOperationsTab", "Performance", new { SelectedButtonTabIndex =Model.SelectedButtonTabIndex  }).Visible(SessionExtensions.GetViewDataHelper(Context.Session).ViewData.Performance.WaitingEvaluationOperationsTab.Visible);
             tabstrip.Add().Text(Localizer.Get("DefineTargetOperations")).LoadContentFrom("DefineTargetOperationsTab", "Performance", new { SelectedButtonTabIndex = Model.SelectedButtonTabIndex}).Visible(SessionExtensions.GetViewDataHelper(Context.Session).ViewData.Performance.DefineTargetOperationsTab.Visible);
             tabstrip.Add().Text(Localizer.Get("EvaluationResults")).LoadContentFrom("EvaluationResultsTab", "Performance").Visible(SessionExtensions.GetViewDataHelper(Context.Session).ViewData.Performance.EvaluationResultsTab.Visible);
         })

@@ -49,8 +49,8 @@ namespace AspNetCore {
         .Animation(false)
         .Items(tabstrip =>
         {
-            tabstrip.Add().Text(Localizer.Get("MyRequests")).SpriteCssClasses("badge badge-danger").HtmlAttributes(new { tabindex = "tabindex" + Context.Session.GetViewDataHelper().ViewData.Education.MyEducationRequestsTab.Index }).LoadContentFrom("MyEducationRequests", "Education").Visible(Context.Session.GetViewDataHelper().ViewData.Education.MyEducationRequestsTab.Visible);
-            tabstrip.Add().Text(Localizer.Get("MyEducations")).SpriteCssClasses("badge badge-danger").HtmlAttributes(new { tabindex = "tabindex" + Context.Session.GetViewDataHelper().ViewData.Education.MyEducationsTab.Index }).LoadContentFrom("MyEducations", "Education").Visible(Context.Session.GetViewDataHelper().ViewData.Education.MyEducationsTab.Visible);
+            tabstrip.Add().Text(Localizer.Get("MyRequests")).SpriteCssClasses("badge badge-danger").HtmlAttributes(new { id = "tabindex" + Context.Session.GetViewDataHelper().ViewData.Education.MyEducationRequestsTab.Index }).LoadContentFrom("MyEducationRequests", "Education").Visible(Context.Session.GetViewDataHelper().ViewData.Education.MyEducationRequestsTab.Visible);
+            tabstrip.Add().Text(Localizer.Get("MyEducations")).SpriteCssClasses("badge badge-danger").HtmlAttributes(new { id = "tabindex" + Context.Session.GetViewDataHelper().ViewData.Education.MyEducationsTab.Index }).LoadContentFrom("MyEducations", "Education").Visible(Context.Session.GetViewDataHelper().ViewData.Education.MyEducationsTab.Visible);
             tabstrip.Add().Text(Localizer.Get("MyTeamEducations")).LoadContentFrom("MyTeamEducationRequests", "Education").Visible(Context.Session.GetViewDataHelper().ViewData.Education.MyTeamEducationRequestsTab.Visible);
             tabstrip.Add().Text(Localizer.Get("EducationPlans")).LoadContentFrom("EducationPlans", "Education").Visible(Context.Session.GetViewDataHelper().ViewData.Education.EducationPlansTab.Visible);
         })
