@@ -181,9 +181,11 @@
     // The chart page's template of an assistant's node (its tag "assistant"), as the chart library's "ula".
     if (window.OrgChart) { OrgChart.templates.ulassistant = $.extend({}, OrgChart.templates.ula); }
 
-    // The page's notice box (Kendo's notification): notification.show({ message: ... }, "success").
+    // The page's notice box (Kendo's notification): notification.show({ message: ... }, "success"), "error" or
+    // "warning" shows the message; a plain text (Kendo's content) shows as it is.
     $(function () {
-        window.notification = $("<span/>").appendTo("body").kendoNotification().data("kendoNotification");
+        window.notification = $("<span/>").appendTo("body").kendoNotification({ templates: $.map(["success", "error", "warning"],
+            function (type) { return { type: type, template: "#= data.message || data.content #" }; }) }).data("kendoNotification");
     });
 
     // The evaluation forms' score boxes, on keypress or keyup: a score takes digits only (with dec, one
