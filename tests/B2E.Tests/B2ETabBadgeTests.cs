@@ -33,6 +33,9 @@ namespace B2E.Tests
                     Assert.Matches("<li id=\"tabindex" + write.Groups[1].Value + "\"[^>]*><span class=\"k-sprite badge badge-danger\"></span>", html);
                 }
             }
+            // The theme sizes a sprite as a 16px icon with no font; the badge's rule lets its count show.
+            var css = await (await ui.Client.GetAsync("/css/site.css")).Content.ReadAsStringAsync();
+            Assert.Matches(@"\.k-sprite\.badge\s*\{[^}]*font-size:\s*75%", css);
         }
     }
 }
