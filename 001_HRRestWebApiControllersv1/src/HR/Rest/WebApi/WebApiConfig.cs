@@ -1,7 +1,10 @@
 using System;
+using System.Resources;
 using Autofac;
 using Autofac.Integration.WebApi;
+using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Business.Interfaces.Common;
+using Dorlevel.HR.Resource;
 using FluentValidation;
 using Newtonsoft.Json.Serialization;
 using HR.Rest.Core.Compression;
@@ -24,6 +27,8 @@ namespace HR.Rest.WebApi
     {
         public static void Register(HttpConfiguration config)
         {
+            // The texts of the Lang* keys that the API formats with values; any other key shows as it is.
+            NLanguageResourceManager.Register(new ResourceManager("Dorlevel.HR.Resource.Texts", typeof(LangApi).Assembly));
             config.MapHttpAttributeRoutes();
 
             config.MessageHandlers.Add(new CompressionHandler());
