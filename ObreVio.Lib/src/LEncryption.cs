@@ -15,7 +15,8 @@ namespace ObreVio.Lib.Helpers.General
 
         /// <summary>
         /// AES-256-CBC: key = SHA-256 of the pass phrase, IV = first 16 bytes of the key's SHA-256;
-        /// encrypting gives base64 text. Decrypting a text that is not such a cipher gives an empty string.
+        /// encrypting gives base64 text with '-' and '_' for '+' and '/' (the URL-safe alphabet), so that it comes
+        /// back whole through an address. Decrypting a text that is not such a cipher gives an empty string.
         /// </summary>
         public static string GetAes(string text, bool encrypt = false)
         {
@@ -31,11 +32,11 @@ namespace ObreVio.Lib.Helpers.General
                 {
                     var plain = Encoding.UTF8.GetBytes(text);
                     using (var enc = aes.CreateEncryptor())
-                        return Convert.ToBase64String(enc.TransformFinalBlock(plain, 0, plain.Length));
+                        return Convert.ToBase64String(enc.TransformFinalBlock(plain, 0, plain.Length)).Replace('+', '-').Replace('/', '_');
                 }
                 try
                 {
-                    var cipher = Convert.FromBase64String(text);
+                    var cipher = Convert.FromBase64String(text.Replace('-', '+').Replace('_', '/'));
                     using (var dec = aes.CreateDecryptor())
                         return Encoding.UTF8.GetString(dec.TransformFinalBlock(cipher, 0, cipher.Length));
                 }

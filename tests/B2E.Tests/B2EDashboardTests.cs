@@ -1,4 +1,7 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
 using ObreVio.Objects.Enums;
 using Xunit;
 
@@ -35,6 +38,22 @@ namespace B2E.Tests
 
             foreach (var part in new[] { "listViewAbsentEmployee", "listViewAdversitement", "listViewSurvey" })
                 Assert.DoesNotContain(part, page);
+        }
+
+        [Fact]
+        public async Task Dashboard_SurveyLinksOpenTheirAssignmentsForms()
+        {
+            api.On("GET /api/v1/b2edashboard/survey", "[" + string.Join(",", Enumerable.Range(1, 50).Select(i => "{\"SurveyTestId\":5,\"AssignmentId\":" + i + "}")) + "]");
+            api.On("GET /api/v1/survey_test/form", "{\"SurveyTestId\":5,\"SurveyTestHeader\":\"Canteen survey\",\"QuestionList\":[],\"PreviousAnswerList\":[]}");
+            await SignIn("{\"Survey\":{\"WidgetVisible\":true}}");
+            var rows = JObject.Parse(await (await ui.PostForm("/Home/_GetSurveyList", new Dictionary<string, string> { { "sort", "" } })).Content.ReadAsStringAsync())["Data"];
+
+            // The dashboard's openSurveyTestForm puts the encrypted ids into the address as they are.
+            foreach (var row in rows)
+                await ui.Client.GetAsync("/SurveyTest/List?encryptedSurveyTestId=" + row["EncryptedSurveyTestId"] + "&encryptedAssignmentId=" + row["EncryptedAssignmentId"]);
+
+            Assert.Equal(Enumerable.Range(1, 50).Select(i => "/api/v1/survey_test/form?surveyTestId=5&assignmentId=" + i),
+                api.Requests.Where(r => r.PathAndQuery.StartsWith("/api/v1/survey_test/form")).Select(r => r.PathAndQuery));
         }
     }
 }

@@ -95,5 +95,39 @@ namespace HRModules.Tests
             Assert.Throws<InvalidOperationException>(() => survey.SaveSurveyTestAnswers(form));
             Assert.Empty((List<ObreVio.Objects.Domain.B2E.SurveyDashboardDTO>)Ok<object>(dashboard.GetSurvey()));
         }
+
+        [Fact]
+        public void A_survey_form_has_the_answer_entries_its_view_counts_and_gives_saved_text_and_dates_back()
+        {
+            // Single choice 41 (its choice 411 opens free-text sub-question 45), multiple choice 42, free text 43, date 44.
+            HostFixture.Save(new SurveyTestEntity { SurveyTestId = 4, Header = "Onboarding" });
+            foreach (var q in new[] { (41L, 1, (long?)null), (42L, 2, (long?)null), (43L, 3, (long?)null), (44L, 4, (long?)null), (45L, 3, (long?)411) })
+                HostFixture.Save(new SurveyTestQuestionDTO { QuestionId = q.Item1, SurveyTestId = 4, QuestionTypeId = q.Item2, ParentChoiceId = q.Item3, QuestionOrder = (int)q.Item1 });
+            foreach (var c in new[] { (411, 41L, 1), (412, 41L, 0), (421, 42L, 0), (422, 42L, 0) })
+                HostFixture.Save(new SurveyTestChoiceDTO { ChoiceId = c.Item1, QuestionId = c.Item2, HasSubQuestion = c.Item3, ChoiceOrder = c.Item1 });
+            // Assignment 55101's encrypted id held a '+', which an address gives back as a space.
+            HostFixture.Save(new SurveyTestAssignmentEntity { AssignmentId = 55101, SurveyTestId = 4, EmployeeId = HostFixture.Worker, EndDate = DateTime.Today.AddDays(7) });
+            var survey = _host.Controller<SurveyTestController>("survey_test/form");
+            var sid = System.Net.Http.UriExtensions.ParseQueryString(new Uri("http://127.0.0.1/?sid=" + Dorlevel.HR.Lib.Encryption.GetAes("55101", true)))["sid"];
+            Assert.Equal(4, Ok<object>(survey.GetSurveyTestIdFromAssignmentId(sid)));
+
+            var form = Ok<object>(survey.GetSurveyTestForm(4, 55101)) as SurveyTestFormDTO;
+            Assert.Equal(new[] { 41L, 42L, 43L, 44L }, form.QuestionList.Select(q => q.QuestionId));
+            Assert.Equal(45L, form.QuestionList[0].ChoiceList[0].SubQuestionList.Single().SubQuestionId);
+            // The view's answer index: 41, then 45 under its choice, each choice of 42, 43, 44.
+            Assert.Equal(new[] { "41", "45/411", "42:421", "42:422", "43", "44" }, form.SurveyTestFormAnswerList.Select(a => a.QuestionId + (a.ParentChoiceId != null ? "/" + a.ParentChoiceId : a.ChoiceId != null ? ":" + a.ChoiceId : "")));
+
+            // What the form posts: the chosen radio's ChoiceId, the checked box, the texts and the date.
+            form.SurveyTestFormAnswerList[0].ChoiceId = 411;
+            form.SurveyTestFormAnswerList[1].FreeTextArea = "A mentor";
+            form.SurveyTestFormAnswerList[3].IsSelected = true;
+            form.SurveyTestFormAnswerList[4].FreeTextArea = "More tea";
+            form.SurveyTestFormAnswerList[5].DateArea = new DateTime(2031, 5, 6);
+            survey.SaveSurveyTestAnswers(form);
+
+            var again = (Ok<object>(survey.GetSurveyTestForm(4, 55101)) as SurveyTestFormDTO).SurveyTestFormAnswerList;
+            Assert.Equal(new object[] { 411, "A mentor", false, true, "More tea", new DateTime(2031, 5, 6) },
+                new object[] { again[0].ChoiceId, again[1].FreeTextArea, again[2].IsSelected, again[3].IsSelected, again[4].FreeTextArea, again[5].DateArea });
+        }
     }
 }

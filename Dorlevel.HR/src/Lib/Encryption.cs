@@ -7,7 +7,8 @@ namespace Dorlevel.HR.Lib
     /// <summary>
     /// The AES that the web UI (ObreVio.Lib's LEncryption) and the REST API share for the values
     /// they pass each other (uId, SSO ids in error data, approval keys): AES-256-CBC, key = SHA-256
-    /// of the pass phrase (OBREVIO_AES_KEY), IV = first 16 bytes of the key's SHA-256. Decrypting
+    /// of the pass phrase (OBREVIO_AES_KEY), IV = first 16 bytes of the key's SHA-256; the cipher is base64
+    /// text with '-' and '_' for '+' and '/', so that it comes back whole through an address. Decrypting
     /// a text that is not such a cipher gives an empty string.
     /// </summary>
     public static class Encryption
@@ -28,11 +29,11 @@ namespace Dorlevel.HR.Lib
                 {
                     var plain = Encoding.UTF8.GetBytes(text);
                     using (var enc = aes.CreateEncryptor())
-                        return Convert.ToBase64String(enc.TransformFinalBlock(plain, 0, plain.Length));
+                        return Convert.ToBase64String(enc.TransformFinalBlock(plain, 0, plain.Length)).Replace('+', '-').Replace('/', '_');
                 }
                 try
                 {
-                    var cipher = Convert.FromBase64String(text);
+                    var cipher = Convert.FromBase64String(text.Replace('-', '+').Replace('_', '/'));
                     using (var dec = aes.CreateDecryptor())
                         return Encoding.UTF8.GetString(dec.TransformFinalBlock(cipher, 0, cipher.Length));
                 }

@@ -32,6 +32,16 @@ namespace Dorlevel.HR.Business.Recruit
                 foreach (var q in questions)
                     q.ChoiceList = s.CreateCriteria<SurveyTestChoiceDTO>().Add(Restrictions.Eq("QuestionId", (long?)q.QuestionId))
                         .AddOrder(Order.Asc("ChoiceOrder")).List<SurveyTestChoiceDTO>().ToList();
+                // A question with a ParentChoiceId is a sub-question, shown under that choice.
+                foreach (var c in questions.SelectMany(q => q.ChoiceList))
+                    c.SubQuestionList = questions.Where(q => q.ParentChoiceId == c.ChoiceId).Select(q => new SurveyTestSubQuestionDTO
+                    {
+                        SubQuestionId = q.QuestionId, SubSurveyTestId = q.SurveyTestId, SubHtmlDesc = q.HtmlDesc, SubQuestionOrder = q.QuestionOrder,
+                        SubQuestionTypeId = q.QuestionTypeId, SubWeight = q.Weight, SubGroupId = q.GroupId, SubDuration = q.Duration,
+                        SubIsMandatory = q.IsMandatory, SubParentChoiceId = c.ChoiceId, SubUID = q.UID, SubChoiceList = q.ChoiceList
+                    }).ToList();
+                var main = questions.Where(q => q.ParentChoiceId == null).ToList();
+                var previous = Answers(s, assignmentId).ToList();
                 return new SurveyTestFormDTO
                 {
                     SurveyTestId = surveyTestId,
@@ -39,9 +49,9 @@ namespace Dorlevel.HR.Business.Recruit
                     SurveyTestHeader = test.Header,
                     EvaluationDescription = test.EvaluationDescription,
                     EvaluationDetail = test.EvaluationDetail,
-                    QuestionList = questions.ToList(),
-                    PreviousAnswerList = Answers(s, assignmentId).ToList(),
-                    SurveyTestFormAnswerList = new List<SurveyTestFormAnswerDTO>()
+                    QuestionList = main,
+                    PreviousAnswerList = previous,
+                    SurveyTestFormAnswerList = main.SelectMany(q => FormAnswers(q.QuestionId, q.QuestionTypeId, null, q.ChoiceList, previous, assignmentId)).ToList()
                 };
             });
         }
@@ -118,19 +128,47 @@ namespace Dorlevel.HR.Business.Recruit
                 s.Delete(old);
             s.Flush();
             var next = Convert.ToInt64(s.CreateCriteria<SurveyTestAnswerDTO>().SetProjection(Projections.Max("AnswerId")).UniqueResult() ?? 0L);
-            foreach (var a in given.Where(a => a.IsSelected || !string.IsNullOrEmpty(a.FreeTextArea) || a.DateArea.HasValue))
+            // A single-choice question (1) posts its chosen ChoiceId without IsSelected.
+            foreach (var a in given.Where(a => a.IsSelected || a.QuestionTypeId == 1 && a.ChoiceId.HasValue || !string.IsNullOrEmpty(a.FreeTextArea) || a.DateArea.HasValue))
                 s.Save(new SurveyTestAnswerDTO
                 {
                     AnswerId = ++next,
                     AssignmentId = assignment.AssignmentId,
                     QuestionId = a.QuestionId,
                     ParentQuestionId = a.ParentQuestionId,
-                    ChoiceId = a.IsSelected ? a.ChoiceId : null,
+                    ChoiceId = a.IsSelected || a.QuestionTypeId == 1 ? a.ChoiceId : null,
                     FreeTextArea = a.FreeTextArea,
                     DateArea = a.DateArea
                 });
             s.Flush();
             return assignment;
+        }
+
+        /// <summary>
+        /// The entries of SurveyTestFormAnswerList that the form view indexes (its answerIndexCounter), in its order, with
+        /// what the form posts for each and the answer saved so far: one for a date (4) or free-text (3) question, one for
+        /// each choice of a multiple-choice one (2), and one for a single-choice one (1) followed, when it is not itself a
+        /// sub-question, by those of the sub-questions of its choices whose HasSubQuestion is not 0. Other types have none.
+        /// </summary>
+        private static IEnumerable<SurveyTestFormAnswerDTO> FormAnswers(long questionId, int? typeId, int? parentChoiceId, List<SurveyTestChoiceDTO> choices,
+            List<SurveyTestAnswerDTO> previous, long assignmentId)
+        {
+            var saved = previous.Where(a => a.QuestionId == questionId).ToList();
+            SurveyTestFormAnswerDTO Entry(int? choiceId) => new SurveyTestFormAnswerDTO
+            {
+                QuestionId = questionId, QuestionTypeId = typeId, ChoiceId = choiceId, ParentChoiceId = parentChoiceId, AssignmentId = assignmentId,
+                IsSelected = choiceId.HasValue && saved.Any(a => a.ChoiceId == choiceId),
+                FreeTextArea = saved.FirstOrDefault()?.FreeTextArea, DateArea = saved.FirstOrDefault()?.DateArea
+            };
+            if (typeId == 3 || typeId == 4)
+                return new[] { Entry(null) };
+            if (typeId == 2)
+                return choices.Select(c => Entry(c.ChoiceId));
+            if (typeId != 1)
+                return Enumerable.Empty<SurveyTestFormAnswerDTO>();
+            var subQuestions = parentChoiceId != null ? Enumerable.Empty<SurveyTestFormAnswerDTO>() : choices.Where(c => c.HasSubQuestion != 0)
+                .SelectMany(c => c.SubQuestionList.SelectMany(q => FormAnswers(q.SubQuestionId, q.SubQuestionTypeId, c.ChoiceId, q.SubChoiceList, previous, assignmentId)));
+            return new[] { Entry(saved.FirstOrDefault()?.ChoiceId) }.Concat(subQuestions);
         }
 
         private static IList<SurveyTestAnswerDTO> Answers(ISession s, long assignmentId)
