@@ -11,7 +11,7 @@ namespace B2E.Tests
 {
     /// <summary>
     /// The team education request pop-up: its team filter (the MyTeamFilter partial) and the filter post
-    /// that its script sends through the Employee controller to the API.
+    /// that its script sends through the Employee controller to the API; the team's requests tab.
     /// </summary>
     public class B2ETeamEducationRequestTests : B2EUiTests
     {
@@ -40,6 +40,16 @@ namespace B2E.Tests
             var team = JObject.Parse(await (await ui.Client.PostAsync("/Employee/FilterMyTeamWithOrganizationalInfo",
                 new StringContent(filter, Encoding.UTF8, "application/json"))).Content.ReadAsStringAsync());
             Assert.Equal("Zeynep Acar", (string)team["Data"].Single()["NameSurname"]);
+        }
+
+        [Fact]
+        public async Task TeamRequestsTab_RendersItsGridWithItsDataSource()
+        {
+            await SignIn();
+
+            var html = await (await ui.Client.GetAsync("/Education/MyTeamEducationRequests")).Content.ReadAsStringAsync();
+            Assert.Matches("jQuery\\(\"#EducationMyTeamReqGrid\"\\)\\.kendoGrid\\(\\{(?:(?!</script>)[\\s\\S])*/Education/_GetMyTeamEducationRequests", html);
+            Assert.DoesNotContain(".NoRecords(", html);
         }
     }
 }

@@ -42,7 +42,8 @@
                 }
                 modal.children(".modal-dialog").css("max-width", (width || 600) + "px");
                 if (title) { modal.find(".modal-title").first().text(title); }
-                modal.modal("show");
+                // Focus stays free: some pop-ups move their menus (the team filter) out of the dialog.
+                modal.modal({ focus: false });
             }).fail(function () {
                 popups.splice(popups.indexOf(modal), 1);
                 modal.remove();
