@@ -129,5 +129,24 @@ namespace HRModules.Tests
             Assert.Equal(new object[] { 411, "A mentor", false, true, "More tea", new DateTime(2031, 5, 6) },
                 new object[] { again[0].ChoiceId, again[1].FreeTextArea, again[2].IsSelected, again[3].IsSelected, again[4].FreeTextArea, again[5].DateArea });
         }
+
+        [Fact]
+        public void A_mandatory_sub_question_of_a_choice_not_chosen_does_not_hold_up_completing()
+        {
+            // Mandatory single choice 51, whose choice 511 opens mandatory free-text sub-question 55; 512 is chosen.
+            HostFixture.Save(new SurveyTestEntity { SurveyTestId = 5, Header = "Exit" });
+            HostFixture.Save(new SurveyTestQuestionDTO { QuestionId = 51, SurveyTestId = 5, QuestionTypeId = 1, QuestionOrder = 1, IsMandatory = true });
+            HostFixture.Save(new SurveyTestQuestionDTO { QuestionId = 55, SurveyTestId = 5, QuestionTypeId = 3, ParentChoiceId = 511, QuestionOrder = 2, IsMandatory = true });
+            HostFixture.Save(new SurveyTestChoiceDTO { ChoiceId = 511, QuestionId = 51, HasSubQuestion = 1, ChoiceOrder = 1 });
+            HostFixture.Save(new SurveyTestChoiceDTO { ChoiceId = 512, QuestionId = 51, ChoiceOrder = 2 });
+            HostFixture.Save(new SurveyTestAssignmentEntity { AssignmentId = 9, SurveyTestId = 5, EmployeeId = HostFixture.Worker, EndDate = DateTime.Today.AddDays(7) });
+            var survey = _host.Controller<SurveyTestController>("survey_test/form");
+
+            var form = Ok<object>(survey.GetSurveyTestForm(5, 9)) as SurveyTestFormDTO;
+            form.SurveyTestFormAnswerList[0].ChoiceId = 512;
+            survey.CompleteSurveyTest(form);
+
+            Assert.NotNull(Dorlevel.HR.DataAccess.HRSession.Run(s => s.Get<SurveyTestAssignmentEntity>(9)).CompleteDate);
+        }
     }
 }

@@ -70,7 +70,9 @@ namespace Dorlevel.HR.Business.Recruit
                 var assignment = Save(s, surveyTestForm);
                 var answers = Answers(s, assignment.AssignmentId);
                 var missing = s.CreateCriteria<SurveyTestQuestionDTO>().Add(Restrictions.Eq("SurveyTestId", assignment.SurveyTestId)).List<SurveyTestQuestionDTO>()
-                    .Where(q => q.IsMandatory == true && answers.All(a => a.QuestionId != q.QuestionId)).Select(q => q.QuestionId).ToList();
+                    // A sub-question is asked only when its choice is chosen.
+                    .Where(q => q.IsMandatory == true && (q.ParentChoiceId == null || answers.Any(a => a.ChoiceId == q.ParentChoiceId))
+                        && answers.All(a => a.QuestionId != q.QuestionId)).Select(q => q.QuestionId).ToList();
                 if (missing.Count > 0)
                     throw new InvalidOperationException("Mandatory questions are not answered: " + string.Join(", ", missing));
                 assignment.Score = answers.Where(a => a.ChoiceId.HasValue).Sum(a => (double?)s.Get<SurveyTestChoiceDTO>(a.ChoiceId.Value)?.Score ?? 0);
