@@ -15,14 +15,22 @@ namespace B2E.Tests
     /// </summary>
     public sealed class FakeHrApi : IDisposable
     {
-        readonly HttpListener listener = new HttpListener();
+        readonly HttpListener listener;
+        static int nextPort = 20000 + new Random().Next(5000) * 2;
         readonly ConcurrentDictionary<string, Func<string, (int Status, string Body)>> answers = new ConcurrentDictionary<string, Func<string, (int, string)>>();
 
         public FakeHrApi()
         {
-            Port = FreePort();
-            listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
-            listener.Start();
+            // Its ports come from below the system's ephemeral range, where the web UIs' free ports lie,
+            // so a fake never takes the port a UI started beside it is about to bind; a taken one is skipped.
+            while (true)
+            {
+                Port = System.Threading.Interlocked.Increment(ref nextPort);
+                listener = new HttpListener();
+                listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
+                try { listener.Start(); break; }
+                catch (HttpListenerException) { listener.Close(); }
+            }
             Task.Run(Loop);
         }
 
