@@ -326,12 +326,12 @@ using ObreVio.Objects.Domain.Organization;
             EndContext();
             BeginContext(4144, 111, false);
 #line 118 "D:\Repos\obrevio\Source\ObreVio\Views\Organisation\Chart.cshtml"
-                                            // The failure message travels as the "body" query
+                                            // The failure message travels as the "message" query
                                             // value of the popup URL, so Url.Action URL-encodes
                                             // it. A long translation makes the URL longer. The
                                             // error callback's arguments are not used, so every
                                             // failure shows the same message.
-                                            Write(Url.Action("Warning", "BasePopup", new { body = Html.Raw(Localizer.Get("OrgSchemeCanNotBeDrawn")) }));
+                                            Write(Url.Action("Warning", "BasePopup", new { message = Html.Raw(Localizer.Get("OrgSchemeCanNotBeDrawn")) }));
 
 #line default
 #line hidden

@@ -145,18 +145,25 @@ namespace ObreVio.Services.Client
             return JsonConvert.DeserializeObject<T>(body);
         }
 
-        /// <summary>The error text of a failed answer: the value under errorKey (any case), else the whole body.</summary>
+        /// <summary>
+        /// The error text of a failed answer: the API's ApiResponse gives its Error's message and then its
+        /// fields' messages (ValidationErrors), one a line, and a list of errors each one's; else the value
+        /// under errorKey (any case) or the token's error_description, else the whole body.
+        /// </summary>
         internal static string ReadError(string body, string errorKey)
         {
             if (string.IsNullOrWhiteSpace(body)) return null;
             try
             {
                 var token = JToken.Parse(body);
+                if (token is JArray list) return string.Join("\n", list.Select(e => ReadError(e.ToString(), errorKey)));
                 if (token is JObject obj)
                 {
-                    var value = obj.GetValue(errorKey ?? "message", StringComparison.OrdinalIgnoreCase)
+                    var error = obj.GetValue("Error", StringComparison.OrdinalIgnoreCase) as JObject ?? obj;
+                    var value = error.GetValue(errorKey ?? "message", StringComparison.OrdinalIgnoreCase)
                                 ?? obj.GetValue("error_description", StringComparison.OrdinalIgnoreCase);
-                    return value?.ToString();
+                    var fields = (error.GetValue("ValidationErrors", StringComparison.OrdinalIgnoreCase) as JArray ?? new JArray()).Select(f => f["Message"]);
+                    return value == null ? null : string.Join("\n", new[] { value }.Concat(fields));
                 }
                 return token.ToString();
             }
