@@ -125,14 +125,14 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                     else
                     {
                         ModelState.AddModelError("Password", "Hatalı şifre girdiniz. Lütfen Tekrar deneyiniz.");
-                        return View("List","Finance");
+                        return View("PayrollAuthenticationBP", model);
                     }
                 }
              
             }
             else
             {
-                return View("List","Finance");
+                return View("PayrollAuthenticationBP", model);
             }
         }
 
