@@ -58,7 +58,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             // The tab index is carried back so the list reopens on the tab the user acted from.
             // The redirect happens whether the call succeeded or failed.
-            return RedirectToAction("List", "Leave", new { tabIndex });
+            return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             }
             // The redirect happens on both outcomes, and the result is shown through the
             // notification added above.
-            return RedirectToAction("List", "Leave", new { tabIndex });
+            return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
         }
 
 
@@ -298,13 +298,13 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             if (succ.HasSucceeded && succ.ResponseHttpStatus == HttpStatusCode.OK)
             {
                 AddSuccessNotification((String)_localizer.Get("OperationSuccessful"));
-                // The route value is renamed to tabIndex because the List action reads that name.
-                return RedirectToAction("List", "Leave", new { tabIndex = selectedTabIndex });
+                // The route value keeps the name selectedTabIndex, which the List action reads.
+                return RedirectToAction("List", "Leave", new { selectedTabIndex });
             }
             else
             {
                 AddErrorNotification(((String)_localizer.Get("ErrorDuringOperation")) + succ.Error?.Message);
-                return RedirectToAction("List", "Leave", new { tabIndex = selectedTabIndex });
+                return RedirectToAction("List", "Leave", new { selectedTabIndex });
             }
         }
         /// <summary>

@@ -47,14 +47,14 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             if (response.HasSucceeded && response.ResponseHttpStatus == HttpStatusCode.OK)
             {
                 AddSuccessNotification(_localizer.Get("OperationSuccessful"));
-                return RedirectToAction("List", "Leave", new { tabIndex });
+                return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
             }
 
             // When Error is null, concatenating null adds nothing, so the user sees only the
             // localized error prefix.
             AddErrorNotification(_localizer.Get("ErrorDuringOperation") + response.Error?.Message);
             // Both outcomes return to the same list tab, and only the notification differs.
-            return RedirectToAction("List", "Leave", new { tabIndex });
+            return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
         }
 
         /// <summary>
@@ -117,11 +117,11 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             if (response.HasSucceeded && response.ResponseHttpStatus == HttpStatusCode.OK)
             {
                 AddSuccessNotification(_localizer.Get("OperationSuccessful"));
-                return RedirectToAction("List", "Leave", new { tabIndex });
+                return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
             }
 
             AddErrorNotification(_localizer.Get("ErrorDuringOperation") + response.Error?.Message);
-            return RedirectToAction("List", "Leave", new { tabIndex });
+            return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             }
 
             AddErrorNotification(_localizer.Get("ErrorDuringOperation") + response.Error?.Message);
-            return RedirectToAction("List", "Leave", new { tabIndex });
+            return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
         }
 
         /// <summary>

@@ -293,11 +293,11 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             if (result.HasSucceeded && result.ResponseHttpStatus == System.Net.HttpStatusCode.OK)
             {
                 AddSuccessNotification(_localizer.Get("OperationSuccessful"));
-                return RedirectToAction("List", "Leave", new { tabIndex = tabIndex });
+                return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
             }
 
             AddErrorNotification(_localizer.Get("ErrorDuringOperation") + result.Error?.Message);
-            return RedirectToAction("List", "Leave", new { tabIndex = tabIndex });
+            return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
         }
 
         /// <summary>

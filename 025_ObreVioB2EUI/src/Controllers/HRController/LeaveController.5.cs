@@ -185,11 +185,11 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             if (response.HasSucceeded && response.ResponseHttpStatus == HttpStatusCode.Created)
             {
                 AddSuccessNotification(_localizer.Get("OperationSuccessful"));
-                return RedirectToAction("List", "Leave", new { tabIndex = 1 });
+                return RedirectToAction("List", "Leave", new { selectedTabIndex = 1 });
             }
 
             AddErrorNotification(_localizer.Get("ErrorOnAbsenceRequest") + response.Error?.Message);
-            return RedirectToAction("List", "Leave", new { tabIndex = 1 });
+            return RedirectToAction("List", "Leave", new { selectedTabIndex = 1 });
         }
 
         public IActionResult MaxControlWarning(int tabIndex = 0)

@@ -35,12 +35,12 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             if (deleteResponse.HasSucceeded && deleteResponse.ResponseHttpStatus == HttpStatusCode.OK)
             {
                 AddSuccessNotification(_localizer.Get("OperationSuccessful"));
-                return RedirectToAction("List", "Leave", new { tabIndex });
+                return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
             }
             else
             {
                 AddErrorNotification(_localizer.Get("ErrorDuringOperation") + deleteResponse.Error?.Message);
-                return RedirectToAction("List", "Leave", new { tabIndex });
+                return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
             }
         }
 

@@ -100,14 +100,14 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             {
                 AddSuccessNotification(_localizer.Get("OperationSuccessful"));
 
-                return RedirectToAction("List", "Leave", new { tabIndex = tabIndex });
+                return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
 
             }
             else
             {
                 AddErrorNotification(_localizer.Get("ErrorDuringOperation") + response.Error?.Message);
 
-                return RedirectToAction("List", "Leave", new { tabIndex = tabIndex });
+                return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
             }
         }
 

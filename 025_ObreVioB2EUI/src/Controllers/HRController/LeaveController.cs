@@ -243,12 +243,12 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             {
                 AddSuccessNotification(_localizer.Get("OperationSuccessful"));
                 // tabIndex is passed back so the list opens on the tab the user came from.
-                return RedirectToAction("List", "Leave", new { tabIndex = tabIndex });
+                return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
             }
             else
             {
                 AddErrorNotification(_localizer.Get("ErrorDuringOperation") + response.Error?.Message);
-                return RedirectToAction("List", "Leave", new { tabIndex = tabIndex });
+                return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
             }
         }
         /// <summary>
@@ -275,12 +275,12 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             if (response.HasSucceeded && response.ResponseHttpStatus == HttpStatusCode.OK)
             {
                 AddSuccessNotification(_localizer.Get("OperationSuccessful"));
-                return RedirectToAction("List", "Leave", new { tabIndex = tabIndex });
+                return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
             }
             else
             {
                 AddErrorNotification(_localizer.Get("ErrorDuringOperation") + response.Error?.Message);
-                return RedirectToAction("List", "Leave", new { tabIndex = tabIndex });
+                return RedirectToAction("List", "Leave", new { selectedTabIndex = tabIndex });
             }
         }
 
