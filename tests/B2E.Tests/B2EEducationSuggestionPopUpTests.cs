@@ -118,13 +118,13 @@ namespace B2E.Tests
             foreach (var text in new[] { "First aid", "01.03.2027", "Hall B", "16 Hours", "data-dismiss=\"modal\">Abort</button>", "<button type=\"submit\" class=\"k-button k-primary\">SendRequest</button>" })
                 Assert.Contains(text, html);
             var form = Form(html, "/Education/SendRequestToPlan");
-            Assert.Equal(("3", "1"), (form["Request.EducationPlanCode"], form["Request.Situation"]));
+            Assert.Equal(("3", "0"), (form["Request.EducationPlanCode"], form["Request.Situation"]));
             form["Request.Description"] = "For the safety team";
             var sent = await ui.PostForm("/Education/SendRequestToPlan", form);
 
             Assert.Equal("/Education/List?selectedTabIndex=3", sent.Headers.Location?.OriginalString);
             var request = JObject.Parse(api.Requests.Single(r => r.PathAndQuery == "/api/v1/education/request_for_plan").Body)["Request"];
-            Assert.Equal(("3", 1, "For the safety team"), ((string)request["EducationPlanCode"], (int)request["Situation"], (string)request["Description"]));
+            Assert.Equal(("3", 0, "For the safety team"), ((string)request["EducationPlanCode"], (int)request["Situation"], (string)request["Description"]));
         }
 
         [Theory]

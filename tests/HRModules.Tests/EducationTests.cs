@@ -56,6 +56,7 @@ namespace HRModules.Tests
             Assert.Equal(EducationPlanRequestBiz.Waiting, plan.Request.Situation);
             Assert.Equal("Spreadsheets", EducationPlanRequestBiz.GetRequestDto(plan.Request.Id).EducationPlan.Education.Name);
             EducationPlanRequestBiz.CancelRequest(plan.Request.Id);
+            Assert.Equal(4, _education.GetEducationPlanList(HostFixture.Worker, new FilterDTO()).Items.Single().Request.Situation); // the plans grid's 'cancelled'
             Assert.Throws<InvalidOperationException>(() => EducationPlanRequestBiz.CancelRequest(plan.Request.Id));
 
             _education.CancelEducationPlanParticipation(HostFixture.Worker, new B2EEducationNotJoinDTO { Id = "P1", Reason = "On leave" });

@@ -7,7 +7,7 @@ namespace Dorlevel.HR.Business.Education
     /// <summary>Requests to join an education plan: Situation 0 waiting, 1 accepted, 2 rejected, 3 cancelled by the employee.</summary>
     public static class EducationPlanRequestBiz
     {
-        public const int Waiting = 0, Cancelled = 3;
+        public const int Waiting = 0, Cancelled = 4;
 
         public static EducationPlanRequestDTO GetRequestDto(int requestId)
         {
