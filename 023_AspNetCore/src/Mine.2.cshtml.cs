@@ -440,7 +440,7 @@ namespace AspNetCore
                 " #if(!IsPlan && State != '" + LeaveStateEnum.Canceled + "'&& AbsenteeReason != 'Hak Edis'  && EmployeeAbsenteeId > 0 ) { #" +
                 @" " +
                 "  <a href='javascript:' onclick='showDetails(#= EmployeeAbsenteeId #, \"" +
-                " + #=kendo.toString(AbsenteeBeginDate,'dd.MM.yyyy')#-#=kendo.toString(BackToWorkDate,'dd.MM.yyyy')# (#=kendo.toString(DurationInfo)#) + \")' > <i class='logo-common-file-text'></i> </a> #}#" +
+                "#=kendo.toString(AbsenteeBeginDate,'dd.MM.yyyy')#-#=kendo.toString(BackToWorkDate,'dd.MM.yyyy')# (#=kendo.toString(DurationInfo)#)\")' > <i class='logo-common-file-text'></i> </a> #}#" +
                 @"    #if(HasRequestApprovalGraph) { #   <a href='javascript:' onclick='showRequestApprovalGraph(#= EmployeeAbsenteeId #)' > <i class='logo-view'></i> </a> #}#")
                 .Width(150)
                 .Filterable(false)

@@ -107,7 +107,7 @@ namespace B2E.Tests
         {
             api.On("GET /api/v1/leaves/71", Leave);
 
-            foreach (var path in new[] { "/Leave/Edit?leaveId=71&state=3", "/Leave/Edit?leaveId=71&state=6", "/Leave/Edit?leaveId=71&state=9", "/Leave/EditMyTeam?leaveId=71&state=11&actionText=View" })
+            foreach (var path in new[] { "/Leave/Edit?leaveId=71&state=3", "/Leave/Edit?leaveId=71&state=6", "/Leave/Edit?leaveId=71&state=9", "/Leave/Edit?leaveId=71&state=10", "/Leave/EditMyTeam?leaveId=71&state=11&actionText=View" })
             {
                 var html = await PopUp(path);
                 Assert.Contains("<dd class=\"col-sm-7\">Annual leave</dd>", html);
@@ -118,7 +118,7 @@ namespace B2E.Tests
         }
 
         [Fact]
-        public async Task TeamGrid_ApproveAndMakeUsageGetTheLeavesBackToWorkDate()
+        public async Task LeaveGrids_ApproveMakeUsageAndTheLeaveFormLinkGetTheLeavesDates()
         {
             api.On("GET /api/v1/leaves/myteam_absentees_filter_data", "{\"EmployeeId\":42,\"MaxLevel\":1,\"Level\":1}");
 
@@ -127,24 +127,28 @@ namespace B2E.Tests
             Assert.Matches(@"onclick='Approve\(#= AbsenteeId #, #= State #, \\""#=kendo\.toString\(BackToWorkDate,'MM\.dd\.yyyy'\)\s*#\\"" \)'", html);
             Assert.Matches(@"onclick='MakeUsage\(#= AbsenteeId #, #= State #, \\""#=kendo\.toString\(BackToWorkDate,'MM\.dd\.yyyy'\)\s*#\\"" \)'", html);
             Assert.Contains(@"showDetails(#= AbsenteeId #, \""#=kendo.toString(AbsenteeBeginDate,'dd.MM.yyyy')#-#=kendo.toString(BackToWorkDate,'dd.MM.yyyy')# (#=kendo.toString(DurationInfo)#)\"")", html);
+            Assert.Contains(@"showDetails(#= EmployeeAbsenteeId #, \""#=kendo.toString(AbsenteeBeginDate,'dd.MM.yyyy')#-#=kendo.toString(BackToWorkDate,'dd.MM.yyyy')# (#=kendo.toString(DurationInfo)#)\"")", await PopUp("/Leave/Mine"));
         }
 
         [Theory]
-        [InlineData("ApproveUsed", "YouAreAboutToApproveUsage", "ApproveUsedAjaxAsync", "set_realisation_confirmation")]
-        [InlineData("MakeUsage", "YouAreAboutToMakeUsage", "MakeUsageAjaxAsync", "set_absentee_used")]
-        public async Task BeforeTheLeavesDate_ThePopUpAsksAndItsButtonDoesWhatTheDirectPathDoes(string popUp, string title, string action, string route)
+        [InlineData("ApproveUsed", "YouAreAboutToApproveUsage", "ApproveUsedAjaxAsync", "", "set_realisation_confirmation/32")]
+        [InlineData("MakeUsage", "YouAreAboutToMakeUsage", "MakeUsageAjaxAsync", "", "set_absentee_used/32")]
+        [InlineData("CancelUsedApproved", "YouAreAboutToCancelUsedApprovedAbsence", "CancelAbsenceAjaxAsync", "true", "cancel_absentee_request_by_leaveId/32/True")]
+        public async Task TeamGridConfirmation_ThePopUpAsksAndItsButtonDoesWhatTheDirectPathDoes(string popUp, string title, string action, string usedApproved, string route)
         {
-            api.On("POST /api/v1/leaves/" + route + "/32", _ => (200, ""));
+            api.On("POST /api/v1/leaves/" + route, _ => (200, ""));
 
             var html = await PopUp("/Leave/" + popUp + "?absenteeId=32&tabIndex=1");
-            Assert.Contains("$.post('/Leave/" + action + "', { absenteeId: 32, tabIndex: 1 })", html);
-            var answer = JObject.Parse(await (await ui.PostForm("/Leave/" + action, new Dictionary<string, string> { { "absenteeId", "32" }, { "tabIndex", "1" } })).Content.ReadAsStringAsync());
+            Assert.Contains("$.post('/Leave/" + action + "', { absenteeId: 32, tabIndex: 1" + (usedApproved == "" ? "" : ", usedApproved: " + usedApproved) + " })", html);
+            var form = new Dictionary<string, string> { { "absenteeId", "32" }, { "tabIndex", "1" } };
+            if (usedApproved != "") form["usedApproved"] = usedApproved;
+            var answer = JObject.Parse(await (await ui.PostForm("/Leave/" + action, form)).Content.ReadAsStringAsync());
 
             Assert.Contains("<h4>" + title + "</h4>", html);
             Assert.Contains("$('#myteam-leave-grid').data('kendoGrid').dataSource.read();", html);
             Assert.Contains("onclick=\"closeWindow()\">Abort</button>", html);
             Assert.True((bool)answer["IsSuccessful"], answer.ToString());
-            Assert.Contains(api.Requests, r => r.Method == "POST" && r.PathAndQuery == "/api/v1/leaves/" + route + "/32");
+            Assert.Contains(api.Requests, r => r.Method == "POST" && r.PathAndQuery == "/api/v1/leaves/" + route);
         }
 
         [Fact]
