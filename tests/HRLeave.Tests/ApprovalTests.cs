@@ -11,6 +11,7 @@ using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Lib;
 using HR.Rest.Core.Models.Common;
+using HR.Rest.WebApi.Controllers.v1.Absence;
 using HR.Rest.WebApi.Controllers.v1.Approval;
 using HR.Rest.WebApi.Controllers.v1.B2E;
 using ObreVio.Objects.Domain.Approval;
@@ -91,6 +92,23 @@ namespace HRLeave.Tests
             Approvals.ProcessObject(Approvals.GetApprovalProcessObject(step.AppInsStepId), ApprovalStatusEnum.Rejected);
             Assert.Equal(LeaveStateEnum.Rejected, State(rejected));
             Assert.Throws<Dorlevel.HR.Lib.Exception.HrValidationException>(() => Approvals.Approve(step.AppInsStepId));
+        }
+
+        [Fact]
+        public void An_absence_approval_answers_only_the_step_of_its_route()
+        {
+            var type = LeaveTests.AbsenceType(_host, "A4");
+            var leave = Request(28, type);
+            var other = Request(35, type);
+            var step = Approvals.GetInProgresses(Of(301)).Items.Single(i => i.ProcessObjectId == leave).AppInsStepId;
+            var otherStep = Approvals.GetInProgresses(Of(301)).Items.Single(i => i.ProcessObjectId == other).AppInsStepId;
+            var controller = _host.Controller<AbsenceApprovalActionsController>("approvals/absences/in_progresses/" + step + "/approve");
+
+            Assert.IsType<BadRequestResult>(controller.PutApprove(step, Approvals.GetApprovalInsDetail(otherStep)));
+            var detail = Assert.IsType<OkNegotiatedContentResult<ApprovalInsDetailDTO>>(controller.Get(step)).Content;
+            Assert.IsType<OkResult>(controller.PutApprove(step, detail));
+            Assert.Empty(Approvals.GetInProgresses(Of(301)).Items.Where(i => i.ProcessObjectId == leave));
+            Assert.Single(Approvals.GetInProgresses(Of(301)).Items.Where(i => i.ProcessObjectId == other));
         }
 
         [Fact]

@@ -66,8 +66,10 @@ namespace HR.Rest.WebApi.Controllers.v1.Absence
         [HttpPut]
         public IHttpActionResult PutApprove(int id, ApprovalInsDetailDTO detail)
         {
-            if (id <= 0 && id != detail.ProcessObjectId) return InvalidResponse();
-            if (_actionAdapter.GetDetail(id).NotAssigned()) return NotFound();
+            if (id <= 0 || id != detail.Id) return InvalidResponse();
+            var current = _actionAdapter.GetDetail(id);
+            if (current.NotAssigned()) return NotFound();
+            if (current.ProcessObjectId != detail.ProcessObjectId) return InvalidResponse();
             _actionAdapter.Approve(detail);
             return Ok();
         }
@@ -79,8 +81,10 @@ namespace HR.Rest.WebApi.Controllers.v1.Absence
         [HttpPut]
         public IHttpActionResult PutReject(int id, ApprovalInsDetailDTO detail)
         {
-            if (id <= 0 && id != detail.ProcessObjectId) return InvalidResponse();
-            if (_actionAdapter.GetDetail(id).NotAssigned()) return NotFound();
+            if (id <= 0 || id != detail.Id) return InvalidResponse();
+            var current = _actionAdapter.GetDetail(id);
+            if (current.NotAssigned()) return NotFound();
+            if (current.ProcessObjectId != detail.ProcessObjectId) return InvalidResponse();
             _actionAdapter.Reject(detail);
             return Ok();
         }
