@@ -109,6 +109,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Absence
             }
 
             var oldCode = _business.IsExists(absenceTypeId);
+            if (oldCode)
+                absenceType.AbsenceTypeId = absenceTypeId;
             var newCode = _business.CreateOrUpdateAndGetId(absenceType);
 
             absenceType.AbsenceTypeId = newCode;
