@@ -136,6 +136,10 @@ namespace HR.Rest.WebApi.Controllers.v1.Absence
             }
 
             var oldCode = _business.IsExistsByAbsenceType(absenceTypeId, absenceTypeReasonId);
+            if (oldCode)
+            {
+                absenceTypeReason.AbsenceTypeReasonId = absenceTypeReasonId;
+            }
             var newCode = _business.CreateOrUpdateAndGetId(absenceTypeReason);
 
             absenceTypeReason.AbsenceTypeReasonId = newCode;
