@@ -48,6 +48,10 @@ namespace HR.Rest.WebApi.Controllers.v1.B2E
             {
                 temp.EmployeeId = AuthInfo.LoginInfo.EmployeeId;
             }
+            else if (temp != null && temp.EmployeeId != AuthInfo.LoginInfo.EmployeeId)
+            {
+                return Unauthorized();
+            }
             _business.SaveTemp(temp);
             return Ok();
         }
@@ -60,6 +64,10 @@ namespace HR.Rest.WebApi.Controllers.v1.B2E
             {
                 temp.EmployeeId = AuthInfo.LoginInfo.EmployeeId;
             }
+            else if (temp != null && temp.EmployeeId != AuthInfo.LoginInfo.EmployeeId)
+            {
+                return Unauthorized();
+            }
             _business.SaveTempFromReal(temp);
             return Ok();
         }
@@ -71,6 +79,10 @@ namespace HR.Rest.WebApi.Controllers.v1.B2E
             if (temp != null && temp.EmployeeId == 0)
             {
                 temp.EmployeeId = AuthInfo.LoginInfo.EmployeeId;
+            }
+            else if (temp != null && temp.EmployeeId != AuthInfo.LoginInfo.EmployeeId)
+            {
+                return Unauthorized();
             }
             _business.UpdateTemp(temp);
             return Ok();
