@@ -115,6 +115,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             if (!string.IsNullOrEmpty(bank.Code) && !code.Equals(bank.Code))
                 return BadRequest();
 
+            bank.Code = code;
+
             // Checked before the write, so a new bank can be told apart and answered with 201.
             bool isExists = _business.IsExists(code);
             // The returned id is ignored. Location always uses the route code.
