@@ -79,6 +79,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // Existence is read before the write so that the status reflects the state beforehand:
             // 200 if the code already existed, 201 with a link if it was created.
             var exist = _business.IsExists(code);
+            code2.Code = code;
 
             _business.CreateOrUpdate(code2);
             return (exist) ? Ok() : Created(Url.GetLink<Code2Controller>(a => a.Get(code)), code2);
