@@ -80,6 +80,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // creation (201).
             var exist = _business.IsExists(code);      
 
+            codeGroup.Code = code;
             _business.CreateOrUpdateAndGetId(codeGroup);
 
             return exist ? (IHttpActionResult)Ok() : Created(Url.GetLink<CodeGroupController>(a => a.Get(code)), codeGroup);
