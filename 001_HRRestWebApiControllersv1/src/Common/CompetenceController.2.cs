@@ -117,7 +117,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // The generated code is written back so the response body and the Location link carry
             // the stored code.
             competence.Code = code;
-            return Created(Url.GetLink(a => a.Get(qualityCode, code)), competence);
+            return Created(Url.GetLink<CompetenceController>(a => a.Get(qualityCode, code)), competence);
         }
         
         /// <summary>
@@ -149,6 +149,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
 
             // The code returned by the save may differ from the route code, and the Location link
             // uses the returned one.
+            if (existing)
+                competence.Code = code;
             var newCode = _business.CreateOrUpdateAndGetId(competence);
             competence.Code = newCode;
             if (existing)
@@ -156,7 +158,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
                 return Ok();
             }
 
-            return Created(Url.GetLink(a => a.Get(qualityCode, newCode)), competence);
+            return Created(Url.GetLink<CompetenceController>(a => a.Get(qualityCode, newCode)), competence);
         }
 
         /// <summary>
