@@ -173,6 +173,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
 			// Existence is read before the write to choose between 200 and 201. The link uses the
 			// code returned by the business layer.
 			var isExists = _business.IsExistsByQuality(qualityCode, code);
+			if (isExists)
+				competence.Code = code;
 			var newCode = _business.CreateOrUpdateAndGetId(competence);
 			competence.Code = newCode;
 			return isExists ? (IHttpActionResult)Ok() : Created(Url.GetLink<CompetenceController>(a => a.Get(qualityCode, newCode)), competence);
