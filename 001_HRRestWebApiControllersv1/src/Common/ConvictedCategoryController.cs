@@ -103,6 +103,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // Existence is read before the write, because afterwards the entry always exists; this
             // earlier result decides between 200 and 201.
             var wasToAdded = _business.IsExists(code);
+            if (wasToAdded)
+                convictedCategory.Code = code;
 
             // Update
             var newCode = _business.CreateOrUpdateAndGetId(convictedCategory);
