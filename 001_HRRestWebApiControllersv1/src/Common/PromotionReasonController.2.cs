@@ -76,7 +76,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             var code = _business.CreateAndGetId(promotionReason);
             // The Location link is built from the Get(code) action, so renaming that action or its
             // route changes the returned URL.
-            return Created(Url.GetLink(a => a.Get(code)), promotionReason);
+            return Created(Url.GetLink<PromotionReasonController>(a => a.Get(code)), promotionReason);
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
                 return Ok();
             }
 
-            return Created(Url.GetLink(a => a.Get(code)), promotionReason);
+            return Created(Url.GetLink<PromotionReasonController>(a => a.Get(code)), promotionReason);
         }
 
         /// <summary>
