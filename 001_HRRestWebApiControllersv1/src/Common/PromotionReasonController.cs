@@ -122,6 +122,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
 			// Existence must be read before the write, because afterwards the record always
 			// exists. This value decides between 200 and 201.
 			bool isExists = _business.IsExists(code);
+			promotionReason.Code = code;
 			_business.CreateOrUpdateAndGetId(promotionReason);
 			return isExists ? (IHttpActionResult)Ok() : Created(Url.GetLink<PromotionReasonController>(a => a.Get(code)), promotionReason);
 		}
