@@ -103,6 +103,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
 
             // Existence is checked before the write, because after the upsert the record always
             // exists. This result alone picks 200 or 201.
+            quality.Code = code;
             var exists = _business.IsExists(code);
             var newCode = _business.CreateOrUpdateAndGetId(quality);
             quality.Code = newCode;
