@@ -104,6 +104,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // and it decides between 200 and 201.
             var exists = _business.IsExists(code);
 
+            serviceRouting.Code = code;
             _business.CreateOrUpdateAndGetId(serviceRouting);
 
             var result = exists ? (IHttpActionResult)Ok() : Created(Url.GetLink<ServiceRoutingController>(a => a.Get(code)), serviceRouting);
