@@ -72,6 +72,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Debit {
       // Existence is sampled before the upsert, since afterwards it would always be true; it
       // selects 201 with a link or a plain 200.
       var isExists = _business.IsExists(code);
+      debitFeature.Code = code;
       var newCode = _business.CreateOrUpdateAndGetId(debitFeature);
       debitFeature.Code = newCode;
 
