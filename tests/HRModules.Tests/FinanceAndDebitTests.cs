@@ -81,6 +81,16 @@ namespace HRModules.Tests
         }
 
         [Fact]
+        public void A_put_under_another_employee_leaves_the_form_with_its_receiver()
+        {
+            var form = Created<DebitFormDTO>(_host.Controller<EmployeeDebitFormController>("employees/81/debits").Post(HostFixture.Worker, new DebitFormDTO { ReceiverEmployeeCode = HostFixture.Worker, FormTitle = "Keys", Status = 0 }));
+            var put = _host.Controller<EmployeeDebitFormController>("employees/80/debits/" + form.Code).Put(HostFixture.Manager, form.Code, new DebitFormDTO { Code = form.Code, ReceiverEmployeeCode = HostFixture.Manager, FormTitle = "Taken", Status = 0 });
+            Assert.NotEqual(form.Code, Created<DebitFormDTO>(put).Code);
+            var stored = Dorlevel.HR.DataAccess.HRSession.Run(s => s.Get<DebitFormDTO>(form.Code));
+            Assert.Equal(new object[] { HostFixture.Worker, "Keys" }, new object[] { stored.ReceiverEmployeeCode, stored.FormTitle });
+        }
+
+        [Fact]
         public void Advance_checks_the_amount_in_use_the_currency_and_the_date_of_the_month()
         {
             var advances = new Dorlevel.HR.Business.Payroll.EmployeeDebtAdvanceBusiness();

@@ -187,6 +187,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Debit
             // Existence is read before the save because CreateOrUpdateAndGetId returns only an id;
             // this flag alone decides between 200 and 201 with a Location link.
             bool exists = _business.IsExistsByReceiverEmployeeId(code, employeeId);
+            // Only a form issued to this employee is updated; any other code is saved as a new form.
+            debitForm.Code = exists ? code : 0;
             int newCode = _business.CreateOrUpdateAndGetId(debitForm);
             debitForm.Code = newCode;
 
