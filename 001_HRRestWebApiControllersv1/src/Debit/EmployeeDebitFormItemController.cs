@@ -189,6 +189,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Debit
             // A body code of 0 is accepted as unset and passes, so the route code is the only one
             // checked; any other body code must equal the route code or the request is rejected.
             if (debitFormItem.Code != 0 && !code.Equals(debitFormItem.Code)) return BadRequest();
+            debitFormItem.Code = code;
 
             if (!_employeeBusiness.IsExists(employeeId))
                 return Content(HttpStatusCode.NotFound, $"Employee#{employeeId} not found.");
@@ -200,6 +201,9 @@ namespace HR.Rest.WebApi.Controllers.v1.Debit
             // Existence must be read before CreateOrUpdateAndGetId runs, because afterwards the
             // item always exists; this flag alone decides between 200 and 201 Created.
             var exists = _business.IsExistsByForm(code, debitFormCode);
+
+            if (!exists && !_business.GetById(code).NotAssigned())
+                return Content(HttpStatusCode.NotFound, $"Debit Form Item#{code} not found for Debit Form#{debitFormCode}");
 
             var newCode = _business.CreateOrUpdateAndGetId(debitFormItem);
             debitFormItem.Code = newCode;
