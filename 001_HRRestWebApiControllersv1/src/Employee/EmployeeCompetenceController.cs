@@ -106,9 +106,11 @@ namespace HR.Rest.WebApi.Controllers.v1.Employee
             if (!_employeeBusiness.IsExists(employeeId))
                 return Content(HttpStatusCode.NotFound, $"Employee#{employeeId} not found.");
             // Existence is read before the write so the action can choose between 201 (new record)
-            // and 200 (existing record). The write uses the body only, so the route id does not
-            // steer it.
+            // and 200 (existing record). When the record exists, the route id is put into the body
+            // so the write updates that record.
             var isExists = _business.IsExistsByEmployee(employeeId, id);
+            if (isExists)
+                employeeCompetence.Id = id;
             var newId = _business.CreateOrUpdateAndGetId(employeeCompetence);
             employeeCompetence.Id = newId;
             return !isExists
