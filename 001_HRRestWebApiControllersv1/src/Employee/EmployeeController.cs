@@ -233,7 +233,10 @@ namespace HR.Rest.WebApi.Controllers.v1.Employee
                 return BadRequest();
             var isExists = _business.IsExists(employeeId);
             if (isExists)
+            {
+                employeeRoot.EmployeeId = employeeId;
                 _business.UpdateEmployee(employeeRoot);
+            }
             else
             {
                 employeeId = _business.CreateAndGetEmployeeId(employeeRoot);
