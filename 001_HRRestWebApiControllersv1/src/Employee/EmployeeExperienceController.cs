@@ -153,6 +153,10 @@ namespace HR.Rest.WebApi.Controllers.v1.Employee
             {
                 employeeExperience.ExperienceID = 0;
             }
+            else
+            {
+                employeeExperience.ExperienceID = id;
+            }
 
             int newId = _business.CreateOrUpdateAndGetId(employeeExperience);
             employeeExperience.ExperienceID = newId;
