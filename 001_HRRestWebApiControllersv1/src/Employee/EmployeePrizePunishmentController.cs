@@ -150,6 +150,10 @@ namespace HR.Rest.WebApi.Controllers.v1.Employee
             {
                 employeePrizePunishment.EmployeePrizePunishmentId = 0;
             }
+            else
+            {
+                employeePrizePunishment.EmployeePrizePunishmentId = id;
+            }
 
             int newId = _business.CreateOrUpdateAndGetId(employeePrizePunishment);
             employeePrizePunishment.EmployeePrizePunishmentId = newId;
