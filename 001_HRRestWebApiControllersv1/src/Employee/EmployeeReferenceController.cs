@@ -129,6 +129,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Employee
                 // Existence is read before the write because afterwards the row always exists; the
                 // earlier value picks 200 (replaced) or 201 (created).
                 var isExists = _business.IsExistsByEmployee(employeeId, id);
+                employeeReference.ReferenceID = isExists ? id : 0;
                 var newId = _business.CreateOrUpdateAndGetId(employeeReference);
                 employeeReference.ReferenceID = newId;
 
