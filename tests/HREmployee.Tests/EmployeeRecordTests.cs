@@ -52,6 +52,16 @@ namespace HREmployee.Tests
         }
 
         [Fact]
+        public void A_put_without_a_body_id_replaces_the_relative_of_the_route()
+        {
+            const int me = SignedIn.EmployeeId;
+            var id = Assert.IsType<CreatedNegotiatedContentResult<EmployeeRelativeDTO>>(Relatives(me).Post(me, new EmployeeRelativeDTO { EmployeeId = me, RelativeType = 5, Name = "Ada" })).Content.RelativeId;
+
+            Assert.IsType<OkResult>(Relatives(me).Put(me, id, new EmployeeRelativeDTO { EmployeeId = me, RelativeType = 5, Name = "Ayla" }));
+            Assert.Equal("Ayla", EmployeeTests.Content<EmployeeRelativeDTO>(Relatives(me).Get(me, id)).Name);
+        }
+
+        [Fact]
         public void A_bank_account_and_a_relative_written_through_the_api_read_back_with_their_values()
         {
             const int me = SignedIn.EmployeeId;

@@ -129,6 +129,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Employee
             // Existence is read before the save because it decides the reply: 201 with a link when
             // the record is new, 200 when one was replaced.
             var exists = _business.IsExistsByEmployee(employeeId, id);
+            employeeRelative.RelativeId = exists ? id : 0;
 
             // Unlike Post, this path does not run the relative-type check, so a replace or create
             // through Put is not held to the one-per-type rule here.
