@@ -103,6 +103,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Employee
             // This result must be read before CreateOrUpdateAndGetId runs, because after the write
             // the visa always exists. It decides between 201 with a link and 200.
             var isExists = _business.IsExistsByEmployee(employeeId, id);
+            visa.Id = isExists ? id : 0;
             var newCode = _business.CreateOrUpdateAndGetId(visa);
             visa.Id = newCode;
             return !isExists
