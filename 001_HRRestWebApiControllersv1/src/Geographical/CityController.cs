@@ -81,6 +81,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Geographical {
             // Existence is read before the write so the response reflects prior state: 201 with
             // Location if new, 200 if replaced.
             bool exists = _business.IsExists(code);
+            if (string.IsNullOrEmpty(city.Code))
+                city.Code = code;
             _business.CreateOrUpdateAndGetId(city);
             return !exists
                     ? (IHttpActionResult)Created(Url.GetLink<CityController>(a => a.Get(code)), city)
