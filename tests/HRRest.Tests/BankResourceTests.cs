@@ -67,6 +67,19 @@ namespace HRRest.Tests
         }
 
         [Fact]
+        public void A_put_without_a_body_code_replaces_the_record_of_the_route()
+        {
+            var countries = _host.Resolve<HR.Rest.WebApi.Controllers.v1.Geographical.CountryController>();
+            var request = new HttpRequestMessage(HttpMethod.Put, "http://127.0.0.1:9000/api/v1/countries/90");
+            countries.Request = request;
+            countries.RequestContext = new HttpRequestContext { Configuration = _host.Configuration, Url = new UrlHelper(request) };
+            countries.Post(new ObreVio.Objects.Domain.Geographical.CountryDTO { Code = 90, Name = "Turkiye" });
+
+            Assert.IsType<OkResult>(countries.Put(90, new ObreVio.Objects.Domain.Geographical.CountryDTO { Code = 0, Name = "Turkey" }));
+            Assert.Equal("Turkey", Assert.IsType<OkNegotiatedContentResult<ObreVio.Objects.Domain.Geographical.CountryDTO>>(countries.Get(90)).Content.Name);
+        }
+
+        [Fact]
         public void A_bad_query_is_answered_with_its_errors()
         {
             var result = Controller("?limit=ten").Get();

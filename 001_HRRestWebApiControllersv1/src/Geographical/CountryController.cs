@@ -102,6 +102,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Geographical
             // A body code of 0 counts as "not given" and is accepted; any other value must match
             // the route code, or the request gets 400.
             if (country.Code != 0 && !code.Equals(country.Code)) return BadRequest();
+            country.Code = code;
             // Existence is checked before the write, because afterwards the record always exists
             // and a 201 could not be told apart from a 200.
             var isExists = _business.IsExists(code);
