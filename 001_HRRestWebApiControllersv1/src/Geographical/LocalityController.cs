@@ -103,12 +103,13 @@ namespace HR.Rest.WebApi.Controllers.v1.Geographical
             // A zero body code means "take it from the route". A nonzero code has to equal the
             // route code, and a mismatch returns 400.
             if (locality.Code != 0 && !code.Equals(locality.Code)) return BadRequest();
+            locality.Code = code;
             // Reading existence first is the only way to choose between 201 and 200; the upsert
             // below would hide the difference.
             var isExists = _business.IsExists(code);
             var newCode = _business.CreateOrUpdateAndGetId(locality);
             locality.Code = newCode;
-            // The upsert is given the body, not the route code. A created record is linked through
+            // The upsert is given the body, which carries the route code. A created record is linked through
             // Get(newCode).
             return !isExists ? Created(Url.GetLink<LocalityController>(a => a.Get(newCode)), locality) : (IHttpActionResult) Ok();
         }
