@@ -80,6 +80,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Geographical
       // Existence is checked before the upsert, since afterwards the record always exists; this
       // decides 200 versus 201.
       var isExists = _business.IsExists(code);
+      town.Code = code;
       var newCode = _business.CreateOrUpdateAndGetId(town);
       town.Code = newCode;
       return isExists ? (IHttpActionResult)Ok() : Created(Url.GetLink<TownController>(a => a.Get(newCode)), town);
