@@ -96,6 +96,19 @@ namespace HR.Rest.WebApi.Providers
                     }
                     else
                     {
+                        //a password login is verified by the SSO service, as a new login is
+                        var verified = string.IsNullOrEmpty(loginInfo.UId) ? HR.Rest.Core.Security.SSO.SsoWebApiManager.VerifyUser(loginInfo) : null;
+                        if (verified != null && verified.ResultCode != Dorlevel.Framework.SsoService.SsoContracts.Enums.ResultCodes.Success)
+                        {
+                            NSingleton<NTrace>.Instance().Error($"Access Token Request => Login Error. UserName : {loginInfo.UserName}, Company: {loginInfo.CompanyId}, Error Description : {verified.ResultMessage}");
+                            context.SetCustomError(new ApiError
+                            {
+                                Message = "invalid_grant",
+                                Details = verified.ResultMessage.ConvertToLocalizedMessage()
+                            });
+                            return;
+                        }
+
                         //check login 
                         authData = OAuthCache.Instance.CheckLogin(authInfoExist.LoginInfo);
 
@@ -120,6 +133,12 @@ namespace HR.Rest.WebApi.Providers
                         {
                             OAuthCache.Instance.LogOff(authInfoExist.LoginInfo);
                             authData = OAuthCache.Instance.LogIn(loginInfo);
+                            if (!authData.IsSuccessful)
+                            {
+                                NSingleton<NTrace>.Instance().Error($"Access Token Request => Login Error. UserName : {loginInfo.UserName}, Company: {loginInfo.CompanyId}, Error Description : {authData.ErrorDesc}");
+                                context.SetCustomError(CreateApiErrorForUnSuccessfulLogin(authData));
+                                return;
+                            }
                         }
                         else
                         {
