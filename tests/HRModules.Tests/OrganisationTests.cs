@@ -58,7 +58,7 @@ namespace HRModules.Tests
             Assert.Single((List<PerRequestLanguageInfoDTO>)Ok<object>(recruitment.GetLanguages(mine.Id)));
             Dorlevel.HR.DataAccess.HRSession.Write(s => { var r = s.Get<RecruitmentRequestEntity>(mine.Id); r.Status = ConfirmationEnum.Accepted; s.Update(r); });
             Assert.Equal(HttpStatusCode.InternalServerError, Assert.IsType<StatusCodeResult>(recruitment.UpdateRecruitmentRequest(request)).StatusCode);
-            Assert.Equal(HttpStatusCode.NoContent, Assert.IsType<StatusCodeResult>(recruitment.DeleteRecruitmentRequest(mine.Id)).StatusCode);
+            Assert.Equal(HttpStatusCode.InternalServerError, Assert.IsType<StatusCodeResult>(recruitment.DeleteRecruitmentRequest(mine.Id)).StatusCode);
             Assert.Equal("3", Ok<RecruitmentRootDTO>(recruitment.GetRequest(mine.Id)).PersonalCount);
         }
 

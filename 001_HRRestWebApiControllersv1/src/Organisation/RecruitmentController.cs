@@ -102,7 +102,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Organisation
             }
             catch (Exception ex)
             {
-                return StatusCode(HttpStatusCode.NoContent);
+                ex.LogExceptionToElmah();
+                return StatusCode(HttpStatusCode.InternalServerError);
             }
         }
 
@@ -183,7 +184,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Organisation
             }
             catch (Exception ex)
             {
-                return StatusCode(HttpStatusCode.NoContent);
+                ex.LogExceptionToElmah();
+                return StatusCode(HttpStatusCode.InternalServerError);
             }
         }
 
@@ -206,7 +208,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Organisation
             }
             catch (Exception ex)
             {
-                return StatusCode(HttpStatusCode.NoContent);
+                ex.LogExceptionToElmah();
+                return StatusCode(HttpStatusCode.InternalServerError);
             }
         }
     }
