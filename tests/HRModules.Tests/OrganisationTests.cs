@@ -88,6 +88,12 @@ namespace HRModules.Tests
         }
 
         [Fact]
+        public void The_team_search_without_a_filter_body_answers_the_team()
+        {
+            Ok<PagedResult<EmployeeCustomSearchDTO>>(_host.Controller<ScenarioController>("scenario/myteam_member_employee", "manager").GetMyTeamSearch(null));
+        }
+
+        [Fact]
         public void Company_documents_list_without_content_and_position_competences_are_marked()
         {
             HostFixture.Save(new DocumentGroupDTO { Id = 5, Code = "HB", Name = "Handbooks" });

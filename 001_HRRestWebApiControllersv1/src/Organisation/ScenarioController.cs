@@ -138,6 +138,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Organisation
         [ResponseType(typeof(PagedResult<EmployeeCustomSearchDTO>))]
         public IHttpActionResult GetMyTeamSearch(MyTeamFilterDTO myTeamFilter)
         {
+            myTeamFilter = myTeamFilter ?? new MyTeamFilterDTO();
             var filterDtoQueryArgs = FilterDtoQueryBuilder.Build(Request);
             if (filterDtoQueryArgs.HasError())
                 return Content(HttpStatusCode.BadRequest, filterDtoQueryArgs.ValidationErrors);
