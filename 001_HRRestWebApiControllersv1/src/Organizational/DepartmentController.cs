@@ -120,6 +120,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Organizational
                     return BadRequest();
                 }
             }
+            department.Code = code;
             // Existence is checked before the write so the status shows what the request did: 200
             // for a replacement of an existing department, 201 with a link when this call created
             // it.
