@@ -97,12 +97,14 @@ namespace HR.Rest.WebApi.Controllers.v1.Organizational
             if (!string.IsNullOrEmpty(grade.Code) && !code.Equals(grade.Code))
                 return BadRequest();
 
+            grade.Code = code;
+
             // Existence is checked before the write, because afterwards the record always exists
             // and the reply could not tell a new record from a replaced one.
             var isExists = _business.IsExists(code);
             _business.CreateOrUpdateAndGetId(grade);
 
-            return isExists ? Ok() : Created(Url.GetLink<GradeController>(a => a.Get(code)), grade);
+            return isExists ? (IHttpActionResult)Ok() : Created(Url.GetLink<GradeController>(a => a.Get(code)), grade);
         }
 
         /// <summary>
