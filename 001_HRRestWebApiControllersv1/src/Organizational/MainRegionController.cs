@@ -117,6 +117,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Organizational
 
             var result = _business.IsExists(code);
 
+            if (mainRegion.Code.IsNullOrEmpty()) mainRegion.Code = code;
             _business.CreateOrUpdateAndGetId(mainRegion);
 
             return !result ? Created(Url.GetLink<MainRegionController>(a => a.Get(code)), mainRegion) : Ok();
