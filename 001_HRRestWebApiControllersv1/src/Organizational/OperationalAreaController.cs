@@ -78,6 +78,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Organizational
       // This must run before CreateOrUpdateAndGetId; checking afterwards would always find the
       // record and never return 201 Created.
       var isExists = _business.IsExists(code);
+      operationalArea.Code = code;
       var newCode = _business.CreateOrUpdateAndGetId(operationalArea);
       operationalArea.Code = newCode;
       // An update replies 200 with no body, while a create echoes the entity with its assigned
