@@ -118,6 +118,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Organizational
                     return BadRequest();
                 }
             }
+            section.Code = code;
             // Existence is read before the write so the response reflects the state before this
             // request: 200 when the section already existed, 201 with a link when this call
             // created it.
