@@ -54,7 +54,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Organizational
             var result = _business.GetById(code, filter.GetExpandableFilter());
             // With a fields list only those fields are copied into the returned object; without
             // one the whole sector is returned.
-            return result.NotAssigned() ? NotFound() : Ok(filter.HasFields() ? result.InjectFrom(result, filter.Filter.Fields) : result);
+            return result.NotAssigned() ? (IHttpActionResult)NotFound() : Ok(filter.HasFields() ? result.InjectFrom(result, filter.Filter.Fields) : result);
         }
 
         [ResponseType(typeof(HR.Rest.Core.Models.Common.PagedResult<SectorDTO>))]
