@@ -55,7 +55,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Organizational
             if (filter.HasError())
                 return Content(HttpStatusCode.BadRequest, filter.ValidationErrors);
             var result = _business.GetById(code, filter.GetExpandableFilter());
-            return result.NotAssigned() ? NotFound() : Ok(filter.HasFields() ? result.InjectFrom(result, filter.Filter.Fields) : result);
+            return result.NotAssigned() ? (IHttpActionResult)NotFound() : Ok(filter.HasFields() ? result.InjectFrom(result, filter.Filter.Fields) : result);
         }
 
         [ResponseType(typeof(HR.Rest.Core.Models.Common.PagedResult<OrgUnitDTO>))]
