@@ -105,6 +105,11 @@ namespace HR.Rest.WebApi.Controllers.v1.School
             }
 
             var isExists = _business.IsExists(code);
+            if (isExists)
+            {
+                certificate.Code = code;
+            }
+
             var newCode = _business.CreateOrUpdateAndGetId(certificate);
             certificate.Code = newCode;
 
