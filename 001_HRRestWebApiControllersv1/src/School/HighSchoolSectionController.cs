@@ -97,6 +97,8 @@ namespace HR.Rest.WebApi.Controllers.v1.School
             if (highSchoolSection.Code != 0 && !code.Equals(highSchoolSection.Code))
                 return BadRequest();
 
+            highSchoolSection.Code = code;
+
             // Existence is checked before the write, because afterwards the record exists either
             // way and the 200 versus 201 choice would be lost.
             var exists = _business.IsExists(code);
