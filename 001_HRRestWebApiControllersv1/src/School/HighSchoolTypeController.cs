@@ -96,6 +96,8 @@ namespace HR.Rest.WebApi.Controllers.v1.School
             if (highSchoolType.Code != 0 && !code.Equals(highSchoolType.Code))
                 return BadRequest();
 
+            highSchoolType.Code = code;
+
             // This has to run before CreateOrUpdateAndGetId, since after that call the record
             // always exists and 200 could not be told apart from 201.
             var exists = _business.IsExists(code);
