@@ -71,6 +71,7 @@ namespace HR.Rest.WebApi.Controllers.v1.School
             // A body code of 0 counts as unset; any other code must equal the route code or the
             // request is rejected with 400.
             if (university.Code != 0 && !code.Equals(university.Code)) return BadRequest();
+            university.Code = code;
 
             // This must run before CreateOrUpdateAndGetId, since afterwards the entry exists and
             // the create-versus-replace result would be lost.
