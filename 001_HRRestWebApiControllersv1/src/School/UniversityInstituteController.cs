@@ -85,6 +85,7 @@ namespace HR.Rest.WebApi.Controllers.v1.School
             {
                 return BadRequest();
             }
+            universityInstitute.Code = code;
             // Existence is read before the write, because after CreateOrUpdateAndGetId the record
             // always exists and 200 could not be told apart from 201.
             var isExist = _business.IsExists(code);
