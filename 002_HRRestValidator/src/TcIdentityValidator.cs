@@ -43,7 +43,7 @@ namespace HR.Rest.Validator
         private static bool ValidateTcIdentity(string identityNo)
         {
             //Regex tabanlı Sayı, Boşluk olup olmadığının kontrolü
-            Regex rgx = new Regex("^[0-9]{11}$");
+            Regex rgx = new Regex("^[1-9][0-9]{10}$");
             // Exactly eleven ASCII digits; spaces, signs or other lengths fail before any
             // arithmetic.
             if (!rgx.IsMatch(identityNo))

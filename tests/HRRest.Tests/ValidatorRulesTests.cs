@@ -33,6 +33,7 @@ namespace HRRest.Tests
         [InlineData("10000000147", false)]  // eleventh digit is not the sum of the first ten mod 10
         [InlineData("01000000146", false)]  // digit sum holds, the 7/9 weighted tenth digit does not
         [InlineData("1000000014a", false)]
+        [InlineData("00000000000", false)]  // a first digit of 0
         public void TcIdentity_checks_format_and_check_digits(string value, bool valid)
         {
             Assert.Equal(valid, IdentityValid(value));
