@@ -60,6 +60,11 @@ namespace Dorlevel.Common.Windows.Settings.Dialogs
 		/// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
 		private void BtnOkClick(object sender, EventArgs e)
         {
+            if (_DocumentSettings == null)
+            {
+                DialogResult = DialogResult.OK;
+                return;
+            }
             // The designer bounds Value to 1 through 1000 (MB), so the conversion to int stays in
             // range.
             _DocumentSettings.FileMaxSize = Convert.ToInt32(maxFileSize.Value);
