@@ -100,6 +100,11 @@ namespace Dorlevel.Common.Windows.Settings.Dialogs
 		/// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
 		private void BtnOkClick(object sender, EventArgs e)
         {
+			if (TraceSettings == null)
+			{
+				DialogResult = DialogResult.OK;
+				return;
+			}
 			TraceSettings.EnableConsoleLog = chkEnableConsole.Checked;
 			TraceSettings.EnableFileLog = chkEnableFile.Checked;
 			// The count ranges from 1 to the NumericUpDown default maximum of 100, and the size
