@@ -171,6 +171,15 @@ namespace Windows.Tests
         }
 
         [Fact]
+        public void DefaultsLeaveLoadedCustomValuesAsTheyAre()
+        {
+            var values = new Dictionary<string, object> { { "Port", 9000 }, { "Name", "svc" }, { "ConnectionString", null }, { "Trace", null } };
+            GridHost.Rows(GridHost.Show(GridHost.Custom(typeof(ServiceSettings), values)));
+
+            Assert.Equal(9000, values["Port"]);
+        }
+
+        [Fact]
         public void ValidateSettingsNamesEachEmptyRequiredField()
         {
             var settings = new RequiredSettings { Address = "Ankara", Code = "" };

@@ -34,10 +34,10 @@ namespace Dorlevel.Common.Windows.Settings
             // CustomSettings keys belong to the instance, so their descriptors are rebuilt on
             // every call and never cached.
             if (_isCustom)
-                return GetCustomProperties();
+                return ApplyDefaults(GetCustomProperties());
             // Properties for ordinary settings types are built once per type and shared through
-            // SettingsMetadataCache, so attribute building and default application run only for
-            // the first instance of a type that reaches this point.
+            // SettingsMetadataCache, so attribute building runs only for the first instance of a
+            // type that reaches this point; defaults are applied to each instance.
             PropertyDescriptorCollection dest = SettingsMetadataCache.GetPropertiesForType(_settingType);
             if (dest.NotAssigned())
             {
@@ -53,7 +53,29 @@ namespace Dorlevel.Common.Windows.Settings
                     SettingsMetadataCache.AddPropertiesForType(_settingType, dest);
                 }
             }
-            return dest;
+            return ApplyDefaults(dest);
+        }
+
+        /// <summary>
+        /// Writes each setting's default into the shown instance, for every instance, but only where
+        /// the instance holds no value yet (null, or a value type's empty value).
+        /// </summary>
+        private PropertyDescriptorCollection ApplyDefaults(PropertyDescriptorCollection props)
+        {
+            if (_instance == null)
+                return props;
+            foreach (PropertyDescriptor prop in props)
+            {
+                var settingAttribute = prop.Attributes[typeof(NSettingAttribute)] as NSettingAttribute;
+                if (settingAttribute == null || settingAttribute.DefaultValue.NotAssigned())
+                    continue;
+                object current = prop.GetValue(_instance);
+                if (current == null || (prop.PropertyType.IsValueType && current.Equals(GetDefault(prop.PropertyType))))
+                {
+                    SetValue(prop, settingAttribute.DefaultValue);
+                }
+            }
+            return props;
         }
 
         private PropertyDescriptorCollection GetCustomProperties()
@@ -148,13 +170,6 @@ namespace Dorlevel.Common.Windows.Settings
             if (settingAttribute.DisplayName.Assigned())
             {
                 attrList.Add(new DisplayNameAttribute(settingAttribute.DisplayName));
-            }
-
-            // This writes the default straight into the instance while the descriptors are built.
-            // For cached types that happens only on the first build.
-            if (settingAttribute.DefaultValue.Assigned())
-            {
-                SetValue(prop, settingAttribute.DefaultValue);
             }
 
             // Enums and booleans get display converters whether or not the setting type names one.
