@@ -21,7 +21,7 @@ public class DocumentChangeSet : NEntity
 
     /// <summary>
     /// Split once and cached; later changes to Version are not seen by the part accessors, and part
-    /// setters edit only the cache, not Version.
+    /// setters edit the cache and write it back to Version.
     /// </summary>
     private List<string> GetVersionparts()
     {
@@ -71,6 +71,8 @@ public class DocumentChangeSet : NEntity
             // "1.2.x" at position 2.
             parts.Add(version.Value.ToString());
         }
+
+        Version = string.Join(".", parts);
     }
 
     private int? GetVersionPart(int index)
