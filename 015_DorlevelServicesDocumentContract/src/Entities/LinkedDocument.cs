@@ -37,13 +37,13 @@ namespace Dorlevel.Services.Document.Contracts.Entities
 
 
         /// <summary>
-        /// The two ids are joined with no separator. The order matters, so a link from A to B gets
+        /// The two ids are joined with a separator. The order matters, so a link from A to B gets
         /// a different EID than a link from B to A.
         /// </summary>
         [DataMember]
         public override string EID
         {
-            get { return DocumentId.ToString() + LinkedDocumentId.ToString(); }
+            get { return DocumentId.ToString() + "_" + LinkedDocumentId.ToString(); }
         }
     }
 }
