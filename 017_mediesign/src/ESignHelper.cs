@@ -176,7 +176,7 @@ namespace mediesign
             string filePath = path;
             // Passing false gives UTF-8 without a byte order mark.
             Encoding outputEncoding = new UTF8Encoding(false);
-            Encoding sourceEncoding = System.Text.Encoding.GetEncoding(1252);
+            Encoding sourceEncoding = new UTF8Encoding(false);
             // The reparse through XDocument is what replaces the utf-16 declaration.
             // XDocument.ToString() omits the declaration, so a utf-8 one is prepended by hand.
             // Parse throws if the file is not well-formed XML.
