@@ -1,5 +1,6 @@
 using System;
 using System.Linq.Expressions;
+using System.Reflection;
 using System.Web.Mvc;
 using System.Web.Mvc.Html;
 using UIBoilerplate.HtmlTags;
@@ -20,8 +21,19 @@ namespace UIBoilerplate.Semantic
         {
             // An empty string still counts as supplied text, since only null triggers the metadata
             // lookup.
-            var displayName = text ?? helper.DisplayNameFor(expression).ToString();
+            var displayName = text ?? DisplayNameOf(helper, expression);
             return new HtmlTag("h2").AddClasses("ui", "header").Text(displayName);
+        }
+        private static string DisplayNameOf<T>(HtmlHelper<T> helper, Expression<Func<T, object>> expression)
+        {
+            var unary = expression.Body as UnaryExpression;
+            var member = unary != null && unary.NodeType == ExpressionType.Convert ? unary.Operand as MemberExpression : null;
+            if (member == null || member.Expression == null)
+                return helper.DisplayNameFor(expression).ToString();
+            var metadata = member.Member is PropertyInfo
+                ? ModelMetadataProviders.Current.GetMetadataForProperty(null, member.Expression.Type, member.Member.Name)
+                : ModelMetadataProviders.Current.GetMetadataForType(null, member.Type);
+            return metadata.DisplayName ?? metadata.PropertyName ?? member.Member.Name;
         }
         public static HtmlTag FormMenuItem(this HtmlHelper helper, string text)
         {
@@ -32,7 +44,7 @@ namespace UIBoilerplate.Semantic
         /// </summary>
         public static HtmlTag FormMenuItemFor<T>(this HtmlHelper<T> helper, Expression<Func<T, object>> expression, string text = null)
         {
-            var displayName = text ?? helper.DisplayNameFor(expression).ToString();
+            var displayName = text ?? DisplayNameOf(helper, expression);
             return new HtmlTag("h4").AddClasses("ui", "header").Text(displayName);
         }
     }

@@ -61,6 +61,8 @@ namespace UIBoilerplate.Tests
         public decimal Price { get; set; }
         [UIDefaults(Mask = InputMask.Url), DataType(DataType.EmailAddress)]
         public string Site { get; set; }
+        [DataType(DataType.MultilineText)]
+        public string Remarks { get; set; }
     }
 
     /// <summary>One class: the conventions read their services from the static MVC DependencyResolver.</summary>
@@ -73,7 +75,8 @@ namespace UIBoilerplate.Tests
         {
             _html = Program.HtmlFor(new Form
             {
-                Name = "Ada", Born = new DateTime(1990, 5, 17), Color = Color3.Red, Answer = YesNo.No, Shade = Color3.Blue, Active = true
+                Name = "Ada", Born = new DateTime(1990, 5, 17), Color = Color3.Red, Answer = YesNo.No, Shade = Color3.Blue, Active = true,
+                Remarks = "First line"
             }, new StringWriter());
         }
 
@@ -152,6 +155,20 @@ namespace UIBoilerplate.Tests
             Assert.StartsWith("<div class=\"ui form\"><div class=\"grouped fields\">", grouped);
             Assert.Contains("<label for=\"Shade\">Bright red</label>", grouped);
             Assert.Contains("checked=\"checked\" name=\"Shade\" value=\"2\"", grouped);
+        }
+
+        [Fact]
+        public void MultilineText_IsATextareaShowingTheValue()
+        {
+            var remarks = _html.Input(x => x.Remarks).ToHtmlString();
+            Assert.EndsWith(">First line</textarea>", remarks);
+            Assert.DoesNotContain("value=", remarks);
+        }
+
+        [Fact]
+        public void FormMenuFor_NamesAValueTypeProperty()
+        {
+            Assert.Equal("<h2 class=\"ui header\">Count</h2>", _html.FormMenuFor(x => x.Count).ToHtmlString());
         }
 
         [Fact]
