@@ -12,8 +12,8 @@ namespace UIBoilerplate.Semantic
         {
             return new HtmlTag("div").AddClasses("ui", "loading", "search")
                 .Append(new HtmlTag("div").AddClasses("ui", "icon", "input")
-                    .Append(new HtmlTag("input").AddClass("prompt").AddPlaceholder(search)
-                        .Append(new HtmlTag("i").AddClasses("search", "icon"))));
+                    .Append(new HtmlTag("input").AddClass("prompt").AddPlaceholder(search))
+                    .Append(new HtmlTag("i").AddClasses("search", "icon")));
         }
     }
 }
