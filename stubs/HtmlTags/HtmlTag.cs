@@ -85,6 +85,8 @@ namespace UIBoilerplate.HtmlTags
 
         public bool HasAttr(string key) => _attrs.ContainsKey(key);
 
+        public HtmlTag RemoveAttr(string key) => Attr(key, null);
+
         /// <summary>An attribute written by its name alone.</summary>
         public HtmlTag BooleanAttr(string key)
         {

@@ -38,8 +38,10 @@ namespace UIBoilerplate.Semantic.HtmlTags
                     tag.Attr("data-inputmask", "'alias': 'currency'");
                     break;
                 case DataType.MultilineText:
-                    // Only the tag name changes; attributes already set on the input are kept.
+                    // The tag name changes and the value moves into the body; other attributes are kept.
                     tag.TagName("textarea");
+                    tag.Text(tag.Attr("value"));
+                    tag.RemoveAttr("value");
                     break;
                 case DataType.EmailAddress:
                     tag.Attr("data-inputmask", "'alias': 'email'");
