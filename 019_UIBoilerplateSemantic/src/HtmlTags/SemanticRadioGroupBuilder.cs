@@ -14,8 +14,8 @@ namespace UIBoilerplate.Semantic.HtmlTags
     public class SemanticRadioGroupBuilder : ElementTagBuilder
     {
         /// <summary>
-        /// Matches any property with RadioGroupAttribute and reads the members straight from the
-        /// property type.
+        /// Matches any property with RadioGroupAttribute and reads the members from the property
+        /// type, or from its underlying enum type when the property is nullable.
         /// </summary>
         public override bool Matches(ElementRequest subject)
         {
@@ -26,7 +26,7 @@ namespace UIBoilerplate.Semantic.HtmlTags
         {
             var parent = new HtmlTag("div").AddClasses(new[] { "ui", "form" });
             
-            var options = Enum.GetValues(request.Accessor.PropertyType);
+            var options = Enum.GetValues(Nullable.GetUnderlyingType(request.Accessor.PropertyType) ?? request.Accessor.PropertyType);
             // Layout follows the same rule: fewer than three members give inline fields, and three
             // or more give grouped fields.
             var div = new HtmlTag("div",
