@@ -19,7 +19,7 @@ namespace UIBoilerplate.Semantic
             return new HtmlTag("img").NoClosingTag()
                 .AddClasses("ui", "avatar", "image")
                 .Attr("src", src)
-                .Append(new SpanTag().Text(avatar));
+                .After(new SpanTag().Text(avatar));
         }
 
         /// <summary>

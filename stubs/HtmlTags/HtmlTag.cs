@@ -39,6 +39,13 @@ namespace UIBoilerplate.HtmlTags
         /// <summary>A tag rendered right after this one, as its next sibling.</summary>
         public HtmlTag Next { get; set; }
 
+        /// <summary>Sets the tag rendered right after this one.</summary>
+        public HtmlTag After(HtmlTag next)
+        {
+            Next = next;
+            return this;
+        }
+
         public string TagName() => _tag;
 
         public HtmlTag TagName(string tag)
