@@ -46,7 +46,7 @@ namespace UIBoilerplate.Semantic
                     sb.Append("<div class=\"editor-field\">");
                 }
 
-                sb.Append("<input tpye=\"text\"/>");
+                sb.Append(html.TextBox(propertyMetadata.PropertyName, propertyMetadata.Model));
 
                 if (!propertyMetadata.HideSurroundingHtml)
                 {
