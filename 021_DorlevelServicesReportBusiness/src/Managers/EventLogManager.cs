@@ -16,7 +16,7 @@ namespace Dorlevel.Services.Report.Business.Managers
                 System.Diagnostics.EventLog.CreateEventSource(sourceName, "Dorlevel Service Events");
                 try
                 {
-                    _logger.MaximumKilobytes = 1028;
+                    _logger.MaximumKilobytes = 1024;
                     _logger.ModifyOverflowPolicy(OverflowAction.OverwriteOlder, 2);
                 }
                 catch (NotSupportedException)
