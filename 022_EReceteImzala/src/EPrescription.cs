@@ -457,7 +457,7 @@ namespace EReceteImzala
                                 // The content to be deleted starts with a UTF-8 BOM and is built
                                 // by string concatenation. The facility code, doctor identity
                                 // number and prescription number are inserted without escaping.
-                                string xml = "\uFEFF<imzaliEreceteSilBilgisi><script type=\"text/javascript\" charset=\"utf-8\" id=\"zm-extension\"/><tesisKodu>" + tesisKodu + @"</tesisKodu>" +
+                                string xml = "\uFEFF<imzaliEreceteSilBilgisi><tesisKodu>" + tesisKodu + @"</tesisKodu>" +
                                     @"<doktorTcKimlikNo>" + docIdentityNo + @"</doktorTcKimlikNo>" +
                                     @"<ereceteNo>" + ereceteNo + "</ereceteNo></imzaliEreceteSilBilgisi>";
                                 File.WriteAllText(path, xml);
