@@ -122,7 +122,7 @@ BeginContext(198, 1707, true);
             EndContext();
             BeginContext(2028, 8, false);
 #line 69 "/Views/PersonalInformation/AddEmployeeDocument.cshtml"
-                           Write(d);
+                           Write(Html.Raw(System.Text.Encodings.Web.JavaScriptEncoder.Default.Encode((string)d.ToString())));
 
 #line default
 #line hidden
@@ -131,6 +131,9 @@ BeginContext(198, 1707, true);
             // Submission is blocked while the upload list has no file rows. The other fields rely
             // on the Kendo validator attached to the form.
             WriteLiteral(@""");
+            if ($('#tempFiles').val()) {
+                uploadedFiles = JSON.parse($('#tempFiles').val());
+            }
         }
 
         $(""#EmployeeDocumentForm"").submit(function (e) {
