@@ -84,7 +84,7 @@ namespace AspNetCore
                 EndContext();
                 BeginContext(954, 82, false);
 #line 38 "/Views/Home/AnnouncementDetail.cshtml"
-                                                     Write(Html.Raw(Model.AnnouncementText.Replace(System.Environment.NewLine, string.Empty)));
+                                                     Write(Html.Raw(System.Text.Encodings.Web.JavaScriptEncoder.Default.Encode(Model.AnnouncementText.Replace(System.Environment.NewLine, string.Empty))));
 
 #line default
 #line hidden

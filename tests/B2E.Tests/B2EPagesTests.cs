@@ -88,6 +88,19 @@ namespace B2E.Tests
             Assert.Contains(api.Requests, r => r.PathAndQuery == "/api/v1/announcement/" && r.Authorization == "Bearer T0K3N");
         }
 
+        /// <summary>An announcement's HTML with quoted attributes and a backslash reaches the detail's script as it is stored.</summary>
+        [Fact]
+        public async Task AnnouncementDetail_ScriptGetsTheStoredHtml()
+        {
+            api.On("GET /api/v1/announcement/3", "{\"Description\":\"Kermes\",\"BeginDate\":\"2026-11-10T00:00:00\",\"AnnouncementText\":\"<p class=\\\"lead\\\">Kermes in C:\\\\Shared</p>\",\"DocumentList\":[]}");
+            await SignIn();
+
+            var html = await (await ui.Client.GetAsync("/Home/AnnouncementDetail?id=3")).Content.ReadAsStringAsync();
+
+            var text = System.Text.RegularExpressions.Regex.Match(html, "\\$\\(\"#announcement-content-detail\"\\)\\.html\\(\"(.*?)\"\\);").Groups[1].Value;
+            Assert.Equal("<p class=\"lead\">Kermes in C:\\Shared</p>", (string)JToken.Parse("\"" + text + "\""));
+        }
+
         [Fact]
         public async Task LeaveList_PagesAndSortsTheApisLeaves()
         {

@@ -624,9 +624,9 @@ namespace ObreVio.Controllers
                     model.AnnouncementText = string.Empty;
                 }
 
-                // Same decoding and quote replacement as the dashboard announcements, so the
-                // detail view embeds the text the same way.
-                model.AnnouncementText = HttpUtility.HtmlDecode(model.AnnouncementText).Replace("\"", @"\'");
+                // Decoded as the dashboard announcements are; the detail view script-encodes the
+                // text itself, so its quotes stay as they are.
+                model.AnnouncementText = HttpUtility.HtmlDecode(model.AnnouncementText);
             }
 
             return View(model);
