@@ -1155,9 +1155,9 @@ namespace AspNetCore
                 EndContext();
                 BeginContext(17786, 130, false);
 #line 648 "/Views/Leave/EditCanceled.cshtml"
-                // With controlVisible false, readonly is always true; RealMinute is filled only by
-                // the scripts.
-                Write(Html.HrKendo().TextBoxFor(i => i.RealMinute).Value(0).HtmlAttributes(new { @class = "form-control", @readonly = !controlVisible }));
+                // With controlVisible false, readonly is always true; RealMinute starts from the
+                // stored value and is otherwise changed only by the scripts.
+                Write(Html.HrKendo().TextBoxFor(i => i.RealMinute).Value(Model.RealMinute).HtmlAttributes(new { @class = "form-control", @readonly = !controlVisible }));
 
 #line default
 #line hidden

@@ -151,6 +151,21 @@ namespace B2E.Tests
             Assert.Contains(api.Requests, r => r.Method == "POST" && r.PathAndQuery == "/api/v1/leaves/" + route);
         }
 
+        /// <summary>A canceled leave's, a used leave's and a team member's requested leave's forms post the stored minutes.</summary>
+        [Fact]
+        public async Task LeaveForms_MinuteBoxPostsTheStoredMinutes()
+        {
+            api.On("GET /api/v1/leaves/71", Leave.Replace("\"RealisationDays\":1", "\"RealMinute\":30,\"RequestedMinute\":30"));
+            api.On("GET /api/v1/leaves/is_absentee_comes_from_absentee_plan/71", "false");
+
+            foreach (var (path, name) in new[] { ("/Leave/Edit?leaveId=71&state=7", "RealMinute"), ("/Leave/Edit?leaveId=71&state=5", "RealMinute"), ("/Leave/EditMyTeam?leaveId=71&state=2&actionText=Edit", "RequestedMinute") })
+            {
+                var box = Regex.Match(await PopUp(path), "<input[^>]* name=\"" + name + "\"[^>]*>").Value;
+                Assert.Contains("value=\"30\"", box);
+                Assert.DoesNotContain("disabled", box);
+            }
+        }
+
         [Fact]
         public async Task TeamMemberPage_ShowsTheMembersBalance()
         {
