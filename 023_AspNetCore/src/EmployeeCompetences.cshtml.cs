@@ -109,7 +109,7 @@ Write(Html.Kendo().Grid<ObreVio.Objects.Domain.Employee.EmployeeCompetenceDTO>()
                                                                                               // The localized text is written without HTML
                                                                                               // encoding. It goes into the script as the second
                                                                                               // argument, ahead of 550 and 300.
-                                                                                              Write(Html.Raw(Localizer.Get("CompetenceDetail")));
+                                                                                              Write(Html.Raw(System.Text.Encodings.Web.JavaScriptEncoder.Default.Encode(Localizer.Get("CompetenceDetail"))));
 
 #line default
 #line hidden
