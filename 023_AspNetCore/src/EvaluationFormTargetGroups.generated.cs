@@ -693,7 +693,7 @@ WriteAttributeValue("", 11863, weightValueClassByEvaluator, 11863, 27, false);
                                                         }
                                                     }
                                                 }
-                                                else
+                                                else if (targetGroupDetailCounter < Model.EvaluationFormTargetGroupEvaluationList[targetGroupCounter].EmployeeTargetDetailEvaluationList.Count)
                                                 {
                                                     foreach (var scaleItem in Model.ScaleList)
                                                     {

@@ -41,6 +41,23 @@ namespace B2E.Tests
             Assert.Equal(75.5, (double)form["EvaluationFormTargetGroupEvaluationList"][0]["TargetGroupEvaluation"]["Score"]);
         }
 
+        /// <summary>A first evaluator opens a scaled form whose target the employee has not rated.</summary>
+        [Fact]
+        public async Task EvaluationForm_TargetTheEmployeeHasNotRatedIsShown()
+        {
+            api.On("GET /api/v1/employees/employee_profile_card/7", "{\"FullName\":\"Levent Kaya\"}");
+            api.On("GET /api/v1/performance/performance_evaluation_form/7", "{\"PerformanceEmployee\":{\"InterimPeriodEmployeeId\":7},\"EmployeeEvaluation\":{},\"EvaluatedEvaluation\":{}," +
+                "\"MainPeriod\":{\"MainPeriodId\":1},\"MaxScore\":100,\"ScaleList\":[{\"Text\":\"Good\",\"Value\":\"1\"}],\"EvaluatorEvaluationList\":[],\"EvaluationFormTargetGroupList\":[" +
+                "{\"EmployeeTargetGroupId\":11,\"TargetGroup\":{\"TargetGroup\":{\"Name\":\"Sales\"}},\"EvaluationFormTargetGroupDetailList\":[{\"EmployeeTargetGroupDetId\":5,\"Explanation\":\"Sell more\"}]}]," +
+                "\"EvaluationFormTargetGroupEvaluationList\":[{\"TargetGroupEvaluation\":{},\"TargetDetailEvaluationList\":[{}],\"EmployeeTargetDetailEvaluationList\":[]}]}");
+            await SignIn();
+
+            var answer = await ui.Client.GetAsync("/Performance/EvaluationForm?interimPeriodEmployeeId=7&evaluatedEmployeeId=7&mode=28");
+
+            Assert.True(answer.IsSuccessStatusCode, (int)answer.StatusCode + " " + ui.Log);
+            Assert.Contains("Sell more", await answer.Content.ReadAsStringAsync());
+        }
+
         [Fact]
         public async Task EvaluationForm_SaveAndConfirmAndSendPostTheFieldsOfTheFormOnThePage()
         {
