@@ -78,7 +78,7 @@ WriteAttributeValue("", 1201, Html.Raw(Localizer.Get("ClickForAdvertisementDetai
             EndContext();
             BeginContext(1732, 45, false);
 #line 58 "/Views/Home/JobAdvertisements.cshtml"
-                      Write(Html.Raw(Localizer.Get("NoJobsFound")));
+                      Write(Html.Raw(System.Text.Encodings.Web.JavaScriptEncoder.Default.Encode(Localizer.Get("NoJobsFound"))));
 
 #line default
 #line hidden
