@@ -434,10 +434,10 @@ namespace AspNetCore
             // approval link depends only on HasRequestApprovalGraph.
             columns.Bound(c => c.EmployeeAbsenteeId)
                 .Title(" ")
-                .ClientTemplate("#if(State != '" + LeaveStateEnum.Canceled + "'&& AbsenteeReason != 'BordroPlusAktarim' && AbsenteeReason != 'Hak Edis'  && EmployeeAbsenteeId > 0 ) { # <a  href='javascript:' onclick='HRPopup.Show(\"Leave\", \"" + Url.Action("Edit", "Leave") + "?leaveId=#=EmployeeAbsenteeId#&state=#=State#\",#if(State==3 || State==6 || State==9) { #\"İncele\"# } else { # \"Düzenle\" # }# , 750, \"4%\")'> <i class=\"logo-" +
+                .ClientTemplate("#if(State != '" + (int)LeaveStateEnum.Canceled + "'&& AbsenteeReason != 'BordroPlusAktarim' && AbsenteeReason != 'Hak Edis'  && EmployeeAbsenteeId > 0 ) { # <a  href='javascript:' onclick='HRPopup.Show(\"Leave\", \"" + Url.Action("Edit", "Leave") + "?leaveId=#=EmployeeAbsenteeId#&state=#=State#\",#if(State==3 || State==6 || State==9) { #\"İncele\"# } else { # \"Düzenle\" # }# , 750, \"4%\")'> <i class=\"logo-" +
                 "pencil\"></i></a> #}#" +
                 @" " +
-                " #if(!IsPlan && State != '" + LeaveStateEnum.Canceled + "'&& AbsenteeReason != 'Hak Edis'  && EmployeeAbsenteeId > 0 ) { #" +
+                " #if(!IsPlan && State != '" + (int)LeaveStateEnum.Canceled + "'&& AbsenteeReason != 'Hak Edis'  && EmployeeAbsenteeId > 0 ) { #" +
                 @" " +
                 "  <a href='javascript:' onclick='showDetails(#= EmployeeAbsenteeId #, \"" +
                 "#=kendo.toString(AbsenteeBeginDate,'dd.MM.yyyy')#-#=kendo.toString(BackToWorkDate,'dd.MM.yyyy')# (#=kendo.toString(DurationInfo)#)\")' > <i class='logo-common-file-text'></i> </a> #}#" +
