@@ -37,6 +37,9 @@ namespace AspNetCore
 <script>
 
     $(document).ready(function () {
+        $('#education-details').load('");
+            Write(Url.Action("MyEducationPlans", "Education"));
+            WriteLiteral(@"');
         if (");
             // The count is written into the script as a bare number. When it is zero or less,
             // markAsReadByTab is never called.
@@ -80,7 +83,7 @@ namespace AspNetCore
             {
                 t.Add().Text(Localizer.Get(@"ParticipatedEducations"));
                 // The Selected() flag only sets which button starts highlighted. The detail area
-                // is filled only by onButtonGroupSelect.
+                // is filled on load with planned trainings and afterwards by onButtonGroupSelect.
                 t.Add().Text(Localizer.Get(@"WillBeParticipatedEducations")).Selected();
                 t.Add().Text(Localizer.Get(@"WillBeGivenEducations"));
             })
