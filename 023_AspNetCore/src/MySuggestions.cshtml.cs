@@ -139,7 +139,7 @@ using ObreVio.B2E.UI.CustomLocalizationServices;
         var selectedDropdownValue;
 
         if (isFromAutoComplete) {
-            searchTextValue = $(e.target).val();
+            searchTextValue = autoComplete.val();
             selectedDropdownValue = categoryDropDown.data(""kendoDropDownList"").value();
         }
         else {
