@@ -497,16 +497,12 @@ using ObreVio.B2E.UI.TagHelpers;
             EndContext();
             BeginContext(6470, 361, true);
             // Only the success path is handled. If the request fails, the city box keeps the
-            // options it already had. The rebuilt box keeps "Name" as both text and value, so the
-            // posted value stays a city name, as with the server-side setup.
+            // options it already had. The existing box keeps its server-side setup, so the posted
+            // value stays a city name.
             WriteLiteral(@""",
             data: { countryCode: $(""#IdentityRoot_Temp_Country_Code"").val() }
         }).done(function (cityList) {
-            $(""#IdentityRoot_Temp_PassportCityName"").kendoComboBox({
-                dataTextField: ""Name"",
-                dataValueField: ""Name"",
-                dataSource: cityList
-            });
+            $(""#IdentityRoot_Temp_PassportCityName"").data(""kendoComboBox"").dataSource.data(cityList);
 
         });
 
