@@ -577,8 +577,8 @@ namespace AspNetCore
             EndContext();
 #line 203 "/Views/Leave/MyTeamEditRequested.cshtml"
      
-        // Keeps the minute box disabled. The browser and jQuery serialize both leave out disabled
-        // fields when posting.
+        // Keeps the minute box read-only. Unlike disabled fields, read-only fields are still
+        // serialized and posted.
         var controlVisible = false;
 
 #line default
@@ -965,7 +965,7 @@ namespace AspNetCore
                 EndContext();
                 BeginContext(17805, 135, false);
 #line 312 "/Views/Leave/MyTeamEditRequested.cshtml"
-                       Write(Html.HrKendo().TextBoxFor(i => i.RequestedMinute).Value(0).HtmlAttributes(new { @class = "form-control", disabled = !controlVisible }));
+                       Write(Html.HrKendo().TextBoxFor(i => i.RequestedMinute).Value(Model.RequestedMinute).HtmlAttributes(new { @class = "form-control", @readonly = !controlVisible }));
 
 #line default
 #line hidden
