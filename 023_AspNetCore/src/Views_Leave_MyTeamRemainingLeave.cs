@@ -85,9 +85,8 @@ Layout = string.Empty;
             EndContext();
             BeginContext(483, 72, false);
 #line 19 "..\..\Views\Leave\MyTeamRemainingLeave.cshtml"
-                    // The text is inserted raw inside a single-quoted script string. A translation
-                    // containing an apostrophe ends the string and breaks the whole script block.
-                    Write(Html.Raw(Localizer.Get("PleaseEnterNameOfPersonYouWantToSearch")));
+                    // The text is script-encoded before it is inserted inside a single-quoted script string.
+                    Write(Html.Raw(System.Text.Encodings.Web.JavaScriptEncoder.Default.Encode((string)Localizer.Get("PleaseEnterNameOfPersonYouWantToSearch"))));
 
 #line default
 #line hidden
@@ -95,7 +94,7 @@ Layout = string.Empty;
             BeginContext(555, 1492, true);
             // Kendo raises select before the dropdown's value changes, so that path reads the new
             // level from e.dataItem.Value and the current name from the input. The autocomplete
-            // paths read the name from the event target and the level from the widget.
+            // paths read the name from the input and the level from the widget.
             WriteLiteral(@"',
             change: onAutoCompleteChange,
         });
@@ -125,7 +124,7 @@ Layout = string.Empty;
         var selectedLevelValue;
 
         if (isFromAutoComplete) {
-            searchTextValue = $(e.target).val();
+            searchTextValue = autoComplete.val();
             selectedLevelValue = levelDropDown.data(""kendoDropDownList"").value();
         }
         else {
@@ -336,9 +335,9 @@ WriteAttributeValue("", 5670, Url.Action("MyTeamMember", "Leave"), 5670, 36, fal
             WriteAttributeValue("", 5764, ",", 5764, 1, true);
             WriteAttributeValue(" ", 5765, "\'", 5766, 2, true);
 #line 157 "..\..\Views\Leave\MyTeamRemainingLeave.cshtml"
-// The localized title lands inside single quotes in the onclick script, so an apostrophe in it
-// breaks the call.
-WriteAttributeValue("", 5767, Localizer.Get("AbsenceDetail"), 5767, 38, false);
+// The localized title lands inside single quotes in the onclick script, so it is script-encoded
+// first.
+WriteAttributeValue("", 5767, System.Text.Encodings.Web.JavaScriptEncoder.Default.Encode((string)Localizer.Get("AbsenceDetail")), 5767, 38, false);
 
 #line default
 #line hidden
