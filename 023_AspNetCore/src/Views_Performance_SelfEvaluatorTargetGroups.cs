@@ -286,7 +286,7 @@ WriteAttributeValue("", 15830, Model.MainPeriod.MainPeriodId, 15830, 30, false);
                                    // In Approval the comment is editable and posted. In Result the
                                    // same field is disabled, so it is shown but not submitted.
                                    Write(Html.HrKendo().TextAreaFor(i => i.EvaluationFormTargetGroupEvaluationList[targetGroupCounter].TargetDetailEvaluationList[targetGroupDetailCounter].Comment, 0, 0,
-                                        new { @class = "k-textarea control-form mt-2", value = Model.EvaluationFormTargetGroupEvaluationList[targetGroupCounter].TargetDetailEvaluationList[targetGroupDetailCounter].Comment }));
+                                        new { @class = "k-textarea control-form mt-2", value = targetGroupDetailCounter < Model.EvaluationFormTargetGroupEvaluationList[targetGroupCounter].TargetDetailEvaluationList.Count ? Model.EvaluationFormTargetGroupEvaluationList[targetGroupCounter].TargetDetailEvaluationList[targetGroupDetailCounter].Comment : default }));
                                     }
                                     else
                                     {
