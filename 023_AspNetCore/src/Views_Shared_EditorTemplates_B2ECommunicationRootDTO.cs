@@ -458,7 +458,7 @@ namespace AspNetCore
                                                             })
                                                             .ServerFiltering(true); // If false, the filtering works on the client
                                                         })
-                                                        .CascadeFrom("Communication_HomeTown_Code")
+                                                        .CascadeFrom("CommunicationRoot_Temp_HomeTown_Code")
                                                         .Events(e =>
                                                         {
                                                             // This handler runs each time the locality list
@@ -709,7 +709,7 @@ namespace AspNetCore
                                                             })
                                                             .ServerFiltering(true); // If false, the filtering works on the client
                                                         })
-                                                        .CascadeFrom("Communication_OtherTown_Code")
+                                                        .CascadeFrom("CommunicationRoot_Temp_OtherTown_Code")
                                                         .Events(e =>
                                                         {
                                                             // Same re-disabling as the home address, keyed on
