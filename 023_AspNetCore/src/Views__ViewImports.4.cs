@@ -129,7 +129,7 @@ using ObreVio.B2E.UI.Models;
     /// <summary>
     /// Razor hosting matches this SHA256 and path against /Views/_ViewImports.cshtml. Every view
     /// page carries the same pair, as Views_Leave_MyTeam below does, so editing the imports changes
-    /// a checksum that all pages must agree on. The class has no members. Its only effect is the
+    /// a checksum that all pages must agree on. The class renders nothing. Its only effect is the
     /// set of usings above, which every page under /Views shares, including
     /// ObreVio.Objects.Models.Payrolss spelled as it stands. Adding a namespace here makes it
     /// visible to all those pages at once. Removing one can break any of them, not just the page
@@ -138,6 +138,10 @@ using ObreVio.B2E.UI.Models;
     [global::Microsoft.AspNetCore.Razor.Hosting.RazorSourceChecksumAttribute(@"SHA256", @"f0443cbd4eaaa4d0e30da3a57e3eac320940ae5ccb93c88ab0a68e2e800e3dfb", @"/Views/_ViewImports.cshtml")]
     public class Views__ViewImports : global::Microsoft.AspNetCore.Mvc.Razor.RazorPage<dynamic>
     {
+        public override global::System.Threading.Tasks.Task ExecuteAsync()
+        {
+            return global::System.Threading.Tasks.Task.CompletedTask;
+        }
     }
 }
 #pragma warning restore 1591
