@@ -712,6 +712,7 @@ namespace AspNetCore
             // The bulk list entries use type 1 for approve and type 2 for reject. These map onto
             // the approval status values passed to SaveAll below.
             WriteLiteral(@""");
+                            return;
                         }
 
                         var operationList = GetCheckedList();
@@ -932,7 +933,7 @@ namespace AspNetCore
             // becomes the JavaScript null, which takes the direct leave path. Reject is shown for
             // every engine row, and for direct rows only when the type is neither
             // LeaveCancellation nor LeaveUsed.
-            columns.Bound(c => c.AppInsStepId).Title(" ").HtmlAttributes(new { @class = "text-right" }).ClientTemplate("<a href='javascript:' class='my-team-absence-action' onclick='ApproveProcess(#= AppInsStepId #, #= ProcessTypeId #, #= AppInsMasterId #)'> <i class='approve-absence'></i> " + Html.Raw((string)Localizer.Get("Approve")) + "&nbsp;&nbsp;&nbsp;&nbsp;</a>#if(AppInsMasterId != 0 || (AppInsMasterId == 0 && ProcessTypeId != " + (int)ProcessTypeEnum.LeaveCancellation + " && ProcessTypeId != " + (int)ProcessTypeEnum.LeaveUsed + " )) { # <a href='javascript:' class='my-team-absence-action' onclick='RejectProcess(#= AppInsStepId #, #= ProcessTypeId #, #= AppInsMasterId #)'> <i class='reject-absence'></i> " + Html.Raw((string)Localizer.Get("Reject")) + "&nbsp;&nbsp;&nbsp;&nbsp;</a> #}#").Filterable(false).Sortable(false);
+            columns.Bound(c => c.AppInsStepId).Title(" ").HtmlAttributes(new { @class = "text-right" }).ClientTemplate("<a href='javascript:' class='my-team-absence-action' onclick='ApproveProcess(#= AppInsStepId #, #= ProcessTypeId #, #= AppInsMasterId #)'> <i class='approve-absence'></i> " + Html.Raw((string)Localizer.Get("Approve")) + "&nbsp;&nbsp;&nbsp;&nbsp;</a>#if((AppInsMasterId && AppInsMasterId != 0) || (!AppInsMasterId && ProcessTypeId != " + (int)ProcessTypeEnum.LeaveCancellation + " && ProcessTypeId != " + (int)ProcessTypeEnum.LeaveUsed + " )) { # <a href='javascript:' class='my-team-absence-action' onclick='RejectProcess(#= AppInsStepId #, #= ProcessTypeId #, #= AppInsMasterId #)'> <i class='reject-absence'></i> " + Html.Raw((string)Localizer.Get("Reject")) + "&nbsp;&nbsp;&nbsp;&nbsp;</a> #}#").Filterable(false).Sortable(false);
         })
         .Groupable()
         .Sortable()
