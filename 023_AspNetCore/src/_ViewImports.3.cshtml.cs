@@ -682,8 +682,8 @@ using System.Linq.Expressions;
             WriteLiteral(");\r\n\r\n        if ($(\'#RealBeginTime\').val() == $(\'#RealEndTime\').val()) {\r\n            $(\'#beginTimeElement\').hide();\r\n            $(\'#backToWorkTimeElement\').hide();\r\n        }\r\n    }\r\n\r\n</script>\r\n\r\n");
 #nullable restore
 #line 216 "/Users/developer/source/obrevio-core-sln/ObreVio.Views/Views/Leave/EditUsed.cshtml"
-   // This flag controls the disabled state of the minute box further down. With false, that box is
-   // always disabled.
+   // This flag controls the read-only state of the minute box further down. With false, that box is
+   // always read-only.
    bool controlVisible = false;
 
 #line default
@@ -1178,9 +1178,9 @@ using System.Linq.Expressions;
                             ");
 #nullable restore
 #line 319 "/Users/developer/source/obrevio-core-sln/ObreVio.Views/Views/Leave/EditUsed.cshtml"
-                       // RealMinute starts at 0. It is rendered disabled because controlVisible is
-                       // false here.
-                       Write(Html.HrKendo().TextBoxFor(i => i.RealMinute).Value(0).HtmlAttributes(new { @class = "form-control", @disabled = !controlVisible }));
+                       // RealMinute starts from the stored value. It is rendered read-only because
+                       // controlVisible is false here.
+                       Write(Html.HrKendo().TextBoxFor(i => i.RealMinute).Value(Model.RealMinute).HtmlAttributes(new { @class = "form-control", @readonly = !controlVisible }));
 
 #line default
 #line hidden
