@@ -57,8 +57,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             // be checked against its state.
             RestRequestParameter requestParameterGetLeaveData = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/" + leaveId.ToString(), HttpMethod.Get, null, null, "message", headerParams);
             RestServiceCallResponse responseGetLeaveData = await client.CallRestServiceAsync<LeaveDTO>(requestParameterGetLeaveData);
-            // The cast assumes the service returned a leave; if ResultObject is null, the state
-            // checks below throw instead of showing the page.
+            // The cast assumes the service returned a leave; if ResultObject is null, the
+            // state-dependent settings below leave printing off.
             LeaveDTO leave = (LeaveDTO)responseGetLeaveData.ResultObject;
 
 
@@ -68,8 +68,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             // "Use" requires the leave's realisation state to be Approved, and "Request" requires
             // the supervisor's confirmation to be Approved. Any other setting value leaves
             // printing off.
-            if (isAbsenceFormPrint == "Always" || (isAbsenceFormPrint == "Use" && leave.RealisationState == AbsenteeStateEnum.Approved) ||
-                (isAbsenceFormPrint == "Request" && leave.RequestSupervisorConfirmation == ConfirmationEnum.Approved))
+            if (isAbsenceFormPrint == "Always" || (isAbsenceFormPrint == "Use" && leave != null && leave.RealisationState == AbsenteeStateEnum.Approved) ||
+                (isAbsenceFormPrint == "Request" && leave != null && leave.RequestSupervisorConfirmation == ConfirmationEnum.Approved))
             {
                 absenceDocument.IsAbsenceFormPrintEnable = true;
             }
@@ -100,9 +100,9 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                         string tempFolderPath = Path.GetTempPath();
 
                         string extension = Path.GetExtension(fileName);
-                        // The temp path is built with a backslash separator, so two uploads with
-                        // the same file name in the same temp folder overwrite each other's copy.
-                        string tempFileName = $@"{tempFolderPath}\{fileName}";
+                        // The temp path gets a unique name per upload, so uploads with the same
+                        // file name do not share a temporary copy.
+                        string tempFileName = Path.Combine(tempFolderPath, Guid.NewGuid().ToString("N") + extension);
                         using (var fileStream = new FileStream(tempFileName, FileMode.Create))
                         {
                             await file.CopyToAsync(fileStream);
@@ -110,6 +110,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                         // The whole file is read back into memory, because the DTO carries the
                         // content as a byte array to be stored in the database.
                         byte[] contentFileBytes = System.IO.File.ReadAllBytes(tempFileName);
+                        System.IO.File.Delete(tempFileName);
                         var documentDto = new DocumentDTO()
                         {
                             TableTypeId = Convert.ToInt32(DocumentTableTypeEnum.AbsenceDocument),
@@ -191,9 +192,13 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                 var testUtils = new WebApiTestUtils();
                 var headerParams = testUtils.GetAuthenticationHeaderParams(HttpContext.Session);
                 RestRequestParameter requestParameter = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/absencedocument/" + id.ToString(), HttpMethod.Delete, null, null, "message", headerParams);
-                // The response is not checked, so a delete the service rejects still reports
-                // success; only an exception leads to the failure path.
+                // A delete the service rejects, or an exception, leads to the failure path.
                 RestServiceCallResponse response = await client.CallRestServiceAsync<PagedResultDto<AbsenteeDocumentDTO>>(requestParameter);
+                if (!response.HasSucceeded)
+                {
+                    AddErrorNotification(_localizer.Get("OperationFailed"));
+                    return RedirectToAction("AbsenceDocument", "AbsenceDocument");
+                }
                 AddSuccessNotification(_localizer.Get("OperationSuccessful"));
                 return Content("");
 
