@@ -588,5 +588,18 @@ namespace B2E.Tests
             Assert.Contains("$('#DailyHourly').val(3);", script);
             Assert.Contains("3", sameDay);
         }
+
+        [Fact]
+        public async Task Login_AnHourLongTokenKeepsTheUserSignedIn()
+        {
+            api.On("GET /api/v1/payroll/me/payroll_info", "{}");
+            api.On("POST /token", body => (200, "{\"access_token\":\"T0K3N\",\"token_type\":\"bearer\",\"expires_in\":3599,\"username\":\"ayse\"," +
+                "\"name_surname\":\"Ayse Yilmaz\",\"employee_id\":\"42\",\"company\":\"1\",\"is_hradmin\":\"False\",\"is_supervisor\":\"True\",\"expire_time\":\"01:00:00\"}"));
+            Assert.True((bool)JObject.Parse(await (await PostLogin()).Content.ReadAsStringAsync())["IsSuccessful"]);
+
+            var page = await ui.Client.GetAsync("/Finance/MyPayroll");
+
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+        }
     }
 }

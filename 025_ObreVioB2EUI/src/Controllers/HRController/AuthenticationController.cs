@@ -461,7 +461,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             var claims = claimsList;
             var claimsIdentity = new ClaimsIdentity(claims, "login");
-            var authProperties = new AuthenticationProperties { IsPersistent = true, ExpiresUtc = DateTime.UtcNow.AddMinutes(GetInactivitySessionExpirationTimeInMinutes(b2eLogin.ExpireTime.Minutes)) };
+            var authProperties = new AuthenticationProperties { IsPersistent = true, ExpiresUtc = DateTime.UtcNow.AddMinutes(GetInactivitySessionExpirationTimeInMinutes((int)b2eLogin.ExpireTime.TotalMinutes)) };
             var principal = new ClaimsPrincipal(claimsIdentity);
             await HttpContext.SignInAsync(principal, authProperties);
             HttpContext.Session.SetLogonHRDetail(new LogonHRDetail(b2eLogin));
@@ -567,12 +567,12 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                     )
                 );
             Services.Client.SsoServiceResponse.BaseResponse response = (Services.Client.SsoServiceResponse.BaseResponse)result.ResultObject;
-            if (response.ResultCode == ResultCodes.Success)
+            if (response != null && response.ResultCode == ResultCodes.Success)
             {
                 return RedirectToAction("ChangePasswordWithToken", new { token = forgotPasswordToken });
             }
 
-            ModelState.AddModelError("", response.ResultMessage);
+            ModelState.AddModelError("", response?.ResultMessage ?? result.Error?.Message ?? _localizer.Get(nameof(MessageLang.ErrorDuringOperation)));
             return View("ForgotPassword");
         }
 
