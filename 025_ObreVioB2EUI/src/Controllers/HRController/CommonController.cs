@@ -375,11 +375,11 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             RestRequestParameter restRequestParameter = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/certificates",
                 HttpMethod.Get, new Dictionary<string, List<string>> { { "limit", new List<string> { "9999" }
                 } }, null, "message", headerParams);
-            RestServiceCallResponse result = await client.CallRestServiceAsync<PagedResultDto<QualityDTO>>(restRequestParameter);
+            RestServiceCallResponse result = await client.CallRestServiceAsync<PagedResultDto<CertificateDTO>>(restRequestParameter);
             // On a failed call or a null result, an empty list is returned instead.
             if (result.HasSucceeded && result.ResultObject != null)
             {
-                IPagedResult<QualityDTO> resultObject = (IPagedResult<QualityDTO>)result.ResultObject;
+                IPagedResult<CertificateDTO> resultObject = (IPagedResult<CertificateDTO>)result.ResultObject;
                 return Json(resultObject.Items);
             }
             return Json(certificateList);
