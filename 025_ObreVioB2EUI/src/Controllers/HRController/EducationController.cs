@@ -633,10 +633,10 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             // A new plan request is pre-filled with the plan's code and starts in the Requested
             // situation. If the plan lookup returned nothing, model.EducationPlan is null and
-            // reading Code throws.
+            // the plan code is left null.
             model.Request = new EducationPlanRequestDTO()
             {
-                EducationPlanCode = model.EducationPlan.Code,
+                EducationPlanCode = model.EducationPlan?.Code,
                 Situation = EducationPlanRequestSituationEnum.Requested
             };
 
