@@ -233,7 +233,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                 // Only arguments bound as strings are decrypted; a marked parameter that is
                 // missing or of another type is passed on unchanged.
                 if (isEncrpted && context.ActionArguments.ContainsKey(item.Name)
-                    && context.ActionArguments[item.Name].GetType() == typeof(String))
+                    && context.ActionArguments[item.Name]?.GetType() == typeof(String))
                 {
                     string encText = context.ActionArguments[item.Name].ToString();
                     context.ActionArguments[item.Name] = LEncryption.GetAes(encText); // Decrypted
