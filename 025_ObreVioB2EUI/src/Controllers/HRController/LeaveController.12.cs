@@ -188,7 +188,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             }
             else if (action == "Reject")
             {
-                if (selectedLeaveState == (int) LeaveDTO.LeaveState.Rejected)
+                if (selectedLeaveState == (int) LeaveDTO.LeaveState.Requested)
                 {
                     approvalState = "RejectRequest";
                 }
@@ -307,7 +307,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                 {
                     var parsedContentDisposition = ContentDispositionHeaderValue.Parse(file.ContentDisposition);
                     var filename = Path.GetFileName(parsedContentDisposition.FileName.ToString().Trim('"'));
-                    var filePath = Path.Combine(_hostingEnvironment.WebRootPath, "App_Data", filename);
+                    var filePath = Path.Combine(_hostingEnvironment.ContentRootPath, "App_Data", Guid.NewGuid().ToString("N") + "_" + filename);
+                    Directory.CreateDirectory(Path.GetDirectoryName(filePath));
                     using (var fileStream = new FileStream(filePath, FileMode.Create))
                     {
                         await file.CopyToAsync(fileStream);
