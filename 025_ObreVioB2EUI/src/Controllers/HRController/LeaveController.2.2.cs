@@ -220,9 +220,9 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             // A null reason becomes an empty string, so the URL always has the reason segment
             // after the flag.
-            string RequestApproval_WithdrawReason_Updated = RequestApprovalWithdrawReason ?? string.Empty;
+            string RequestApproval_WithdrawReason_Updated = Uri.EscapeDataString(RequestApprovalWithdrawReason ?? string.Empty);
 
-            // The reason is placed in the URL path as given, not escaped. With no reason the path
+            // The reason is escaped as a single URL path segment. With no reason the path
             // ends in "/" after the flag, e.g. absenteeId 42, flag true:
             // ".../remove_confirmation_by_leaveId/42/True/".
             var param = new RestRequestParameter($"{TestConstants.WebApiURL}/api/v1/leaves/remove_confirmation_by_leaveId/{absenteeId}/{hasApprovalProcessAbsenceRequest}/{RequestApproval_WithdrawReason_Updated}", HttpMethod.Post, null, null, "message", authenticationHeaderParams);
@@ -249,7 +249,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             var kendoConnector = new WebApiTestUtils();
             var authenticationHeaderParams = kendoConnector.GetAuthenticationHeaderParams(HttpContext.Session);
 
-            string RequestApproval_WithdrawReason_Updated = RequestApprovalWithdrawReason ?? string.Empty;
+            string RequestApproval_WithdrawReason_Updated = Uri.EscapeDataString(RequestApprovalWithdrawReason ?? string.Empty);
 
             var param = new RestRequestParameter($"{TestConstants.WebApiURL}/api/v1/leaves/remove_confirmation_by_leaveId/{absenteeId}/{hasApprovalProcessAbsenceRequest}/{RequestApproval_WithdrawReason_Updated}", HttpMethod.Post, null, null, "message", authenticationHeaderParams);
             var result = await client.CallRestServiceAsync<StatusCodeResult>(param);
