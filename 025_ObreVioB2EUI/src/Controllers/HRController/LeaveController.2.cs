@@ -290,10 +290,9 @@ namespace ObreVio.B2E.UI.Controllers.HRController
         {          
             WebApiTestUtils utils = new WebApiTestUtils();
             Dictionary<string, List<string>> authenticationParams = utils.GetAuthenticationHeaderParams(HttpContext.Session);
-            // The optional reason is appended as the last URL path segment without encoding, so a
-            // reason containing '/', '?' or '#' changes the route the web API sees. A null reason
+            // The optional reason is escaped and appended as the last URL path segment. A null reason
             // becomes an empty segment, which leaves the URL ending in a slash.
-            RestRequestParameter reqParams = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/remove_confirmation_by_leaveId/" + absenteeId + "/" + hasApprovalProcessAbsenceRequest + "/" + (RequestApprovalWithdrawReason ?? string.Empty), HttpMethod.Post, null, null, "message", authenticationParams);
+            RestRequestParameter reqParams = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/remove_confirmation_by_leaveId/" + absenteeId + "/" + hasApprovalProcessAbsenceRequest + "/" + Uri.EscapeDataString(RequestApprovalWithdrawReason ?? string.Empty), HttpMethod.Post, null, null, "message", authenticationParams);
             var succ = await client.CallRestServiceAsync<StatusCodeResult>(reqParams);
             if (succ.HasSucceeded && succ.ResponseHttpStatus == HttpStatusCode.OK)
             {
@@ -316,9 +315,9 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             WebApiTestUtils utils = new WebApiTestUtils();
             Dictionary<string, List<string>> authenticationParams = utils.GetAuthenticationHeaderParams(HttpContext.Session);
             // Same URL as the non-ajax CancelApproval: the flag is written with bool.ToString, so
-            // the segment is "True" or "False". The reason is placed raw in the path, so
-            // characters such as '/' or '?' alter the request target.
-            RestRequestParameter reqParams = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/remove_confirmation_by_leaveId/" + absenteeId + "/" + hasApprovalProcessAbsenceRequest + "/" + (RequestApprovalWithdrawReason ?? string.Empty), HttpMethod.Post, null, null, "message", authenticationParams);
+            // the segment is "True" or "False". The reason is escaped before it is placed in
+            // the path.
+            RestRequestParameter reqParams = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/remove_confirmation_by_leaveId/" + absenteeId + "/" + hasApprovalProcessAbsenceRequest + "/" + Uri.EscapeDataString(RequestApprovalWithdrawReason ?? string.Empty), HttpMethod.Post, null, null, "message", authenticationParams);
             var succ = await client.CallRestServiceAsync<StatusCodeResult>(reqParams);
             AjaxResponseModel resp = new AjaxResponseModel();
             if (succ.HasSucceeded && succ.ResponseHttpStatus == HttpStatusCode.OK)
