@@ -63,9 +63,14 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             RestRequestParameter parameters = new RestRequestParameter(apiUrl, HttpMethod.Get, null, null, "message", authenticationHeaderParams);
             RestServiceCallResponse result = await client.CallRestServiceAsync<LeaveDTO>(parameters);
 
-            // The cast assumes the lookup returned a LeaveDTO; a null ResultObject makes the next
-            // line throw, so a failed call surfaces as an exception rather than a notification.
+            // The cast assumes the lookup returned a LeaveDTO; a failed call with no result is
+            // reported as a notification and the user is sent back to the list.
             var dto = (LeaveDTO)result.ResultObject;
+            if (dto == null)
+            {
+                AddErrorNotification(_localizer.Get("OperationFailed") + result.Error?.Message);
+                return RedirectToAction("List", "Leave");
+            }
             dto.AbsenceTypeIdTemp = dto.AbsenceTypeId;
             // With no recorded realisation yet, the realisation fields are seeded from the request
             // so the form opens showing the requested period and duration as the default for what
@@ -131,6 +136,11 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                 HttpMethod.Get, null, null, "message", authenticationHeaderParams);
             var result = await client.CallRestServiceAsync<LeaveDTO>(parameters);
             var dto = (LeaveDTO)result.ResultObject;
+            if (dto == null)
+            {
+                AddErrorNotification(_localizer.Get("OperationFailed") + result.Error?.Message);
+                return RedirectToAction("List", "Leave");
+            }
             // The Temp copies travel with the form so a post can restore the absence type and
             // employee when the visible fields come back empty.
             dto.AbsenceTypeIdTemp = dto.AbsenceTypeId;
@@ -212,8 +222,9 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             RestRequestParameter leaveParameter = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/validate_leave", HttpMethod.Get, null, postContent, "message", authenticationHeaderParams);
             var leaveResult = await client.CallRestServiceAsync<string>(leaveParameter);
             var leaveSuccess = (string)leaveResult.ResultObject;
-            // A null ResultObject makes this Replace throw, so a failed validation call ends in an
-            // exception rather than a message.
+            // A failed validation call with no result returns the failure text as the message.
+            if (leaveSuccess == null)
+                return Json(_localizer.Get("OperationFailed") + leaveResult.Error?.Message);
             leaveSuccess = leaveSuccess.Replace("\"", "");
 
             return Json(leaveSuccess);
@@ -229,6 +240,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             RestRequestParameter leaveParameter = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/validate_plan", HttpMethod.Get, null, postContent, "message", authenticationHeaderParams);
             var leaveResult = await client.CallRestServiceAsync<string>(leaveParameter);
             var leaveSuccess = (string)leaveResult.ResultObject;
+            if (leaveSuccess == null)
+                return Json(_localizer.Get("OperationFailed") + leaveResult.Error?.Message);
             leaveSuccess = leaveSuccess.Replace("\"", "");
 
             return Json(leaveSuccess);
@@ -255,6 +268,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             RestRequestParameter leaveParameter = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/validate_leave", HttpMethod.Get, null, postContent, "message", authenticationHeaderParams);
             var leaveResult = await client.CallRestServiceAsync<string>(leaveParameter);
             var leaveSuccess = (string)leaveResult.ResultObject;
+            if (leaveSuccess == null)
+                return Json(_localizer.Get("OperationFailed") + leaveResult.Error?.Message);
             leaveSuccess = leaveSuccess.Replace("\"", "");
 
             return Json(leaveSuccess);
