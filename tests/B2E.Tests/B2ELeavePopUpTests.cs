@@ -178,5 +178,38 @@ namespace B2E.Tests
             Assert.Matches(@"UsedDays</span>\s*<span class=""leave-value"">4,50</span>", html);
             Assert.Contains(api.Requests, r => r.PathAndQuery == "/api/v1/leaves/summary?employeeId=7");
         }
+
+        [Fact]
+        public async Task TeamGridReject_RejectsTheSelectedRequestedLeaves()
+        {
+            api.On("POST /api/v1/leaves/multiple_operation_by_supervisor/31,32/RejectRequest", _ => (200, ""));
+
+            var answer = JObject.Parse(await (await ui.PostForm("/Leave/SaveAll", new Dictionary<string, string>
+                { { "list", "31,32" }, { "action", "Reject" }, { "selectedLeaveState", "2" } })).Content.ReadAsStringAsync());
+
+            Assert.True((bool)answer["IsSuccessful"], answer.ToString());
+        }
+
+        [Fact]
+        public async Task UpdateLeave_PutsTheChangedLeave()
+        {
+            api.On("PUT /api/v1/leaves/71", _ => (200, ""));
+
+            var answer = JObject.Parse(await (await ui.PostForm("/Leave/UpdateLeave", new Dictionary<string, string> { { "LeaveId", "71" }, { "AbsenceTypeIdTemp", "1" } })).Content.ReadAsStringAsync());
+
+            Assert.True((bool)answer["IsSuccessful"], answer.ToString());
+            Assert.DoesNotContain(api.Requests, r => r.Method == "DELETE");
+        }
+
+        [Fact]
+        public async Task WithdrawApproval_TheReasonStaysOneSegmentOfTheApisPath()
+        {
+            api.On("POST /api/v1/leaves/remove_confirmation_by_leaveId/32/True/Doctor%2Fvisit", _ => (200, ""));
+
+            var answer = JObject.Parse(await (await ui.PostForm("/Leave/EmployeeApproveOrWithdrawAjax", new Dictionary<string, string>
+                { { "absenteeId", "32" }, { "hasApprovalProcessAbsenceRequest", "true" }, { "RequestApprovalWithdrawReason", "Doctor/visit" } })).Content.ReadAsStringAsync());
+
+            Assert.True((bool)answer["IsSuccessful"], answer.ToString());
+        }
     }
 }

@@ -116,7 +116,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             }
             else if (action == "Reject")
             {
-                if (selectedLeaveState == (int)LeaveStateEnum.Rejected)
+                if (selectedLeaveState == (int)LeaveStateEnum.Requested)
                     strAction = "RejectRequest";
             }
             else if (action == "MakeUsage")
