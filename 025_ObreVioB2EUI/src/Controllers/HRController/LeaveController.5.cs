@@ -76,7 +76,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                 {
                     var contentDisposition = System.Net.Http.Headers.ContentDispositionHeaderValue.Parse(file.ContentDisposition);
                     var filename = System.IO.Path.GetFileName(contentDisposition.FileName.ToString().Trim('"'));
-                    var physicalPath = Path.Combine(_hostingEnvironment.WebRootPath, "App_Data", filename);
+                    var physicalPath = Path.Combine(_hostingEnvironment.ContentRootPath, "App_Data", Guid.NewGuid().ToString("N") + "_" + filename);
+                    Directory.CreateDirectory(Path.GetDirectoryName(physicalPath));
                     using (var fileStream = new FileStream(physicalPath, FileMode.Create))
                     {
                         await file.CopyToAsync(fileStream);
