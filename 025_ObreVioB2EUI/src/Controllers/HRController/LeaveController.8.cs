@@ -69,7 +69,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             var statusParameters = client.GetAuthenticationHeaderParams(HttpContext.Session);
             string json = await Task.Run(() => JsonConvert.SerializeObject(dto));
             var content = new StringContent(json, System.Text.Encoding.UTF8, "application/json");
-            var update_response = await client.CallRestServiceAsync<StatusCodeResult>(new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/" + dto.LeaveId, HttpMethod.Delete, null, content, "message", statusParameters));
+            var update_response = await client.CallRestServiceAsync<StatusCodeResult>(new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/" + dto.LeaveId, HttpMethod.Put, null, content, "message", statusParameters));
             if (update_response.HasSucceeded && update_response.ResponseHttpStatus == HttpStatusCode.OK)
             {
                 ajaxResponseModel.IsSuccessful = true;
@@ -88,7 +88,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
         {
             AjaxResponseModel ajaxResponseModel = new AjaxResponseModel();
             var statusParameters = client.GetAuthenticationHeaderParams(HttpContext.Session);
-            var update_response = await client.CallRestServiceAsync<StatusCodeResult>(new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/remove_confirmation_by_leaveId/" + absenteeId + "/" + hasApprovalProcessAbsenceRequest + "/" + (RequestApprovalWithdrawReason ?? string.Empty), HttpMethod.Post, null, null, "message", statusParameters));
+            var update_response = await client.CallRestServiceAsync<StatusCodeResult>(new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/remove_confirmation_by_leaveId/" + absenteeId + "/" + hasApprovalProcessAbsenceRequest + "/" + Uri.EscapeDataString(RequestApprovalWithdrawReason ?? string.Empty), HttpMethod.Post, null, null, "message", statusParameters));
             if (update_response.HasSucceeded && update_response.ResponseHttpStatus == HttpStatusCode.OK)
             {
                 ajaxResponseModel.IsSuccessful = true;
@@ -106,7 +106,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
         public async Task<IActionResult> EmployeeApproveOrWithdraw(int absenteeId, bool hasApprovalProcessAbsenceRequest, string RequestApprovalWithdrawReason, int selectedTabIndex)
         {
             var statusParameters = client.GetAuthenticationHeaderParams(HttpContext.Session);
-            var update_response = await client.CallRestServiceAsync<StatusCodeResult>(new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/remove_confirmation_by_leaveId/" + absenteeId + "/" + hasApprovalProcessAbsenceRequest + "/" + (RequestApprovalWithdrawReason ?? string.Empty), HttpMethod.Post, null, null, "message", statusParameters));
+            var update_response = await client.CallRestServiceAsync<StatusCodeResult>(new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/leaves/remove_confirmation_by_leaveId/" + absenteeId + "/" + hasApprovalProcessAbsenceRequest + "/" + Uri.EscapeDataString(RequestApprovalWithdrawReason ?? string.Empty), HttpMethod.Post, null, null, "message", statusParameters));
             if (update_response.HasSucceeded && update_response.ResponseHttpStatus == HttpStatusCode.OK)
             {
                 AddSuccessNotification(_localizer.Get("OperationSuccessful"));
