@@ -95,7 +95,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             var urlParams = new Dictionary<string, List<string>>()
             {
 				{"employeeTargetGroupDetId", new List<string>() { employeeTargetGroupDetId.ToString() } },
-				{"realizationValue", new List<string>() { realizationValue.ToString() } }
+				{"realizationValue", new List<string>() { realizationValue.ToString(global::System.Globalization.CultureInfo.InvariantCulture) } }
             };
            
             var restRequestParameter = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/performance_employee_target_group_detail_condition/get_evaluation_score_by_realization_value", HttpMethod.Get, urlParams, headerParams: headerParameters);
