@@ -373,9 +373,10 @@ namespace ObreVio.B2E.UI.Controllers.HRController
         }
 
         /// <summary>
-        /// There is no verb attribute here, so this action answers any HTTP method. The backend
-        /// call is still always a POST, with the id in the path and no body.
+        /// This action accepts POST only. The backend
+        /// call is also always a POST, with the id in the path and no body.
         /// </summary>
+        [HttpPost]
         public async Task<JsonResult> LastConfirmEvaluations(int interimPeriodEmployeeId)
         {
             AjaxResponseModel ajaxResponse = new AjaxResponseModel();
