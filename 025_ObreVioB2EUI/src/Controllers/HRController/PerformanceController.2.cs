@@ -142,6 +142,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
         /// Both success and failure go back to the performance list with the same tab indices; the
         /// outcome is shown only through the notification.
         /// </summary>
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public async Task<IActionResult> SaveAndCompleteTargetDefines(int interimPeriodEmployeeId, int returnTabIndex = 0,
             int returnButtonTabIndex = 0)
         {
