@@ -413,6 +413,18 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             // The service reply can carry quote marks, so every double quote is stripped before
             // the text is returned; quotes meant to be part of the explanation are lost too.
+            if (!result.HasSucceeded || result.ResultObject == null)
+            {
+                var response = new AjaxResponseModel()
+                {
+                    IsSuccessful = false,
+                    Message = result.Error?.Message
+                };
+                // A failure status, so the form's success handler does not write it into the text area.
+                JsonResult failure = Json(response);
+                failure.StatusCode = (int)System.Net.HttpStatusCode.BadGateway;
+                return failure;
+            }
             string r = (string)result.ResultObject;
             r = r.Replace(@"""", "");
             return Json(r);
