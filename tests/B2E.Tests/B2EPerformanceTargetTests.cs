@@ -139,5 +139,17 @@ namespace B2E.Tests
             Assert.NotEmpty(sized);
             Assert.All(sized.SelectMany(r => r.Groups[1].Value.Split(',')), selector => Assert.EndsWith("::before", selector.Trim()));
         }
+
+        [Fact]
+        public async Task RealizationScore_AFractionalValueReachesTheApiAsANumberItReads()
+        {
+            api.On("GET /api/v1/performance_employee_target_group_detail_condition/get_evaluation_score_by_realization_value", "80");
+            await SignIn();
+
+            var answer = JObject.Parse(await (await ui.Client.GetAsync("/Performance/GetEvaluationScoreByRealizationValue?employeeTargetGroupDetId=5&realizationValue=2,5")).Content.ReadAsStringAsync());
+
+            Assert.True((bool)answer["IsSuccessful"], answer.ToString());
+            Assert.Contains(api.Requests, r => r.PathAndQuery.EndsWith("realizationValue=2.5"));
+        }
     }
 }

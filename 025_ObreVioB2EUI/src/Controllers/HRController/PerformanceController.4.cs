@@ -13,6 +13,7 @@ using Microsoft.AspNetCore.Localization;
 using Microsoft.AspNetCore.Mvc;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.Threading.Tasks;
 using ObreVio.Objects.Enums;
@@ -145,9 +146,10 @@ namespace ObreVio.B2E.UI.Controllers.HRController
         }
 
         /// <summary>
-        /// This action carries no HttpPost attribute, so it answers any verb. It still always
-        /// issues a POST to the backend with the id in the route and no body.
+        /// This action answers POST only. It always issues a POST to the backend with the id in
+        /// the route and no body.
         /// </summary>
+        [HttpPost]
         public async Task<JsonResult> LastConfirmEvaluations(int interimPeriodEmployeeId)
         {
             AjaxResponseModel ajaxResponse = new AjaxResponseModel();
@@ -374,9 +376,9 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             // this method, or the failure goes unnoticed.
             if (!restResponse.HasSucceeded)
             {
-                // The backend error message may be null here, and the entry is still added, so
+                // The backend error message may be null here; an empty message is added then, so
                 // ModelState becomes invalid either way.
-                this.ModelState.AddModelError("ConditionValidationError", restResponse.Error?.Message);
+                this.ModelState.AddModelError("ConditionValidationError", restResponse.Error?.Message ?? string.Empty);
             }
         }
 
@@ -385,13 +387,13 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             WebApiTestUtils wtu = new WebApiTestUtils();
             Dictionary<string, List<string>> headerParams = wtu.GetAuthenticationHeaderParams(HttpContext.Session);
 
-            // Both values are turned into query strings with ToString() in the current culture. A
-            // realization value of 2.5 is sent as "2.5" under en-US and as "2,5" under cultures
-            // with a comma decimal separator.
+            // Both values are turned into query strings with ToString(). The realization value is
+            // formatted with the invariant culture, so 2.5 is sent as "2.5" under every request
+            // culture.
             var parameters = new Dictionary<string, List<string>>()
             {
                 { "employeeTargetGroupDetId", new List<string>(){( employeeTargetGroupDetId).ToString() } },
-                { "realizationValue", new List<string>(){( realizationValue).ToString() } }
+                { "realizationValue", new List<string>(){( realizationValue).ToString(CultureInfo.InvariantCulture) } }
             };
 
             var restResponse = await client.CallRestServiceAsync<double>(new RestRequestParameter(apiUrl: $"{TestConstants.WebApiURL}/api/v1/performance_employee_target_group_detail_condition/get_evaluation_score_by_realization_value",
