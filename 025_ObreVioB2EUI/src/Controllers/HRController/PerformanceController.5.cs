@@ -145,9 +145,13 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             };
                 var scaleHttpContent = new StringContent(scaleContent, Encoding.UTF8, "application/json");
                 var saveScaleRequest = new RestRequestParameter($"{TestConstants.WebApiURL}/api/v1/performance_employee_target_scale/save_list", HttpMethod.Post, scaleQueryParameters, scaleHttpContent, "message", authenticationHeaderParams);
-                // The outcome of the scale save is not checked, so the action still reports
-                // success if this call fails.
+                // A failed scale save returns a failed result with the service error
+                // message.
                 RestServiceCallResponse saveScaleRestServiceCallResponse = await client.CallRestServiceAsync<StatusCodeResult>(saveScaleRequest);
+                if (!saveScaleRestServiceCallResponse.HasSucceeded)
+                {
+                    return Json(new AjaxResponseModel() { IsSuccessful = false, Message = saveScaleRestServiceCallResponse.Error?.Message });
+                }
             }
 
 
@@ -164,9 +168,13 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                 var conditionHttpContent = new StringContent(conditionContent, Encoding.UTF8, "application/json");
             
                 var saveConditionRequest = new RestRequestParameter($"{TestConstants.WebApiURL}/api/v1/performance_employee_target_group_detail_condition/save_or_update_list", HttpMethod.Post, null, conditionHttpContent, "message", authenticationHeaderParams);
-                // As with the scales, a failed condition save does not change the success response
-                // returned below.
+                // As with the scales, a failed condition save returns a failed result with the
+                // service error message.
                 var saveConditionListRestServiceCallResponse = await client.CallRestServiceAsync<StatusCodeResult>(saveConditionRequest);
+                if (!saveConditionListRestServiceCallResponse.HasSucceeded)
+                {
+                    return Json(new AjaxResponseModel() { IsSuccessful = false, Message = saveConditionListRestServiceCallResponse.Error?.Message });
+                }
             }
 
             var responseAjax = new AjaxResponseModel()
