@@ -189,6 +189,10 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             var requestParameter = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/performance_employee_target_group_detail/create_explanation", HttpMethod.Post, null, content, "message", headers);
             var response = await this.client.CallRestServiceAsync<string>(requestParameter);
+            if (!response.HasSucceeded || response.ResultObject == null)
+            {
+                return StatusCode(StatusCodes.Status502BadGateway, response.Error?.Message);
+            }
             var strExplanation = (string) response.ResultObject;
             // Removes every double quote from the returned text, including any that belong inside
             // the explanation itself, so the client receives bare text.
