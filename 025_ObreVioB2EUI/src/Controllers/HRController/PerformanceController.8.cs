@@ -104,7 +104,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             StringContent employeeTargetGroupDetailPostContent = new StringContent(employeeTargetGroupDetailJson, Encoding.UTF8, "application/json");
             RestRequestParameter employeeTargetGroupDetailPostRestRequestParameter = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/performance_employee_target_group_detail/update", HttpMethod.Post, null, employeeTargetGroupDetailPostContent, "message", authenticationHeaderParams);
             RestServiceCallResponse employeeTargetGroupDetailResponse = await client.CallRestServiceAsync<StatusCodeResult>(employeeTargetGroupDetailPostRestRequestParameter);
-            // Only a failed detail update stops the method. The scale and condition calls below
+            // A failed detail update stops the method. The scale and condition calls below
             // run only after it succeeded.
             if (!employeeTargetGroupDetailResponse.HasSucceeded)
             {
@@ -134,9 +134,13 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
                     RestRequestParameter employeeTargetScalePostUpdateListRestRequestParameter = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/performance_employee_target_scale/update_list", HttpMethod.Post, parameterDict,
                         employeeTargetScalePostContent, "message", authenticationHeaderParams);
-                    // This response is not inspected. A failed scale update still ends with the
-                    // success message below.
+                    // A failed scale update stops the method with the back-end error message.
                     RestServiceCallResponse employeeTargetScaleUpdateListResponse = await client.CallRestServiceAsync<StatusCodeResult>(employeeTargetScalePostUpdateListRestRequestParameter);
+                    if (!employeeTargetScaleUpdateListResponse.HasSucceeded)
+                    {
+                        AjaxResponseModel scaleResult = new AjaxResponseModel { IsSuccessful = false, Message = employeeTargetScaleUpdateListResponse.Error?.Message };
+                        return Json(scaleResult);
+                    }
                 }
             }
 
@@ -153,13 +157,17 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                 string realizationConditionListJson = await Task.Run(() => JsonConvert.SerializeObject(formDto.RealizationConditionList));
                 StringContent realizationConditionListcontent = new StringContent(realizationConditionListJson, Encoding.UTF8, "application/json");
                 RestRequestParameter realizationConditionListRestRequestParameter = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/performance_employee_target_group_detail_condition/save_or_update_list", HttpMethod.Post, null, realizationConditionListcontent, "message", authenticationHeaderParams);
-                // This response is not inspected either, so the method reports success once the
-                // detail update itself has succeeded.
+                // A failed condition save stops the method with the back-end error message.
                 RestServiceCallResponse realizationConditionListResponse = await client.CallRestServiceAsync<StatusCodeResult>(realizationConditionListRestRequestParameter);
+                if (!realizationConditionListResponse.HasSucceeded)
+                {
+                    AjaxResponseModel conditionResult = new AjaxResponseModel { IsSuccessful = false, Message = realizationConditionListResponse.Error?.Message };
+                    return Json(conditionResult);
+                }
             }
 
-            // Success is reported after the detail update; the later scale and condition calls may
-            // still have failed.
+            // Success is reported only after the detail update and any scale and condition calls
+            // have succeeded.
             AjaxResponseModel result = new AjaxResponseModel { IsSuccessful = true, Message = _localizer.Get("OperationSuccessful") };
 
             return Json(result);
