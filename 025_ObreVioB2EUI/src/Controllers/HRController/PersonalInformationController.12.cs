@@ -55,8 +55,12 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             RestServiceCallResponse _response = await client.CallRestServiceAsync<PagedResultDto<EmployeeCompetenceDTO>>(_get);
             var result = (IPagedResult<EmployeeCompetenceDTO>)_response.ResultObject;
 
-            // Applies the grid's request again to the page of items already returned.
-            var data = await result.Items.ToDataSourceResultAsync(request);
+            // Returns the page of items as given by the API, with the API's total count.
+            var data = new Kendo.Mvc.UI.DataSourceResult()
+            {
+                Data = result.Items,
+                Total = result.TotalCount
+            };
             return Json(data);
         }
 
