@@ -90,11 +90,10 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                 TestConstants.WebApiURL + "/api/v1/suggestion_complaint/is_in_committee",
                 HttpMethod.Get, null, null, "message", headers);
 
-            // CallRestServiceAsync is typed as bool, so ResultObject is cast straight to bool. If
-            // the call fails and ResultObject is null, the unboxing cast throws rather than
-            // defaulting to false.
+            // CallRestServiceAsync is typed as bool, so ResultObject is expected to hold a bool. If
+            // the call fails and ResultObject is null, the value defaults to false.
             RestServiceCallResponse response = await this.client.CallRestServiceAsync<bool>(restRequestParameterParam);
-            ViewBag.IsInCommittee = (bool)response.ResultObject;
+            ViewBag.IsInCommittee = response?.ResultObject is bool inCommittee && inCommittee;
 
             var viewData = HttpContext.Session.GetViewDataHelper();
 
