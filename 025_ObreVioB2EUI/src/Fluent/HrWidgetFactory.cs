@@ -46,9 +46,9 @@ namespace ObreVio.B2E.UI.Fluent
 
             var component = new HrTextBoxBuilder<TProperty>(new TextBox<TProperty>(HtmlHelper.ViewContext), propertyMetadata);
 
-            // The model value is cast straight to TProperty; it throws if the model value is null
-            // and TProperty is a non-nullable value type.
-            return component.Expression(GetExpressionName(expression)).Value((TProperty)modelExplorer.Model);
+            // The model value is cast straight to TProperty; a null model value gives the default
+            // of TProperty.
+            return component.Expression(GetExpressionName(expression)).Value(modelExplorer.Model == null ? default(TProperty) : (TProperty)modelExplorer.Model);
         }
 
         public IHtmlContent TextArea(string expression)
