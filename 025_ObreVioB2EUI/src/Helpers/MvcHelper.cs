@@ -29,8 +29,8 @@ namespace ObreVio.B2E.UI.Helpers
             var errors = modelState.Values.SelectMany(m => m.Errors);
             foreach (var error in errors)
             {
-                // Messages are concatenated as HTML without encoding.
-                errorMessage.Append(error.ErrorMessage + "<br/>");
+                // Messages are HTML-encoded and concatenated as HTML.
+                errorMessage.Append(System.Net.WebUtility.HtmlEncode(error.ErrorMessage) + "<br/>");
             }
 
             return errorMessage.ToString();
