@@ -11,6 +11,7 @@ namespace ObreVio.B2E.UI.Logs
     public class Logger : ILogger
     {
         private IHostingEnvironment _hostingEnvironment;
+        private static readonly object _fileLock = new object();
 
         public Logger(IHostingEnvironment hostingEnvironment)
         {
@@ -45,13 +46,16 @@ namespace ObreVio.B2E.UI.Logs
                 filePath = _hostingEnvironment.ContentRootPath ?? "";
             }
 
-            // Opens in append mode per entry, with no locking between concurrent writers.
-            using (StreamWriter writer = new StreamWriter(filePath + "/b2elogs.txt", true))
+            // Opens in append mode per entry; a shared lock serialises concurrent writers.
+            lock (_fileLock)
             {
-                // The exception follows on a new line only when present.
-                writer.WriteLine($"{DateTime.Now:yyyy-MM-dd HH:mm:ss} [{logLevel}] : {state}{(exception != null ? "\n" : string.Empty)}{exception}");
-                writer.Close();
-                writer.Dispose();
+                using (StreamWriter writer = new StreamWriter(filePath + "/b2elogs.txt", true))
+                {
+                    // The exception follows on a new line only when present.
+                    writer.WriteLine($"{DateTime.Now:yyyy-MM-dd HH:mm:ss} [{logLevel}] : {state}{(exception != null ? "\n" : string.Empty)}{exception}");
+                    writer.Close();
+                    writer.Dispose();
+                }
             }
         }
     }
