@@ -28,6 +28,11 @@ namespace ObreVio.B2E.UI.ModelBinders
 
             var dateString = valueProviderResult.FirstValue;
 
+            if (string.IsNullOrEmpty(dateString) && bindingContext.ModelMetadata.IsReferenceOrNullableType)
+            {
+                return Task.CompletedTask;
+            }
+
             // Parses in the current thread culture, so the accepted format follows request
             // localization; the error text names only one such format.
             if (!DateTime.TryParse(dateString, System.Threading.Thread.CurrentThread.CurrentCulture, System.Globalization.DateTimeStyles.None, out DateTime date))
