@@ -55,5 +55,16 @@ namespace B2E.Tests
             Assert.Equal(Enumerable.Range(1, 50).Select(i => "/api/v1/survey_test/form?surveyTestId=5&assignmentId=" + i),
                 api.Requests.Where(r => r.PathAndQuery.StartsWith("/api/v1/survey_test/form")).Select(r => r.PathAndQuery));
         }
+
+        [Fact]
+        public async Task Logo_WithoutAStoredLogoTheBundledOneIsServed()
+        {
+            api.On("GET /api/v1/b2edashboard/b2e_logo", "\"\"");
+            await SignIn();
+
+            var logo = await ui.Client.GetAsync("/Home/GetB2ELogo");
+
+            Assert.Equal(System.Net.HttpStatusCode.OK, logo.StatusCode);
+        }
     }
 }

@@ -670,10 +670,9 @@ namespace ObreVio.Controllers
                 logoPath = @"/IKB2E/images/loginLogo/netsishr-login-logo.png";
             }
 
-            // Slashes become backslashes and the path still begins with one; Path.Combine treats a
-            // rooted second argument as absolute, so how this resolves against WebRootPath depends
-            // on the host OS.
-            logoPath = logoPath.Replace(@"/", @"\");
+            // The leading slash is removed and slashes become the host's directory separator, so
+            // Path.Combine resolves the path under WebRootPath.
+            logoPath = logoPath.TrimStart('/').Replace('/', Path.DirectorySeparatorChar);
 
             string path = Path.Combine(_env.WebRootPath, logoPath);
 
