@@ -30,5 +30,15 @@ namespace B2E.Tests
             Assert.Equal("Levent Kaya", (string)hits[0]["TitleDisplay"]);
             Assert.Contains(hits, hit => (string)hit["TitleDisplay"] == "Leaves" && (string)hit["RedirectController"] == "Leave");
         }
+
+        [Fact]
+        public async Task SearchLookUp_AFailedEmployeeSearchStillOffersThePages()
+        {
+            await SignIn();
+
+            var hits = JArray.Parse(await (await ui.Client.GetAsync("/Search/SearchLookUp?text=Le")).Content.ReadAsStringAsync());
+
+            Assert.Contains(hits, hit => (string)hit["TitleDisplay"] == "Leaves");
+        }
     }
 }
