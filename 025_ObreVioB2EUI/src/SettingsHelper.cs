@@ -66,7 +66,7 @@ namespace ObreVio.B2E.UI
                 _cache.TryGetValue("settings", out cachedSettings);
                 // The cached value is used as the list stored under the "settings" key. Anything
                 // else there makes the typed read fail.
-                return cachedSettings.Where(i => i.Name == key).FirstOrDefault()?.Value;
+                return cachedSettings?.Where(i => i.Name == key).FirstOrDefault()?.Value;
             }
             // List path: searches the list passed to Init. Changes made to that same list object
             // after Init are visible here.
