@@ -38,6 +38,12 @@ namespace NDF.Tests
         }
 
         [Fact]
+        public void A_template_without_a_schema_maps_to_Other()
+        {
+            Assert.Equal(DorlevelSchema.Other, DorlevelSchemaConverter.GetSchemaFromTemplate(NDFTemplateType.Netflow));
+        }
+
+        [Fact]
         public void A_menu_page_url_carries_its_parameters_as_a_query_string()
         {
             var page = new MenuPageDTO { RawUrl = "a.aspx" };

@@ -73,17 +73,18 @@ namespace NDF.Service.Contracts.Types
         public static DorlevelSchema GetSchemaFromString(string schema)
         {
             DorlevelSchema schemaType = DorlevelSchema.Other;
-            // On a miss the out value is reset to default, not kept as Other, unless Other is the
-            // default.
-            _schemaForStrings.TryGetValue(schema, out schemaType);
+            // On a miss the out value is reset to default, so Other is set again afterwards.
+            if (!_schemaForStrings.TryGetValue(schema, out schemaType))
+                schemaType = DorlevelSchema.Other;
             return schemaType;
         }
 
         public static DorlevelSchema GetSchemaFromTemplate(NDFTemplateType template)
         {
             DorlevelSchema schemaType = DorlevelSchema.Other;
-            // On a miss the out value becomes the enum default as well.
-            _schemaForTemplates.TryGetValue(template, out schemaType);
+            // On a miss the out value becomes the enum default as well, so Other is set again.
+            if (!_schemaForTemplates.TryGetValue(template, out schemaType))
+                schemaType = DorlevelSchema.Other;
             return schemaType;
         }
     }
