@@ -51,6 +51,7 @@ namespace IntegrationService
         private TransformChangeHistoryService _transformChangeHistoryService;
         private TransformChangeHistoryTransformer _transformChangeHistoryTransformer;
 
+        [ThreadStatic]
         public static TransformChangeHistoryDTO TransformChangeHistoryDto;
 
         private object _extractLock = new object();
@@ -96,8 +97,8 @@ namespace IntegrationService
                 try
                 {
                     // The history record is built before the branch, because both the skip path
-                    // and AfterLoad fill in its result fields. It is a static field, shared across
-                    // all instances.
+                    // and AfterLoad fill in its result fields. It is a thread-static field, so each
+                    // thread has its own copy.
                     TransformChangeHistoryDto = _transformChangeHistoryTransformer.HRToSH(transformChangeDto);
 
                     if (GetProceed(transformChangeDto))
