@@ -315,10 +315,23 @@ namespace KVKK.Forms
                     catch (Exception ex)
                     {
                         unSuccessfulCounter++;
-                        // The failing employee is looked up again only to build the message, so a
-                        // failure here ends the loop and leaves the remaining records unsaved.
-                        EmployeeLookupDTO employee = _employeeBusiness.GetById(permission.EmployeeId);
-                        unSuccessfullAddedEmployees.AppendFormat("- {0}({1}){2}", employee.EmployeeNameSurname, employee.EmployeeId, Environment.NewLine);
+                        // The failing employee is looked up again only to build the message; if the
+                        // lookup fails the name is left empty and the loop continues.
+                        string employeeNameSurname = string.Empty;
+                        try
+                        {
+                            EmployeeLookupDTO employee = _employeeBusiness.GetById(permission.EmployeeId);
+                            if (employee != null)
+                            {
+                                employeeNameSurname = employee.EmployeeNameSurname;
+                            }
+                        }
+                        catch (Exception lookupEx)
+                        {
+                            Logger._log.Error(lookupEx);
+                        }
+
+                        unSuccessfullAddedEmployees.AppendFormat("- {0}({1}){2}", employeeNameSurname, permission.EmployeeId, Environment.NewLine);
                         Logger._log.Error("İzin kaydı eklerken hata oluştu. İzin kayıt bilgisi:\n" + permission.ToString(), ex);
                     }
 
