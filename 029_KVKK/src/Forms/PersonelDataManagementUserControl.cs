@@ -157,6 +157,7 @@ namespace KVKK.Forms
         public void RefreshGridDataSource()
         {
             radGridPermissionRecord.DataSource = _permissionBusiness.GetByEmployeeId(_selectedEmployee.EmployeeId);
+            SetGridColumnsAndRows();
         }
 
         /// <summary>
