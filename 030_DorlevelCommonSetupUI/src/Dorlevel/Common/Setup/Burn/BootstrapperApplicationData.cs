@@ -53,14 +53,14 @@ namespace Dorlevel.Common.Setup.Burn {
 		}
 
 		/// <summary>
-		/// Every attribute read here is dereferenced directly, so a feature element missing any of
-		/// them, Parent included, throws NullReferenceException.
+		/// Every attribute read here except Parent is dereferenced directly, so a feature element missing
+		/// any of them throws NullReferenceException; a missing Parent yields a null ParentId.
 		/// </summary>
 		private static FeatureItem ParseFeature( XElement featureElement ) {
 			return new FeatureItem {
 				Id = featureElement.Attribute( "Feature" ).Value,
 				PackageId = featureElement.Attribute( "Package" ).Value,
-				ParentId = featureElement.Attribute( "Parent" ).Value,
+				ParentId = (string)featureElement.Attribute( "Parent" ),
 				DisplayName = featureElement.Attribute( "Title" ).Value,
 				Description = featureElement.Attribute( "Description" ).Value,
 				Size = System.Convert.ToInt32( featureElement.Attribute( "Size" ).Value )
