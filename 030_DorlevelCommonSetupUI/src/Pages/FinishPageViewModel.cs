@@ -15,7 +15,7 @@ namespace Dorlevel.Common.Setup.UI.Pages
         /// <summary>
         /// Settable because PageSelected fills it from the outcome.
         /// </summary>
-        public string PageTitle
+        public override string PageTitle
         {
             get { return _pageTitle; }
             set

@@ -27,10 +27,7 @@ namespace Dorlevel.Common.Setup.UI.Pages
         /// <summary>The wizard that shows this page; set when the wizard takes the page.</summary>
         public SetupWizardViewModel ParentForm { get; internal set; }
 
-        public virtual string PageTitle
-        {
-            get { return null; }
-        }
+        public virtual string PageTitle { get; set; }
 
         public virtual bool NextButtonEnabled
         {
