@@ -27,7 +27,7 @@ namespace Dorlevel.Common.Setup.UI.Pages
 
         #region Public Members
 
-        public string PageTitle
+        public override string PageTitle
         {
             get { return _pageTitle; }
             set
