@@ -2,6 +2,7 @@ using Dorlevel.Common.Setup.Burn;
 using Dorlevel.Common.Setup.Contracts;
 using Dorlevel.Common.Setup.Types;
 using Dorlevel.Common.Setup.UI.Pages;
+using System.Reflection;
 using Xunit;
 
 namespace SetupBA.Tests
@@ -95,6 +96,21 @@ namespace SetupBA.Tests
             Assert.True(tree.Features[0].IsChecked);
             Assert.False(tree.Features[1].IsChecked);
             Assert.Null(tree.IsChecked);
+        }
+
+        [Fact]
+        public void ClearingAnOptionalFeatureKeepsItsRequiredSubFeatureInstalled()
+        {
+            var optional = new FeatureItem { Id = "a", PackageId = "p", DisplayName = "A", RequestState = InstallState.Installed };
+            var required = new FeatureItem { Id = "b", PackageId = "p", DisplayName = "B", Required = true, RequestState = InstallState.Installed };
+            optional.AddSubItem(required);
+            var node = new InstallItemViewModel(Bootstrapper(InstallMode.Modify), optional, null);
+
+            // The IsChecked setter also names WPF's MessageBox, which Mono cannot load, so the rule it applies is called.
+            typeof(InstallItemViewModel).GetMethod("SetChecked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(node, new object[] { node, false });
+
+            Assert.Equal(InstallState.Absent, optional.RequestState);
+            Assert.Equal(InstallState.Local, required.RequestState);
         }
 
         [Fact]

@@ -154,7 +154,7 @@ namespace Dorlevel.Common.Setup.UI.Pages
                 }
                 else
                 {
-                    return Selected.HasValue && !Selected.Value ? false : (bool?)null; 
+                    return item.Selected.HasValue && !item.Selected.Value ? false : (bool?)null; 
                 }
             }
             return item.IsRequired ? (bool?)true : item.Selected;
@@ -172,7 +172,7 @@ namespace Dorlevel.Common.Setup.UI.Pages
             featureItem.Selected = featureItem.IsRequired ? true : isChecked;
             // Only an explicit false means Absent. Null and true both keep the item Local, so an
             // indeterminate parent stays installed.
-            featureItem.RequestState = isChecked.HasValue && !isChecked.Value ? InstallState.Absent : InstallState.Local;
+            featureItem.RequestState = !featureItem.IsRequired && isChecked.HasValue && !isChecked.Value ? InstallState.Absent : InstallState.Local;
             foreach (var subItem in featureItem.Features)
             {
                 // Children get true only when isChecked is true, so choosing indeterminate clears
