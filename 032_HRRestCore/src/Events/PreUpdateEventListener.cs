@@ -29,8 +29,12 @@ namespace HR.Rest.Core.Events
 
                 if (authInfo.NotAssigned())
                 {
-                    // This return also skips the EntityId block. An entity with both interfaces
-                    // and no auth info is therefore updated with no stamps and no exception.
+                    // This return also skips the EntityId block, so an entity with both interfaces
+                    // and no auth info is refused here, as it would be there.
+                    if (currEntity is IHaveEntityId)
+                    {
+                        throw new UnauthorizedAccessException();
+                    }
                     return false;
                 }
 
