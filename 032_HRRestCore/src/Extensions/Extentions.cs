@@ -62,7 +62,7 @@ namespace HR.Rest.Core.Extensions
             foreach (System.Collections.DictionaryEntry entry in ex.Data)
             {
 
-                if (entry.Value is System.Collections.IEnumerable)
+                if (entry.Value is System.Collections.IEnumerable && !(entry.Value is string))
                 {
                     foreach (object item in (System.Collections.IEnumerable)entry.Value)
                     {
@@ -85,10 +85,11 @@ namespace HR.Rest.Core.Extensions
         /// <returns></returns>
         public static Dictionary<string, string> GetQueryStrings(this HttpRequestMessage request)
         {
-            // Keys compare case-insensitively, so a repeated name such as "id" and "ID" makes
-            // ToDictionary throw ArgumentException.
+            // Keys compare case-insensitively; when a name repeats, such as "id" and "ID", the
+            // first value is kept.
             return request.GetQueryNameValuePairs()
-                          .ToDictionary(kv => kv.Key, kv => kv.Value, StringComparer.OrdinalIgnoreCase);
+                          .GroupBy(kv => kv.Key, StringComparer.OrdinalIgnoreCase)
+                          .ToDictionary(g => g.Key, g => g.First().Value, StringComparer.OrdinalIgnoreCase);
         }
 
 
