@@ -99,6 +99,15 @@ namespace HRRest.Tests
             Assert.Null(counted.Items);
         }
 
+        [Fact]
+        public void The_total_counts_the_items_that_match_the_filter()
+        {
+            var query = QueryStringHelper.ParseQueryString(new HttpRequestMessage(HttpMethod.Get, "http://127.0.0.1:9000/api/v1/document_groups?q=code eq 02&withcount=true"));
+            var groups = new List<BankDTO> { new BankDTO { Code = "01" }, new BankDTO { Code = "02" }, new BankDTO { Code = "03" } };
+
+            Assert.Equal(1, query.GetPagedResult(groups).TotalCount);
+        }
+
         private class ContentHandler : HttpMessageHandler
         {
             protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken) =>

@@ -682,9 +682,9 @@ namespace HR.Rest.Core.Helpers
                 if (queryParams.Count || queryParams.WithCount)
                 {
                     // Set the total count
-                    result.TotalCount = restObject.Count;
-                    // A pure count request returns only the total, with no items. The total is the
-                    // unfiltered list size, taken before the where clause is applied.
+                    result.TotalCount = restObject.AsQueryable().RSLinqWhere(queryParams).Count();
+                    // A pure count request returns only the total, with no items. The total counts
+                    // the items matching the where clause, before offset and limit are applied.
                     if (queryParams.Count) return result;
                 }
 
@@ -700,12 +700,12 @@ namespace HR.Rest.Core.Helpers
 
                 if (queryParams.First)
                 {
-                    // An empty page still yields a one-element list holding null.
-                    result.Items = new List<T>() { data.FirstOrDefault() };
+                    // An empty page yields an empty list.
+                    result.Items = data.Take(1).ToList();
                 }
                 else if (queryParams.Last)
                 {
-                    result.Items = new List<T>() { data.LastOrDefault() };
+                    result.Items = data.Skip(data.Count - 1).ToList();
                 }
                 else
                 {
