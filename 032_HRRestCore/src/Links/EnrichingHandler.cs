@@ -16,9 +16,9 @@ namespace HR.Rest.Core.Links
             var response = await base.SendAsync(request, cancellationToken);
             var enrichers = request.GetConfiguration().GetResponseEnrichers();
 
-            // Each enricher gets the original response rather than the accumulated one.
+            // Each enricher gets the accumulated response from the enrichers before it.
             // ObjectContentResponseEnricher returns the same instance, so the results agree.
-            return enrichers.Where(e => e.CanEnrich(response)).Aggregate(response, (resp, enricher) => enricher.Enrich(response));
+            return enrichers.Where(e => e.CanEnrich(response)).Aggregate(response, (resp, enricher) => enricher.Enrich(resp));
         }
     }
 }
