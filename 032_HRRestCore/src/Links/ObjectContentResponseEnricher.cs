@@ -1,5 +1,6 @@
 using System;
 using System.Net.Http;
+using System.Threading;
 
 namespace HR.Rest.Core.Links
 {
@@ -10,10 +11,10 @@ namespace HR.Rest.Core.Links
     public abstract class ObjectContentResponseEnricher<T> : IResponseEnricher
     {
         /// <summary>
-        /// Per-call state on a shared instance: concurrent requests can overwrite it, so Request
-        /// may belong to a different call.
+        /// Per-call state on a shared instance, kept per thread so concurrent requests do not
+        /// overwrite each other.
         /// </summary>
-        private HttpResponseMessage httpResponse;
+        private readonly ThreadLocal<HttpResponseMessage> httpResponse = new ThreadLocal<HttpResponseMessage>();
 
         public abstract void Enrich(T content);
 
@@ -30,7 +31,7 @@ namespace HR.Rest.Core.Links
 
         HttpResponseMessage IResponseEnricher.Enrich(HttpResponseMessage response)
         {
-            httpResponse = response;
+            httpResponse.Value = response;
 
             T content;
             // If the value cannot be read as T, the response passes through untouched.
@@ -43,11 +44,11 @@ namespace HR.Rest.Core.Links
         }
 
         /// <summary>
-        /// Valid only during Enrich; before the first call, httpResponse is null.
+        /// Valid only during Enrich; before the first call on a thread, httpResponse holds null.
         /// </summary>
         protected HttpRequestMessage Request
         {
-            get { return httpResponse.RequestMessage; }
+            get { return httpResponse.Value.RequestMessage; }
         }
     }
 }
