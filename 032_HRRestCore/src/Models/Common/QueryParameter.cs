@@ -118,7 +118,7 @@ namespace HR.Rest.Core.Models.Common
                     // Each clause ends with its logical operand and a space, so the last clause
                     // still carries its trailing operand; only the final space is removed below.
                     queryString.Append(clause.LeftStatement).Append(" ").Append(clause.ExpressionOperand)
-                        .Append(clause.RightStatement)
+                        .Append(" ").Append(clause.RightStatement)
                         .Append(" ").Append(clause.LogicalOperand).Append(" ");
                 }
                 queryString.Remove(queryString.Length - 1, 1);
