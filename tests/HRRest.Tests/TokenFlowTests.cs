@@ -89,6 +89,16 @@ namespace HRRest.Tests
         }
 
         [Fact]
+        public void A_signed_in_user_who_signs_in_again_is_checked_by_the_sso_service()
+        {
+            SeedEmployee();
+            OAuthCache.Instance.LogIn(new LoginInfo { UserName = "admin", Password = "admin", CompanyId = 1 });
+
+            Assert.True(OAuthCache.Instance.LogIn(new LoginInfo { UserName = "admin", Password = "admin", CompanyId = 1 }).IsSuccessful);
+            Assert.False(OAuthCache.Instance.LogIn(new LoginInfo { UserName = "admin", Password = "wrong", CompanyId = 1 }).IsSuccessful);
+        }
+
+        [Fact]
         public async Task A_forgotten_password_is_changed_with_the_mailed_one_time_token_and_the_new_one_signs_in()
         {
             var mail = Path.Combine(Path.GetTempPath(), "hrrest-mail-" + Path.GetRandomFileName());

@@ -29,13 +29,19 @@ namespace HR.Rest.Core.Security.OAuth
             // interleave. LogOff, lookups and updates do not take this lock.
             lock (lockObj)
             {
-                // An existing login is returned without contacting the SSO service. IsSuccessful
-                // is left false and the caller's isFake is ignored.
+                // An existing login is returned once the SSO service accepts the login again.
+                // The caller's isFake is ignored.
                 if (IsExists(loginInfo))
                 {
+                    var ssoResult = new SsoApiAuthentication().LogIn(loginInfo);
+
+                    if (ssoResult.IsSuccessful == false)
+                        return ssoResult;
+
                     return new AuthResult
                     {
                         AuthInfo = GetAuthInfo(loginInfo),
+                        IsSuccessful = true,
                     };
                 }
 
