@@ -122,7 +122,7 @@ namespace KVKK.Lib.Helpers.Injector
                 for (int i = 0; i < vArray.Length; i++)
                 {
                     var cur = vArray.GetValue(i);
-                    if (!cur.GetType().IsValueType && !(cur is string))
+                    if (cur != null && !cur.GetType().IsValueType && !(cur is string))
                     {
                         if (hasKey && depthRemaining > 0)
                             arr.SetValue(Activator.CreateInstance(cur.GetType()).InjectFrom(new MaxDepthCloneInjector(depthRemaining), cur), i);
