@@ -1397,7 +1397,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 90,
                 ColumnNameDisplay = "Adres Tanım",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1411,7 +1411,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 91,
                 ColumnNameDisplay = "Adres Açıklama 1",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1426,7 +1426,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 92,
                 ColumnNameDisplay = "Adres Açıklama 2",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1440,7 +1440,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 93,
                 ColumnNameDisplay = "Telefon Tanım",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1454,7 +1454,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 94,
                 ColumnNameDisplay = "Telefon Açıklama 1",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1468,7 +1468,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 95,
                 ColumnNameDisplay = "Telefon Açıklama 2",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1482,7 +1482,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 96,
                 ColumnNameDisplay = "Cep Telefonu Tanım",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1496,7 +1496,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 97,
                 ColumnNameDisplay = "Cep Telefonu Açıklama 1",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1510,7 +1510,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 98,
                 ColumnNameDisplay = "Cep Telefonu Açıklama 2",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1524,7 +1524,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 99,
                 ColumnNameDisplay = "Çağrı Cihazı Tanım",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1538,7 +1538,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 100,
                 ColumnNameDisplay = "Çağrı Cihazı Açıklama 1",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1552,7 +1552,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 101,
                 ColumnNameDisplay = "Çağrı Cihazı Açıklama 2",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1566,7 +1566,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 102,
                 ColumnNameDisplay = "Fax Tanım",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1580,7 +1580,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 103,
                 ColumnNameDisplay = "Fax Açıklama 1",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1594,7 +1594,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 104,
                 ColumnNameDisplay = "Fax Açıklama 2",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1608,7 +1608,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 105,
                 ColumnNameDisplay = "Eposta Tanım",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1622,7 +1622,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 106,
                 ColumnNameDisplay = "Eposta Açıklama 1",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
@@ -1636,7 +1636,7 @@ namespace KVKK.Lib.ModelConfigurator
             {
                 Id = 107,
                 ColumnNameDisplay = "Eposta Açıklama 2",
-                Category = "Erişim Bilgileri",
+                Category = "Aile Bireyleri",
                 ColumnType = System.Data.DbType.String,
                 TableColumnModelList = new List<TableColumnModel>
                 {
