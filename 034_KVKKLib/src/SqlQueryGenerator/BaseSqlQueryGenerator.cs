@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
@@ -213,9 +214,8 @@ namespace KVKK.Lib.SqlQueryGenerator
         }
 
         /// <summary>
-        /// The comma is decided by comparing with the last property in the list, not the last one
-        /// written. If the final property is a key or NotMapped, the text ends with ", ". Example:
-        /// properties Id, Name and Tmp, with Tmp NotMapped, give "Name, ". Last() throws on an
+        /// A comma is written before each column except the first one written. Example:
+        /// properties Id, Name and Tmp, with Tmp NotMapped, give "Name". Last() throws on an
         /// empty sequence.
         /// </summary>
         protected string GetColumnNames(IEnumerable<PropertyInfo> properties)
@@ -232,11 +232,11 @@ namespace KVKK.Lib.SqlQueryGenerator
                 }
 
                 var columnName = GetColumnName(property);
-                builder.Append(columnName);
-                if (!property.Equals(lastProperty))
+                if (builder.Length > 0)
                 {
                     builder.Append(", ");
                 }
+                builder.Append(columnName);
             }
 
             return builder.ToString();
@@ -259,12 +259,12 @@ namespace KVKK.Lib.SqlQueryGenerator
                     continue;
                 }
 
-                builder.AppendFormat("{0} = @{1}", GetColumnName(property), property.Name);
-
-                if (!property.Equals(lastProperty))
+                if (builder.Length > 0)
                 {
                     builder.Append(", ");
                 }
+
+                builder.AppendFormat("{0} = @{1}", GetColumnName(property), property.Name);
             }
 
             return builder.ToString();
@@ -277,7 +277,7 @@ namespace KVKK.Lib.SqlQueryGenerator
 
         /// <summary>
         /// These placeholders must skip the same properties as GetColumnNames so that VALUES lines
-        /// up one-to-one with the column list. The same trailing-comma rule applies.
+        /// up one-to-one with the column list. The same comma rule applies.
         /// </summary>
         protected string GetPropertyNamesWithAt(IEnumerable<PropertyInfo> properties)
         {
@@ -291,12 +291,12 @@ namespace KVKK.Lib.SqlQueryGenerator
                     continue;
                 }
 
-                builder.Append("@").Append(property.Name);
-
-                if (!property.Equals(lastProperty))
+                if (builder.Length > 0)
                 {
                     builder.Append(", ");
                 }
+
+                builder.Append("@").Append(property.Name);
             }
 
             return builder.ToString();
@@ -339,25 +339,49 @@ namespace KVKK.Lib.SqlQueryGenerator
         }
 
         /// <summary>
-        /// Supports only a single binary comparison whose left side is a member. The operator is
-        /// always written as "=" whatever the expression uses. For example, x =&gt; x.Id &gt; 5
-        /// still yields "WHERE Id=5". A body that is not binary gives a null here and throws
-        /// NullReferenceException.
+        /// Supports a single binary comparison whose left side is a member, or a boolean member
+        /// alone. The expression's comparison operator is written, and a null value is compared
+        /// with IS or IS NOT. For example, x =&gt; x.Id &gt; 5 yields "WHERE Id&gt;5". Any other
+        /// body gives a null here and throws NullReferenceException.
         /// </summary>
         protected string GetWhereClause<T>(Expression<Func<T, bool>> expression) where T : KVKKEntity
         {
             var sb = new StringBuilder();
             sb.Append("WHERE ");
+            if (expression.Body is MemberExpression)
+            {
+                return sb.Append(ProcessLeftExpression(expression.Body)).Append("=1").ToString();
+            }
             var binaryExpression = expression.Body as BinaryExpression;
             var keyPropertyName = ProcessLeftExpression(binaryExpression.Left);
             var keyPropertyValue = ProcessRightExpression(binaryExpression.Right);
-            sb.Append(keyPropertyName).Append("=").Append(keyPropertyValue);
+            var sqlOperator = GetSqlOperator(binaryExpression.NodeType, keyPropertyValue == "NULL");
+            sb.Append(keyPropertyName).Append(sqlOperator).Append(keyPropertyValue);
 
             return sb.ToString();
         }
 
+        private static string GetSqlOperator(ExpressionType nodeType, bool isNull)
+        {
+            switch (nodeType)
+            {
+                case ExpressionType.Equal: return isNull ? " IS " : "=";
+                case ExpressionType.NotEqual: return isNull ? " IS NOT " : "<>";
+                case ExpressionType.GreaterThan: return ">";
+                case ExpressionType.GreaterThanOrEqual: return ">=";
+                case ExpressionType.LessThan: return "<";
+                case ExpressionType.LessThanOrEqual: return "<=";
+                default: throw new ArgumentException("Unsupported expression type");
+            }
+        }
+
         private string ProcessLeftExpression(Expression expression)
         {
+            if (expression.NodeType == ExpressionType.Convert)
+            {
+                expression = ((UnaryExpression)expression).Operand;
+            }
+
             if (expression is MemberExpression)
             {
                 var memberExpression = (MemberExpression)expression;
@@ -380,7 +404,7 @@ namespace KVKK.Lib.SqlQueryGenerator
             // Member access such as a captured local is compiled and run to get its current value.
             // That value is then written into the SQL text as a literal rather than passed as a
             // parameter.
-            if (expression is MemberExpression)
+            if (expression is MemberExpression || expression is UnaryExpression)
             {
                 var getValueExpression = Expression.Lambda(expression).Compile();
                 var value = getValueExpression.DynamicInvoke();
@@ -393,12 +417,25 @@ namespace KVKK.Lib.SqlQueryGenerator
 
         /// <summary>
         /// Strings, chars and Guids become N'...' with single quotes doubled. Example: O'Neil
-        /// becomes N'O''Neil'. Other types use ToString(), so the output depends on the current
-        /// culture, for example a decimal separator. A null value throws.
+        /// becomes N'O''Neil'. Null becomes NULL, booleans 1 or 0, dates a quoted invariant text,
+        /// and other types are formatted with the invariant culture.
         /// </summary>
         private static string FormatLiteral(object value)
         {
-            var text = value.ToString();
+            if (value == null)
+            {
+                return "NULL";
+            }
+            if (value is bool)
+            {
+                return (bool)value ? "1" : "0";
+            }
+            if (value is DateTime)
+            {
+                return "'" + ((DateTime)value).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
+            }
+            var formattable = value as IFormattable;
+            var text = formattable != null ? formattable.ToString(null, CultureInfo.InvariantCulture) : value.ToString();
             if (value is string || value is char || value is Guid)
             {
                 return "N'" + text.Replace("'", "''") + "'";
