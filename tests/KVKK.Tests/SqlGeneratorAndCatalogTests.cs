@@ -33,7 +33,7 @@ namespace KVKK.Tests
             var generator = Generator();
             Assert.Equal("INSERT INTO [KVKK_ANONIMTANIMLAR] (MASKEMETIN, MASKESAYISAL, MASKETARIH) VALUES (@TextMask, @NumericMask, @DateMask);SELECT CAST(SCOPE_IDENTITY() as int)",
                 generator.GenerateInsertQuery(new AnonymousDefinitionEntity()));
-            Assert.Equal("UPDATE [KVKK_ANONIMTANIMLAR] SET MASKEMETIN = @TextMask, MASKESAYISAL = @NumericMask, MASKETARIH = @DateMask WHERE Id = @Id",
+            Assert.Equal("UPDATE [KVKK_ANONIMTANIMLAR] SET MASKEMETIN = @TextMask, MASKESAYISAL = @NumericMask, MASKETARIH = @DateMask WHERE ID = @Id",
                 generator.GenerateUpdateQuery(new AnonymousDefinitionEntity()));
             Assert.Equal("SELECT * FROM [KVKK_VIEW_IZINKAYITLARI] WHERE ID = @Id", generator.GenerateGetQuery<PermissionEntity>());
 

@@ -65,9 +65,9 @@ namespace KVKK.Lib.SqlQueryGenerator
             string tableName = GetTableName(entity.GetType());
             string setValues = GetUpdateValues(entity);
 
-            // The SET list comes from GetUpdateValues. The WHERE uses the key property name on
-            // both sides.
-            return string.Format("UPDATE [{0}] SET {1} WHERE {2} = @{3}", tableName, setValues, keyProperty.Name, keyProperty.Name);
+            // The SET list comes from GetUpdateValues. The WHERE uses the mapped key column and
+            // a parameter named after the key property.
+            return string.Format("UPDATE [{0}] SET {1} WHERE {2} = @{3}", tableName, setValues, GetColumnName(keyProperty), keyProperty.Name);
         }
 
         public override string GenerateDeleteQuery(KVKKEntity entity)
@@ -81,7 +81,7 @@ namespace KVKK.Lib.SqlQueryGenerator
 
             string tableName = GetTableName(entityType);
 
-            return string.Format("DELETE FROM [{0}] WHERE {1} = @{2}", tableName, keyProperty.Name, keyProperty.Name);
+            return string.Format("DELETE FROM [{0}] WHERE {1} = @{2}", tableName, GetColumnName(keyProperty), keyProperty.Name);
         }
 
         public override string GenerateDeleteAllQuery(KVKKEntity entity)
