@@ -66,8 +66,9 @@ namespace Dorlevel.Services.Report.Service
                 Console.ReadLine();
                 host.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                NSingleton<NTrace>.Instance().Error(String.Format("Service host failed. Detail is : " + Environment.NewLine + "{0}", ex));
             }
 
 
