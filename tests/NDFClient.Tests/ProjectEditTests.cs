@@ -89,6 +89,45 @@ namespace NDFClient.Tests
         }
 
         [Fact]
+        public void A_binary_item_keeps_the_builder_until_the_project_is_saved()
+        {
+            var file = Project(MsBuildSetup.NewDir("binary"), "Binary", "");
+            using (var project = new NDFMsBuildProject(file))
+            {
+                project.AddItem("Content", "logo.png", new byte[] { 1, 2 });
+                Assert.Throws<Exception>(() => project.CreateBuilder());
+            }
+        }
+
+        [Fact]
+        public void A_removal_keeps_the_builder_until_the_project_is_saved()
+        {
+            var file = Project(MsBuildSetup.NewDir("removal"), "Removal", "    <Content Include=\"old.aspx\" />\n");
+            using (var project = new NDFMsBuildProject(file))
+            {
+                project.RemoveItem("old.aspx");
+                Assert.Throws<Exception>(() => project.CreateBuilder());
+            }
+        }
+
+        [Fact]
+        public void An_item_with_a_space_in_its_path_is_removed()
+        {
+            var dir = MsBuildSetup.NewDir("space");
+            var file = Project(dir, "Space", "    <Content Include=\"My Page.aspx\" />\n");
+            MsBuildHelper.RemoveItemFromProject(file, Path.Combine(dir, "My Page.aspx"));
+            Assert.Empty(MsBuildHelper.GetItems(file, null));
+        }
+
+        [Fact]
+        public void Content_items_are_read_again_from_the_same_file()
+        {
+            var file = Project(MsBuildSetup.NewDir("content"), "Content", "    <Content Include=\"a.aspx\" />\n");
+            Assert.Equal(new[] { "a.aspx" }, MsBuildHelper.GetUnevaluatedContentItems(file));
+            Assert.Equal(new[] { "a.aspx" }, MsBuildHelper.GetUnevaluatedContentItems(file));
+        }
+
+        [Fact]
         public void Assembly_and_project_references_are_added_once_relative_to_the_project()
         {
             var dir = MsBuildSetup.NewDir("refs");

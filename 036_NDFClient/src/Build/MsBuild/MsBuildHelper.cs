@@ -114,9 +114,9 @@ namespace NDF.Client.Build.MsBuild
             {
                 if (Path.IsPathRooted(item))
                 {
-                    // Uri gives forward slashes and escapes characters such as spaces as %20; only
-                    // the slashes are converted back here.
-                    item = new Uri(projectPath).MakeRelativeUri(new Uri(item)).ToString().Replace("/", @"\");
+                    // Uri gives forward slashes and escapes characters such as spaces as %20; both
+                    // are converted back here.
+                    item = Uri.UnescapeDataString(new Uri(projectPath).MakeRelativeUri(new Uri(item)).ToString()).Replace("/", @"\");
                 }
                 Microsoft.Build.Evaluation.Project project = new Microsoft.Build.Evaluation.Project(projectPath, null, null, projects);
                 MsBuildHelper.AddItemToProject(project, item, itemType, metadata);
@@ -163,7 +163,7 @@ namespace NDF.Client.Build.MsBuild
             ProjectCollection projects = new ProjectCollection();
             try
             {
-                item = new Uri(projectFile).MakeRelativeUri(new Uri(item)).ToString().Replace("/", @"\");
+                item = Uri.UnescapeDataString(new Uri(projectFile).MakeRelativeUri(new Uri(item)).ToString()).Replace("/", @"\");
                 Microsoft.Build.Evaluation.Project project = new Microsoft.Build.Evaluation.Project(projectFile, null, null, projects);
                 MsBuildHelper.RemoveItemFromProject(project, item);
                 project.Save();
@@ -221,15 +221,14 @@ namespace NDF.Client.Build.MsBuild
                 .ToArray();
         }
         /// <summary>
-        /// This project is loaded into the global collection, not the local one, so the finally
-        /// block does not unload it.
+        /// This project is loaded into the local collection, so the finally block unloads it.
         /// </summary>
         public static string[] GetUnevaluatedContentItems(string projectFile)
         {
             ProjectCollection projects = new ProjectCollection();
             try
             {
-                var project = new Microsoft.Build.Evaluation.Project(projectFile);
+                var project = new Microsoft.Build.Evaluation.Project(projectFile, null, null, projects);
                 return project.Items.Where(item => item.ItemType == "Content").Select(item => item.UnevaluatedInclude).ToArray();
             }
             finally
