@@ -214,7 +214,7 @@ namespace NDF.Client.Build.MsBuild
 
 
         /// <summary>
-        /// Unlike the string overloads, this one does not set IsDirty.
+        /// Like the string overloads, this one sets IsDirty.
         /// </summary>
         public void AddItem(string itemType, string item, byte[] contentBytes)
         {
@@ -227,6 +227,7 @@ namespace NDF.Client.Build.MsBuild
 
             var targetFile = Path.Combine(this.ProjectDirectory, item);
             File.WriteAllBytes(targetFile, contentBytes);
+            this.IsDirty = true;
             MsBuildHelper.AddItemToProject(_project, item, itemType);
         }
 
@@ -245,6 +246,7 @@ namespace NDF.Client.Build.MsBuild
             if (item.Assigned())
             {
                 _project.RemoveItem(item);
+                this.IsDirty = true;
                 // The file is deleted using the path exactly as given; if no matching item exists,
                 // nothing is deleted.
                 var file = Path.Combine(this.ProjectDirectory, itemName);
