@@ -60,7 +60,7 @@ namespace ObreVio.Objects.Domain.Absentee
             {
                 return string.Format("{0}", RequestedDuration >= 0 ? RequestedDuration + " " +
                 RequestedDurationType :
-                (Convert.ToDouble(RequestedDurationForMinute) >= 0 ?
+                (Convert.ToDouble(string.IsNullOrEmpty(RequestedDurationForMinute) ? null : RequestedDurationForMinute) >= 0 ?
                 RequestedDurationForMinute + " " + LLanguageResource.Translate("Minute") :
                 ""));
             }
