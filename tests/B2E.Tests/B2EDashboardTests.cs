@@ -40,6 +40,19 @@ namespace B2E.Tests
                 Assert.DoesNotContain(part, page);
         }
 
+        /// <summary>An absence taken on one day with neither days, hours nor minutes recorded is listed with its minute text.</summary>
+        [Fact]
+        public async Task Dashboard_AbsentEmployeeWithoutMinutesIsListed()
+        {
+            api.On("GET /api/v1/b2edashboard/absent_employee/1", "[{\"FullName\":\"Levent Kaya\",\"RealisationBeginDate\":\"2026-11-10T00:00:00\",\"RealisationBackToWorkDate\":\"2026-11-10T00:00:00\"}]");
+            await SignIn();
+
+            var answer = await ui.PostForm("/Home/_GetAbsentEmployeeList?durationType=1", new Dictionary<string, string> { { "sort", "" } });
+
+            Assert.True(answer.IsSuccessStatusCode, (int)answer.StatusCode + " " + ui.Log);
+            Assert.Equal("10.11.2026, 0 dakika", (string)JObject.Parse(await answer.Content.ReadAsStringAsync())["Data"][0]["Description"]);
+        }
+
         [Fact]
         public async Task Dashboard_SurveyLinksOpenTheirAssignmentsForms()
         {

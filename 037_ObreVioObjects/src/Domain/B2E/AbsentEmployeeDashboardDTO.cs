@@ -54,9 +54,9 @@ namespace ObreVio.Objects.Domain.B2E
                     }
                     else
                     {
-                        // RealMinute.Value throws when days and hours are both missing or not
-                        // positive and RealMinute is null.
-                        strDescription = string.Format(LLanguageResource.Translate("AbsentEmployeeDescriptionForMinute"), RealisationBeginDate.Value.ToShortDateString(), RealMinute.Value);
+                        // A null RealMinute is shown as zero when days and hours are both missing or
+                        // not positive.
+                        strDescription = string.Format(LLanguageResource.Translate("AbsentEmployeeDescriptionForMinute"), RealisationBeginDate.Value.ToShortDateString(), RealMinute.GetValueOrDefault());
                     }
                 }
                 else if (AbsenteeBeginDate.HasValue && BackToWorkDate.HasValue)
@@ -73,8 +73,8 @@ namespace ObreVio.Objects.Domain.B2E
                     }
                     else
                     {
-                        // RequestedMinute.Value throws when it is null at this point.
-                        strDescription = string.Format(LLanguageResource.Translate("AbsentEmployeeDescriptionForMinute"), AbsenteeBeginDate.Value.ToShortDateString(), RequestedMinute.Value);
+                        // A null RequestedMinute is shown as zero at this point.
+                        strDescription = string.Format(LLanguageResource.Translate("AbsentEmployeeDescriptionForMinute"), AbsenteeBeginDate.Value.ToShortDateString(), RequestedMinute.GetValueOrDefault());
                     }
                 }
                 // When no date pair exists, the result is just the absence type suffix, or empty
