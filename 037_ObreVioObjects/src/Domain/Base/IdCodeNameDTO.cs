@@ -1,8 +1,10 @@
+using System;
 using ObreVio.Objects.Attributes;
 using ObreVio.Objects.Domain.Base;
 
 namespace ObreVio.Objects.Domain.Base
 {
+    [Serializable]
     public class IdCodeNameDTO : IHRDTO
     {
 

@@ -6,6 +6,7 @@ namespace ObreVio.Objects.Domain.Geographical
     /// <summary>
     /// City lookup item; it overrides Code and Name only to give them city-specific labels.
     /// </summary>
+    [Serializable]
     public class CityDTO : Base.IdCodeNameDTO, IHRDTO
     {
         public string PhonePrefix { get; set; }
