@@ -54,11 +54,12 @@ namespace ObreVio.Objects.Domain.Performance
         public string ReturnUrl { get; set; }
 
         /// <summary>
-        /// Throws NullReferenceException when EvaluationFormTargetGroupList has not been assigned,
-        /// since this class never creates it.
+        /// Creates EvaluationFormTargetGroupList when it has not been assigned, then adds the group.
         /// </summary>
         public void AddTargetGroup(PerformanceEvaluationFormTargetGroupDTO targetGroup)
         {
+            if (EvaluationFormTargetGroupList == null)
+                EvaluationFormTargetGroupList = new List<PerformanceEvaluationFormTargetGroupDTO>();
             EvaluationFormTargetGroupList.Add(targetGroup);
         }
     }
