@@ -331,7 +331,7 @@ namespace Gui
             if (item == null || provider == null)
                 return;
 
-            var info = _deviceInfoList[provider.Path];
+            var info = _deviceInfoList.ContainsKey(provider.Path) ? _deviceInfoList[provider.Path] : null;
 
             if (info != null)
             {
@@ -384,7 +384,7 @@ namespace Gui
                         return;
                     }
 
-                    info = _deviceInfoList[provider.Path];
+                    info = _deviceInfoList.ContainsKey(provider.Path) ? _deviceInfoList[provider.Path] : null;
 
                     if (info != null)
                     {
@@ -420,6 +420,13 @@ namespace Gui
                                                var result = dowork();
                                                Invoke(callback, result);
                                                dialog.DialogResult = DialogResult.OK;
+                                           };
+            backgroundWorker.RunWorkerCompleted += (sender, args) =>
+                                           {
+                                               if (args.Error == null)
+                                                   return;
+                                               dialog.DialogResult = DialogResult.Cancel;
+                                               MessageBox.Show(args.Error.Message, Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                            };
             backgroundWorker.RunWorkerAsync();
             dialog.ShowDialog(this);
