@@ -17,22 +17,26 @@ namespace Gui
         private void tbUserName_TextChanged(object sender, EventArgs e)
         {
             // Leading and trailing spaces never count as input.
-            tbUserName.Text = tbUserName.Text.Trim();
-            if (tbUserName.Text.Length > 0)
+            string userName = tbUserName.Text.Trim();
+            if (userName.Length > 0)
             {
                 tbUserPass.Enabled = true;
+                bool hasPass = tbUserPass.Text.Trim().Length > 0;
+                Globals.SetVariable<bool>("KeyChangeValidationDone", hasPass);
+                Wizard.NextButton.Enabled = hasPass;
                 return;
             }
 
             // An empty user name disables both the password box and Next.
+            Globals.SetVariable<bool>("KeyChangeValidationDone", false);
             Wizard.NextButton.Enabled = false;
             tbUserPass.Enabled = false;
         }
 
         private void tbUserPass_TextChanged(object sender, EventArgs e)
         {
-            tbUserPass.Text = tbUserPass.Text.Trim();
-            if (tbUserPass.Text.Length > 0)
+            string userPass = tbUserPass.Text.Trim();
+            if (userPass.Length > 0)
             {
                 // Records that a password was entered, so Entered keeps Next disabled on return
                 // when it was not.

@@ -60,6 +60,23 @@ namespace Setup.Tests
         }
 
         [Fact]
+        public void AModuleUserClearedAndTypedAgainEnablesNextWithThePasswordKept()
+        {
+            var step = new LogoModuleUserStep();
+            var wizard = StepHarness.Wizard(step, new ModuleActivationReadyStep());
+            var name = StepHarness.Field<TextBox>(step, "tbUserName");
+            name.Text = "modules";
+            StepHarness.Field<TextBox>(step, "tbUserPass").Text = "pass";
+            name.Text = "";
+            Assert.False(wizard.NextButton.Enabled);
+
+            name.Text = "modules";
+
+            Assert.True(wizard.NextButton.Enabled);
+            wizard.Close();
+        }
+
+        [Fact]
         public void PastedKeysAreCheckedBadOnesBlockNextAndRefusedOnesComeBackWithTheServerMessage()
         {
             Globals.SetVariable("ModuleLicenseChecked", true);
