@@ -213,6 +213,7 @@ namespace Gui
             if (e.ColumnIndex != 0)
                 return;
 
+            dataGridView1.Rows[e.RowIndex].ErrorText = string.Empty;
             if (string.IsNullOrEmpty(e.FormattedValue.ToString()))
                 return;
 

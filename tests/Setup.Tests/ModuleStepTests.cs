@@ -77,6 +77,26 @@ namespace Setup.Tests
         }
 
         [Fact]
+        public void ACorrectedKeyLosesItsErrorText()
+        {
+            Globals.SetVariable("ModuleLicenseChecked", true);
+            var step = new LogoModulesStep();
+            var wizard = StepHarness.Wizard(step, new ModuleActivationReadyStep());
+            var grid = StepHarness.Field<DataGridView>(step, "dataGridView1");
+            foreach (var key in new[] { "bad-key", Key })
+            {
+                grid.CurrentCell = grid[0, 0];
+                grid.BeginEdit(false);
+                grid.EditingControl.Text = key;
+                grid.EndEdit();
+            }
+
+            Assert.Equal(Key, grid[0, 0].Value);
+            Assert.Equal("", grid.Rows[0].ErrorText);
+            wizard.Close();
+        }
+
+        [Fact]
         public void PastedKeysAreCheckedBadOnesBlockNextAndRefusedOnesComeBackWithTheServerMessage()
         {
             Globals.SetVariable("ModuleLicenseChecked", true);
