@@ -358,7 +358,7 @@ namespace KVKK.DataAccess.Permission
                 {
                     TableName = tableColumnModel.TableName,
                     ColumnName = tableColumnModel.ColumnName,
-                    AnonymousQueryWhereClause = string.Format("{0} = {1}", pkColumnName, pkValue)
+                    AnonymousQueryWhereClause = string.Format("{0} = N'{1}'", pkColumnName, pkValue.Replace("'", "''"))
                 };
                 IList<string> queryList_2 = SqlQueryGenerator.Instance.GenerateMakeAnonymousQueryList(new List<TableColumnModel> { model });
                 queryList.AddRange(queryList_2);
