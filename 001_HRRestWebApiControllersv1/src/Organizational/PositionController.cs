@@ -81,6 +81,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Organizational
             // This must run before the upsert so the response can be 201 for a new position and
             // 200 for a replaced one.
             var isExists = _business.IsExists(code);
+            position.Code = code;
             _business.CreateOrUpdateAndGetId(position);
             return !isExists ?
                 Created(Url.GetLink((PositionController a) => a.Get(code)), position) : (IHttpActionResult)Ok();
