@@ -79,8 +79,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Organizational
             // Existence is checked before the write, because afterwards the record always exists
             // and the status could not tell 201 from 200.
             var isExists = _business.IsExists(code);
-            // The route code is not copied into the body, so a body without a code relies on the
-            // business layer to resolve it.
+            profession.Code = code;
             _business.CreateOrUpdateAndGetId(profession);
             return !isExists ?
                 Created(Url.GetLink((ProfessionController a) => a.Get(code)), profession) : (IHttpActionResult)Ok();
