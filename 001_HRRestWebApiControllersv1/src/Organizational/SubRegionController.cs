@@ -97,6 +97,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Organizational
             // This must be read before the create-or-update call; after that call the record
             // exists either way, and the reply would always be 200 instead of 201 for a new one.
             var isExists = _business.IsExists(code);
+            subRegion.Code = code;
             _business.CreateOrUpdateAndGetId(subRegion);
 
             return isExists ? Ok() : Created(Url.GetLink<SubRegionController>(a => a.Get(code)), subRegion);
