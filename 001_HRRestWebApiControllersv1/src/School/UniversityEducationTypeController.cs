@@ -94,6 +94,7 @@ namespace HR.Rest.WebApi.Controllers.v1.School
             // Existence is read before the write because the write itself may create the record;
             // the flag then picks 200 for an update or 201 for a creation.
             var exists = _business.IsExists(code);
+            universityEducationType.Code = code;
 
             var newCode = _business.CreateOrUpdateAndGetId(universityEducationType);
 
