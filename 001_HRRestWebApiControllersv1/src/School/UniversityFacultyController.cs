@@ -93,6 +93,7 @@ namespace HR.Rest.WebApi.Controllers.v1.School
             // Existence is checked before the upsert because the upsert may create the record; the
             // result then picks 200 for an update or 201 with a link for a creation.
             var exists = _business.IsExists(code);
+            universityFaculty.Code = code;
 
             var newCode = _business.CreateOrUpdateAndGetId(universityFaculty);
 
