@@ -82,6 +82,7 @@ namespace HR.Rest.WebApi.Controllers.v1.School
             // This is read before the write so the response can tell an update (200) from a create
             // (201).
             var isExist = _business.IsExists(code);
+            universitySection.Code = code;
             var newCode = _business.CreateOrUpdateAndGetId(universitySection);
             universitySection.Code = newCode;
             // The Location link uses newCode from the business layer, which may not equal the
