@@ -83,8 +83,7 @@ namespace HR.Rest.WebApi.Controllers.v1.School
             // Existence is checked before the write, because afterwards the entry always exists
             // and 200 versus 201 could no longer be told apart.
             var isExist = _business.IsExists(code);
-            // The body, not the route, is passed on, so the stored code is the one the business
-            // layer returns.
+            universityType.Code = code;
             var newCode = _business.CreateOrUpdateAndGetId(universityType);
             universityType.Code = newCode;
 
