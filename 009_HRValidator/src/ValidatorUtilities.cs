@@ -63,9 +63,9 @@ namespace HR.Validator
 
         private static bool ValidateTcIdentity(string identityNo)
         {
-            // Only exactly eleven ASCII digits get past this point, so each Substring and Convert
-            // below covers one digit and cannot throw.
-            Regex p = new Regex(@"^[0-9]{11}$");
+            // Only eleven ASCII digits, the first not zero, get past this point, so each Substring and
+            // Convert below covers one digit and cannot throw.
+            Regex p = new Regex(@"^[1-9][0-9]{10}$");
             if (!p.IsMatch(identityNo)) return false;
 
             int tek1 = Convert.ToInt32(identityNo.Substring(0, 1));
