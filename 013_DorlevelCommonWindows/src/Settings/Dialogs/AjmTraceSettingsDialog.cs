@@ -59,8 +59,7 @@ namespace Dorlevel.Common.Windows.Settings.Dialogs
             var selected = cmbTraceLevel.Items.Cast<TraceLevel>().First(t => t.NTraceLevel == NTraceLevel.Error);
             cmbTraceLevel.SelectedItem = selected;
 
-			// With null settings, pressing OK throws, because BtnOkClick writes into
-			// TraceSettings.
+			// With null settings, pressing OK only closes the dialog.
 			if (settings == null)
 				return;
 
@@ -82,6 +81,11 @@ namespace Dorlevel.Common.Windows.Settings.Dialogs
 
 		private void BtnOkClick(object sender, EventArgs e)
 		{
+			if (TraceSettings == null)
+			{
+				DialogResult = DialogResult.OK;
+				return;
+			}
 			// The values are written straight into the settings object the caller passed in, so
 			// the caller sees them at once.
 			TraceSettings.EnableConsoleLog = chkEnableConsole.Checked;
