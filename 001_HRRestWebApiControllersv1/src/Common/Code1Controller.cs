@@ -99,6 +99,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // Existence is checked before the upsert so the response can tell an update (200) from
             // a create (201).
             var exists = _business.IsExists(code);
+            code1.Code = code;
             var newCode = _business.CreateOrUpdateAndGetId(code1);
             // The Location link is built from the route code, not from the value returned by the
             // upsert.
