@@ -80,6 +80,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // Existence is checked before the write, so 200 means it was already there and 201
             // means it was created.
             var exist = _business.IsExists(code);
+            code3.Code = code;
             _business.CreateOrUpdate(code3);
             return (exist) ? Ok() : Created(Url.GetLink<Code3Controller>(a => a.Get(code)), code3);
             
