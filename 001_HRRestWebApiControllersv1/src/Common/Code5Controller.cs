@@ -78,6 +78,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // Existence is read before the write so the status reflects the prior state: 201 when
             // new, 200 when it already existed.
             var isCreated = _business.IsExists(code);
+            code5.Code = code;
             _business.CreateOrUpdateAndGetId(code5);
 
             return (!isCreated) ? Created(Url.GetLink<Code5Controller>(a => a.Get(code)), code5) : Ok();
