@@ -104,6 +104,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // from replacement (200). Checking after the write would always find the record and
             // report 200.
             var isExist = _business.IsExists(code);
+            code6.Code = code;
             _business.CreateOrUpdateAndGetId(code6);
 
             return !isExist ? Created(Url.GetLink<Code6Controller>(a => a.Get(code)), code6) : Ok();
