@@ -102,6 +102,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // This must run before CreateOrUpdateAndGetId: it decides between 201 for a new record
             // and 200 for a replaced one, and after the write the record would always exist.
             var isExist = _business.IsExists(code);
+            code7.Code = code;
             _business.CreateOrUpdateAndGetId(code7);
 
             return !isExist ? Created(Url.GetLink<Code7Controller>(a => a.Get(code)), code7) : Ok();
