@@ -84,6 +84,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // Existence is checked before the upsert, because afterwards the item always exists
             // and Ok could not be told apart from Created.
             var isExists = _business.IsExists(code);
+            code8.Code = code;
             
             _business.CreateOrUpdateAndGetId(code8);
 
