@@ -98,6 +98,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // This is checked before the write, since it chooses between 200 for an existing entry
             // and 201 for a new one.
             var wasToAdded = _business.IsExists(code);
+            if (wasToAdded)
+                disability.Code = code;
 
             // Update
             var newCode = _business.CreateOrUpdateAndGetId(disability);
