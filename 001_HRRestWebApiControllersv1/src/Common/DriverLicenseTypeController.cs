@@ -81,6 +81,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
 
             // Existence must be read before the upsert to choose between 200 and 201.
             var isExists = _business.IsExists(code);
+            if (isExists)
+                driverLicenseType.Code = code;
             
             // The returned code may differ from the route code, so the location link uses newCode.
             // For example, PUT to 5 with no body code could return 7, and the location would then
