@@ -85,6 +85,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // Checked before the write so the result can choose 200 for an update or 201 for a
             // create.
             var alreadyExists = _business.IsExists(code);
+            if (alreadyExists)
+                foreignLanguageLevel.Code = code;
 
             var newCode = _business.CreateOrUpdateAndGetId(foreignLanguageLevel);
 
