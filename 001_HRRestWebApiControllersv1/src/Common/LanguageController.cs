@@ -93,6 +93,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // Existence is read before the write, because afterwards the entry always exists and
             // the response could no longer tell an update (200) from a create (201).
             var alreadyExists = _business.IsExists(code);
+            if (alreadyExists)
+                language.Code = code;
 
             // The id comes from the business layer, not the route; the Location link is built from
             // the returned code, which may differ from the route code on create.
