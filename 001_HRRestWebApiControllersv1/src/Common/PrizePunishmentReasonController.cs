@@ -87,6 +87,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // Existence is read before the write so the response can tell a create (201 with a
             // link) from a replace (200).
             var isExists = _business.IsExists(id);
+            if (isExists)
+                prizePunishmentReason.Id = id;
             var newId = _business.CreateOrUpdateAndGetId(prizePunishmentReason);
             // The body gets whatever Id the business layer returns, so the 201 link and body may
             // carry an id other than the route id when the record was new.
