@@ -85,6 +85,7 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // Existence is checked before the write so a new code gets 201 with a link and an
             // existing one gets 200.
             var isExists = _business.IsExists(code);
+            prizePunishmentType.Code = code;
             // The returned key is ignored; the 201 link is built from the route code, so it relies
             // on the body's code being empty or equal to it.
             _business.CreateOrUpdateAndGetId(prizePunishmentType);
