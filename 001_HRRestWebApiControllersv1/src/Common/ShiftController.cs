@@ -81,6 +81,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // Existence is read before the upsert, because afterwards the record always exists and
             // a new record could not be told apart from an update.
             var isExist = _business.IsExists(code);
+            if (isExist)
+                shift.Code = code;
             var newCode = _business.CreateOrUpdateAndGetId(shift);
             shift.Code = newCode;
             // 201 with a location only when the code was new; a replaced record gets 200 with no
