@@ -82,6 +82,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Common
             // Checked before the upsert so the reply can tell creation (201) from replacement
             // (200).
             var isExist = _business.IsExists(id);
+            if (isExist)
+                visaType.Id = id;
             var newId = _business.CreateOrUpdateAndGetId(visaType);
             visaType.Id = newId;
             return !isExist ? Created(Url.GetLink<VisaTypeController>(a => a.Get(newId)), visaType) : (IHttpActionResult)Ok();
