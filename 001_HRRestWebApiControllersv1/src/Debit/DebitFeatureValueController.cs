@@ -102,6 +102,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Debit {
       // Existence is read before the upsert because afterwards the record always exists, and the
       // result decides between 201 and 200.
       var isExists = _business.IsExistsByFeature(featureCode, code);
+      if(isExists)
+        debitFeatureValue.Code = code;
       var newCode = _business.CreateOrUpdateAndGetId(debitFeatureValue);
       debitFeatureValue.Code = newCode;
 
