@@ -81,6 +81,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Debit
             // Read before the write, since CreateOrUpdateAndGetId makes the record exist and the
             // 200 versus 201 choice depends on the earlier state.
             var isExists = _business.IsExists(code);
+            if (isExists)
+                debitMaterial.Code = code;
             var newCode = _business.CreateOrUpdateAndGetId(debitMaterial);
             debitMaterial.Code = newCode;
 
