@@ -132,6 +132,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Debit
             // the reply could not tell 200 from 201.
             var isExists = _business.IsExistsByMaterial(materialCode, 
                                                         code);
+            if (isExists)
+                debitMaterialValue.Code = code;
             var newCode = _business.CreateOrUpdateAndGetId(debitMaterialValue);
             debitMaterialValue.Code = newCode;
 
