@@ -88,6 +88,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Debit
             // Captured before the upsert, because afterwards the template always exists. True
             // gives 200 and false gives 201 with a link to the new code.
             var exists = _business.IsExists(code);
+            if (exists)
+                debitTemplate.Code = code;
             var newCode = _business.CreateOrUpdateAndGetId(debitTemplate);
             debitTemplate.Code = newCode;
 
