@@ -135,6 +135,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Debit
             // Existence must be read before the upsert; afterwards the item always exists. This
             // decides between 200 for an update and 201 with a Location link for a create.
             var exists = _business.IsExistsByTemplate(templateCode, code);
+            if (exists)
+                debitTemplateItem.Code = code;
             var newCode = _business.CreateOrUpdateAndGetId(debitTemplateItem);
             debitTemplateItem.Code = newCode;
 
