@@ -120,6 +120,8 @@ namespace HR.Rest.WebApi.Controllers.v1.Employee
             // Existence is read before the save because it decides the reply: 201 with a link when
             // the record is new, 200 when an existing one was replaced.
             var exists = _business.IsExistsByEmployee(employeeId, id);
+            if (exists)
+                employeeDriverLicense.Id = id;
 
             // The save works from the body, so when the body Id is 0 the new record may get an id
             // other than the one in the route; the link uses the returned id.
