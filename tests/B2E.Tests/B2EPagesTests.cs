@@ -601,5 +601,18 @@ namespace B2E.Tests
 
             Assert.Equal(HttpStatusCode.OK, page.StatusCode);
         }
+
+        [Fact]
+        public async Task PersonalInformation_CompetenceGridsSecondPageShowsTheApisPage()
+        {
+            api.On("GET /api/v1/employees/employee_competence", "{\"Items\":[{\"Id\":51,\"CompetenceCode\":31}],\"TotalCount\":51}");
+            await SignIn();
+
+            var page = JObject.Parse(await (await ui.PostForm("/PersonalInformation/_GetEmployeeCompetence", new Dictionary<string, string> { { "page", "2" }, { "pageSize", "50" } })).Content.ReadAsStringAsync());
+
+            Assert.Contains(api.Requests, r => r.PathAndQuery.Contains("offset=50"));
+            Assert.Equal(51, (int)page["Total"]);
+            Assert.Equal(31, (int)page["Data"][0]["CompetenceCode"]);
+        }
     }
 }

@@ -61,7 +61,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             var serviceResult = await client.CallRestServiceAsync<PagedResultDto<EmployeeCompetenceDTO>>(new RestRequestParameter($"{TestConstants.WebApiURL}/api/v1/employees/employee_competence", HttpMethod.Get, SetParametersWithPaging(request, null, filter), null, "message", AuthenticationHeaderParams));
             var result = (IPagedResult<EmployeeCompetenceDTO>)serviceResult.ResultObject;
 
-            var dsResult = await result.Items.ToDataSourceResultAsync(request);
+            var dsResult = _pagedResultToDataSourceResultConverter.ConvertToDataSourceResult(result, request);
 
             return Json(dsResult);
         }
