@@ -1,6 +1,6 @@
 // Stand-in for the HtmlTags library's conventions (fork namespace UIBoilerplate.HtmlTags.Conventions):
 // categories of builders and modifiers that turn a model property into a tag. Written from the calls in
-// 019_UIBoilerplateSemantic; not the library's own code.
+// UIBoilerplate.Semantic; not the library's own code.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,5 +1,5 @@
 // Stand-in for the HtmlTags library's element requests and generators (fork namespace
-// UIBoilerplate.HtmlTags.Conventions.Elements). Written from the calls in 019_UIBoilerplateSemantic.
+// UIBoilerplate.HtmlTags.Conventions.Elements). Written from the calls in UIBoilerplate.Semantic.
 using System;
 using System.Linq.Expressions;
 using System.Text.RegularExpressions;

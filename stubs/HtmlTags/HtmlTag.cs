@@ -1,5 +1,5 @@
 // Stand-in for the HtmlTags library (fork namespace UIBoilerplate.HtmlTags): an HTML element tree that
-// renders itself. Written from the calls in 019_UIBoilerplateSemantic; not the library's own code.
+// renders itself. Written from the calls in UIBoilerplate.Semantic; not the library's own code.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
 // Stand-in for the HtmlTags fork's MVC link helper: the route URL of a controller action given as an
-// expression (c => c.Edit(5)). Written from its caller in 019_UIBoilerplateSemantic.
+// expression (c => c.Edit(5)). Written from its caller in UIBoilerplate.Semantic.
 using System;
 using System.Linq.Expressions;
 using System.Web.Mvc;

@@ -1,5 +1,5 @@
 // Stand-in for the HtmlTags library's reflection helpers (fork namespace UIBoilerplate.HtmlTags.Reflection).
-// Written from the calls in 019_UIBoilerplateSemantic.
+// Written from the calls in UIBoilerplate.Semantic.
 using System;
 using System.Collections.Generic;
 using System.Linq;

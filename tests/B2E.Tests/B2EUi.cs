@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 namespace B2E.Tests
 {
     /// <summary>
-    /// The web UI as it is started (the built program of 023_AspNetCore's output folder, which holds 025
+    /// The web UI as it is started (the built program of ObreVio.Views's output folder, which holds 025
     /// and the views), bound to a free port on 127.0.0.1 and pointed at the given API address; with a
     /// client that keeps the session's cookies.
     /// </summary>
@@ -25,7 +25,7 @@ namespace B2E.Tests
             var configuration = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd('/')).Parent.Name;
             var root = new DirectoryInfo(AppContext.BaseDirectory);
             while (!File.Exists(Path.Combine(root.FullName, "Enterprise.slnx"))) root = root.Parent;
-            var folder = Path.Combine(root.FullName, "023_AspNetCore", "bin", configuration, "net10.0");
+            var folder = Path.Combine(root.FullName, "ObreVio.Views", "bin", configuration, "net10.0");
             var start = new ProcessStartInfo("dotnet")
             {
                 WorkingDirectory = folder,

@@ -22,7 +22,7 @@ namespace Setup.Tests
         [Fact]
         public void EveryDictionaryTheMetroWindowLoadsAndTheBundleImageAreBuiltIn()
         {
-            var window = File.ReadAllText(Path.Combine(PrerequisiteTests.RepoRoot(), "030_DorlevelCommonSetupUI", "src", "NMetroWindow.cs"));
+            var window = File.ReadAllText(Path.Combine(PrerequisiteTests.RepoRoot(), "Dorlevel.Common.Setup", "src", "NMetroWindow.cs"));
             var dictionaries = Regex.Matches(window, @"/MahApps\.Metro;component/([\w./]+)\.xaml").Cast<Match>().Select(m => m.Groups[1].Value.ToLowerInvariant() + ".baml").ToArray();
             Assert.Equal(11, dictionaries.Length);
             Assert.Empty(dictionaries.Except(WpfResources("MahApps.Metro")));
@@ -32,7 +32,7 @@ namespace Setup.Tests
         [Fact]
         public void BurnHandsTheServicesPackagesFeaturesToTheBootstrapper()
         {
-            var bundle = XDocument.Load(Path.Combine(PrerequisiteTests.RepoRoot(), "041_DorlevelServicesSetupBA", "Bundle.wxs"));
+            var bundle = XDocument.Load(Path.Combine(PrerequisiteTests.RepoRoot(), "Dorlevel.Services.Setup.BA", "Bundle.wxs"));
             var package = bundle.Descendants(XName.Get("MsiPackage", "http://schemas.microsoft.com/wix/2006/wi")).Single();
             Assert.Equal("yes", (string)package.Attribute("EnableFeatureSelection"));
         }
@@ -40,7 +40,7 @@ namespace Setup.Tests
         [Fact]
         public void TheBootstrapperUiPayloadsCarryEveryLibraryTheirAssembliesReference()
         {
-            var bundle = XDocument.Load(Path.Combine(PrerequisiteTests.RepoRoot(), "041_DorlevelServicesSetupBA", "Bundle.wxs"));
+            var bundle = XDocument.Load(Path.Combine(PrerequisiteTests.RepoRoot(), "Dorlevel.Services.Setup.BA", "Bundle.wxs"));
             var dlls = bundle.Descendants(XName.Get("Payload", "http://schemas.microsoft.com/wix/2006/wi"))
                 .Select(p => ((string)p.Attribute("SourceFile")).Split('\\').Last()).Where(f => f.EndsWith(".dll")).ToList();
             // The build copies beside these tests every referenced assembly that the .NET Framework doesn't hold; Burn's managed host brings BootstrapperCore.

@@ -20,7 +20,7 @@ namespace SetupBA.Tests
                 root = Path.GetDirectoryName(root);
             _ = SetupEnvironment.Folder; // the run's folder of the SQL Server stand-in
             var connectionString = "Data Source=.;Initial Catalog=RERUN" + Guid.NewGuid().ToString("N").Substring(0, 6) + ";User ID=sa";
-            foreach (var folder in new[] { "035_DorlevelServicesReportService/ReportServiceScripts", "examples/038_DorlevelServicesSetupCustomActio/ReportScripts" })
+            foreach (var folder in new[] { "Dorlevel.Services.Report.Service/ReportServiceScripts", "examples/Dorlevel.Services.Setup.CustomActions/ReportScripts" })
             {
                 new SqlServerOperations(connectionString).ExecuteReportServiceScripts(Path.Combine(root, folder), connectionString);
                 new SqlServerOperations(connectionString).ExecuteReportServiceScripts(Path.Combine(root, folder), connectionString);
