@@ -215,14 +215,10 @@ namespace KVKK.Lib.SqlQueryGenerator
 
         /// <summary>
         /// A comma is written before each column except the first one written. Example:
-        /// properties Id, Name and Tmp, with Tmp NotMapped, give "Name". Last() throws on an
-        /// empty sequence.
+        /// properties Id, Name and Tmp, with Tmp NotMapped, give "Name".
         /// </summary>
         protected string GetColumnNames(IEnumerable<PropertyInfo> properties)
         {
-            // The sequence is enumerated twice, once by Last() and once by the loop. Both passes
-            // must see the same order.
-            var lastProperty = properties.Last();
             var builder = new StringBuilder();
             foreach (var property in properties)
             {
@@ -249,7 +245,6 @@ namespace KVKK.Lib.SqlQueryGenerator
 
         protected string GetUpdateValues(IEnumerable<PropertyInfo> properties)
         {
-            var lastProperty = properties.Last();
             var builder = new StringBuilder();
 
             foreach (var property in properties)
@@ -281,7 +276,6 @@ namespace KVKK.Lib.SqlQueryGenerator
         /// </summary>
         protected string GetPropertyNamesWithAt(IEnumerable<PropertyInfo> properties)
         {
-            var lastProperty = properties.Last();
             var builder = new StringBuilder();
 
             foreach (var property in properties)
