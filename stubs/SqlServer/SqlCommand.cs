@@ -123,8 +123,7 @@ namespace System.Data.SqlClient
         {
             using (var inner = CreateInner())
             {
-                var value = inner.ExecuteScalar();
-                return value;
+                return inner.ExecuteScalar();
             }
         }
 
