@@ -26,7 +26,7 @@ namespace ObreVio.Controllers
             var response = await client.CallRestServiceAsync<PagedResultDto<ObreVio.Objects.Domain.Absentee.LeaveDTO>>(restRequestParameterBGetCharts); 
 
             var absenceList = (IPagedResult<ObreVio.Objects.Domain.Absentee.LeaveDTO>)response.ResultObject;
-            var result = await ((IEnumerable<ObreVio.Objects.Domain.Absentee.LeaveDTO>)absenceList?.Items ?? new List<ObreVio.Objects.Domain.Absentee.LeaveDTO>()).ToDataSourceResultAsync(request);
+            var result = await (absenceList?.Items ?? new List<ObreVio.Objects.Domain.Absentee.LeaveDTO>()).ToDataSourceResultAsync(request);
 
             return Json(result);
         }
@@ -48,7 +48,7 @@ namespace ObreVio.Controllers
             var response = await client.CallRestServiceAsync<PagedResultDto<EmployeeCustomSearchDTO>>(restRequestParameterBGetCharts);
 
             var searchResultsList = new List<SearchResultDTO>();
-            foreach (var employee in (IEnumerable<EmployeeCustomSearchDTO>)((PagedResultDto<EmployeeCustomSearchDTO>)response.ResultObject)?.Items ?? new List<EmployeeCustomSearchDTO>())
+            foreach (var employee in ((PagedResultDto<EmployeeCustomSearchDTO>)response.ResultObject)?.Items ?? new List<EmployeeCustomSearchDTO>())
             {                                                                                 
                 // Employee results carry no redirect target.
                 var searchResult = new SearchResultDTO
