@@ -26,7 +26,7 @@ namespace Dorlevel.HR.Lib
         /// <summary>Copies every property that source and target share.</summary>
         public static T InjectFrom<T>(this object target, object source, bool ignoreCase)
         {
-            return (T)(object)Copy((T)target, source, null, ignoreCase);
+            return Copy((T)target, source, null, ignoreCase);
         }
 
         private static T Copy<T>(T target, object source, ISet<string> fields, bool ignoreCase = true)
