@@ -507,11 +507,14 @@ namespace Gui
 
             var certificateStore = new X509Store(StoreName.Root, StoreLocation.LocalMachine);
             certificateStore.Open(OpenFlags.ReadWrite);
+            var intermediateStore = new X509Store(StoreName.CertificateAuthority, StoreLocation.LocalMachine);
+            intermediateStore.Open(OpenFlags.ReadWrite);
 
             foreach (var rootCertificate in rootCerts)
-                certificateStore.Add(rootCertificate);
+                (rootCertificate.Subject == rootCertificate.Issuer ? certificateStore : intermediateStore).Add(rootCertificate);
 
             certificateStore.Close();
+            intermediateStore.Close();
         }
 
         #endregion

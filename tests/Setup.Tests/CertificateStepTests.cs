@@ -98,5 +98,46 @@ namespace Setup.Tests
             Assert.NotEqual("1234", row.SEAL_PASSWORD);
             wizard.Close();
         }
+
+        [Fact]
+        public void AnIntermediateOfTheChosenCertificateGoesToTheIntermediateStoreAndItsRootToTheRootStore()
+        {
+            var data = Path.GetDirectoryName(Token);
+            var issuer = new X509Certificate2(Path.Combine(data, "seal-ca.cer"));
+            var root = new X509Certificate2(Path.Combine(data, "seal-root.cer"));
+            // The issuers of the seal, as Windows fetches them from its authority information: here from the user's CA store.
+            var stores = new[] { new X509Store(StoreName.CertificateAuthority, StoreLocation.CurrentUser), new X509Store(StoreName.Root, StoreLocation.LocalMachine), new X509Store(StoreName.CertificateAuthority, StoreLocation.LocalMachine) };
+            stores[0].Open(OpenFlags.ReadWrite);
+            stores[0].AddRange(new X509Certificate2Collection(new[] { issuer, root }));
+            stores[0].Close();
+            try
+            {
+                Globals.SetVariable("SealUsage", true);
+                var step = new CertificateInstallerStep();
+                var next = new ModuleActivationReadyStep();
+                var wizard = StepHarness.Wizard(step, next);
+                StepHarness.Field<TextBox>(step, "txtPassword").Text = "1234";
+                StepHarness.Field<ComboBox>(step, "cmbProviderDlls").DataSource = new List<ProviderDll> { new ProviderDll { Path = Path.Combine(data, "chained-seal.pfx"), ProviderName = "Soft token" } };
+
+                wizard.NextStep();
+
+                Assert.Same(next, wizard.CurrentStep);
+                stores[1].Open(OpenFlags.ReadOnly);
+                stores[2].Open(OpenFlags.ReadOnly);
+                Assert.Equal(new[] { true, false }, new[] { root, issuer }.Select(c => stores[1].Certificates.Contains(c)));
+                Assert.True(stores[2].Certificates.Contains(issuer));
+                wizard.Close();
+            }
+            finally
+            {
+                foreach (var store in stores)
+                {
+                    store.Close();
+                    store.Open(OpenFlags.ReadWrite);
+                    store.RemoveRange(new X509Certificate2Collection(new[] { issuer, root }));
+                    store.Close();
+                }
+            }
+        }
     }
 }
