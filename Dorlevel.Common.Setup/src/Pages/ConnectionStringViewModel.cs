@@ -323,9 +323,9 @@ namespace Dorlevel.Common.Setup.UI.Pages
                     // Both server fields get the same Data Source, so switching type keeps the
                     // saved server name.
                     SqlServerName = OracleServerName = _connectionString.ContainsKey("Data Source") ? (string)_connectionString["Data Source"] : null;
-                    // Only the value "SSPI" counts as Windows authentication; any other value, or
-                    // no key, selects SQL authentication.
-                    if (_connectionString.ContainsKey("Integrated Security") && _connectionString["Integrated Security"].ToString().ToUpperInvariant() == "SSPI")
+                    // "SSPI", which the builders read back as True, or True (what Next saves) counts as
+                    // Windows authentication; any other value, or no key, selects SQL authentication.
+                    if (_connectionString.ContainsKey("Integrated Security") && new[] { "SSPI", "TRUE" }.Contains(_connectionString["Integrated Security"].ToString().ToUpperInvariant()))
                     {
                         WindowsAuthenticationChecked = true;
                         SqlAuthenticationChecked = false;
@@ -498,15 +498,15 @@ namespace Dorlevel.Common.Setup.UI.Pages
         private string GetSqlServerConnectionString()
         {
             // Null fields become empty strings so the builder always gets a value; the database
-            // name is added only under SQL authentication.
+            // name is added under either authentication.
             var builder = new SqlConnectionStringBuilder();
             builder.DataSource = SqlServerName ?? string.Empty;
+            if (!string.IsNullOrEmpty(DatabaseName))
+                builder.InitialCatalog = DatabaseName;
             if (SqlAuthenticationChecked)
             {
                 builder.UserID = UserName ?? string.Empty;
                 builder.Password = Password ?? string.Empty;
-                if (!string.IsNullOrEmpty(DatabaseName))
-                    builder.InitialCatalog = DatabaseName;
             }
             else
             {
