@@ -132,6 +132,15 @@ namespace Windows.Tests
         }
 
         [Fact]
+        public void EnumRowShowsAValueWithoutAMemberAsItsNumber()
+        {
+            var colour = GridHost.Rows(GridHost.Show(new MappedSettings { Colour = (Colour)7 }))["Renk"];
+
+            Assert.Equal("7", colour.PropertyDescriptor.Converter.ConvertToString(colour.Value));
+            Assert.Equal("7", colour.PropertyDescriptor.Converter.ConvertToString("7"));
+        }
+
+        [Fact]
         public void DefaultValuesAreWrittenIntoTheShownSettingsWithDatesDayFirst()
         {
             var culture = Thread.CurrentThread.CurrentCulture;

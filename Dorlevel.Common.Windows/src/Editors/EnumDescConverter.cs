@@ -47,20 +47,23 @@ namespace Dorlevel.Common.Windows.Editors
         // get the Description value of any enum
         public static string GetEnumDescription(Enum value)
         {
-            // A combined flag or undefined value has no field of that name, so fi is null and the
-            // next line throws.
+            // A combined flag or undefined value has no field of that name, so its text is shown.
             FieldInfo fi = value.GetType().GetField(value.ToString());
+            if (fi == null)
+                return value.ToString();
             DescriptionAttribute[] attributes =
                 (DescriptionAttribute[])fi.GetCustomAttributes(typeof(DescriptionAttribute), false);
             return (attributes.Length > 0) ? attributes[0].Description : value.ToString();
         }
 
         /// <summary>
-        /// Looks up by member name; a name that is not a field makes fi null.
+        /// Looks up by member name; a name that is not a field is shown as it is.
         /// </summary>
         public static string GetEnumDescription(Type value, string name)
         {
             FieldInfo fi = value.GetField(name);
+            if (fi == null)
+                return name;
             DescriptionAttribute[] attributes =
                 (DescriptionAttribute[])fi.GetCustomAttributes(typeof(DescriptionAttribute), false);
             return (attributes.Length > 0) ? attributes[0].Description : name;
