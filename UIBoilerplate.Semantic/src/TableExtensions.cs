@@ -56,9 +56,9 @@ namespace UIBoilerplate.Semantic
                 }
             }
 
-            // The whole string is passed to Text, so the built markup is given to the p tag as its
-            // text content.
-            return new HtmlTag("p").Text(sb.ToString());
+            // The whole string is passed to Text unencoded, so the built markup is written inside
+            // the p tag as it is.
+            return new HtmlTag("p").Text(sb.ToString()).UnEncoded();
         }
 
         public static HtmlTag DisplayTableRow<TModel, TValue>(this HtmlHelper<TModel> html, Expression<Func<TModel, TValue>> itemExpression)

@@ -93,6 +93,14 @@ namespace UIBoilerplate.Tests
         }
 
         [Fact]
+        public void ModelTable_WritesLabelsAndInputsAsMarkup()
+        {
+            var table = _html.ModelTable().ToHtmlString();
+            Assert.StartsWith("<p><div class=\"editor-label\">Your name</div>\r\n<div class=\"editor-field\"><input ", table);
+            Assert.Contains(" name=\"Name\" type=\"text\" value=\"Ada\" /> ", table);
+        }
+
+        [Fact]
         public void StoredMetadata_MarksRequiredAndHides()
         {
             _services.Set(Key("Note"), new CustomizationMetadata { Key = Key("Note"), Required = true, Hidden = true });
