@@ -120,8 +120,8 @@ namespace HR.Tests
             cities.CreateAndGetId(new CityDTO { Code = "34", Name = "İstanbul", CountryCode = tr });
             cities.CreateAndGetId(new CityDTO { Code = "99", Name = "Elsewhere", CountryCode = 7 });
 
-            // CityController's parentValue filter: Contains on the country code.
-            var ofTr = cities.GetPageOf(new FilterDTO { Criteria = new NCriteria("CountryCode", NCrType.Contains, tr.ToString()) });
+            // CityController's parentValue filter: the country code must match exactly.
+            var ofTr = cities.GetPageOf(new FilterDTO { Criteria = new NCriteria("CountryCode", NCrType.Equal, tr.ToString()) });
             Assert.Equal("İstanbul", ofTr.Items.Single().Name);
             Assert.Throws<ValidationException>(() => cities.CreateAndGetId(new CityDTO { Code = "123456789", Name = "Too long a code" }));
         }
