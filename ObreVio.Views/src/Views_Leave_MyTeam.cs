@@ -1078,6 +1078,7 @@ namespace AspNetCore
             // item.type picks the action name that SaveAll sends. GetCheckedList joins IdArray
             // with commas, so ids "12" and "15" travel as list "12,15".
             WriteLiteral(@""");
+                        return;
                     }
 
                     var action = """";

@@ -197,6 +197,18 @@ namespace B2E.Tests
         }
 
         [Fact]
+        public async Task LeaveMyTeam_ABulkActionPickedWhileOneIsInProgressOnlyWarns()
+        {
+            api.On("GET /api/v1/leaves/myteam_absentees_filter_data", "{\"EmployeeId\":42,\"MaxLevel\":1,\"Level\":1}");
+            await SignIn();
+
+            var html = await (await ui.Client.GetAsync("/Leave/MyTeam")).Content.ReadAsStringAsync();
+
+            // The bulk action drop-down's select handler: the warning ends it, before SaveAll posts the batch again.
+            Assert.Matches(@"select: function \(e\) \{\s*if \(inProgress == false\) \{\s*inProgress = true;\s*\}\s*else \{\s*alert\(""ThereIsAnotherOngoingProcess""\);\s*return;\s*\}", html);
+        }
+
+        [Fact]
         public async Task TeamScheduler_ReadsTheTeamsEventsUnderTheSchedulersFieldNames()
         {
             api.On("GET /api/v1/leaves/myteam_scheduler_filter_data", "{\"EmployeeId\":42,\"Level\":\"1\"}");
