@@ -107,11 +107,15 @@ namespace ObreVio.B2E.UI.Controllers.HRController
         }
 
         [HttpPost]
-        public ActionResult PayrollAuthenticationBP(PayrollAuthenticationDTO model)
+        public async Task<ActionResult> PayrollAuthenticationBP(PayrollAuthenticationDTO model)
         {
             TempData["winUserPasswordBP"] = null;
             if (ModelState.IsValid)
             {
+                // The password is checked for the employee's own Windows user, not for a posted name.
+                RestRequestParameter portalParameter = new RestRequestParameter(TestConstants.WebApiURL + "/api/v1/employees/me/get_logo_person",
+                    HttpMethod.Get, null, null, "message", new WebApiTestUtils().GetAuthenticationHeaderParams(HttpContext.Session));
+                model.Username = ((PersonDTO)(await client.CallRestServiceAsync<PersonDTO>(portalParameter)).ResultObject).WindowsUserName;
                 using (PrincipalContext context = new PrincipalContext(ContextType.Domain, model.DomainName))
                 {
                     bool returnValue = context.ValidateCredentials(model.Username, model.Password);
