@@ -8,8 +8,8 @@ using Xunit;
 namespace B2E.Tests
 {
     /// <summary>
-    /// The leave forms' absence type combo box narrowing by the typed text, and the team scheduler's
-    /// events carrying their absence type's name, through the started web UI against a fake API.
+    /// The leave forms' absence type combo box and the mobile type list narrowing by the typed text, and the
+    /// team scheduler's events carrying their absence type's name, through the started web UI against a fake API.
     /// </summary>
     public class B2ELeaveLookupTests : B2EUiTests
     {
@@ -30,6 +30,18 @@ namespace B2E.Tests
 
             Assert.Contains("\"url\":\"/Leave/AbsenceTypeLookUp\",\"type\":\"POST\",\"data\":function(){return kendo.ui.ComboBox.requestData(jQuery(\"#LeaveDTO_AbsenceTypeId\"));}", form);
             Assert.Equal(new[] { "Annual leave" }, types.Select(t => (string)t["Name"]));
+        }
+
+        [Fact]
+        public async Task MobileLeaveTypeList_NarrowsByTheTranslationOfTheCultureOrTheNameOfATypeWithoutOne()
+        {
+            api.On("GET /api/v1/absence_types/absence_type_list", "[{\"AbsenceTypeId\":1,\"Name\":\"Annual leave\"},{\"AbsenceTypeId\":2,\"Name\":\"Sick leave\"}," +
+                "{\"AbsenceTypeId\":3,\"Name\":\"Marriage\",\"Translations\":[{\"LanguageId\":\"tr\",\"AbsenceTypeName\":\"Evlilik\"}]}]");
+            async Task<IEnumerable<string>> Types(string text) => JArray.Parse(await (await ui.PostForm("/Leave/ListAjaxMobile",
+                new Dictionary<string, string> { { "text", text } })).Content.ReadAsStringAsync()).Select(t => (string)t["Name"]);
+
+            Assert.Equal(new[] { "Annual leave" }, await Types("an"));
+            Assert.Equal(new[] { "Marriage" }, await Types("ev"));
         }
 
         [Fact]

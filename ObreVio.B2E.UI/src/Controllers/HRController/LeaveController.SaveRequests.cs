@@ -47,11 +47,10 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             if (!string.IsNullOrEmpty(text))
             {
                 // Matches the translation stored under the current culture's two-letter language
-                // name; if a record has no such translation, FirstOrDefault yields null and the
-                // filter throws.
+                // name; a record without one (or without translations) is matched by its own name.
                 CultureInfo currentCulture = CultureInfo.CurrentCulture;
-                records = records.Where(x => x.Translations.FirstOrDefault(t => t.LanguageId == currentCulture.TwoLetterISOLanguageName)
-                                                          .AbsenceTypeName.ToLower().Contains(text.ToLower())).ToList();
+                records = records.Where(x => (x.Translations?.FirstOrDefault(t => t.LanguageId == currentCulture.TwoLetterISOLanguageName)?
+                                                          .AbsenceTypeName ?? x.Name).ToLower().Contains(text.ToLower())).ToList();
             }
 
 
