@@ -1,4 +1,6 @@
+using ObreVio.Lib;
 using ObreVio.Lib.Extensions;
+using ObreVio.B2E.UI.Extensions;
 using System;
 using System.Linq;
 using System.Collections.Generic;
@@ -73,16 +75,22 @@ namespace ObreVio.B2E.UI
             return _settings.Where(i => i.Name == key).FirstOrDefault()?.Value;
         }
 
+        /// <summary>
+        /// The logged-on employee's company (the request's session), whose id begins the key of each
+        /// per-company setting.
+        /// </summary>
+        private static int CompanyId => CookieHelper.Accessor.HttpContext.Session.GetLogonHRDetail().CompanyId;
+
         #region Settings.X
 
         public int AbsenceCustomDesignId
         {
             get
             {
-                // The key is this fixed prefix text joined to the suffix, so the stored setting
-                // name must begin with exactly that text. The same pattern builds the keys of the
-                // other prefixed settings below.
-                string value = Get(string.Format("{0}AbsenceCustomDesignId", "LogonDetail.Current.CompanyId"));
+                // The key is the logged-on company's id joined to the suffix, so each company reads
+                // its own setting. The same pattern builds the keys of the other prefixed settings
+                // below.
+                string value = Get(string.Format("{0}AbsenceCustomDesignId", CompanyId));
                 // Null, empty or whitespace means not configured, and -1 stands for that. Any
                 // other text must parse as an Int32, or Convert throws FormatException or
                 // OverflowException.
@@ -110,7 +118,7 @@ namespace ObreVio.B2E.UI
         {
             get
             {
-                return Get(string.Format("{0}AbsenceCustomDesignParameter", "LogonDetail.Current.CompanyId"));
+                return Get(string.Format("{0}AbsenceCustomDesignParameter", CompanyId));
             }
         }
         public int AbsenteeCalcType
@@ -370,7 +378,7 @@ namespace ObreVio.B2E.UI
         {
             get
             {
-                string value = Get(string.Format("{0}OpenAdvanceUsing", "LogonDetail.Current.CompanyId"));
+                string value = Get(string.Format("{0}OpenAdvanceUsing", CompanyId));
                 return (value.Assigned() && Convert.ToBoolean(value));
             }
         }
@@ -391,28 +399,28 @@ namespace ObreVio.B2E.UI
         {
             get
             {
-                return Get(string.Format("{0}AdvanceUsingDate", "LogonDetail.Current.CompanyId"));
+                return Get(string.Format("{0}AdvanceUsingDate", CompanyId));
             }
         }
         public string GetAdvanceLimit
         {
             get
             {
-                return Get(string.Format("{0}AdvanceLimit", "LogonDetail.Current.CompanyId"));
+                return Get(string.Format("{0}AdvanceLimit", CompanyId));
             }
         }
         public string GetMaxAdvanceCountInYear
         {
             get
             {
-                return Get(string.Format("{0}MaxAdvanceCountInYear", "LogonDetail.Current.CompanyId"));
+                return Get(string.Format("{0}MaxAdvanceCountInYear", CompanyId));
             }
         }
         public ValueRateEnum GetAdvanceLimitType
         {
             get
             {
-                string value = Get(string.Format("{0}AdvanceLimitType", "LogonDetail.Current.CompanyId"));
+                string value = Get(string.Format("{0}AdvanceLimitType", CompanyId));
                 // Unset falls back to Percentage. A set value is cast unchecked, as with
                 // MonthlyHappyDays.
                 if (!value.Assigned())
@@ -1482,7 +1490,7 @@ namespace ObreVio.B2E.UI
         {
             get
             {
-                return Get(string.Format("{0}WebPayrollDesignCode", "LogonDetail.Current.CompanyId"));
+                return Get(string.Format("{0}WebPayrollDesignCode", CompanyId));
             }
         }
 
@@ -1492,7 +1500,7 @@ namespace ObreVio.B2E.UI
             {
                 // Per-company report id, keyed with the same prefix as AbsenceCustomDesignId.
                 // Blank means -1, meaning no report is configured.
-                string value = Get(string.Format("{0}EducationEvaluationReportId", "LogonDetail.Current.CompanyId"));
+                string value = Get(string.Format("{0}EducationEvaluationReportId", CompanyId));
                 if (string.IsNullOrWhiteSpace(value))
                     return -1;
 
@@ -1504,7 +1512,7 @@ namespace ObreVio.B2E.UI
         {
             get
             {
-                return Get(string.Format("{0}EducationEvaluationReportParameter", "LogonDetail.Current.CompanyId"));
+                return Get(string.Format("{0}EducationEvaluationReportParameter", CompanyId));
             }
         }
 
@@ -1512,7 +1520,7 @@ namespace ObreVio.B2E.UI
         {
             get
             {
-                string value = Get(string.Format("{0}EducationPartipicantReportId", "LogonDetail.Current.CompanyId"));
+                string value = Get(string.Format("{0}EducationPartipicantReportId", CompanyId));
                 // Same -1 rule for blank values. Non-numeric text throws.
                 if (string.IsNullOrWhiteSpace(value))
                     return -1;
@@ -1525,7 +1533,7 @@ namespace ObreVio.B2E.UI
         {
             get
             {
-                return Get(string.Format("{0}EducationPartipicantReportParameter", "LogonDetail.Current.CompanyId"));
+                return Get(string.Format("{0}EducationPartipicantReportParameter", CompanyId));
             }
         }
 
@@ -1533,7 +1541,7 @@ namespace ObreVio.B2E.UI
         {
             get
             {
-                string value = Get(string.Format("{0}EducationListOfPartipicantReportId", "LogonDetail.Current.CompanyId"));
+                string value = Get(string.Format("{0}EducationListOfPartipicantReportId", CompanyId));
                 // Same -1 rule for blank values.
                 if (string.IsNullOrWhiteSpace(value))
                     return -1;
@@ -1546,7 +1554,7 @@ namespace ObreVio.B2E.UI
         {
             get
             {
-                return Get(string.Format("{0}EducationListOfPartipicantReportParameter", "LogonDetail.Current.CompanyId"));
+                return Get(string.Format("{0}EducationListOfPartipicantReportParameter", CompanyId));
             }
         }
 
@@ -1554,7 +1562,7 @@ namespace ObreVio.B2E.UI
         {
             get
             {
-                return Get(string.Format("{0}AbsenteeRequestReportParameter", "LogonDetail.Current.CompanyId"));
+                return Get(string.Format("{0}AbsenteeRequestReportParameter", CompanyId));
             }
         }
 
@@ -1562,7 +1570,7 @@ namespace ObreVio.B2E.UI
         {
             get
             {
-                string value = Get(string.Format("{0}AbsenteeRequestReportId", "LogonDetail.Current.CompanyId"));
+                string value = Get(string.Format("{0}AbsenteeRequestReportId", CompanyId));
                 // Same -1 rule for blank values.
                 if (string.IsNullOrWhiteSpace(value))
                     return -1;
