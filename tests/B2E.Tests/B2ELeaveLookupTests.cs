@@ -45,6 +45,18 @@ namespace B2E.Tests
         }
 
         [Fact]
+        public async Task LeaveTypeLists_AnswerAnEmptyListWhenTheApiFails()
+        {
+            api.On("GET /api/v1/absence_types/absence_type_list", _ => (500, "{\"Message\":\"An error has occurred.\"}"));
+
+            foreach (var action in new[] { "/Leave/ListAjaxMobile", "/Leave/AbsenceTypeLookUp" })
+            {
+                var response = await ui.PostForm(action, new Dictionary<string, string> { { "text", "an" } });
+                Assert.Equal("[]", await response.Content.ReadAsStringAsync());
+            }
+        }
+
+        [Fact]
         public async Task TeamScheduler_EventsCarryTheirAbsenceTypesNameForTheTooltip()
         {
             api.On("GET /api/v1/leaves/myteam_scheduler_filter_data", "{\"EmployeeId\":42,\"Level\":\"1\"}");

@@ -435,8 +435,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             var result = await client.CallRestServiceAsync<List<AbsenceTypeDTO>>(restRequestParameter);
 
             var model = new List<AbsenceTypeDTO>();
-            // The service list is copied into a new list before filtering.
-            foreach (var absenceType in (List<AbsenceTypeDTO>)result.ResultObject)
+            // The service list is copied into a new list before filtering; a failed call gives an empty list.
+            foreach (var absenceType in (List<AbsenceTypeDTO>)result.ResultObject ?? new List<AbsenceTypeDTO>())
             {
                 model.Add(absenceType);
             }

@@ -36,9 +36,8 @@ namespace ObreVio.B2E.UI.Controllers.HRController
 
             List<AbsenceTypeDTO> records = new List<AbsenceTypeDTO>();
 
-            // The cast assumes the call returned a list; a failed call with a null ResultObject
-            // makes the foreach throw.
-            foreach (AbsenceTypeDTO item in (List<AbsenceTypeDTO>)response.ResultObject)
+            // A failed call with a null ResultObject gives an empty list.
+            foreach (AbsenceTypeDTO item in (List<AbsenceTypeDTO>)response.ResultObject ?? new List<AbsenceTypeDTO>())
             {
                 records.Add(item);
             }
