@@ -73,6 +73,23 @@ namespace NDFClient.Tests
         }
 
         [Fact]
+        public void A_project_from_a_template_keeps_its_binary_files_byte_for_byte()
+        {
+            var zip = Path.Combine(MsBuildSetup.NewDir("binary"), "NDFWebWithImage.zip");
+            ZipFile.CreateFromDirectory(Path.Combine(AppContext.BaseDirectory, "Template"), zip);
+            var image = new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A, 0x00, 0xFF, 0xC3, 0x28, 0x80 };
+            using (var archive = ZipFile.Open(zip, ZipArchiveMode.Update))
+            using (var stream = archive.CreateEntry("logo.png").Open())
+                stream.Write(image, 0, image.Length);
+            var dir = Path.Combine(MsBuildSetup.NewDir("binary"), "Shop");
+
+            VsTemplateHelper.CreateProjectFromTemplate(zip, dir, "Shop", Guid.NewGuid());
+
+            Assert.Equal(image, File.ReadAllBytes(Path.Combine(dir, "logo.png")));
+            Assert.Contains("namespace Shop", File.ReadAllText(Path.Combine(dir, "NDFPage.aspx.cs")));
+        }
+
+        [Fact]
         public void A_project_from_a_template_builds_and_publishes_with_its_package_files()
         {
             var dir = Path.Combine(MsBuildSetup.NewDir("publish"), "Shop");

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Xml;
 using System.Xml.XPath;
 using Microsoft.Build.Evaluation;
@@ -214,10 +215,19 @@ namespace NDF.Client.Build.VS
 
                 foreach (var f in files)
                 {
-                    var content = File.ReadAllText(f);
-                    // Every file, binary ones included, is read and written again as text, which
-                    // can alter non-text files. Only $guid1$ is replaced; other $guidN$ tokens
-                    // stay unchanged.
+                    string content;
+
+                    try
+                    {
+                        content = File.ReadAllText(f, new UTF8Encoding(false, true));
+                    }
+                    catch (DecoderFallbackException)
+                    {
+                        // Not text (an icon, image or assembly): it stays as copied, byte for byte.
+                        continue;
+                    }
+
+                    // Only $guid1$ is replaced; other $guidN$ tokens stay unchanged.
                     content = content.Replace("$safeprojectname$", projectName);
                     content = content.Replace("$projectname$", projectName);
                     // When no GUID is given, a new one is generated for each file, so the files do
