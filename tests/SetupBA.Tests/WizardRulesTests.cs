@@ -2,7 +2,11 @@ using Dorlevel.Common.Setup.Burn;
 using Dorlevel.Common.Setup.Contracts;
 using Dorlevel.Common.Setup.Types;
 using Dorlevel.Common.Setup.UI.Pages;
+using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
+using System;
+using System.Collections.Generic;
 using System.Reflection;
+using System.Text;
 using Xunit;
 
 namespace SetupBA.Tests
@@ -111,6 +115,51 @@ namespace SetupBA.Tests
 
             Assert.Equal(InstallState.Absent, optional.RequestState);
             Assert.Equal(InstallState.Local, required.RequestState);
+        }
+
+        /// <summary>Burn's engine as the bootstrapper sees it, recording the calls that drive a run.</summary>
+        private class RecordingEngine : IBootstrapperEngine
+        {
+            public readonly List<string> Calls = new List<string>();
+            public void GetPackageCount(out int pcPackages) { pcPackages = 1; }
+            public int GetVariableNumeric(string wzVariable, out long pllValue) { pllValue = 0; return -1; }
+            public int GetVariableString(string wzVariable, IntPtr wzValue, ref int pcchValue) { return -1; }
+            public int GetVariableVersion(string wzVariable, out long pqwValue) { pqwValue = 0; return -1; }
+            public int FormatString(string wzIn, StringBuilder wzOut, ref int pcchOut) { return -1; }
+            public int EscapeString(string wzIn, StringBuilder wzOut, ref int pcchOut) { return -1; }
+            public void EvaluateCondition(string wzCondition, out bool pf) { pf = false; }
+            public void Log(LogLevel level, string wzMessage) { }
+            public void SendEmbeddedError(int dwErrorCode, string wzMessage, int dwUIHint, out int pnResult) { pnResult = 0; }
+            public void SendEmbeddedProgress(int dwProgressPercentage, int dwOverallProgressPercentage, out int pnResult) { pnResult = 0; }
+            public void SetUpdate(string wzLocalSource, string wzDownloadSource, long qwValue, UpdateHashType hashType, byte[] rgbHash, int cbHash) { }
+            public void SetLocalSource(string wzPackageOrContainerId, string wzPayloadId, string wzPath) { }
+            public void SetDownloadSource(string wzPackageOrContainerId, string wzPayloadId, string wzUrl, string wzUser, string wzPassword) { }
+            public void SetVariableNumeric(string wzVariable, long llValue) { }
+            public void SetVariableString(string wzVariable, IntPtr wzValue) { }
+            public void SetVariableVersion(string wzVariable, long qwValue) { }
+            public void CloseSplashScreen() { }
+            public void Detect(IntPtr hwndParent) { }
+            public void Plan(LaunchAction action) { }
+            public int Elevate(IntPtr hwndParent) { return 0; }
+            public void Apply(IntPtr hwndParent) { Calls.Add("Apply"); }
+            public void Quit(int dwExitCode) { Calls.Add("Quit " + dwExitCode); }
+            public void LaunchApprovedExe(IntPtr hwndParent, string wzApprovedExeForElevationId, string wzArguments, int dwWaitForInputIdleTimeout) { }
+        }
+
+        [Fact]
+        public void FailedPlanOfASilentUninstallQuitsWithItsStatus()
+        {
+            // The engine as Burn's host hands it over, and the silent run that an upgrade's uninstall starts.
+            var engine = new RecordingEngine();
+            var bootstrapper = Bootstrapper(InstallMode.Uninstall);
+            typeof(BootstrapperApplication).GetProperty("Engine").SetValue(bootstrapper,
+                typeof(Engine).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(IBootstrapperEngine) }, null).Invoke(new object[] { engine }));
+            typeof(NBootstrapperApplication).GetProperty("IsSilent").SetValue(bootstrapper, true);
+
+            typeof(NBootstrapperApplication).GetMethod("NBootstrapperApplication_PlanComplete", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(bootstrapper, new object[] { bootstrapper, new PlanCompleteEventArgs(unchecked((int)0x80070005)) });
+
+            Assert.Equal(new[] { "Quit " + unchecked((int)0x80070005) }, engine.Calls);
         }
 
         [Fact]

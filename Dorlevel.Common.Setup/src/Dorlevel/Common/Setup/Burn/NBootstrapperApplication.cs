@@ -253,10 +253,14 @@ namespace Dorlevel.Common.Setup.Burn
         private void NBootstrapperApplication_PlanComplete(object sender, PlanCompleteEventArgs e)
         {
             // Status is an HRESULT, where a negative value means planning failed. In that case
-            // nothing is applied and the engine is not told to quit here.
+            // nothing is applied and the engine quits with that status, as ApplyComplete would.
             if (IsSilent && e.Status >= 0)
             {
                 this.Engine.Apply(IntPtr.Zero);
+            }
+            else if (IsSilent)
+            {
+                this.Engine.Quit(e.Status);
             }
         }
 
