@@ -9,7 +9,7 @@ namespace Dorlevel.Common.Setup.UI.Pages
 {
     /// <summary>
     /// Drives the progress page: plans the chosen action when shown, applies it when planning
-    /// completes, and reports overall and per-package progress from engine callbacks.
+    /// succeeds, and reports overall and per-package progress from engine callbacks.
     /// </summary>
     public class InstallationProgressViewModel : WizardViewModelBase
     {
@@ -118,10 +118,20 @@ namespace Dorlevel.Common.Setup.UI.Pages
 
         /// <summary>
         /// Apply runs only after planning finishes, so Plan and Apply are never issued together;
-        /// the window handle parents any elevation prompt.
+        /// the window handle parents any elevation prompt. A failed plan (negative HRESULT) is not
+        /// applied: the run ends there as failed and the wizard moves on, as ApplyComplete does.
         /// </summary>
         private void Bootstrapper_PlanComplete(object sender, PlanCompleteEventArgs e)
         {
+            if (e.Status < 0)
+            {
+                Dispatcher.Invoke(() => {
+                    Bootstrapper.Completes = true;
+                    Bootstrapper.Succeeded = false;
+                    Next();
+                });
+                return;
+            }
             Bootstrapper.Installing = true;
             Bootstrapper.Engine.Apply(ParentForm.MainWindowHandle);
         }
