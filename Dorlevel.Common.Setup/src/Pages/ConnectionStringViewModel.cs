@@ -93,10 +93,10 @@ namespace Dorlevel.Common.Setup.UI.Pages
             set
             {
                 _sqlServerName = value;
-                // Catalog lookup needs both a server and a user name; UserName applies the same
-                // rule from the other side.
+                // Catalog lookup needs a server and, under SQL authentication, a user name;
+                // UserName and SqlAuthenticationChecked apply the same rule from the other side.
                 IsDatabaseCatalogsEnabled = !string.IsNullOrWhiteSpace(_sqlServerName)
-                    && !string.IsNullOrWhiteSpace(UserName);
+                    && (!SqlAuthenticationChecked || !string.IsNullOrWhiteSpace(UserName));
                 CheckNextButtonEnabled();
                 RaisePropertyChanged(() => SqlServerName);
             }
@@ -128,6 +128,7 @@ namespace Dorlevel.Common.Setup.UI.Pages
                 OracleVisibility = _selectedServerType == DatabaseServerType.Oracle ? Visibility.Visible : Visibility.Collapsed;
                 // Oracle always takes a user name; SQL Server only under SQL authentication.
                 UserNameEnabled = _selectedServerType == DatabaseServerType.Oracle || (_selectedServerType == DatabaseServerType.MsSqlServer && SqlAuthenticationChecked);
+                CheckNextButtonEnabled();
                 RaisePropertyChanged(() => SelectedServerType);
             }
         }
@@ -191,6 +192,9 @@ namespace Dorlevel.Common.Setup.UI.Pages
                 // Turning SQL authentication off disables the user name box even though the stored
                 // UserName stays as it is.
                 UserNameEnabled = _sqlAuthenticationChecked;
+                IsDatabaseCatalogsEnabled = !string.IsNullOrWhiteSpace(SqlServerName)
+                    && (!_sqlAuthenticationChecked || !string.IsNullOrWhiteSpace(UserName));
+                CheckNextButtonEnabled();
                 RaisePropertyChanged(() => SqlAuthenticationChecked);
             }
         }
@@ -231,7 +235,7 @@ namespace Dorlevel.Common.Setup.UI.Pages
             set
             {
                 _userName = value;
-                IsDatabaseCatalogsEnabled = !string.IsNullOrWhiteSpace(_userName) && !string.IsNullOrWhiteSpace(SqlServerName);
+                IsDatabaseCatalogsEnabled = (!SqlAuthenticationChecked || !string.IsNullOrWhiteSpace(_userName)) && !string.IsNullOrWhiteSpace(SqlServerName);
                 CheckNextButtonEnabled();
                 // Every user name or password change queries the server for its catalogs, so each
                 // keystroke can open a connection and show the wait cursor.
@@ -302,9 +306,10 @@ namespace Dorlevel.Common.Setup.UI.Pages
 
                 if (!string.IsNullOrWhiteSpace(connectionStrintg))
                 {
-                    // The provider is guessed from the text: an "Initial Catalog" key means SQL
-                    // Server, anything else is parsed as Oracle.
-                    if (connectionStrintg.ToUpperInvariant().Contains("INITIAL CATALOG"))
+                    // The provider is guessed from the text: an "Initial Catalog" key, or the
+                    // "Integrated Security" that only SQL Server's Windows authentication writes,
+                    // means SQL Server; anything else is parsed as Oracle.
+                    if (connectionStrintg.ToUpperInvariant().Contains("INITIAL CATALOG") || connectionStrintg.ToUpperInvariant().Contains("INTEGRATED SECURITY"))
                     {
                         _connectionString = new SqlConnectionStringBuilder(connectionStrintg);
                         SelectedServerType = DatabaseServerType.MsSqlServer;
@@ -345,8 +350,8 @@ namespace Dorlevel.Common.Setup.UI.Pages
         }
 
         /// <summary>
-        /// Next needs a server name for the selected type and a user name; the user name is
-        /// required even under Windows authentication.
+        /// Next needs a server name for the selected type and a user name; SQL Server under
+        /// Windows authentication needs no user name.
         /// </summary>
         private void CheckNextButtonEnabled()
         {
@@ -354,7 +359,7 @@ namespace Dorlevel.Common.Setup.UI.Pages
             {
 
                 if (string.IsNullOrWhiteSpace(_sqlServerName) ||
-                    string.IsNullOrWhiteSpace(UserName))
+                    (SqlAuthenticationChecked && string.IsNullOrWhiteSpace(UserName)))
                 {
                     NextButtonEnabled = false;
                     return;
@@ -377,11 +382,11 @@ namespace Dorlevel.Common.Setup.UI.Pages
         {
             if (SelectedServerType == DatabaseServerType.MsSqlServer)
             {
-                SqlServerVisibility = Visibility.Collapsed;
+                OracleVisibility = Visibility.Collapsed;
             }
             else
             {
-                OracleVisibility = Visibility.Collapsed;
+                SqlServerVisibility = Visibility.Collapsed;
             }
         }
 
