@@ -548,6 +548,21 @@ namespace B2E.Tests
         }
 
         [Fact]
+        public async Task UserPhoto_IsTheNoPhotoPlaceholderWhenTheEmployeeHasNoneOrTheApiFails()
+        {
+            await SignIn();
+
+            foreach (var answer in new[] { (404, "{\"Message\":\"Not found\"}"), (200, "{\"EmployeeId\":42,\"ProfilePhoto\":null}") })
+            {
+                api.On("GET /api/v1/employees/b2e_photo", _ => answer);
+                var photo = await ui.Client.GetAsync("/Authentication/GetUserPhoto");
+
+                Assert.Equal(HttpStatusCode.OK, photo.StatusCode);
+                Assert.Equal(Convert.FromBase64String(ObreVio.Lib.Constants.LWebConstants.NoPhotoContent), await photo.Content.ReadAsByteArrayAsync());
+            }
+        }
+
+        [Fact]
         public async Task PersonalInformation_BodySizesSaveCarriesTheEmployeeOfTheRealCopy()
         {
             api.On("GET /api/v1/setting_service/all", "[{\"Name\":\"ShowPersonalInfoOnB2E\",\"Value\":\"true\"},{\"Name\":\"ShowBodySizesOnB2E\",\"Value\":\"true\"}]");

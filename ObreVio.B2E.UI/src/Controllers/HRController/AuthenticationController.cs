@@ -836,7 +836,7 @@ namespace ObreVio.B2E.UI.Controllers.HRController
                     )
                 );
             Objects.Domain.Employee.EmployeeProfilePhotoDTO profilePhotoResult = (Objects.Domain.Employee.EmployeeProfilePhotoDTO)result.ResultObject;
-            return new FileContentResult(Convert.FromBase64String(profilePhotoResult.ProfilePhoto), "image/jpeg");
+            return new FileContentResult(Convert.FromBase64String(profilePhotoResult?.ProfilePhoto ?? LWebConstants.NoPhotoContent), "image/jpeg");
         }
 
         [HttpPost]
