@@ -121,6 +121,20 @@ namespace B2E.Tests
         }
 
         [Fact]
+        public async Task Payslip_AFailedApiCallAnswersTheApisMessageOrGoesBackToTheFinancePage()
+        {
+            api.On("GET /api/v1/payroll/me/payroll_payslip", _ => (500, "{\"Message\":\"Payslip service is down\"}"));
+            await SignIn();
+
+            var json = await ui.Client.GetAsync("/Finance/GetPayrollPayslip?company=1&code=42&year=2027&month=1");
+            var page = await ui.Client.GetAsync("/Finance/PayrollPayslipForIE?company=1&code=42&year=2027&month=1");
+
+            var answer = JObject.Parse(await json.Content.ReadAsStringAsync());
+            Assert.Equal((false, "Payslip service is down"), ((bool)answer["IsSuccessful"], (string)answer["Message"]));
+            Assert.Equal("/Finance/List", page.Headers.Location?.OriginalString);
+        }
+
+        [Fact]
         public async Task ForgotPassword_SendsTheTypedAddressAndShowsTheRefusalOrTheSuccess()
         {
             api.On("POST /api/v1/user/send_forgot_password_email", body => body.Contains("unknown") ? (400, "{\"Message\":\"No user has this address\"}") : (200, ""));

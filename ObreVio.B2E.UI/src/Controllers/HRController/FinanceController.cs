@@ -191,7 +191,10 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             RestServiceCallResponse response = await client.CallRestServiceAsync<string>(parameter);
 
             if (!response.HasSucceeded)
+            {
                 _logger.LogError($"{HttpContext.Session.GetLogonHRDetail().EmployeeId} OZLUKID'li çalışan için bordro zarfı alınırken hata oluştu: {response.Error?.Message}", "GetPayrollPayslip");
+                return Json(new AjaxResponseModel { IsSuccessful = false, Message = response.Error?.Message });
+            }
 
             string result = (string)response.ResultObject;
             result = result.Replace("\"", "");
@@ -216,6 +219,11 @@ namespace ObreVio.B2E.UI.Controllers.HRController
             }
             RestRequestParameter parameter = new RestRequestParameter(url, HttpMethod.Get, null, null, "message", authenticationHeaderParams);
             RestServiceCallResponse response = await client.CallRestServiceAsync<string>(parameter);
+            if (!response.HasSucceeded)
+            {
+                AddErrorNotification(response.Error?.Message);
+                return RedirectToAction("List", "Finance");
+            }
 
             string result = (string)response.ResultObject;
             result = result.Replace("\"", "");
