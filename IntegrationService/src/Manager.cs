@@ -104,13 +104,14 @@ namespace IntegrationService
                     if (GetProceed(transformChangeDto))
                     {
                         IDTO sourceDto;
-                        // Reading the source and marking the row as read ("50") happen together
-                        // under one lock. This keeps another run from picking up the same row
-                        // between the two steps.
+                        // The row is marked as read ("50") only while it is still pending. A run
+                        // that fetched the same row but finds it taken by another run (another
+                        // instance or another service on the same database) leaves it to that run.
                         lock (_extractLock)
                         {
                             sourceDto = Extract(transformChangeDto);
-                            MarkTransformChangeAsRead(transformChangeDto);
+                            if (!MarkTransformChangeAsRead(transformChangeDto))
+                                return;
                         }
                         IDTO targetDto = Transform(sourceDto, transformChangeDto.EntityName);
 
@@ -147,12 +148,13 @@ namespace IntegrationService
         }
 
         /// <summary>
-        /// ResultCode "50" marks a row that has been extracted but not yet loaded.
+        /// ResultCode "50" marks a row that has been extracted but not yet loaded. Returns false
+        /// when the row was no longer pending.
         /// </summary>
-        private void MarkTransformChangeAsRead(TransformChangeDTO transformChangeDto)
+        private bool MarkTransformChangeAsRead(TransformChangeDTO transformChangeDto)
         {
             transformChangeDto.ResultCode = "50";
-            _transformChangeService.Update(transformChangeDto);
+            return _transformChangeService.MarkAsRead(transformChangeDto);
         }
 
 

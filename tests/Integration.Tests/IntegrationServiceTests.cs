@@ -114,6 +114,32 @@ namespace Integration.Tests
         }
 
         [Fact]
+        public void AChangeFetchedByTwoServicesOnOneDatabaseIsSentOnlyOnce()
+        {
+            using (var first = Started(Settings()))
+            using (var second = new ServiceRun(Settings(loadType: "INITIAL_LOAD"), dataDir: first.DataDir).Start())
+            {
+                // The second service's first tick is over once it has switched its config to STANDARD.
+                Func<string> loadType = () => (string)XDocument.Load(second.ConfigFile).Root.Element("appSettings").Elements("add").Single(e => (string)e.Attribute("key") == "LoadType").Attribute("value");
+                first.WaitFor(() => loadType() == "STANDARD");
+                first.Execute("INSERT INTO IS_ISLETME (COMPANYID, NAME, ISACTIVE, ISPHSU) VALUES ('3', 'A', 1, 0)");
+
+                // A write lock held for a few ticks: both services fetch the queued row and wait to mark it.
+                using (var connection = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + first.Database + ";Version=3;"))
+                {
+                    connection.Open();
+                    first.Queue("Company", "Insert", "3");
+                    using (connection.BeginTransaction())
+                        Thread.Sleep(2500);
+                }
+
+                first.WaitFor(() => first.Query("SELECT ID FROM TRANSFORMCHANGE").Count == 0 && first.Query("SELECT ID FROM TRANSFORMCHANGEHISTORY").Count > 0);
+                Thread.Sleep(2500);
+                Assert.Equal("SUCCESS", first.Query("SELECT RESULTSTATUS FROM TRANSFORMCHANGEHISTORY").Single()[0]);
+            }
+        }
+
+        [Fact]
         public void AProfessionWithoutPayrollIntegrationGoesStraightToHistory()
         {
             using (var run = Started(Settings(payrollMode: "2")))

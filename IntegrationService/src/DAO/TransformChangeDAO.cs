@@ -63,6 +63,17 @@ namespace IntegrationService.DAO
             } 
         }
         /// <summary>
+        /// Sets ResultCode in one statement, and only while the row is still pending; false when
+        /// another run has taken the row since it was fetched.
+        /// </summary>
+        public bool MarkAsRead(Guid id, string resultCode)
+        {
+            using (TransformChangeDbContext ctx = new TransformChangeDbContext())
+            {
+                return ctx.Database.ExecuteSqlCommand("UPDATE TRANSFORMCHANGE SET RESULTCODE = @p0 WHERE ID = @p1 AND RESULTCODE IS NULL", resultCode, id) == 1;
+            }
+        }
+        /// <summary>
         /// The id must exist, since Remove does not accept the null that Find gives for a missing
         /// row.
         /// </summary>

@@ -46,5 +46,10 @@ namespace IntegrationService.Service.DBService
             var c = _transformChangeMapper.DtoToEntity(dto);
             _transformChangeDao.Update(c);
         }
+
+        public bool MarkAsRead(TransformChangeDTO dto)
+        {
+            return _transformChangeDao.MarkAsRead(dto.Id, dto.ResultCode);
+        }
     }
 }
